@@ -1,0 +1,26 @@
+using System;
+
+namespace EVMETOR.ALBELIX.Application.BranchModel
+{
+    public class CallItemModel
+    {
+        public long Id { get; set; }
+
+        public string order_no { get; set; }
+
+        public string branch_no { get; set; }
+        
+        public string source { get; set; }
+
+        public string show_no { get; set; }
+
+        public string oper { get; set; }
+        public int status { get; set; }
+
+        public string memo { get; set; }
+
+        public DateTime? updated { get; set; }
+
+        public string card_id { get; set; }
+    }
+}

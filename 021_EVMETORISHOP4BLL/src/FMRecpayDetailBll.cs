@@ -1,0 +1,102 @@
+using System.Data;
+using System.Data.SqlClient;
+using EVMETOR.Common;
+using EVMETOR.ISHOP4.DAL;
+
+namespace EVMETOR.ISHOP4.BLL
+{
+    /// <summary>
+    ///FMRecpayDetail 业务基础类
+    /// </summary>
+    public class FMRecpayDetailBll : ICommBll
+    {
+        /// <summary>
+        /// Detail rows are keyed by a decimal flow_id; every method passes its call straight to the
+        /// data layer.
+        /// </summary>
+        private FMRecpayDetailDal _dal = new FMRecpayDetailDal();
+
+        public FMRecpayDetailBll()
+        { }
+        #region 用工厂模式调用
+        #region 是否存在该记录
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        public bool Exists(decimal flow_id)
+        {
+            return _dal.Exists(flow_id);
+        }
+
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        public bool Exists(ICommModel objModel)
+        {
+            return _dal.Exists(objModel);
+        }
+        #endregion
+
+        #region  增加一条数据
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Insert(ICommModel objModel)
+        {
+            return _dal.Insert(objModel);
+
+        }
+        #endregion
+
+        #region  更新一条数据
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        public int Update(ICommModel objModel)
+        {
+
+            return _dal.Update(objModel);
+        }
+
+        #endregion
+
+        #region  删除一条数据
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public int Delete(decimal flow_id)
+        {
+            // Deleting by id and deleting by model both go to the data layer unchanged and return
+            // its row count.
+            return _dal.Delete(flow_id);
+        }
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public int Delete(ICommModel objModel)
+        {
+            return _dal.Delete(objModel);
+        }
+        #endregion
+
+        #region 获得数据列表
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        public System.Data.DataTable Select()
+        {
+            return _dal.Select();
+        }
+        #endregion
+        #endregion
+
+
+        /// <summary>
+        /// Print counts are kept for detail records too; num defaults to one print.
+        /// </summary>
+        public int PrintNumInc(string sheetNo, int num = 1)
+        {
+            return _dal.PrintNumInc(sheetNo, num);
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System.Data;
+using System.Linq;
+using EVMETOR.ISHOP4.MODEL;
+using EVMETOR.ISHOP4.DAL;
+using EVMETOR.Common;
+
+namespace EVMETOR.ISHOP4.BLL
+{
+    /// <summary>
+    /// 组合单明细
+    /// </summary>
+    public class IMCombSplitDetailBll : ICommBll
+    {
+        private IMCombSplitDetailDal _dal = new IMCombSplitDetailDal();
+        #region  成员方法
+
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        public bool Exists(string sheet_no, string item_no)
+        {
+            return _dal.Exists(sheet_no, item_no);
+        }
+
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        public bool Exists(ICommModel objModel)
+        {
+            return _dal.Exists(objModel);
+        }
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Insert(ICommModel objModel)
+        {
+            return _dal.Insert(objModel);
+        }
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        public int Update(ICommModel objModel)
+        {
+            return _dal.Update(objModel);
+        }
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public int Delete(string sheet_no, string item_no)
+        {
+
+            return _dal.Delete(sheet_no, item_no);
+        }
+
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public int Delete(ICommModel objModel)
+        {
+
+            return _dal.Delete(objModel);
+        }
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        public DataTable Select()
+        {
+            return _dal.Select();
+        }
+
+        #endregion  成员方法
+    }
+}

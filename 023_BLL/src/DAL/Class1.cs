@@ -1,0 +1,14 @@
+using System.Data.SqlClient;
+
+namespace DAL
+{
+    /// <summary>
+    /// Empty placeholder class.
+    /// </summary>
+    public class Class1
+    {
+        public Class1()
+        {
+        }
+    }
+}
