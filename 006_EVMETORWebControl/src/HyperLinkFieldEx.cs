@@ -18,6 +18,7 @@ namespace EVMETOR.WebControl
         Price,
         Percent,
         Rate,
+        None,
     }
 
     /// <summary>

@@ -14,6 +14,13 @@ namespace EVMETOR.MODEL {
         /// <summary>
         /// This member is implicitly 3.
         /// </summary>
-        ItemNOAndAmtQty
+        ItemNOAndAmtQty,
+        OneOfBarcode,
+        SuitQty,
+        PI,
+        /// <summary>
+        /// 饭票条码
+        /// </summary>
+        QUANBARCODE
     }
 }

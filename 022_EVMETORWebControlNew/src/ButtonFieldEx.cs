@@ -1,6 +1,7 @@
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI;
+using EVMETOR.WebControl;
 
 namespace EVMETOR.WebControlNew
 {

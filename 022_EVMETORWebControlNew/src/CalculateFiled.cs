@@ -6,6 +6,7 @@ using System.Web.Security;
 using System.Drawing;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using EVMETOR.WebControl;
 
 namespace EVMETOR.WebControlNew
 {

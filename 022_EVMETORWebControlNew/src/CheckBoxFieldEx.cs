@@ -3,6 +3,7 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web.Security;
+using EVMETOR.WebControl;
 
 namespace EVMETOR.WebControlNew
 {

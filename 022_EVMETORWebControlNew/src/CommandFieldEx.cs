@@ -1,4 +1,5 @@
 using System.Web.UI.WebControls;
+using EVMETOR.WebControl;
 
 namespace EVMETOR.WebControlNew
 {

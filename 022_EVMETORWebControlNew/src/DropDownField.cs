@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
+using EVMETOR.WebControl;
 
 namespace EVMETOR.WebControlNew
 {

@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Drawing;
+using EVMETOR.WebControl;
 
 namespace EVMETOR.WebControlNew
 {

@@ -5,6 +5,7 @@ using System.Web.UI;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Collections.Specialized;
+using EVMETOR.WebControl;
 
 namespace EVMETOR.WebControlNew
 {

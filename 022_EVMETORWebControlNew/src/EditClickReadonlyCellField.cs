@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Web.UI;
 using System.Web;
 using System.Web.UI.WebControls;
+using EVMETOR.WebControl;
 
 namespace EVMETOR.WebControlNew
 {

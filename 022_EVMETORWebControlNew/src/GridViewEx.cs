@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Design;
+using EVMETOR.WebControl;
 
 
 namespace EVMETOR.WebControlNew

@@ -1,10 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using EVMETOR.Bll.TableSyn;
-using EVMETOR.Dal.Dao;
-using EVMETOR.Dal.DbSql;
-using EVMETOR.Dal.Model;
-using EVMETOR.Dal.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;
