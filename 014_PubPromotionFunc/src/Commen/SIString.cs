@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 
 namespace PubPromotionFunc.Commen
 {
-    public static class SIString
+    public static partial class SIString
     {
         #region 数据类型转换
 
@@ -15,7 +15,7 @@ namespace PubPromotionFunc.Commen
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public static int TryInt(object obj)
+        public static int TryInt(this object obj)
         {
             return TryInt(obj, 0);
         }
@@ -25,7 +25,7 @@ namespace PubPromotionFunc.Commen
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public static int TryInt(object obj, int decInt)
+        public static int TryInt(this object obj, int decInt)
         {
             int intT = 0;
 
@@ -50,7 +50,7 @@ namespace PubPromotionFunc.Commen
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public static decimal TryDec(object obj)
+        public static decimal TryDec(this object obj)
         {
             return TryDec(obj, Convert.ToDecimal(0));
         }
@@ -61,7 +61,7 @@ namespace PubPromotionFunc.Commen
         /// <param name="obj"></param>
         /// <param name="decDef">缺省值</param>
         /// <returns></returns>
-        public static decimal TryDec(object obj, decimal decDef)
+        public static decimal TryDec(this object obj, decimal decDef)
         {
             decimal decT = 0;
 
@@ -86,7 +86,7 @@ namespace PubPromotionFunc.Commen
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public static string TryStr(object obj)
+        public static string TryStr(this object obj)
         {
             return TryStr(obj, string.Empty);
         }
@@ -97,7 +97,7 @@ namespace PubPromotionFunc.Commen
         /// <param name="obj"></param>
         /// <param name="strDef">缺省值</param>
         /// <returns></returns>
-        public static string TryStr(object obj, string strDef)
+        public static string TryStr(this object obj, string strDef)
         {
             // Unlike the numeric helpers, an empty string is returned as-is and not replaced by
             // strDef.
@@ -316,7 +316,7 @@ namespace PubPromotionFunc.Commen
         /// <param name="strFirst"></param>
         /// <param name="strSend"></param>
         /// <returns></returns>
-        public static bool CheckString(object strFirst, object strSend)
+        public static bool CheckString(this object strFirst, object strSend)
         {
             if (TryStr(strFirst).Trim().ToUpper() == TryStr(strSend).Trim().ToUpper())
             {
@@ -331,7 +331,7 @@ namespace PubPromotionFunc.Commen
         /// <param name="str"></param>
         /// <param name="interceptCount"></param>
         /// <returns></returns>
-        public static string SubChar(string str, int interceptCount)
+        public static string SubChar(this string str, int interceptCount)
         {
             return SubChar(str, interceptCount, true);
         }
@@ -342,7 +342,7 @@ namespace PubPromotionFunc.Commen
         /// <param name="str"></param>
         /// <param name="interceptCount"></param>
         /// <returns></returns>
-        public static string SubChar(string str, int interceptCount, bool beginTrim)
+        public static string SubChar(this string str, int interceptCount, bool beginTrim)
         {
             if (str == null)
                 return null;

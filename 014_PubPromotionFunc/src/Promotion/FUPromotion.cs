@@ -1,6 +1,5 @@
 namespace PubPromotionFunc.Promotion
 {
-    using PubPromotionFunc.Access;
     using PubPromotionFunc.Commen;
     using EVMETOR.MODEL;
     using System;
