@@ -231,7 +231,7 @@ namespace EVMETOR.UpgradeTool
                         {
                             ReportStatus("处理状态: 正在提取升级文件...");
                             ReportLogger(string.Format("提取{0}程序文件...", ConfigurationManager.AppSettings["ProductName"].ToString()), true);
-                            using (ZipFile zip = ZipFile.Read(zipFile, Encoding.GetEncoding("gb2312")))
+                            using (ZipFile zip = ZipFile.Read(zipFile, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") }))
                             {
                                 zip.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(ZipFile_ExtractProgress);
                                 zip.ExtractAll(Path.Combine(Path.GetDirectoryName(zipFile), Path.GetFileNameWithoutExtension(zipFile)), ExtractExistingFileAction.OverwriteSilently);
@@ -3237,7 +3237,7 @@ namespace EVMETOR.UpgradeTool
                     File.Copy(service, boss3Zip, true);
                     Global.Write("Boss3 服务程序Zip 开始释放...");
 
-                    using (ZipFile zip = ZipFile.Read(boss3Zip, Encoding.GetEncoding("gb2312")))
+                    using (ZipFile zip = ZipFile.Read(boss3Zip, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") }))
                     {
                         zip.ExtractAll(Path.Combine(Path.GetDirectoryName(boss3Zip), Path.GetFileNameWithoutExtension(boss3Zip)), ExtractExistingFileAction.OverwriteSilently);
                     }
@@ -3320,7 +3320,7 @@ namespace EVMETOR.UpgradeTool
                 //拷贝后覆盖
                 Global.Write("Boss3 释放自动注册文件...");
                 //释放
-                using (ZipFile zip = ZipFile.Read(boss3AutoRegZip, Encoding.GetEncoding("gb2312")))
+                using (ZipFile zip = ZipFile.Read(boss3AutoRegZip, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") }))
                 {
                     zip.ExtractAll(Path.Combine(Path.GetDirectoryName(boss3AutoRegZip), Path.GetFileNameWithoutExtension(boss3AutoRegZip)), ExtractExistingFileAction.OverwriteSilently);
                 }

@@ -29,3 +29,23 @@ namespace EVMETOR.UpgradeTool
         NORMAL_SPEED
     };
 }
+
+namespace EVMETOR.UpgradeTool
+{
+    /// <summary>
+    /// 不带欢迎页启动：直接升级全部已安装站点
+    /// </summary>
+    public class frmUpgradeTool : System.Windows.Forms.Form
+    {
+        public frmUpgradeTool()
+        {
+            ShowInTaskbar = false;
+            WindowState = System.Windows.Forms.FormWindowState.Minimized;
+            Load += delegate
+            {
+                Hide();
+                new frmUpgradeSystem(new System.Collections.Generic.List<string>() { System.Configuration.ConfigurationManager.AppSettings["ProductName"] }).Show();
+            };
+        }
+    }
+}
