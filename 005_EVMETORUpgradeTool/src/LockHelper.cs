@@ -110,6 +110,36 @@ namespace EVMETOR.UpgradeTool
         }
 
         /// <summary>
+        /// PB加密字符串（许可证服务），失败返回空串
+        /// </summary>
+        public string PbEncryptString(string text)
+        {
+            try
+            {
+                LicenseRequest licRequest = new LicenseRequest()
+                {
+                    RequId = LicenseRequestId.iRequestPbEncryptString,
+                    BranchNo = "0000",
+                    OperId = "1001",
+                    DbName = string.Empty,
+                    SysGuid = string.Empty,
+                    Data = text
+                };
+                JavaScriptSerializer _jsSearializer = new JavaScriptSerializer();
+                Response<DataContent> responseResult = _jsSearializer.Deserialize<Response<DataContent>>(HttpPost(_jsSearializer.Serialize(licRequest)));
+                if (SignatureTool.RSACheckContent(responseResult.Data.Content, responseResult.Data.Sign, _pubKeyPem.ToString(), "GB2312", "SHA1", false))
+                {
+                    Response<string> result = _jsSearializer.Deserialize<Response<string>>(SignatureTool.AESDecrypt(responseResult.Data.Content, "GB2312", BS_AESKEY, BS_AESVOR));
+                    if (result.Code == 0) return result.Data;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return string.Empty;
+        }
+
+        /// <summary>
         /// 调用 http Post
         /// </summary>
         private string HttpPost(string dataReqJson)

@@ -8,6 +8,17 @@ namespace EVMETOR.UpgradeTool
 {
     public class RunLocalEXE
     {
+        [System.Runtime.InteropServices.DllImport("runwait.dll", EntryPoint = "RunWait")]
+        private static extern uint RunWait(string command, uint style);
+
+        /// <summary>
+        /// 运行命令并等待结束（runwait.dll）
+        /// </summary>
+        public static uint RunWait(string command)
+        {
+            return RunWait(command, 0);
+        }
+
         /// <summary>
         /// 运行程序
         /// </summary>

@@ -19,12 +19,13 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Ionic.Zip;
-using Setup.DALL;
+using ZipFile = Ionic.Zip.ZipFile;
 using Setup.helper;
 using Microsoft.Win32;
+using EVMETOR.UpgradeTool;
+using EVMETOR.Common;
 using System.Management;
 using System.Text.RegularExpressions;
-using Setup.Boss3Update;
 
 namespace Setup {
     #region
@@ -104,7 +105,7 @@ namespace Setup {
                 SILogger.WriteLog("安装位置：" + installFile);
                 if (File.Exists(installFile)) {
                     SILogger.WriteLog("开始进行解压...");
-                    using (ZipFile zip = ZipFile.Read(installFile, Encoding.GetEncoding("gb2312"))) {
+                    using (ZipFile zip = ZipFile.Read(installFile, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") })) {
                         zip.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(ZipFile_ExtractProgress);
                         zip.ExtractAll(SetupConfig.Location, ExtractExistingFileAction.OverwriteSilently);
                     }
@@ -910,7 +911,7 @@ namespace Setup {
             SILogger.WriteLog("锁文件安装位置：" + lockFile);
             if (File.Exists(lockFile)) {
                 SILogger.WriteLog("开始进行解压...");
-                using (ZipFile zip = ZipFile.Read(lockFile, Encoding.GetEncoding("gb2312"))) {
+                using (ZipFile zip = ZipFile.Read(lockFile, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") })) {
                     zip.ExtractAll(licenceServerPath, ExtractExistingFileAction.OverwriteSilently);
                 }
                 SILogger.WriteLog("解压完成！");
@@ -1017,7 +1018,7 @@ namespace Setup {
                 SILogger.WriteLog("锁文件安装位置：" + lockFile);
                 if (File.Exists(lockFile)) {
                     SILogger.WriteLog("开始进行解压...");
-                    using (ZipFile zip = ZipFile.Read(lockFile, Encoding.GetEncoding("gb2312"))) {
+                    using (ZipFile zip = ZipFile.Read(lockFile, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") })) {
                         zip.ExtractAll(licenceServerPath, ExtractExistingFileAction.OverwriteSilently);
                     }
                     SILogger.WriteLog("解压完成！");
@@ -1239,8 +1240,8 @@ namespace Setup {
             try {
                 SILogger.WriteLog("--开始修改数据库连接字符串");
                 string connString = SIFunc.Base64String(string.Format("Persist Security Info=True;Data Source={0};database={1};User ID={2};Password={3};Packet Size=4096;Pooling=true;Max Pool Size=500;Min Pool Size=1", SISqlServer.ServerName.EndsWith(",1443") ? SISqlServer.ServerName.TrimEnd(new char[] { ',', '1', '4', '4', '3' }) : SISqlServer.ServerName, SetupConfig.DBName, SetupConfig.DBUser, SetupConfig.DBUsrPwd));
-                SIXmlHelper xmlHelper = new SIXmlHelper(XmlType.WebConfig, SetupConfig.Location);
-                xmlHelper.ModifyWebConfigConnectionString(SetupConfig.ConnectionStrKey, connString);
+                XMLHelper xmlHelper = new XMLHelper(XMLType.WebConfig, SetupConfig.Location);
+                xmlHelper.ModifyWebConfigConnectionString(connString, SetupConfig.ConnectionStrKey);
                 xmlHelper.Save();
                 UpdateNewEshop5();
                 SILogger.WriteLog("--完成修改数据库连接字符串");
@@ -2400,7 +2401,7 @@ namespace Setup {
                     }
                     File.Copy(bossSourceFile, bossDestFile, true);
                     SILogger.WriteLog("Boss3 服务程序Zip 开始释放...");
-                    using (ZipFile zip = ZipFile.Read(bossDestFile, Encoding.GetEncoding("gb2312"))) {
+                    using (ZipFile zip = ZipFile.Read(bossDestFile, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") })) {
                         zip.ExtractAll(Path.Combine(Path.GetDirectoryName(bossDestFile), Path.GetFileNameWithoutExtension(bossDestFile)), ExtractExistingFileAction.OverwriteSilently);
                     }
                     //启动
@@ -2457,7 +2458,7 @@ namespace Setup {
                 }
             }
             SILogger.WriteLog("Boss3 释放自动注册文件...");
-            using (ZipFile zip = ZipFile.Read(autoRegSourceFile, Encoding.GetEncoding("gb2312"))) {
+            using (ZipFile zip = ZipFile.Read(autoRegSourceFile, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") })) {
                 zip.ExtractAll(Path.Combine(Path.GetDirectoryName(autoRegSourceFile), Path.GetFileNameWithoutExtension(autoRegSourceFile)), ExtractExistingFileAction.OverwriteSilently);
             }
             if (arryReg.Length > 6) {
@@ -2602,13 +2603,13 @@ namespace Setup {
                 }
                 File.Copy(wxdSourceFile, wxdDestFile, true);
                 SILogger.WriteLog("微小店助手 程序Zip 开始释放...");
-                using (ZipFile zip = ZipFile.Read(wxdDestFile, Encoding.GetEncoding("gb2312"))) {
+                using (ZipFile zip = ZipFile.Read(wxdDestFile, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") })) {
                     zip.ExtractAll(Path.Combine(Path.GetDirectoryName(wxdDestFile), Path.GetFileNameWithoutExtension(wxdDestFile)),
                         ExtractExistingFileAction.OverwriteSilently);
                 }
                 string wxdDestFileBoss = Path.Combine(SetupConfig.WXD_Install_ROOT, "wxdautoreg.zip");
                 File.Copy(bossSourceFile, wxdDestFileBoss, true);
-                using (ZipFile zip = ZipFile.Read(wxdDestFileBoss, Encoding.GetEncoding("gb2312"))) {
+                using (ZipFile zip = ZipFile.Read(wxdDestFileBoss, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") })) {
                     zip.ExtractAll(Path.Combine(Path.GetDirectoryName(wxdDestFile), Path.GetFileNameWithoutExtension(wxdDestFile)),
                         ExtractExistingFileAction.OverwriteSilently);
                 }

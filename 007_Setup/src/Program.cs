@@ -9,6 +9,7 @@ using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using EVMETOR.UpgradeTool;
 
 namespace Setup
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Microsoft.Win32;
+using EVMETOR.UpgradeTool;
 using System.Management;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
