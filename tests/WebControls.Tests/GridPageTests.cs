@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Web;
+using Xunit;
+
+namespace WebControls.Tests
+{
+    /// <summary>Serves examples/GridPage through stubs/WebHost, as a browser reaches it.</summary>
+    public sealed class GridSite : IDisposable
+    {
+        private readonly Process _host;
+        public readonly string BaseUrl;
+
+        public GridSite()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Backend.sln"))) root = Path.GetDirectoryName(root);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            BaseUrl = "http://127.0.0.1:" + port + "/";
+            _host = Process.Start(new ProcessStartInfo("mono", "bin/WebHost.exe " + port + " examples/GridPage")
+            {
+                WorkingDirectory = root,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            _host.StandardOutput.ReadLine();
+        }
+
+        public string Get(string page)
+        {
+            using (WebClient wc = new WebClient { Encoding = Encoding.UTF8 })
+                return wc.DownloadString(BaseUrl + page);
+        }
+
+        /// <summary>Posts the page's form back with one text box changed, as its onchange does.</summary>
+        public string PostEdit(string page, string html, string box, string value)
+        {
+            var form = new System.Collections.Specialized.NameValueCollection();
+            foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]+\" value=\"([^\"]*)\""))
+                form[m.Groups[1].Value] = m.Groups[2].Value;
+            foreach (Match m in Regex.Matches(html, "<input type=\"text\" value=\"([^\"]*)\"[^>]*name=\"([^\"]+)\""))
+                form[m.Groups[2].Value] = HttpUtility.HtmlDecode(m.Groups[1].Value);
+            form[box] = value;
+            form["__EVENTTARGET"] = box;
+            using (WebClient wc = new WebClient())
+                return Encoding.UTF8.GetString(wc.UploadValues(BaseUrl + page, form));
+        }
+
+        public void Dispose()
+        {
+            try { _host.Kill(); } catch { }
+        }
+    }
+
+    public class GridPageTests : IClassFixture<GridSite>
+    {
+        private readonly GridSite _site;
+        public GridPageTests(GridSite site) { _site = site; }
+
+        private static string Footer(string html)
+        {
+            return Regex.Match(html, "合计</th>(.*?)</tr>", RegexOptions.Singleline).Groups[1].Value;
+        }
+
+        private static List<string> Cells(string footer)
+        {
+            List<string> cells = new List<string>();
+            foreach (Match m in Regex.Matches(footer, "<td[^>]*>([^<]*)</td>")) cells.Add(m.Groups[1].Value);
+            return cells;
+        }
+
+        [Theory]
+        [InlineData("Default.aspx")]   // 006 EVMETOR.WebControl
+        [InlineData("New.aspx")]       // 022 EVMETOR.WebControlNew
+        public void Grid_renders_formatted_cells_and_footer_totals(string page)
+        {
+            string html = _site.Get(page);
+            Assert.Contains("name=\"grid$ctl02$txtqty0\"", html);
+            Assert.Matches("value=\"2.00\"[^>]*name=\"grid\\$ctl02\\$txtqty0\"", html);
+            Assert.Matches("value=\"12.50\"[^>]*name=\"grid\\$ctl02\\$txtamt0\"", html);
+            Assert.Matches("value=\"2026-12-01\"[^>]*name=\"grid\\$ctl02\\$txtsale_date0\"", html);
+            Assert.Matches("id=\"grid_ctl02_chkflag0\"[^>]*checked=\"checked\"", html);
+            Assert.DoesNotMatch("id=\"grid_ctl03_chkflag1\"[^>]*checked=\"checked\"", html);
+            Assert.Matches("<option selected=\"selected\" value=\"BOX\">Box</option>", html);
+            List<string> footer = Cells(Footer(html));
+            Assert.Equal("5.00", footer[1]);
+            Assert.Equal("19.75", footer[2]);
+        }
+
+        [Theory]
+        [InlineData("Default.aspx")]
+        [InlineData("New.aspx")]
+        public void Editing_a_cell_raises_CellEdit_with_the_formatted_value_and_moves_the_total(string page)
+        {
+            string html = _site.PostEdit(page, _site.Get(page), "grid$ctl02$txtqty0", "4");
+            Assert.Contains("CellEdit qty: 2 -> 4.00", html);
+            Assert.Matches("value=\"4.00\"[^>]*name=\"grid\\$ctl02\\$txtqty0\"", html);
+            Assert.Equal("7.00", Cells(Footer(html))[1]);
+        }
+
+        [Fact]
+        public void Non_numeric_input_is_stored_as_zero_and_the_total_drops_by_the_old_value()
+        {
+            string html = _site.PostEdit("Default.aspx", _site.Get("Default.aspx"), "grid$ctl02$txtamt0", "abc");
+            Assert.Contains("CellEdit amt: 12.5 -> 0.00", html);
+            Assert.Equal("7.25", Cells(Footer(html))[2]);
+        }
+    }
+}
