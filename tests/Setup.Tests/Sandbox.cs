@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Setup.Tests
+{
+    /// <summary>
+    /// One machine for all tests: a temporary folder that stands for drive C: (the working directory,
+    /// and windir=C:\Windows so the programs' "Program Files" paths land there too), its own Mono
+    /// registry, desktop and the registry values an installed IIS leaves.
+    /// </summary>
+    public static class Sandbox
+    {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "setup-tests-" + Guid.NewGuid().ToString("N"));
+        public const string RegKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\EVMETOR\ALBELIX";
+        public const string Uninstall = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
+
+        static Sandbox()
+        {
+            Directory.CreateDirectory(Path.Combine(Root, "registry"));
+            Directory.CreateDirectory(Path.Combine(Root, "Desktop"));
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(Root, "Desktop"));
+            Environment.SetEnvironmentVariable("windir", @"C:\Windows");
+            Directory.SetCurrentDirectory(Root);
+            MachineRegistry();
+        }
+
+        /// <summary>
+        /// What stubs/Microsoft.Web.Administration/registry.sh writes: the values that IIS 10 and
+        /// .NET Framework 4.8 (here: Mono) leave in the registry.
+        /// </summary>
+        private static void MachineRegistry()
+        {
+            const string hklm = @"HKEY_LOCAL_MACHINE\";
+            Microsoft.Win32.Registry.SetValue(hklm + @"SYSTEM\CurrentControlSet\Services\W3SVC\Parameters", "MajorVersion", 10);
+            Microsoft.Win32.Registry.SetValue(hklm + @"SOFTWARE\Microsoft\INetStp", "MajorVersion", 10);
+            Microsoft.Win32.Registry.SetValue(hklm + @"SOFTWARE\Microsoft\INetStp", "MinorVersion", 0);
+            Microsoft.Win32.Registry.SetValue(hklm + @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Version", "4.8.04084");
+            Microsoft.Win32.Registry.SetValue(hklm + @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Release", 528040);
+            Microsoft.Win32.Registry.SetValue(hklm + @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Install", 1);
+        }
+
+        public static void Init()
+        {
+        }
+
+        public static string Dir(string name)
+        {
+            string path = Path.Combine(Root, name);
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            MethodInfo mi = type.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+            try
+            {
+                return mi.Invoke(target is Type ? null : target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs a form opens on this thread: every message box is closed with the
+    /// given answer and its text kept; a dialog form is handed to the given action.
+    /// </summary>
+    public sealed class DialogAnswerer : IDisposable
+    {
+        public readonly List<string> Messages = new List<string>();
+        private readonly Timer _timer = new Timer { Interval = 50 };
+
+        public DialogAnswerer(DialogResult answer, Action<Form> onDialog = null)
+        {
+            _timer.Tick += delegate
+            {
+                foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+                {
+                    if (!form.Modal || !form.Visible) continue;
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        Messages.Add(MessageText(form));
+                        form.DialogResult = answer;
+                    }
+                    else if (onDialog != null)
+                    {
+                        onDialog(form);
+                    }
+                }
+            };
+            _timer.Start();
+        }
+
+        private static string MessageText(Form form)
+        {
+            FieldInfo f = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return f == null ? form.Text : (string)f.GetValue(form);
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            _timer.Dispose();
+        }
+    }
+
+    internal static class FormCollectionExtensions
+    {
+        public static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form f in forms) yield return f;
+        }
+    }
+}

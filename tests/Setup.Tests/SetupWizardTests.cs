@@ -1,0 +1,33 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace Setup.Tests
+{
+    public class SetupWizardTests
+    {
+        public SetupWizardTests()
+        {
+            Sandbox.Init();
+        }
+
+        [Fact]
+        public void EnvironmentCheck_ReportsEveryRowAndPassesThroughCheckEnv()
+        {
+            SetupConfig.TargetFrameworkVersion = "4.5.1";
+            SetupConfig.TargetFrameworkInfo = ".Net Framework 4.5.1";
+            using (FrmCheck check = new FrmCheck())
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                Sandbox.Call(check, "Check");
+                ListView rows = Sandbox.Field<ListView>(check, "listCheckList");
+                // CPU, memory, OS, .NET, database, IIS ... : no Windows facts here, so the OS row fails,
+                // and only the CheckEnv=1 setting lets the wizard go on.
+                Assert.True(rows.Items.Count >= 8, string.Join("|", answerer.Messages) + rows.Items.Count);
+                Assert.Equal("操作系统", rows.Items[2].Text);
+                Assert.Equal("未通过", rows.Items[2].SubItems[2].Text);
+                Assert.True(check.IsPass);
+                Assert.Contains("环境检测通过", answerer.Messages);
+            }
+        }
+    }
+}
