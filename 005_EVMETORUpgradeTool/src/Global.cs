@@ -68,6 +68,7 @@ namespace EVMETOR.UpgradeTool
                 SetWebConnEncWay(site.strInstallPath);
                 string conn = GetWebConnStr(site.strInstallPath);
                 site.connectionString = conn == null ? "" : (_webConnBase64 ? Encoding.ASCII.GetString(Convert.FromBase64String(conn)) : conn);
+                site.ClientServiceIP = GetWebConfigValue(site.strInstallPath, "appSettings", "key", ConfigurationManager.AppSettings["IPStrKey"], "value");
                 site.upgradeEnable = Directory.Exists(site.strInstallPath) && conn != null;
                 sitesConfig.Add(site);
             }
@@ -86,10 +87,18 @@ namespace EVMETOR.UpgradeTool
 
         private static string GetWebConnStr(string installPath)
         {
+            return GetWebConfigValue(installPath, "connectionStrings", "name", ConfigurationManager.AppSettings["ConnStrKey"], "connectionString");
+        }
+
+        /// <summary>
+        /// 站点Web.config中 section 下 keyAttr=key 的 add 节点的 valueAttr，没有时为null
+        /// </summary>
+        private static string GetWebConfigValue(string installPath, string section, string keyAttr, string key, string valueAttr)
+        {
             if (!File.Exists(Path.Combine(installPath, "Web.config"))) return null;
             XmlNodeList nodes = new XMLHelper(XMLType.WebConfig, installPath).GetNodes(
-                string.Format("/configuration/connectionStrings/add[@name='{0}']", ConfigurationManager.AppSettings["ConnStrKey"]));
-            return nodes.Count == 0 ? null : ((XmlElement)nodes[0]).GetAttribute("connectionString");
+                string.Format("/configuration/{0}/add[@{1}='{2}']", section, keyAttr, key));
+            return nodes.Count == 0 ? null : ((XmlElement)nodes[0]).GetAttribute(valueAttr);
         }
 
         /// <summary>
