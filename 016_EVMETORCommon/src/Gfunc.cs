@@ -21,11 +21,11 @@ namespace EVMETOR.Common
         static Gfunc()
         {
             // Location is the assembly's own file path, for example C:\app\x.dll. Keeping
-            // everything up to the last backslash gives C:\app\.
+            // everything up to the last directory separator gives C:\app\.
             string p = Assembly.GetExecutingAssembly().Location;
             // The profile API reads nothing unless the file already contains a section. All keys
             // here live in [DBSet].
-            InitFile = p.Remove(p.LastIndexOf('\\') + 1) + "albeLixConfig.ini";//此配置文件中要包含一个节点才行
+            InitFile = p.Remove(p.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "albeLixConfig.ini";//此配置文件中要包含一个节点才行
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Management;
+using PubPromotionFunc.Commen;
 
 namespace EVMETOR.Common
 {

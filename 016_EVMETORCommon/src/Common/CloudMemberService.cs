@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using PubPromotionFunc.Commen;
 
 namespace EVMETOR.Common.Common
 {
