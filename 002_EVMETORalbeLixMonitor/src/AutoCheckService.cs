@@ -1,4 +1,5 @@
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using EVMETOR.Common.ComFun;
 using EVMETOR.Common.Common;
 using System;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using System.ServiceProcess;
 using System.Configuration.Install;
 using System.Drawing;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using EVMETOR.albeLix.UIControl;
 using System.IO;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using System.Diagnostics;
 using Microsoft.Win32;
 

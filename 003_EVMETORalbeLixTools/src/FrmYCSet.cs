@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using EVMETOR.albeLix.Tools.BLL;
 using EVMETOR.albeLix.Tools.Model;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 namespace EVMETOR.albeLix.Tools
 {
     public partial class FrmYCSet : FrmBase

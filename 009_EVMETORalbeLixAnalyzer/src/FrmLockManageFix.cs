@@ -11,6 +11,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using EVMETOR.Common.Common;
 using EVMETOR.albeLix.UIControl;
 

@@ -1,4 +1,5 @@
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using EVMETOR.albeLix.UIControl;
 using System;
 using System.Diagnostics;

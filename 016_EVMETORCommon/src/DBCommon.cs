@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-using PubPromotionFunc.Commen;
+using SIString = PubPromotionFunc.Commen.SIString;
 
 namespace EVMETOR.Common
 {

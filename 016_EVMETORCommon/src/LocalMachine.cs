@@ -1,7 +1,7 @@
 using System;
 using System.Net;
 using System.Management;
-using PubPromotionFunc.Commen;
+using SIString = PubPromotionFunc.Commen.SIString;
 
 namespace EVMETOR.Common
 {

@@ -7,6 +7,7 @@ using System.IO;
 using System.Collections;
 using System.Threading;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 
 namespace EVMETOR.albeLix.DataTools
 {

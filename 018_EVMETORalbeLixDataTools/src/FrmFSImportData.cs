@@ -12,6 +12,7 @@ using System.Data;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using System.Data.OleDb;
 using EVMETOR.Common.Common;
 

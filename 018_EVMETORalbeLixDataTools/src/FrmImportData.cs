@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using NPOI.HSSF.Util;
 using NPOI.SS.Util;
 using NPOI.SS.UserModel;

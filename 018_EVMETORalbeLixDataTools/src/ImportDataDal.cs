@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using System.Data.SqlClient;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 

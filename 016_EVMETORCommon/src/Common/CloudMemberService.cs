@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using PubPromotionFunc.Commen;
+using SIString = PubPromotionFunc.Commen.SIString;
 
 namespace EVMETOR.Common.Common
 {
