@@ -73,6 +73,14 @@ namespace PubPromotionFunc.Commen
         }
 
         /// <summary>
+        /// decimal转int（舍去小数，超出范围时为0），如监控服务把小时数换算成分钟：0.1*60 得 6
+        /// </summary>
+        public static int TryInt(decimal value)
+        {
+            return value < int.MinValue || value > int.MaxValue ? 0 : decimal.ToInt32(value);
+        }
+
+        /// <summary>
         /// 是否全为数字
         /// </summary>
         public static bool IsNum(string str)
