@@ -588,7 +588,7 @@ namespace EVMETOR.albeLix.DataTools
                                 try
                                 {
 
-                                    if (((ICell)cellobj).CellType == CellType.STRING)
+                                    if (((ICell)cellobj).CellType == CellType.String)
                                     {
                                         int ival = 0;
                                         if (dataValue.Length == 8 && int.TryParse(dataValue, out ival))
@@ -2263,7 +2263,7 @@ namespace EVMETOR.albeLix.DataTools
                                         {
                                             try
                                             {
-                                                if (row.GetCell(i).CellType == CellType.STRING)
+                                                if (row.GetCell(i).CellType == CellType.String)
                                                 {
                                                     _vStr = SIString.TryDateTime(_vStr.Trim(), DateTime.Now).ToString("yyyy-MM-dd");
                                                 }
@@ -2290,7 +2290,7 @@ namespace EVMETOR.albeLix.DataTools
                                         {
                                             try
                                             {
-                                                if (row.GetCell(i).CellType == CellType.STRING)
+                                                if (row.GetCell(i).CellType == CellType.String)
                                                 {
                                                     _vStr = SIString.TryDateTime(_vStr.Trim(), DateTime.Now).ToString("yyyy-MM-dd");
                                                 }

@@ -466,7 +466,7 @@ public class ImportDataDal
         {
             object obj=EVMETOR.Common.DBCommon.db.GetSingle(sql);
             if (obj != null)
-                cnt = EVMETOR.Common.SIString.TryInt(obj) ;
+                cnt = SIString.TryInt(obj) ;
         }
         return cnt;
     }
