@@ -68,7 +68,7 @@ namespace EVMETOR.Common
                     // to the current working directory.
                     if (!string.IsNullOrEmpty(logPath) && logPath.Trim() != "")
                     {
-                        logPath += "log";
+                        logPath = Path.Combine(logPath, "log");
                         if (!Directory.Exists(logPath))
                         {
                             Directory.CreateDirectory(logPath);
@@ -106,7 +106,7 @@ namespace EVMETOR.Common
                     var logPath = AppDomain.CurrentDomain.BaseDirectory;
                     if (!string.IsNullOrEmpty(logPath) && logPath.Trim() != "")
                     {
-                        logPath += "log";
+                        logPath = Path.Combine(logPath, "log");
                         if (!Directory.Exists(logPath))
                         {
                             Directory.CreateDirectory(logPath);
@@ -150,7 +150,7 @@ namespace EVMETOR.Common
                     var logPath = AppDomain.CurrentDomain.BaseDirectory;
                     if (!string.IsNullOrEmpty(logPath) && logPath.Trim() != "")
                     {
-                        logPath += "log";
+                        logPath = Path.Combine(logPath, "log");
                         if (!Directory.Exists(logPath))
                         {
                             Directory.CreateDirectory(logPath);
