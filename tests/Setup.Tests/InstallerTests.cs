@@ -1,0 +1,208 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using EVMETOR.UpgradeTool;
+using Ionic.Zip;
+using Microsoft.Win32;
+using PubPromotionFunc.Commen;
+using Xunit;
+
+namespace Setup.Tests
+{
+    public class InstallerTests
+    {
+        private const string Guid = "{6A1C2B3D-4E5F-4A6B-8C7D-9E0F1A2B3C4D}";
+
+        public InstallerTests()
+        {
+            Sandbox.Init();
+            SetupConfig.AppName = SetupConfig.ProductName = "烘焙e家";
+            SetupConfig.AppCode = "eShop5";
+            SetupConfig.Version = "11.0.0";
+            SetupConfig.Brand = "EVMETOR";
+            SetupConfig.RegKey = Sandbox.RegKey;
+            SetupConfig.ProductGuid = Guid;
+            SetupConfig.ConnectionStrKey = "issESHOP5";
+            SetupConfig.LockSrvName = SetupConfig.LockSrvAppName = "LicenseService";
+            SetupConfig.IconLocation = "favicon.ico";
+            SetupConfig.SitePort = 8588;
+            SetupConfig.IsMultiDB = true;
+            SetupConfig.IsDesktopLink = true;
+            SetupConfig.IsWSDesktopLink = SetupConfig.IsUseMsg = SetupConfig.JKZX = SetupConfig.WM = false;
+            SISqlServer.ServerName = "127.0.0.1,14330";
+            SISqlServer.SAPassword = "sa-pw";
+            SILogger.LogPath = Sandbox.Root;
+        }
+
+        private static string PrepareSite(string db, string customer)
+        {
+            SetupConfig.DBName = db;
+            SetupConfig.CustomerName = customer;
+            SetupConfig.InstallPosition = "2";
+            SetupConfig.Location = Sandbox.Dir(Path.Combine("EvmeTor", db));
+            File.WriteAllText(Path.Combine(SetupConfig.Location, "Web.config"), string.Format(UpgradeToolTests.SiteWebConfig, ""));
+            Directory.CreateDirectory(Path.Combine(SetupConfig.Location, "albeLixTools"));
+            File.WriteAllText(Path.Combine(SetupConfig.Location, "albeLixTools", "albeLixMonitorTools.exe"), "");
+            return SetupConfig.Location;
+        }
+
+        /// <summary>
+        /// The install steps that write settings files, registry values and shortcuts.
+        /// </summary>
+        private static void WriteInstall()
+        {
+            using (FrmInstall install = new FrmInstall(false))
+            using (new DialogAnswerer(DialogResult.OK))
+            {
+                Sandbox.Call(install, "WriteInstallRegKey");
+                Sandbox.Call(install, "WriteWebConfig");
+                Sandbox.Call(install, "WriteEShopToolsConfig");
+                Sandbox.Call(install, "WriteRegistryKey");
+                FrmInstall.CreateShortCuts(SetupConfig.IsDesktopLink);
+            }
+        }
+
+        private static string Desktop(string name)
+        {
+            return Path.Combine(Sandbox.Root, "Desktop", name + ".lnk");
+        }
+
+        [Fact]
+        public void Slots_UsedSlotIsRefused_FreeSlotNamesTheDatabaseAfterTheCustomer()
+        {
+            Registry.SetValue(Sandbox.RegKey + @"\ALBELIX_ZS", "DataBase", "ALBELIX_ZS");
+            Registry.SetValue(Sandbox.Uninstall + @"\" + Guid + ".{ALBELIX_ZS}", "CustomerName", "张三");
+            Registry.SetValue(Sandbox.Uninstall + @"\" + Guid + ".{ALBELIX_ZS}", "Position", "1");
+            SetupConfig.DBName = null;
+            using (FrmWelcome welcome = new FrmWelcome())
+            using (FrmOneLock slots = new FrmOneLock(welcome))
+            {
+                Sandbox.Call(slots, "FrmOneLock_Load", null, EventArgs.Empty);
+                Button used = Sandbox.Field<Button>(slots, "btnUsr1");
+                Assert.Equal("张三", used.Text);
+                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+                {
+                    Sandbox.Call(slots, "btnUsr_Click", used, EventArgs.Empty);
+                    Assert.Contains(answerer.Messages, m => m.Contains("已经给用户“张三”使用"));
+                }
+                Assert.Null(SetupConfig.DBName);
+
+                using (new DialogAnswerer(DialogResult.Yes, dialog =>
+                {
+                    Sandbox.Field<TextBox>(dialog, "txtCustomer").Text = "测试客户";
+                    Sandbox.Call(dialog, "btnOK_Click", null, EventArgs.Empty);
+                }))
+                {
+                    Sandbox.Call(slots, "btnUsr_Click", Sandbox.Field<Button>(slots, "btnUsr2"), EventArgs.Empty);
+                }
+                Assert.Equal("ALBELIX_CSKH", SetupConfig.DBName);
+                Assert.Equal("2", SetupConfig.InstallPosition);
+                Assert.Equal("测试客户", SetupConfig.CustomerName);
+                Assert.True(SetupConfig.IsMultiDB);
+                foreach (Form f in Application.OpenForms.Cast().Where(f => f is FrmStart).ToList()) f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Install_WritesSettingsRegistryShortcuts_AndTheUpgradeToolReadsTheSite()
+        {
+            string location = PrepareSite("ALBELIX_INS", "客户甲");
+            WriteInstall();
+
+            string uninstall = Sandbox.Uninstall + @"\" + Guid + ".{ALBELIX_INS}";
+            Assert.Equal(location, SIRegHelper.GetRegistryKey(uninstall, "InstallLocation", ""));
+            Assert.Equal("2", SIRegHelper.GetRegistryKey(uninstall, "Position", ""));
+            Assert.Equal(location + @"\Install\Setup.exe -u " + Guid + ".{ALBELIX_INS}", SIRegHelper.GetRegistryKey(uninstall, "UninstallString", ""));
+            string ini = location + @"\albeLixTools\albeLixConfig.ini";
+            Assert.Equal("ALBELIX_INS", SetupConfig.GetLocalSysParam("DBSet", "DbName", "", ini));
+            Assert.Equal("sa-pw", SIString.DESDecrypt(SetupConfig.GetLocalSysParam("DBSet", "DbPass", "", ini)));
+            Assert.Contains("Arguments=http://localhost:8588/ALBELIX_INS/login.aspx", File.ReadAllText(Desktop("客户甲烘焙e家")));
+
+            Global.sitesConfig.Clear();
+            Global.InitAppInfo();
+            SiteConfigInfo site = Global.sitesConfig.Single(s => s.databaseName == "ALBELIX_INS");
+            Assert.Equal("客户甲", site.custName);
+            Assert.Equal(location, site.strInstallPath);
+            Assert.Equal("Persist Security Info=True;Data Source=127.0.0.1,14330;database=ALBELIX_INS;User ID=setupuser;Password=" + SetupConfig.DBUsrPwd + ";Packet Size=4096;Pooling=true;Max Pool Size=500;Min Pool Size=1", site.connectionString);
+            Assert.True(site.upgradeEnable);
+        }
+
+        [Fact]
+        public void Uninstall_RemovesWhatInstallMade()
+        {
+            string location = PrepareSite("ALBELIX_UN", "客户乙");
+            WriteInstall();
+            string key = Guid + ".{ALBELIX_UN}";
+            Assert.True(File.Exists(Desktop("客户乙烘焙e家")));
+
+            // Setup.exe -s <key>: read the installation back from the registry, then the uninstall page
+            bool clicked = false;
+            using (new DialogAnswerer(DialogResult.Yes))
+            using (System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                driver.Tick += delegate
+                {
+                    FrmWelcomeU welcome = Application.OpenForms.Cast().OfType<FrmWelcomeU>().FirstOrDefault(f => f.Visible);
+                    if (welcome != null && !clicked)
+                    {
+                        clicked = true;
+                        Sandbox.Call(welcome, "btnUnInstall_Click", null, EventArgs.Empty);
+                    }
+                    FrmInstall uninstall = Application.OpenForms.Cast().OfType<FrmInstall>().FirstOrDefault();
+                    if (uninstall != null && Sandbox.Field<Button>(uninstall, "btnFinish").Enabled)
+                        Sandbox.Call(uninstall, "btnFinish_Click", null, EventArgs.Empty);
+                };
+                driver.Start();
+                SetupConfig.CustomerName = SetupConfig.DBName = SetupConfig.Location = null;
+                Sandbox.Call(typeof(FrmInstall).Assembly.GetType("Setup.Program"), "GetUnInstallParm", key);
+            }
+
+            Assert.Equal("客户乙", SetupConfig.CustomerName);
+            Assert.False(Directory.Exists(location));
+            Assert.False(SIRegHelper.GetRegistrySubKeyNames(Sandbox.RegKey).Contains("ALBELIX_UN"));
+            Assert.False(SIRegHelper.IsRegKeyExists(Sandbox.Uninstall + "\\" + key, "ProductID"));
+            Assert.False(File.Exists(Desktop("客户乙烘焙e家")));
+        }
+
+        [Fact]
+        public void Install_FailingStep_RollsBackFilesAndSiteRegistration()
+        {
+            string location = PrepareSite("ALBELIX_RB", "客户丙");
+            SetupConfig.IsInstallDB = false;
+            SetupConfig.IsInstallLock = false;
+            string cab = Path.Combine(Application.StartupPath, "Data1.cab");
+            using (ZipFile zip = new ZipFile())
+            {
+                zip.AddEntry("login.aspx", "page", Encoding.UTF8);
+                zip.Save(cab);
+            }
+            try
+            {
+                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+                using (FrmInstall install = new FrmInstall(false))
+                {
+                    install.Show();
+                    Button finish = Sandbox.Field<Button>(install, "btnFinish");
+                    DateTime end = DateTime.Now.AddSeconds(60);
+                    while (!(finish.Enabled && finish.Text == "关闭") && DateTime.Now < end)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    // the licence service step needs Windows services: the install stops there and rolls back
+                    Assert.True("关闭" == finish.Text, finish.Text + finish.Enabled + Sandbox.Field<PictureBox>(install, "picCloser").Visible + Sandbox.Field<System.ComponentModel.BackgroundWorker>(install, "bgwInstall").IsBusy + string.Join("|", answerer.Messages));
+                    Assert.NotEmpty(answerer.Messages);
+                }
+            }
+            finally
+            {
+                File.Delete(cab);
+            }
+            Assert.False(Directory.Exists(location));
+            Assert.False(SIRegHelper.GetRegistrySubKeyNames(Sandbox.RegKey).Contains("ALBELIX_RB"));
+        }
+    }
+}
