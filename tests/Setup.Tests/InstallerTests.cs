@@ -41,7 +41,7 @@ namespace Setup.Tests
         {
             SetupConfig.DBName = db;
             SetupConfig.CustomerName = customer;
-            SetupConfig.InstallPosition = "2";
+            SetupConfig.InstallPosition = "5";
             SetupConfig.Location = Sandbox.Dir(Path.Combine("EvmeTor", db));
             File.WriteAllText(Path.Combine(SetupConfig.Location, "Web.config"), string.Format(UpgradeToolTests.SiteWebConfig, ""));
             Directory.CreateDirectory(Path.Combine(SetupConfig.Location, "albeLixTools"));
@@ -90,16 +90,16 @@ namespace Setup.Tests
                 }
                 Assert.Null(SetupConfig.DBName);
 
-                using (new DialogAnswerer(DialogResult.Yes, dialog =>
+                using (DialogAnswerer dbg = new DialogAnswerer(DialogResult.Yes, dialog =>
                 {
                     Sandbox.Field<TextBox>(dialog, "txtCustomer").Text = "测试客户";
                     Sandbox.Call(dialog, "btnOK_Click", null, EventArgs.Empty);
                 }))
                 {
-                    Sandbox.Call(slots, "btnUsr_Click", Sandbox.Field<Button>(slots, "btnUsr2"), EventArgs.Empty);
+                    Sandbox.Call(slots, "btnUsr_Click", Sandbox.Field<Button>(slots, "btnUsr6"), EventArgs.Empty);
                 }
                 Assert.Equal("ALBELIX_CSKH", SetupConfig.DBName);
-                Assert.Equal("2", SetupConfig.InstallPosition);
+                Assert.Equal("6", SetupConfig.InstallPosition);
                 Assert.Equal("测试客户", SetupConfig.CustomerName);
                 Assert.True(SetupConfig.IsMultiDB);
                 foreach (Form f in Application.OpenForms.Cast().Where(f => f is FrmStart).ToList()) f.Dispose();
@@ -114,7 +114,7 @@ namespace Setup.Tests
 
             string uninstall = Sandbox.Uninstall + @"\" + Guid + ".{ALBELIX_INS}";
             Assert.Equal(location, SIRegHelper.GetRegistryKey(uninstall, "InstallLocation", ""));
-            Assert.Equal("2", SIRegHelper.GetRegistryKey(uninstall, "Position", ""));
+            Assert.Equal("5", SIRegHelper.GetRegistryKey(uninstall, "Position", ""));
             Assert.Equal(location + @"\Install\Setup.exe -u " + Guid + ".{ALBELIX_INS}", SIRegHelper.GetRegistryKey(uninstall, "UninstallString", ""));
             string ini = location + @"\albeLixTools\albeLixConfig.ini";
             Assert.Equal("ALBELIX_INS", SetupConfig.GetLocalSysParam("DBSet", "DbName", "", ini));
@@ -152,8 +152,12 @@ namespace Setup.Tests
                         Sandbox.Call(welcome, "btnUnInstall_Click", null, EventArgs.Empty);
                     }
                     FrmInstall uninstall = Application.OpenForms.Cast().OfType<FrmInstall>().FirstOrDefault();
+                    // finished: close the program's main window (its finish button would end the whole test run)
                     if (uninstall != null && Sandbox.Field<Button>(uninstall, "btnFinish").Enabled)
-                        Sandbox.Call(uninstall, "btnFinish_Click", null, EventArgs.Empty);
+                    {
+                        uninstall.Dispose();
+                        Application.OpenForms.Cast().OfType<FrmWelcomeU>().First().Close();
+                    }
                 };
                 driver.Start();
                 SetupConfig.CustomerName = SetupConfig.DBName = SetupConfig.Location = null;
