@@ -173,7 +173,7 @@ namespace PubPromotionFunc.Promotion
 
                         // A rule may only lower the price. If the current sale_price is already at
                         // or below the target, the line is left as it is.
-                        if (saleRow.sale_price >= finalPrice)
+                        if (saleRow.sale_price <= finalPrice)
                         {
                             continue;
                         }

@@ -1,0 +1,64 @@
+// Example of the promotion library PubPromotionFunc (014): fills item.db with goods and plans
+// (db/sqlite/item.sql + plans.sql), builds baskets and prints their lines before and after the
+// promotions, then reprices a partial return.
+// Run: MONO_IOMAP=all xvfb-run -a mono bin/PromotionExample.exe
+using System;
+using System.Collections.Generic;
+using EVMETOR.MODEL;
+using PubPromotionFunc;
+using PubPromotionFunc.Commen;
+
+namespace PromotionExample
+{
+    static class Program
+    {
+        static void Main()
+        {
+            Checkout.FillItemDb("item.sql", "plans.sql");
+            RetailGlobal.BranchNo = "00";
+            RetailGlobal.CashierNo = "1001";
+
+            // item-level plans: they run as each line is scanned
+            Basket("PS special price 8.00, at most 2 per basket", false, "A01", 3);
+            Basket("PE buy two, the second at 10.00", false, "A02", 2);
+            Basket("PQ 10.00 each from 3 bought", false, "A03", 3);
+            Basket("DD 10% off", false, "A04", 1);
+            Basket("DQ 20% off from 2 bought", false, "A05", 2);
+            Basket("MQ class 02: 2 pieces 10% off, 3 pieces 20% off", false, "C01", 1, "C01", 1, "C01", 1);
+            Basket("MD class 03 / brand B3 30% off", false, "C02", 1);
+            Basket("DM class 04: 2 pieces 10% off, 4 pieces 25% off", false, "C03", 2, "C03", 2);
+            // subtotal plans: they run on the subtotal key
+            Basket("DA class 10 from 50.00: 10% off", true, "D01", 2);
+            Basket("FR class 11 from 100.00: 20.00 off", true, "D02", 2);
+            Basket("MA class 12 from 100.00 10% off, from 300.00 20% off", true, "D03", 4);
+            Console.WriteLine("gift certificates issued: " + string.Join("; ", Checkout.IssuedCerts));
+        }
+
+        static List<t_rm_saleflow> Basket(string title, bool subtotal, params object[] itemsAndQty)
+        {
+            List<t_rm_saleflow> basket = new List<t_rm_saleflow>();
+            for (int i = 0; i < itemsAndQty.Length; i += 2)
+                Checkout.Scan(basket, (string)itemsAndQty[i], Convert.ToDecimal(itemsAndQty[i + 1]));
+            Console.WriteLine("== " + title);
+            if (subtotal)
+            {
+                Print("before", basket);
+                Checkout.Subtotal(basket);
+            }
+            Print(subtotal ? "after" : "scanned", basket);
+            return basket;
+        }
+
+        static void Print(string when, List<t_rm_saleflow> basket)
+        {
+            decimal total = 0;
+            foreach (t_rm_saleflow l in basket)
+            {
+                Console.WriteLine("  {0,-8} {1,-6} {2,-10} qty {3,5:0.##}  price {4,8:0.00} -> {5,8:0.00}  money {6,8:0.00}  {7}", when, l.item_no, l.item_name,
+                    l.sale_qnty, l.source_price, l.sale_price, l.sale_money, l.CurPlan == null ? "" : l.CurPlan.PlanModel.plan_no + " " + l.CurPlan.PlanModel.rule_no);
+                total += l.sale_money;
+            }
+            Console.WriteLine("  {0,-8} total {1:0.00}", when, total);
+        }
+    }
+}
