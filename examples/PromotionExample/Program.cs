@@ -31,6 +31,15 @@ namespace PromotionExample
             Basket("DA class 10 from 50.00: 10% off", true, "D01", 2);
             Basket("FR class 11 from 100.00: 20.00 off", true, "D02", 2);
             Basket("MA class 12 from 100.00 10% off, from 300.00 20% off", true, "D03", 4);
+            Basket("MP class 13: from 3 pieces the cheapest is free", true, "E01", 1, "E02", 2);
+            Basket("FA class 14: from 3 pieces 15.00 off", true, "F01", 3);
+            Basket("FU class 15 from 50.00 with a cheese: 10.00 off", true, "G01", 1, "G02", 1);
+            Basket("FM class 16 from 50.00 with two glasses: 10.00 off", true, "H01", 1, "H02", 2);
+            Basket("FG class 17: 2 pieces get a comb", true, "J01", 2);
+            Basket("FN class 21 from 100.00: a lamp for 1.00", true, "I01", 1);
+            Basket("FT class 18 from 100.00: a Q50 certificate", true, "T01", 1);
+            Basket("FC class 19: 3 pieces get a Q10 certificate", true, "U01", 3);
+            Basket("FK class 20 from 50.00 with a filter: a mug for 1.00", true, "K01", 1, "K02", 1);
             Console.WriteLine("gift certificates issued: " + string.Join("; ", Checkout.IssuedCerts));
         }
 
