@@ -21,16 +21,17 @@ namespace PromotionExample
         /// <summary>Gift certificates handed out by FT/FC plans (codes, counts), as the callback saw them.</summary>
         public static readonly List<string> IssuedCerts = new List<string>();
 
-        /// <summary>A new item.db beside the exe, from the given SQL files (schema first).</summary>
+        /// <summary>A new item.db beside the exe (where the library reads it), from the given SQL files in the application folder (schema first).</summary>
         public static void FillItemDb(params string[] sqlFiles)
         {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
             string db = Path.Combine(Application.StartupPath, "item.db");
             if (File.Exists(db)) File.Delete(db);
             using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + db))
             {
                 conn.Open();
                 foreach (string file in sqlFiles)
-                    using (SQLiteCommand cmd = new SQLiteCommand(File.ReadAllText(Path.Combine(Application.StartupPath, file)), conn))
+                    using (SQLiteCommand cmd = new SQLiteCommand(File.ReadAllText(Path.Combine(dir, file)), conn))
                         cmd.ExecuteNonQuery();
             }
         }
@@ -90,6 +91,23 @@ namespace PromotionExample
                 GroupModel item = PubGetModel.GetItemModel(basket, PubAssistanceFunc.GetConditionNo(plan), RetailGlobal.IsPromotionBySource, RetailGlobal.IsSpePriceJoinFull);
                 PubPromotionMain.ExecResultOfTOT(basket, all, cls, brand, item, plan, vip, GiftCert, (p, g, l) => new GiftPick(p), null);
             }
+        }
+
+        /// <summary>
+        /// Return of part of a paid bill: the bill keeps each line's plan in spec_sheet_no (as the POS
+        /// saves it); the returned lines are repriced by what the rest of the bill no longer earns.
+        /// </summary>
+        public static List<t_rm_saleflow> ReturnPart(List<t_rm_saleflow> bill, string itemNo, decimal qty, string cardType = "")
+        {
+            foreach (t_rm_saleflow line in bill)
+                line.spec_sheet_no = line.CurPlan == null ? "" : line.CurPlan.PlanModel.plan_no;
+            t_rm_saleflow ret = (t_rm_saleflow)bill.Find(l => l.item_no == itemNo).Clone();
+            ret.sell_way = 'B';
+            ret.sale_qnty = qty;
+            ret.sale_money = ret.sale_price * qty;
+            List<t_rm_saleflow> returned = new List<t_rm_saleflow> { ret };
+            PubPromotionMain.PromotionReturnCal(returned, bill, false, cardType);
+            return returned;
         }
 
         static List<t_rm_plan_master> Best(List<t_rm_plan_master> plans)

@@ -21,7 +21,7 @@ namespace PromotionExample
             // item-level plans: they run as each line is scanned
             Basket("PS special price 8.00, at most 2 per basket", false, "A01", 3);
             Basket("PE buy two, the second at 10.00", false, "A02", 2);
-            Basket("PQ 10.00 each from 3 bought", false, "A03", 3);
+            List<t_rm_saleflow> juice = Basket("PQ 10.00 each from 3 bought", false, "A03", 3);
             Basket("DD 10% off", false, "A04", 1);
             Basket("DQ 20% off from 2 bought", false, "A05", 2);
             Basket("MQ class 02: 2 pieces 10% off, 3 pieces 20% off", false, "C01", 1, "C01", 1, "C01", 1);
@@ -40,7 +40,9 @@ namespace PromotionExample
             Basket("FT class 18 from 100.00: a Q50 certificate", true, "T01", 1);
             Basket("FC class 19: 3 pieces get a Q10 certificate", true, "U01", 3);
             Basket("FK class 20 from 50.00 with a filter: a mug for 1.00", true, "K01", 1, "K02", 1);
-            Console.WriteLine("gift certificates issued: " + string.Join("; ", Checkout.IssuedCerts));
+            // partial return: one juice of the PQ bill; the two kept no longer reach 3, so they cost 12.00 each
+            Console.WriteLine("== return 1 of the 3 juices bought at 10.00 (PQ)");
+            Print("refund", Checkout.ReturnPart(juice, "A03", 1));
         }
 
         static List<t_rm_saleflow> Basket(string title, bool subtotal, params object[] itemsAndQty)
@@ -53,6 +55,9 @@ namespace PromotionExample
             {
                 Print("before", basket);
                 Checkout.Subtotal(basket);
+                if (Checkout.IssuedCerts.Count > 0)
+                    Console.WriteLine("  certificates: " + string.Join("; ", Checkout.IssuedCerts));
+                Checkout.IssuedCerts.Clear();
             }
             Print(subtotal ? "after" : "scanned", basket);
             return basket;

@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using System.Linq;
+using EVMETOR.MODEL;
+using PromotionExample;
+using PubPromotionFunc;
+using PubPromotionFunc.Commen;
+using Xunit;
+
+namespace Promotion.Tests
+{
+    /// <summary>item.db filled once from db/sqlite/item.sql, the example's plans.sql and rules.sql.</summary>
+    public class ItemDbFixture
+    {
+        public ItemDbFixture()
+        {
+            Checkout.FillItemDb("item.sql", "plans.sql", "rules.sql");
+            RetailGlobal.CashierNo = "1001";
+        }
+    }
+
+    [CollectionDefinition("item.db")]
+    public class ItemDbCollection : ICollectionFixture<ItemDbFixture> { }
+
+    [Collection("item.db")]
+    public class PromotionTests
+    {
+        public PromotionTests() { RetailGlobal.BranchNo = "00"; }
+
+        static List<t_rm_saleflow> Scan(string vipType, params object[] itemsAndQty)
+        {
+            List<t_rm_saleflow> basket = new List<t_rm_saleflow>();
+            for (int i = 0; i < itemsAndQty.Length; i += 2)
+                Checkout.Scan(basket, (string)itemsAndQty[i], System.Convert.ToDecimal(itemsAndQty[i + 1]), vipType);
+            return basket;
+        }
+
+        static decimal Total(List<t_rm_saleflow> basket) { return basket.Sum(l => l.sale_money); }
+
+        [Theory]
+        [InlineData("PS", "A01", 3, 0, 26)]    // 2 x 8.00 + 1 x 10.00
+        [InlineData("PE", "A02", 2, 0, 30)]    // 20.00 + 10.00
+        [InlineData("PQ", "A03", 3, 0, 30)]    // 3 x 10.00
+        [InlineData("DD", "A04", 1, 0, 9)]
+        [InlineData("DQ", "A05", 2, 0, 8)]     // 2 x 4.00
+        [InlineData("MQ", "C01", 1, 3, 240)]   // third shirt: all at the 3-piece rate 0.8
+        [InlineData("MD", "C02", 1, 0, 140)]
+        [InlineData("DM", "C03", 2, 2, 30)]    // 4 pieces: 0.75
+        public void ItemPlansPriceLinesAsScanned(string rule, string item, int qty, int scans, decimal total)
+        {
+            List<t_rm_saleflow> basket = new List<t_rm_saleflow>();
+            for (int i = 0; i < System.Math.Max(scans, 1); i++)
+                Checkout.Scan(basket, item, qty);
+            Assert.Equal(total, Total(basket));
+            Assert.Contains(basket, l => l.CurPlan != null && l.CurPlan.PlanModel.rule_no == rule);
+        }
+
+        [Theory]
+        [InlineData("DA", 54, "", "D01", 2)]
+        [InlineData("FR", 100, "", "D02", 2)]
+        [InlineData("MA", 320, "", "D03", 4)]              // 400.00 reaches the 300.00 tier: 0.8
+        [InlineData("MP", 30, "", "E01", 1, "E02", 2)]     // the 10.00 pen is free
+        [InlineData("FA", 45, "", "F01", 3)]
+        [InlineData("FU", 40, "", "G01", 1, "G02", 1)]
+        [InlineData("FM", 50, "", "H01", 1, "H02", 2)]
+        [InlineData("FG", 50, "", "J01", 2)]               // + a comb at 0.00
+        [InlineData("FN", 121, "", "I01", 1)]              // + a lamp at 1.00
+        [InlineData("FT", 100, "Q50 x 1", "T01", 1)]
+        [InlineData("FC", 36, "Q10 x 1", "U01", 3)]
+        [InlineData("FK", 52, "", "K01", 1, "K02", 1)]     // + a mug at 1.00
+        public void SubtotalPlansApplyOnTheSubtotal(string rule, decimal total, string certs, params object[] items)
+        {
+            List<t_rm_saleflow> basket = Scan("", items);
+            Checkout.IssuedCerts.Clear();
+            Checkout.Subtotal(basket);
+            Assert.Equal(total, Total(basket));
+            Assert.Equal(certs, string.Join("; ", Checkout.IssuedCerts));
+            if (certs == "")
+                Assert.Contains(basket, l => l.CurPlan != null && l.CurPlan.PlanModel.rule_no == rule);
+        }
+
+        [Fact]
+        public void PartialReturnIsRefundedByWhatTheRestNoLongerEarns()
+        {
+            List<t_rm_saleflow> bill = Scan("", "A03", 3);                  // PQ: 3 juices at 10.00
+            List<t_rm_saleflow> refund = Checkout.ReturnPart(bill, "A03", 1);
+            Assert.Equal(6m, refund[0].sale_money);                          // 30.00 - 2 x 12.00
+        }
+
+        [Fact]
+        public void PlanIsChosenByVipTypeAndDateAndTheNewestWins()
+        {
+            // no member: only the plan for everyone (the expired one is never read)
+            Assert.Equal(new[] { "R-ALL" }, PubPromotionMain.GetPromoteMaster("00", "", "1", "01", "B1", "A06").Select(p => p.plan_no));
+            Assert.Equal(9m, Total(Scan("", "A06", 1)));
+            // member of type V1: both plans qualify, the newer member plan wins
+            Assert.Equal(new[] { "R-ALL", "R-V1" }, PubPromotionMain.GetPromoteMaster("00", "V1", "1", "01", "B1", "A06").Select(p => p.plan_no).OrderBy(p => p));
+            Assert.Equal(8m, Total(Scan("V1", "A06", 1)));
+            Assert.Equal(9m, Total(Scan("V2", "A06", 1)));
+        }
+
+        [Fact]
+        public void BranchPriceIsWhatThePlanDiscounts()
+        {
+            RetailGlobal.BranchNo = "01";
+            Assert.Equal(7.2m, Total(Scan("", "A06", 1)));                   // 8.00 x 0.9
+        }
+
+        [Fact]
+        public void SpecialPriceIsLimitedPerBasket()
+        {
+            List<t_rm_saleflow> basket = Scan("", "A01", 2, "A01", 2);
+            Assert.Equal(2m, basket.Where(l => l.sale_price == 8m).Sum(l => l.sale_qnty));
+            Assert.Equal(2m, basket.Where(l => l.sale_price == 10m).Sum(l => l.sale_qnty));
+        }
+    }
+}
