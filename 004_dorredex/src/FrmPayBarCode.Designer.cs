@@ -1,4 +1,5 @@
 using daldevan;
+using EVMETOR.albeLix.UIControl;
 
 namespace dorredex
 {

@@ -8,6 +8,7 @@ using System.Net;
 using System.IO;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;
+using PubPromotionFunc.Commen;
 using System.Net.Security;
 
 namespace dorredex
@@ -167,6 +168,12 @@ namespace dorredex
                 {
                     payinfo.orderNo = orderNo;
                     payinfo.orderReqNo = orderNo; //微信支付交易单 原路退款时必须与原支付交易单保持一致
+                    // 取消付款时撤销(BarCodeCancel)的就是本单
+                    payinfo.oldOrderNo = orderNo;
+                    payinfo.oldOrderReqNo = orderNo;
+                    payinfo.refundReqNo = orderNo;
+                    payinfo.refundReqDate = DateTime.Now.ToString("yyyyMMdd");
+                    payinfo.transAmt = Math.Abs(_returnMoney);
                 }
                 else
                 {
@@ -264,7 +271,7 @@ namespace dorredex
             try
             {
                 #region request
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://webpaywg.bestpay.com.cn/barcode/placeOrder");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(GParam.GatewayUrl + "/barcode/placeOrder");
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
                 // This callback is process-wide and applies to every HTTPS request in the process,
@@ -511,7 +518,7 @@ namespace dorredex
             try
             {
                 #region request
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://webpaywg.bestpay.com.cn/refund/commonRefund");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(GParam.GatewayUrl + "/refund/commonRefund");
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
                 ServicePointManager.ServerCertificateValidationCallback +=new RemoteCertificateValidationCallback(RemoteCertificateValidate);
@@ -677,7 +684,7 @@ namespace dorredex
             try
             {
                 #region request
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://webpaywg.bestpay.com.cn/query/queryOrder");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(GParam.GatewayUrl + "/query/queryOrder");
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
                 ServicePointManager.ServerCertificateValidationCallback +=new RemoteCertificateValidationCallback(RemoteCertificateValidate);
@@ -794,7 +801,7 @@ namespace dorredex
             try
             {
                 #region request
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://webpaywg.bestpay.com.cn/reverse/reverse");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(GParam.GatewayUrl + "/reverse/reverse");
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
                 ServicePointManager.ServerCertificateValidationCallback +=new RemoteCertificateValidationCallback(RemoteCertificateValidate);

@@ -137,6 +137,7 @@ namespace dorredex
                 {
                     return IniError();
                 }
+                GParam.GatewayUrl = GetLocalSysParam("Daldevan", "GatewayUrl", "https://webpaywg.bestpay.com.cn", IniFile);
                 Value = GetLocalSysParam("Daldevan", "PayAmt", "", IniFile);
                 if (Value == "")
                 {
