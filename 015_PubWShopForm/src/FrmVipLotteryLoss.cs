@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using PubShopPos.Common.Gfunc;
+using PubPromotionFunc.Commen;
 using PubWShopFunc;
 using System.Collections.Generic;
 using System.Linq;
