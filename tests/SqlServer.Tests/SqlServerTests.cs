@@ -1,0 +1,235 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using TestShared;
+using Xunit;
+
+namespace SqlServer.Tests
+{
+    /// <summary>The stand-in with a schema folder of its own: one table and one procedure, as db/ holds them.</summary>
+    public sealed class StubWithSchema : IDisposable
+    {
+        public readonly SqlServerStub Stub;
+        private readonly string _schema;
+
+        public StubWithSchema()
+        {
+            _schema = Path.Combine(Path.GetTempPath(), "sqlstub-schema-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_schema);
+            File.WriteAllText(Path.Combine(_schema, "001_sale.sql"), @"
+CREATE TABLE [dbo].[t_sale] (
+    [id] [int] IDENTITY(1,1) NOT NULL,
+    [branch_no] [varchar](6) NOT NULL,
+    [amount] [decimal](18, 2) NULL DEFAULT ((0)),
+    CONSTRAINT [PK_t_sale] PRIMARY KEY CLUSTERED ([id] ASC) ON [PRIMARY]
+) ON [PRIMARY]
+GO
+CREATE PROCEDURE [dbo].[pr_sale_total]
+    @branch_no varchar(6),
+    @total decimal(18,2) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF NOT EXISTS (SELECT 1 FROM t_sale WITH (NOLOCK) WHERE branch_no = @branch_no)
+        RETURN -1
+    SELECT @total = SUM(amount) FROM dbo.t_sale WHERE branch_no = @branch_no
+    SELECT branch_no, COUNT(*) AS sales FROM t_sale WHERE branch_no = @branch_no GROUP BY branch_no
+    RETURN 0
+END
+GO
+");
+            Stub = new SqlServerStub("shop", _schema);
+        }
+
+        public void Dispose()
+        {
+            Stub.Dispose();
+            try { Directory.Delete(_schema, true); } catch { }
+        }
+    }
+
+    public class SqlServerTests : IClassFixture<StubWithSchema>
+    {
+        private readonly SqlServerStub _stub;
+        public SqlServerTests(StubWithSchema f) { _stub = f.Stub; }
+
+        private SqlConnection Open()
+        {
+            SqlConnection c = new SqlConnection(_stub.ConnectionString);
+            c.Open();
+            return c;
+        }
+
+        private static object Scalar(SqlConnection c, string sql, SqlTransaction tran = null)
+        {
+            using (SqlCommand cmd = new SqlCommand(sql, c, tran)) return cmd.ExecuteScalar();
+        }
+
+        [Fact]
+        public void ConnectionOpensOnTheCatalogOfTheConnectionString()
+        {
+            using (SqlConnection c = Open())
+            {
+                Assert.Equal(ConnectionState.Open, c.State);
+                Assert.Equal("shop", c.Database);
+                Assert.Equal("shop", Scalar(c, "SELECT DB_NAME()"));
+            }
+        }
+
+        [Fact]
+        public void ParameterisedRowsComeBackThroughFillWithTheirTypes()
+        {
+            using (SqlConnection c = Open())
+            {
+                using (SqlCommand create = new SqlCommand(@"CREATE TABLE dbo.t_item (item_no varchar(20) NOT NULL PRIMARY KEY, item_name nvarchar(50), price money,
+                    qty decimal(18,3), stock int, big bigint, enabled bit, oper_date datetime DEFAULT (getdate()), memo text)", c))
+                    create.ExecuteNonQuery();
+                DateTime when = new DateTime(2024, 5, 6, 7, 8, 9);
+                for (int i = 1; i <= 2; i++)
+                    using (SqlCommand ins = new SqlCommand("INSERT INTO t_item (item_no, item_name, price, qty, stock, big, enabled, oper_date, memo) VALUES (@no, @name, @price, @qty, @stock, @big, @enabled, @date, @memo)", c))
+                    {
+                        ins.Parameters.Add("@no", SqlDbType.VarChar, 20).Value = "A" + i;
+                        ins.Parameters.Add("@name", SqlDbType.NVarChar, 50).Value = "苹果" + i;
+                        ins.Parameters.Add("@price", SqlDbType.Money).Value = 12.5m * i;
+                        ins.Parameters.Add("@qty", SqlDbType.Decimal).Value = 1.25m;
+                        ins.Parameters.AddWithValue("@stock", i);
+                        ins.Parameters.AddWithValue("@big", 5000000000L);
+                        ins.Parameters.AddWithValue("@enabled", i == 1);
+                        ins.Parameters.Add("@date", SqlDbType.DateTime).Value = when;
+                        ins.Parameters.AddWithValue("@memo", i == 1 ? (object)"中文 memo" : DBNull.Value);
+                        Assert.Equal(1, ins.ExecuteNonQuery());
+                    }
+                DataTable t = new DataTable();
+                using (SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM t_item WHERE item_no LIKE @p ORDER BY item_no", c))
+                {
+                    da.SelectCommand.Parameters.AddWithValue("@p", "a%");
+                    da.Fill(t);
+                }
+                Assert.Equal(2, t.Rows.Count);
+                Assert.Equal(typeof(string), t.Columns["item_no"].DataType);
+                Assert.Equal(typeof(decimal), t.Columns["price"].DataType);
+                Assert.Equal(typeof(decimal), t.Columns["qty"].DataType);
+                Assert.Equal(typeof(int), t.Columns["stock"].DataType);
+                Assert.Equal(typeof(long), t.Columns["big"].DataType);
+                Assert.Equal(typeof(bool), t.Columns["enabled"].DataType);
+                Assert.Equal(typeof(DateTime), t.Columns["oper_date"].DataType);
+                DataRow r = t.Rows[1];
+                Assert.Equal("A2", r["item_no"]);
+                Assert.Equal("苹果2", r["item_name"]);
+                Assert.Equal(25m, r["price"]);
+                Assert.Equal(1.25m, r["qty"]);
+                Assert.Equal(2, r["stock"]);
+                Assert.Equal(5000000000L, r["big"]);
+                Assert.Equal(false, r["enabled"]);
+                Assert.Equal(when, r["oper_date"]);
+                Assert.Equal(DBNull.Value, r["memo"]);
+                Assert.Equal("中文 memo", t.Rows[0]["memo"]);
+            }
+        }
+
+        [Fact]
+        public void BatchGivesSeveralResultSetsAndRowCounts()
+        {
+            using (SqlConnection c = Open())
+            using (SqlCommand cmd = new SqlCommand(@"CREATE TABLE #t (id int IDENTITY(1,1) PRIMARY KEY, name varchar(10))
+                INSERT INTO #t (name) VALUES ('a') INSERT #t (name) VALUES ('b')
+                SELECT SCOPE_IDENTITY() AS last_id
+                SELECT TOP 1 name + '-' + CONVERT(varchar(10), id) AS label, LEN(name) AS l FROM #t ORDER BY id DESC", c))
+            using (SqlDataReader r = cmd.ExecuteReader())
+            {
+                Assert.True(r.Read());
+                Assert.Equal(2m, r["last_id"]);
+                Assert.True(r.NextResult());
+                Assert.True(r.Read());
+                Assert.Equal("b-2", r.GetString(0));
+                Assert.Equal(1, r.GetInt32(1));
+                Assert.False(r.Read());
+                Assert.False(r.NextResult());
+                r.Close();
+                Assert.Equal(2, r.RecordsAffected);
+            }
+        }
+
+        [Fact]
+        public void WrongStatementRaisesSqlExceptionNamingIt()
+        {
+            using (SqlConnection c = Open())
+            {
+                SqlException e = Assert.Throws<SqlException>(() => Scalar(c, "SELECT missing_column FROM t_sale"));
+                Assert.Equal(207, e.Number);
+                Assert.Contains("missing_column", e.Errors[0].Message);
+                e = Assert.Throws<SqlException>(() => Scalar(c, "SELEC 1"));
+                Assert.Contains("SELEC 1", e.Errors[0].Message);
+                Assert.Equal(1, Scalar(c, "SELECT 1"));
+            }
+        }
+
+        [Fact]
+        public void RolledBackTransactionLeavesNoRow()
+        {
+            using (SqlConnection c = Open())
+            {
+                Scalar(c, "CREATE TABLE t_tran (id int, name nvarchar(10))");
+                using (SqlTransaction tran = c.BeginTransaction())
+                {
+                    using (SqlCommand cmd = new SqlCommand("INSERT INTO t_tran VALUES (@id, @name)", c, tran))
+                    {
+                        cmd.Parameters.AddWithValue("@id", 1);
+                        cmd.Parameters.AddWithValue("@name", "gone");
+                        cmd.ExecuteNonQuery();
+                    }
+                    Assert.Equal(1, Scalar(c, "SELECT COUNT(*) FROM t_tran", tran));
+                    tran.Rollback();
+                }
+                Assert.Equal(0, Scalar(c, "SELECT COUNT(*) FROM t_tran"));
+                using (SqlTransaction tran = c.BeginTransaction())
+                {
+                    Scalar(c, "INSERT INTO t_tran VALUES (2, 'kept')", tran);
+                    tran.Commit();
+                }
+                Scalar(c, "BEGIN TRAN INSERT INTO t_tran VALUES (3, 'gone') ROLLBACK TRAN");
+                Assert.Equal("kept", Scalar(c, "SELECT name FROM t_tran"));
+            }
+        }
+
+        [Fact]
+        public void ProcedureFromTheSchemaRunsWithParameters()
+        {
+            using (SqlConnection c = Open())
+            {
+                Scalar(c, "INSERT INTO t_sale (branch_no, amount) VALUES ('0001', 10.25) INSERT INTO t_sale (branch_no, amount) VALUES ('0001', 4.5)");
+                using (SqlCommand cmd = new SqlCommand("pr_sale_total", c) { CommandType = CommandType.StoredProcedure })
+                {
+                    cmd.Parameters.Add("@branch_no", SqlDbType.VarChar, 6).Value = "0001";
+                    SqlParameter total = cmd.Parameters.Add("@total", SqlDbType.Decimal);
+                    total.Precision = 18; total.Scale = 2; total.Direction = ParameterDirection.Output;
+                    SqlParameter ret = cmd.Parameters.Add("@ret", SqlDbType.Int);
+                    ret.Direction = ParameterDirection.ReturnValue;
+                    DataTable t = new DataTable();
+                    new SqlDataAdapter(cmd).Fill(t);
+                    Assert.Equal(2, t.Rows[0]["sales"]);
+                    Assert.Equal(14.75m, total.Value);
+                    Assert.Equal(0, ret.Value);
+                    cmd.Parameters["@branch_no"].Value = "9999";
+                    cmd.ExecuteNonQuery();
+                    Assert.Equal(-1, ret.Value);
+                }
+            }
+        }
+    }
+
+    public class SchemaScriptsTests
+    {
+        [Fact]
+        public void DbScriptsCreateANewDatabaseWithoutErrors()
+        {
+            using (SqlServerStub stub = new SqlServerStub("fresh"))
+            using (SqlConnection c = new SqlConnection(stub.ConnectionString))
+            {
+                c.Open();
+                Assert.DoesNotContain("schema of", stub.Log);
+            }
+        }
+    }
+}
