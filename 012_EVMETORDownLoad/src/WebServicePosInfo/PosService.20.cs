@@ -4,116 +4,6 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         /// Each add combines the handler into the backing delegate, so subscribing twice runs the
         /// handler twice per completion. Remove must be given the same delegate to detach it.
         /// </summary>
-        public event SetCashierPwdCompletedEventHandler SetCashierPwdCompleted {
-            add { this.xc += value; }
-            remove { this.xc -= value; }
-        }
-        
-        public event GetItemSupSaleWayCompletedEventHandler GetItemSupSaleWayCompleted {
-            add { this.xd += value; }
-            remove { this.xd -= value; }
-        }
-        
-        public event GetStockQueryCompletedEventHandler GetStockQueryCompleted {
-            add { this.xe += value; }
-            remove { this.xe -= value; }
-        }
-        
-        public event GetItemStockQueryByKeyCompletedEventHandler GetItemStockQueryByKeyCompleted {
-            add { this.xf += value; }
-            remove { this.xf -= value; }
-        }
-        
-        public event GetStockQueryByKeyCompletedEventHandler GetStockQueryByKeyCompleted {
-            add { this.xg += value; }
-            remove { this.xg -= value; }
-        }
-        
-        public event GetStockQueryByKeyEBeautyCompletedEventHandler GetStockQueryByKeyEBeautyCompleted {
-            add { this.xh += value; }
-            remove { this.xh -= value; }
-        }
-        
-        public event GetVipCardInfoCompletedEventHandler GetVipCardInfoCompleted {
-            add { this.xi += value; }
-            remove { this.xi -= value; }
-        }
-        
-        public event GetVipCardDataCompletedEventHandler GetVipCardDataCompleted {
-            add { this.xj += value; }
-            remove { this.xj -= value; }
-        }
-        
-        public event GetVipInfoCompletedEventHandler GetVipInfoCompleted {
-            add { this.xk += value; }
-            remove { this.xk -= value; }
-        }
-        
-        public event CheckVipTypeIsValidCompletedEventHandler CheckVipTypeIsValidCompleted {
-            add { this.xl += value; }
-            remove { this.xl -= value; }
-        }
-        
-        public event CheckVipTypeIsValidByCardIdCompletedEventHandler CheckVipTypeIsValidByCardIdCompleted {
-            add { this.xm += value; }
-            remove { this.xm -= value; }
-        }
-        
-        public event CheckVipTypeIsValidByCardsCompletedEventHandler CheckVipTypeIsValidByCardsCompleted {
-            add { this.xn += value; }
-            remove { this.xn -= value; }
-        }
-        
-        public event GetVipCardInfoByOthersCompletedEventHandler GetVipCardInfoByOthersCompleted {
-            add { this.xo += value; }
-            remove { this.xo -= value; }
-        }
-        
-        public event SavCardUpdatePassCompletedEventHandler SavCardUpdatePassCompleted {
-            add { this.xp += value; }
-            remove { this.xp -= value; }
-        }
-        
-        public event GetGoodsByVipCompletedEventHandler GetGoodsByVipCompleted {
-            add { this.xq += value; }
-            remove { this.xq -= value; }
-        }
-        
-        public event AddScoreCompletedEventHandler AddScoreCompleted {
-            add { this.xr += value; }
-            remove { this.xr -= value; }
-        }
-        
-        public event GetValueTendByVipNoCompletedEventHandler GetValueTendByVipNoCompleted {
-            add { this.xs += value; }
-            remove { this.xs -= value; }
-        }
-        
-        public event GetValueTendByVipNoIsExpiredCompletedEventHandler GetValueTendByVipNoIsExpiredCompleted {
-            add { this.xt += value; }
-            remove { this.xt -= value; }
-        }
-        
-        public event CheckDelTendVipCompletedEventHandler CheckDelTendVipCompleted {
-            add { this.xu += value; }
-            remove { this.xu -= value; }
-        }
-        
-        public event UpTendVipInfoCompletedEventHandler UpTendVipInfoCompleted {
-            add { this.xv += value; }
-            remove { this.xv -= value; }
-        }
-        
-        public event GetVipPayPointCompletedEventHandler GetVipPayPointCompleted {
-            add { this.xw += value; }
-            remove { this.xw -= value; }
-        }
-        
-        public event GetVipPayRemainPointCompletedEventHandler GetVipPayRemainPointCompleted {
-            add { this.xx += value; }
-            remove { this.xx -= value; }
-        }
-        
         /// <summary>
         /// With wrapped literal binding, each argument is sent as a child element named after its
         /// C# parameter. Renaming jsf_id or iswx changes the request the service receives.
@@ -149,10 +39,10 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         
         private void OnGetCardIdByJsfIDOperationCompleted(object arg) {
             // With no subscriber the result, and any error, is dropped without notice.
-            if ((this.bz != null)) {
+            if ((this.GetCardIdByJsfIDCompleted != null)) {
                 // Failures of the asynchronous call arrive in Error instead of being thrown here.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new GetCardIdByJsfIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCardIdByJsfIDCompleted(this, new GetCardIdByJsfIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -189,9 +79,9 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         private void OnBindFaceIdOperationCompleted(object arg) {
             // As with the other completion callbacks, the event is raised only when a handler is
             // attached.
-            if ((this.ca != null)) {
+            if ((this.BindFaceIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new BindFaceIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BindFaceIdCompleted(this, new BindFaceIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -218,9 +108,9 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         }
         
         private void OnGetNewCardSendCouponInfoOperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.GetNewCardSendCouponInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new GetNewCardSendCouponInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNewCardSendCouponInfoCompleted(this, new GetNewCardSendCouponInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -2,12 +2,6 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     using System.Data;
     /// <remarks/>
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name = "PosServiceSoap", Namespace = "http://pos-service.example/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseEntity))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseSheetDetailDTO))]
     public partial class PosService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://pos-service.example/FaceCardId", RequestNamespace = "http://pos-service.example/", ResponseNamespace = "http://pos-service.example/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

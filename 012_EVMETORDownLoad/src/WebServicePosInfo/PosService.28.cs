@@ -10,12 +10,6 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     using System.Data;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="PosServiceSoap", Namespace="http://posservice.example/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseSheetDetailDTO))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseEntity))]
     public partial class PosService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void LGQPayAsync(string card_id, string card_no, decimal GWQAmt, string BranchNo, string flowNo, string cashierNO, object userState) {

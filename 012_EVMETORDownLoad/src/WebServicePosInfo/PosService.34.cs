@@ -4,8 +4,6 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.Data;
-    using POSTransfer;
-    using EVMETORModel;
     
     
     public partial class PosService : System.Web.Services.Protocols.SoapHttpClientProtocol {
@@ -295,14 +293,14 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://possvc.example/GetJiCiPlanInfo", RequestNamespace="http://possvc.example/", ResponseNamespace="http://possvc.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public EVMETORModel.t_rm_vip_storedinfo GetJiCiPlanInfo(string server_no) {
+        public t_rm_vip_storedinfo GetJiCiPlanInfo(string server_no) {
             // Unlike the other queries, this returns a typed t_rm_vip_storedinfo rather than a
             // DataTable. XmlSerializer builds it from the response, so its public members must
             // match the server's element names.
             object[] results = this.Invoke("GetJiCiPlanInfo", new object[] {
                         server_no});
             // A null response yields a null object. Callers must check before reading fields.
-            return ((EVMETORModel.t_rm_vip_storedinfo)(results[0]));
+            return ((t_rm_vip_storedinfo)(results[0]));
         }
         
         /// <remarks/>

@@ -9,12 +9,6 @@ namespace EVMETOR.DownLoad.WebServicePosInfo
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="PosServiceSoap", Namespace="http://posservice.example/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseEntity))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseSheetDetailDTO))]
     public partial class PosService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
