@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using EVMETOR.Common;
 using EVMETOR.DownLoad.Load;
 using EVMETOR.DownLoad.Sys;
-using EVMETOR.DownLoad.Sys.ClearPosLog;
+using static EVMETOR.DownLoad.Sys.ClearPosLog;
 using EVMETOR.DownLoad.UI;
 using EVMETOR.DownLoad.WebServiceDownload;
 using System.Linq;

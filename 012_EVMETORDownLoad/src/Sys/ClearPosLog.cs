@@ -4,12 +4,10 @@ using System.Linq;
 
 namespace EVMETOR.DownLoad.Sys
 {
-    using EVMETOR.POS.Sb;
     using System.IO;
     using System.Windows.Forms;
-    using POS;
-    using EVMETOR.POS;
     using EVMETOR.Common;
+    using PubPromotionFunc.Commen;
 
     public class ClearPosLog : IClearPosLog
     {

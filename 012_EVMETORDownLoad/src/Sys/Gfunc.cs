@@ -11,6 +11,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using EVMETOR.Common;
+using PubPromotionFunc.Commen;
 
 namespace EVMETOR.DownLoad.Sys
 {

@@ -1,4 +1,3 @@
-using eShopBasic.Global;
 using EVMETOR.DownLoad.Load;
 using System;
 using System.Diagnostics;

@@ -1,4 +1,3 @@
-using eShopBasic.Global;
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -1,4 +1,3 @@
-using eShopBasic.Global;
 using System;
 using System.IO;
 using System.IO.Pipes;

@@ -193,7 +193,7 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     public delegate void GetCertBaseInfoCompletedEventHandler(object sender, GetCertBaseInfoCompletedEventArgs e);
     public delegate void GetCertUseBranchCompletedEventHandler(object sender, GetCertUseBranchCompletedEventArgs e);
     public delegate void GetCertLimitGoodsCompletedEventHandler(object sender, GetCertLimitGoodsCompletedEventArgs e);
-    public delegate void GetMemberUsedCertNumsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void GetMemberUsedCertNumsCompletedEventHandler(object sender, GetMemberUsedCertNumsCompletedEventArgs e);
     public delegate void GetMemberGotCertNumsForAllCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void GetMemberUsedNumFromGiftCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void GetPosCertficateDataTableCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
@@ -246,7 +246,7 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     public delegate void UpdateOrderStateCompletedEventHandler(object sender, UpdateOrderStateCompletedEventArgs e);
     public delegate void QueryOrderStateCompletedEventHandler(object sender, QueryOrderStateCompletedEventArgs e);
     public delegate void UpdateRetApplyStateCompletedEventHandler(object sender, UpdateRetApplyStateCompletedEventArgs e);
-    public delegate void GetItemInfoByBasCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void GetItemInfoByBasCompletedEventHandler(object sender, GetItemInfoByBasCompletedEventArgs e);
     public delegate void GetPSPriceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void GetItemInfoByAllWeightCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void GetPXItemInfoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
@@ -302,7 +302,7 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     public delegate void GetTendVipInfoListCompletedEventHandler(object sender, GetTendVipInfoListCompletedEventArgs e);
     public delegate void GeteShop5TendVipInfoListCompletedEventHandler(object sender, GeteShop5TendVipInfoListCompletedEventArgs e);
     public delegate void GetTendVipInfoListOfSearchCompletedEventHandler(object sender, GetTendVipInfoListOfSearchCompletedEventArgs e);
-    public delegate void GeteShop5TendVipInfoListOfSearchCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void GeteShop5TendVipInfoListOfSearchCompletedEventHandler(object sender, GeteShop5TendVipInfoListOfSearchCompletedEventArgs e);
     public delegate void GetCXItemCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void UpdateCXItemCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void GetPosWOrderCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
@@ -460,7 +460,7 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     public delegate void GetGiftInfoCompletedEventHandler(object sender, GetGiftInfoCompletedEventArgs e);
     public delegate void GetGiftInfoDataSetCompletedEventHandler(object sender, GetGiftInfoDataSetCompletedEventArgs e);
     public delegate void GetAllGiftInfoCompletedEventHandler(object sender, GetAllGiftInfoCompletedEventArgs e);
-    public delegate void UpdateVipChangeAmtCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void UpdateVipChangeAmtCompletedEventHandler(object sender, UpdateVipChangeAmtCompletedEventArgs e);
     public delegate void UpdateGiftInfoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void UpdateGiftCertCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void UpdateGiftInfoRoballCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
@@ -493,7 +493,7 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     public delegate void VipaccRebyOrderCompletedEventHandler(object sender, VipaccRebyOrderCompletedEventArgs e);
     public delegate void VipaccRebyRateCompletedEventHandler(object sender, VipaccRebyRateCompletedEventArgs e);
     public delegate void InsertVipAccListCompletedEventHandler(object sender, InsertVipAccListCompletedEventArgs e);
-    public delegate void GetLastVipPriceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void GetLastVipPriceCompletedEventHandler(object sender, GetLastVipPriceCompletedEventArgs e);
     public delegate void IsTendSheetNOCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void IsTendVipSheetNOCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void ReturnTendCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
@@ -552,7 +552,7 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     public delegate void GetStockQueryByKeyEBeautyCompletedEventHandler(object sender, GetStockQueryByKeyEBeautyCompletedEventArgs e);
     public delegate void GetVipCardInfoCompletedEventHandler(object sender, GetVipCardInfoCompletedEventArgs e);
     public delegate void GetVipCardDataCompletedEventHandler(object sender, GetVipCardDataCompletedEventArgs e);
-    public delegate void GetVipInfoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void GetVipInfoCompletedEventHandler(object sender, GetVipInfoCompletedEventArgs e);
     public delegate void CheckVipTypeIsValidCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void CheckVipTypeIsValidByCardIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void CheckVipTypeIsValidByCardsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
@@ -1106,6 +1106,11 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         internal GetItemBarcodeStockQtyForWeightCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
         public decimal Result { get { this.RaiseExceptionIfNecessary(); return ((decimal)(this.results[0])); } }
     }
+    public partial class GetItemInfoByBasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal GetItemInfoByBasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public System.Data.DataTable Result { get { this.RaiseExceptionIfNecessary(); return ((System.Data.DataTable)(this.results[0])); } }
+    }
     public partial class GetItemStockQtyForWeightCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal GetItemStockQtyForWeightCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
@@ -1196,6 +1201,11 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         internal GetJiciSheetQuickJiCiConsumeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
         public System.Data.DataTable Result { get { this.RaiseExceptionIfNecessary(); return ((System.Data.DataTable)(this.results[0])); } }
     }
+    public partial class GetLastVipPriceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal GetLastVipPriceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public decimal Result { get { this.RaiseExceptionIfNecessary(); return ((decimal)(this.results[0])); } }
+    }
     public partial class GetLicenseVCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal GetLicenseVCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
@@ -1285,6 +1295,11 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         private object[] results;
         internal GetMaxSaleflowCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
         public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    }
+    public partial class GetMemberUsedCertNumsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal GetMemberUsedCertNumsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public int Result { get { this.RaiseExceptionIfNecessary(); return ((int)(this.results[0])); } }
     }
     public partial class GetMombabySpecInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
@@ -1736,6 +1751,11 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         internal GetVipGiftInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
         public System.Data.DataSet Result { get { this.RaiseExceptionIfNecessary(); return ((System.Data.DataSet)(this.results[0])); } }
     }
+    public partial class GetVipInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal GetVipInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public t_rm_vip_info Result { get { this.RaiseExceptionIfNecessary(); return ((t_rm_vip_info)(this.results[0])); } }
+    }
     public partial class GetVipJCQtySumCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal GetVipJCQtySumCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
@@ -1789,6 +1809,11 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
     public partial class GeteShop5TendVipInfoListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal GeteShop5TendVipInfoListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public System.Data.DataTable Result { get { this.RaiseExceptionIfNecessary(); return ((System.Data.DataTable)(this.results[0])); } }
+    }
+    public partial class GeteShop5TendVipInfoListOfSearchCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal GeteShop5TendVipInfoListOfSearchCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
         public System.Data.DataTable Result { get { this.RaiseExceptionIfNecessary(); return ((System.Data.DataTable)(this.results[0])); } }
     }
     public partial class InCertbagFlowCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -2295,6 +2320,12 @@ namespace EVMETOR.DownLoad.WebServicePosInfo {
         private object[] results;
         internal UpdateSendVipInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
         public int Result { get { this.RaiseExceptionIfNecessary(); return ((int)(this.results[0])); } }
+    }
+    public partial class UpdateVipChangeAmtCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal UpdateVipChangeAmtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+        public double before_amt { get { this.RaiseExceptionIfNecessary(); return ((double)(this.results[1])); } }
     }
     public partial class UploadPosFuncDiyKeysCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
