@@ -210,18 +210,18 @@ namespace eShop5POS.BLL
         /// 方案明细和例外商品随方案整份替换
         /// </summary>
         public void ImportPromotionRule(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, null, "plan_no", "t_rm_plan_master", "t_rm_plan_rule", "t_rm_plan_detail", "t_rm_plan_exceptgoods"); }
-        public void ImportItemElement(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, null, "item_no", "t_bd_item_element"); }
+        public void ImportItemElement(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_bd_item_element"); }
         public void ImportItemKitchenPrint(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_bd_item_print_setup"); }
-        public void ImportItemComb(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, null, "comb_item_no", "t_bd_item_combsplit"); }
+        public void ImportItemComb(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_bd_item_combsplit"); }
         public void ImportVipTypeInfo(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_rm_vip_type"); }
         public void ImportVipBirthdayPlanInfo(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_vip_birthday_plan_master"); }
-        public void ImportVipSpecPrice(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, null, "sheet_no", "t_rm_vip_speprice_master"); }
+        public void ImportVipSpecPrice(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_rm_vip_speprice_master"); }
         public void ImportVipInfo(string dbFile, bool isGetAll, string maxTs) { Import(dbFile, isGetAll, maxTs, null, "t_rm_vip_info"); }
         public void ImportVipInfo_New(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_rm_vip_info"); }
         public void ImportVipPlusInfo(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_rm_vip_plusinfo"); }
         public void ImportVipPlusPrice(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_rm_vip_plus_iteminfo"); }
         public void ImportSysBranchCashierStyle(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_sys_branch_cashierstyle"); }
-        public void ImportSysBranchFormatSupport(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, null, "branch_no", "t_sys_branch_formatsupport"); }
+        public void ImportSysBranchFormatSupport(string dbFile, bool isGetAll) { Import(dbFile, isGetAll, "t_sys_branch_formatsupport"); }
 
         /// <summary>
         /// 废止数据：按 (table_name, key_name, key_value) 删除本地行
@@ -274,7 +274,7 @@ namespace eShop5POS.BLL
                     {
                         Execute(conn, "delete from main.[" + table + "]");
                     }
-                    else if (keyColumn != null)
+                    else if (keyColumn != null && Columns(conn, "main", table).Contains(keyColumn))
                     {
                         Execute(conn, "delete from main.[" + table + "] where [" + keyColumn + "] in (select [" + keyColumn + "] from z.[" + tables[0] + "])");
                     }
@@ -292,7 +292,8 @@ namespace eShop5POS.BLL
                 throw new FileNotFoundException("下载数据文件不存在：" + dbFile, dbFile);
             }
             SQLiteConnection conn = Conn;
-            Execute(conn, "attach database @f as z", dbFile);
+            // 路径中的 '\\' 在非 Windows 上换成目录分隔符，SQLite 直接打开该文件
+            Execute(conn, "attach database @f as z", dbFile.Replace('\\', Path.DirectorySeparatorChar));
             try
             {
                 if (!Tables(conn, "z").Contains(firstTable))
