@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Management;
+using SIString = PubPromotionFunc.Commen.SIString;
 
 namespace EVMETOR.Common
 {

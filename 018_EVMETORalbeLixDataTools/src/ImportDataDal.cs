@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using System.Data.SqlClient;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 
@@ -465,7 +466,7 @@ public class ImportDataDal
         {
             object obj=EVMETOR.Common.DBCommon.db.GetSingle(sql);
             if (obj != null)
-                cnt = EVMETOR.Common.SIString.TryInt(obj) ;
+                cnt = SIString.TryInt(obj) ;
         }
         return cnt;
     }
