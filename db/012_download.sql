@@ -1,7 +1,7 @@
 -- Head-office tables that the POS data download (012) takes, read by stubs/PosWebService.
 -- time_stamp: rising change counter of a row (the download break point); modify_date: same for the
 -- data sets taken by date. The POS keeps the same columns in item.db (db/sqlite/item.sql).
-CREATE TABLE t_sys_system (sys_var_id varchar(50) NOT NULL PRIMARY KEY, sys_var_name varchar(100), sys_var_value varchar(500), time_stamp bigint NOT NULL);
+CREATE TABLE t_sys_system (sys_var_id varchar(50) NOT NULL PRIMARY KEY, sys_var_value varchar(500), time_stamp bigint NOT NULL);
 CREATE TABLE t_sys_pos_status (branch_no varchar(20) NOT NULL, pos_id varchar(20) NOT NULL, pos_name varchar(50), time_stamp bigint NOT NULL, PRIMARY KEY (branch_no, pos_id));
 CREATE TABLE t_sys_operator (oper_id varchar(20) NOT NULL PRIMARY KEY, oper_name varchar(50), oper_status varchar(1), data_grant varchar(1), time_stamp bigint NOT NULL);
 CREATE TABLE t_sys_oper_data_grant (oper_id varchar(20) NOT NULL, data_type varchar(1) NOT NULL, data_no varchar(20) NOT NULL, time_stamp bigint NOT NULL, PRIMARY KEY (oper_id, data_type, data_no));

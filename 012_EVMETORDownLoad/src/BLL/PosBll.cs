@@ -175,7 +175,7 @@ namespace eShop5POS.BLL
         {
             string formats = string.Join(",", Query("select format_id from t_sys_branch_formatsupport where branch_no=@b and support_flag='1' order by format_id", RetailGlobal.BranchNo)
                 .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            Execute(Conn, "insert or replace into t_sys_system (sys_var_id, sys_var_name, sys_var_value) values ('branch_formatsupport', '门店业态支持', @v)", formats);
+            Execute(Conn, "insert or replace into t_sys_system (sys_var_id, sys_var_value) values ('branch_formatsupport', @v)", formats);
         }
         #endregion
 
