@@ -1,0 +1,78 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using TestShared;
+
+namespace DownLoad.Tests
+{
+    /// <summary>
+    /// The head office for a test: the database stand-in (schema db/, head-office rows below) and
+    /// stubs/PosWebService on a free port serving the download program from it.
+    /// </summary>
+    public sealed class HeadOffice : IDisposable
+    {
+        private readonly SqlServerStub _sql = new SqlServerStub();
+        private readonly Process _web;
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "ho-" + Guid.NewGuid().ToString("N"));
+        public readonly string Url;
+
+        public HeadOffice()
+        {
+            Exec(@"insert into t_sys_system values ('TradeVersions', '1', 1);
+insert into t_sys_system values ('disfood_print', '1', 2);
+insert into t_sys_system values ('SysLoginPageLogo', '', 3);
+insert into t_sys_pos_status values ('0001', '01', 'POS 1', 10);
+insert into t_sys_pos_status values ('0001', '02', 'POS 2', 11);
+insert into t_sys_pos_status values ('0002', '01', 'POS B1', 12);
+insert into t_sys_operator values ('1001', 'Cashier', '1', '0', 20);
+insert into t_sys_oper_data_grant values ('1001', '0', '01', 21);
+insert into t_bd_branch_info values ('0001', 'Main shop', 30);
+insert into t_bd_branch_info values ('0002', 'Second shop', 31);
+insert into t_bd_item_cls values ('01', 'Food', 40);
+insert into t_bd_item_info (item_no, item_name, item_clsno, price, sale_price, status, time_stamp) values ('A001', 'Bread', '01', 3, 5, '1', 100);
+insert into t_bd_item_info (item_no, item_name, item_clsno, price, sale_price, status, time_stamp) values ('A002', 'Cake', '01', 10, 20, '1', 101);
+insert into t_bd_item_barcode values ('690001', 'A001', 110);
+insert into t_pc_branch_price (branch_no, item_no, price, sale_price, sale_flag, modify_date) values ('0001', 'A001', 3, 4.5, '0', '2026-01-01 10:00:00');
+insert into t_pc_branch_price (branch_no, item_no, price, sale_price, sale_flag, modify_date) values ('0002', 'A001', 3, 4.8, '0', '2026-01-01 10:00:00');
+insert into t_rm_plan_master (plan_no, plan_name, vip_type, rule_no, range_flag, approve_flag, week, begin_date, end_date, time_stamp) values ('P001', 'All 5% off', 'ALL', 'FA', 'A', '1', '1111111', '2026-01-01', '2030-12-31', 120);
+insert into t_rm_plan_rule values ('FA', 'A', 'discount', '', '0.95', '1');
+insert into t_rm_plan_detail values ('P001', 1, 'ALL', 'ALL');
+insert into t_rm_vip_type values ('V1', 'Gold', 0.9, 140);
+insert into t_rm_vip_info (card_no, vip_name, card_type, time_stamp) values ('C001', 'Member', 'V1', 150);");
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port + "/";
+            _web = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosWebService.exe") + "\" " + port + " \"" + _sql.ConnectionString + "\" \"" + _folder + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            _web.StandardOutput.ReadLine();
+        }
+
+        public void Exec(string sql)
+        {
+            using (SqlConnection conn = new SqlConnection(_sql.ConnectionString))
+            {
+                conn.Open();
+                foreach (string statement in sql.Split(new[] { ";\r\n", ";\n" }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    new SqlCommand(statement.TrimEnd(';'), conn).ExecuteNonQuery();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            try { _web.Kill(); _web.WaitForExit(5000); } catch (InvalidOperationException) { }
+            _sql.Dispose();
+            try { Directory.Delete(_folder, true); } catch (IOException) { }
+        }
+    }
+}
