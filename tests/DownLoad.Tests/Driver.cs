@@ -50,14 +50,19 @@ namespace DownLoad.Tests
         /// <summary>Pumps the window messages (the progress lines are logged on the UI thread) until the log holds the text count times.</summary>
         private static void WaitForLog(string text, int count)
         {
-            string log = Path.Combine(Application.StartupPath, "log", "DownLoad" + DateTime.Now.ToString("yyyyMMdd") + ".txt");
             for (int i = 0; i < 1200; i++)
             {
                 Application.DoEvents();
-                if (File.Exists(log) && PosFolder.Count(File.ReadAllText(log), text) >= count) return;
+                if (CountLog(text) >= count) return;
                 Thread.Sleep(50);
             }
             throw new TimeoutException(text);
+        }
+
+        private static int CountLog(string text)
+        {
+            string log = Path.Combine(Application.StartupPath, "log", "DownLoad" + DateTime.Now.ToString("yyyyMMdd") + ".txt");
+            return File.Exists(log) ? PosFolder.Count(File.ReadAllText(log), text) : 0;
         }
 
         private const string DownloadEnded = "正在测试服务器连接，准备下一次下载";
@@ -70,8 +75,9 @@ namespace DownLoad.Tests
             Form frm = (Form)Member(ex, "dataEx");
             frm.Show();
             Application.DoEvents();
+            int ended = CountLog(DownloadEnded);
             Call(frm, "FrmDataExchange_KeyDown", frm, new KeyEventArgs(args[1] == "F1" ? System.Windows.Forms.Keys.F1 : System.Windows.Forms.Keys.F2));
-            WaitForLog(DownloadEnded, 1);
+            WaitForLog(DownloadEnded, ended + 1);
         }
 
         /// <summary>The automatic download timer: armed from the ini period (at least 15 minutes) and, when it fires, an incremental download.</summary>
@@ -85,8 +91,9 @@ namespace DownLoad.Tests
             Form frm = (Form)Member(ex, "dataEx");
             frm.Show();
             Application.DoEvents();
+            int ended = CountLog(DownloadEnded);
             new Thread(() => Call(ex, "timerDown_Elapsed", timer, null)).Start();
-            WaitForLog(DownloadEnded, 1);
+            WaitForLog(DownloadEnded, ended + 1);
             Assert.True(RetailGlobal.IsAutoDownload);
             Assert.False(RetailGlobal.IsGetAll);
         }
@@ -97,10 +104,10 @@ namespace DownLoad.Tests
             System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 200 };
             driver.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
+                FrmInitData init = null;
+                foreach (Form f in Application.OpenForms) init = init ?? f as FrmInitData;
+                if (init != null)
                 {
-                    FrmInitData init = f as FrmInitData;
-                    if (init == null) continue;
                     driver.Stop();
                     ((TextBox)Member(init, "txtServerUrl")).Text = args[1];
                     Call(init, "btnConnect_Click", init, EventArgs.Empty);
