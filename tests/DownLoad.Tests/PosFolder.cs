@@ -24,6 +24,7 @@ namespace DownLoad.Tests
             {
                 File.Copy(file, Path.Combine(Dir, Path.GetFileName(file)));
             }
+            File.Delete(Path.Combine(Dir, "Application.xml"));
             if (serverUrl != null)
             {
                 File.WriteAllText(Path.Combine(Dir, "Application.xml"),
