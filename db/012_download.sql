@@ -1,7 +1,10 @@
 -- Head-office tables that the POS data download (012) takes, read by stubs/PosWebService.
 -- time_stamp: rising change counter of a row (the download break point); modify_date: same for the
 -- data sets taken by date. The POS keeps the same columns in item.db (db/sqlite/item.sql).
-CREATE TABLE t_sys_system (sys_var_id varchar(50) NOT NULL PRIMARY KEY, sys_var_value varchar(500), time_stamp bigint NOT NULL);
+-- t_sys_system also holds the settings the installer and upgrade tool (007, 005) write: sys_var_name ..
+-- branch_no; time_stamp is filled by the server like SQL Server's rowversion (default 0 here).
+CREATE TABLE t_sys_system (sys_var_id varchar(50) NOT NULL PRIMARY KEY, sys_var_value varchar(500), time_stamp bigint NOT NULL DEFAULT 0,
+    sys_var_name varchar(100), is_changed varchar(10), sys_var_desc varchar(200), sys_ver_flag varchar(10), sys_inited varchar(10), memo varchar(200), branch_no varchar(20));
 CREATE TABLE t_sys_pos_status (branch_no varchar(20) NOT NULL, pos_id varchar(20) NOT NULL, pos_name varchar(50), time_stamp bigint NOT NULL, PRIMARY KEY (branch_no, pos_id));
 CREATE TABLE t_sys_operator (oper_id varchar(20) NOT NULL PRIMARY KEY, oper_name varchar(50), oper_status varchar(1), data_grant varchar(1), time_stamp bigint NOT NULL);
 CREATE TABLE t_sys_oper_data_grant (oper_id varchar(20) NOT NULL, data_type varchar(1) NOT NULL, data_no varchar(20) NOT NULL, time_stamp bigint NOT NULL, PRIMARY KEY (oper_id, data_type, data_no));

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EVMETOR.UpgradeTool;
+using Microsoft.Win32;
+using TestShared;
+using Xunit;
+
+namespace Setup.Tests
+{
+    /// <summary>
+    /// The database jobs, on the SQL Server stand-in (stubs/SqlServer) started for this class.
+    /// </summary>
+    public class DatabaseTests : IDisposable
+    {
+        private readonly SqlServerStub _sql = new SqlServerStub();
+
+        public DatabaseTests()
+        {
+            Sandbox.Init();
+            Global.sitesConfig.Clear();
+            Global.IISStoped = true;
+        }
+
+        public void Dispose()
+        {
+            _sql.Dispose();
+        }
+
+        private static void Scripts(string root, Dictionary<string, string> files)
+        {
+            foreach (var f in files)
+            {
+                string path = Path.Combine(root, f.Key);
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.WriteAllText(path, f.Value);
+            }
+        }
+
+        private List<string> Rows(string db, string sql)
+        {
+            List<string> rows = new List<string>();
+            using (SqlConnection conn = new SqlConnection(_sql.ConnectionStringFor(db)))
+            using (SqlCommand cmd = new SqlCommand(sql, conn))
+            {
+                conn.Open();
+                using (SqlDataReader r = cmd.ExecuteReader())
+                    while (r.Read()) rows.Add(r[0].ToString());
+            }
+            return rows;
+        }
+
+        private const string CreateLog = "CREATE TABLE t_setup_log (seq int IDENTITY(1,1) NOT NULL, step varchar(20))\r\nGO\r\nINSERT INTO t_setup_log(step) VALUES ('root01')\r\nGO\r\n";
+
+        [Fact]
+        public void DbInfo_ConnectionTestGoesToInstallMode_AndTakesTheDataPathOfTheRegisteredInstance()
+        {
+            string binn = Sandbox.Dir(@"MSSQL\MSSQL\Binn");
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL", "MSSQLSERVER", "MSSQL11.MSSQLSERVER");
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.MSSQLSERVER\Setup", "SQLBinRoot", binn);
+            SetupConfig.IsMultiDB = true;
+            SetupConfig.DBName = "ALBELIX_DBI";
+            SetupConfig.IsDBToD = false;
+            using (FrmWelcome owner = new FrmWelcome())
+            using (FrmDBInfo form = new FrmDBInfo(owner))
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                Button start = Sandbox.Field<Button>(form, "btnStart");
+                Sandbox.Field<TextBox>(form, "txtServerName").Text = "127.0.0.1,1";
+                Sandbox.Call(form, "btnStart_Click", null, EventArgs.Empty);
+                Assert.Equal("测试连接", start.Text);
+                Assert.Contains(answerer.Messages, m => m.StartsWith("连接数据库异常"));
+
+                Sandbox.Field<TextBox>(form, "txtServerName").Text = "127.0.0.1," + _sql.Port;
+                Sandbox.Field<TextBox>(form, "txtPassword").Text = "x";
+                Sandbox.Call(form, "btnStart_Click", null, EventArgs.Empty);
+                Assert.Equal("立即安装", start.Text);
+                Assert.Equal("ALBELIX_DBI", Sandbox.Field<TextBox>(form, "txtDBName").Text);
+                Assert.Equal(binn, Sandbox.Field<Label>(form, "lblSqlPath").Text);
+                Assert.Equal(Path.Combine(Sandbox.Root, "MSSQL", "MSSQL", "DATA"), Sandbox.Field<TextBox>(form, "txtDBPath").Text);
+                Assert.True(SIDBHelper.TestConnect());
+            }
+        }
+
+        [Fact]
+        public void Install_UpgradeScripts_RunByFolderLevelThenName()
+        {
+            SetupConfig.Location = Sandbox.Dir("EvmeTor/ALBELIX_SQL");
+            Scripts(Path.Combine(SetupConfig.Location, "UPGRADE_DB"), new Dictionary<string, string> {
+                { "01_create.sql", CreateLog },
+                { "02_next.sql", "INSERT INTO t_setup_log(step) VALUES ('root02')" },
+                { @"b_sub\c_deep\01.sql", "INSERT INTO t_setup_log(step) VALUES ('deep01')" },
+                { @"a_sub\01.sql", "INSERT INTO t_setup_log(step) VALUES ('sub01')\r\ngo\r\nINSERT INTO t_setup_log(step) VALUES ('sub01b')" } });
+            SIDBHelper.Server = "127.0.0.1," + _sql.Port;
+            SIDBHelper.UserName = "sa";
+            SIDBHelper.Password = "x";
+            SIDBHelper.DataBaseName = "ALBELIX_SQL";
+            using (FrmInstall install = new FrmInstall(false))
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                Sandbox.Call(install, "UpgradeDB");
+                Assert.Empty(answerer.Messages);
+            }
+            Assert.Equal(new[] { "root01", "root02", "sub01", "sub01b", "deep01" }, Rows("ALBELIX_SQL", "SELECT step FROM t_setup_log ORDER BY seq"));
+            Assert.Single(Rows("ALBELIX_SQL", "SELECT sys_var_value FROM t_sys_system WHERE sys_var_id = 'DataBase_Version'"));
+        }
+
+        private SiteConfigInfo UpgradeSite(string db, Dictionary<string, string> package, Dictionary<string, string> patches)
+        {
+            string site = UpgradeToolTests.MakeSite(db, "Persist Security Info=True;Data Source=127.0.0.1," + _sql.Port + ";database=" + db + ";User ID=sa;Password=x");
+            Scripts(site, patches);
+            UpgradeToolTests.MakePackage(package);
+            Global.InitAppInfo();
+            return Global.sitesConfig.Single(s => s.databaseName == db);
+        }
+
+        [Fact]
+        public void Upgrade_Site_CopiesFilesAndRunsPackageScriptsThenSitePatches()
+        {
+            SiteConfigInfo site = UpgradeSite("ALBELIX_UPD",
+                new Dictionary<string, string> { { "login.aspx", "v2" }, { "UPGRADE_DB/01_create.sql", CreateLog } },
+                new Dictionary<string, string> { { @"PatchSQL\01_patch.sql", "INSERT INTO t_setup_log(step) VALUES ('patch')" } });
+            try
+            {
+                using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
+                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+                {
+                    Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
+                    DoWorkEventArgs e = new DoWorkEventArgs(site);
+                    Sandbox.Call(form, "UpgradeSingleSite", null, e);
+                    Assert.Empty(answerer.Messages);
+                }
+                Assert.True(site.finishedUpgrade && site.upgradeSuccess);
+                Assert.Equal("v2", File.ReadAllText(Path.Combine(site.strInstallPath, "login.aspx")));
+                Assert.Equal(new[] { "root01", "patch" }, Rows("ALBELIX_UPD", "SELECT step FROM t_setup_log ORDER BY seq"));
+            }
+            finally
+            {
+                new UpgradeToolTests().Dispose();
+            }
+        }
+
+        [Fact]
+        public void Upgrade_FailingScript_RollsBackTheWholeRun()
+        {
+            SiteConfigInfo site = UpgradeSite("ALBELIX_ERR",
+                new Dictionary<string, string> { { "UPGRADE_DB/01_create.sql", CreateLog }, { "UPGRADE_DB/02_bad.sql", "INSERT INTO t_no_such_table(x) VALUES (1)" } },
+                new Dictionary<string, string>());
+            try
+            {
+                using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
+                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+                {
+                    Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
+                    Sandbox.Call(form, "UpgradeDB", site);
+                    Assert.Contains(answerer.Messages, m => m.Contains("02_bad.sql"));
+                }
+                Assert.Empty(Rows("ALBELIX_ERR", "SELECT name FROM sysobjects WHERE name = 't_setup_log'"));
+            }
+            finally
+            {
+                new UpgradeToolTests().Dispose();
+            }
+        }
+    }
+}
