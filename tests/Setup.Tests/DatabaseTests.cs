@@ -62,6 +62,9 @@ namespace Setup.Tests
             string binn = Sandbox.Dir(@"MSSQL\MSSQL\Binn");
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL", "MSSQLSERVER", "MSSQL11.MSSQLSERVER");
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.MSSQLSERVER\Setup", "SQLBinRoot", binn);
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.MSSQLSERVER\Setup", "Version", "11.0.2100.60");
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.MSSQLSERVER\Setup", "Edition", "Standard Edition");
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server", "InstalledInstances", new[] { "MSSQLSERVER" });
             SetupConfig.IsMultiDB = true;
             SetupConfig.DBName = "ALBELIX_DBI";
             SetupConfig.IsDBToD = false;
