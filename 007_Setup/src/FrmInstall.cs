@@ -2171,7 +2171,7 @@ namespace Setup {
                 SILogger.WriteLog("开始删除产品安装信息！");
                 bgwRollback.ReportProgress(15, "卸载进度: 开始删除产品安装信息...");
                 try {
-                    SIRegHelper.DelRegistryTree(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\", SetupConfig.ProductGuid);
+                    SIRegHelper.DelRegistryTree(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\", _isUnInstall ? SetupConfig.ProductGuid : string.Format("{0}.{1}", SetupConfig.ProductGuid, "{" + SetupConfig.DBName + "}"));
                 } catch (Exception ex) {
                     SILogger.WriteLog("卸载异常！" + ex.Message);
                 }

@@ -207,6 +207,8 @@ namespace Setup.Tests
             }
             Assert.False(Directory.Exists(location));
             Assert.False(SIRegHelper.GetRegistrySubKeyNames(Sandbox.RegKey).Contains("ALBELIX_RB"));
+            // the entry written under Uninstall (which marks the slot as taken) goes too
+            Assert.False(SIRegHelper.IsRegKeyExists(Sandbox.Uninstall + @"\" + Guid + ".{ALBELIX_RB}", "ProductID"));
         }
     }
 }

@@ -11,8 +11,9 @@ namespace Setup.Tests
 {
     /// <summary>
     /// One machine for all tests: a temporary folder that stands for drive C: (the working directory,
-    /// and windir=C:\Windows so the programs' "Program Files" paths land there too), its own Mono
-    /// registry, desktop and the registry values an installed IIS leaves.
+    /// and windir=C:\Windows so the programs' "Program Files" paths land there too, relative; Mono
+    /// makes nested relative folders with backslashes as one folder, so nothing under "Program Files"
+    /// is asserted), its own Mono registry, desktop and the registry values of an installed IIS.
     /// </summary>
     public static class Sandbox
     {
