@@ -7,27 +7,27 @@ using System.Windows.Forms;
 namespace AlbeLix.Tests
 {
     /// <summary>
-    /// Drives the programs' forms from a test: answers their message boxes (the answers given, then
-    /// OK or Yes), records what they said, and calls their private handlers and fields by name.
+    /// Drives the programs' forms from a test: answers their message boxes (by the given rule on the
+    /// message text, else OK or Yes), records what they said, and calls their handlers and fields by name.
     /// </summary>
     sealed class Ui : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
-        private readonly Queue<DialogResult> _answers;
+        private readonly Func<string, DialogResult?> _answer;
         private readonly Timer _timer = new Timer { Interval = 50 };
 
-        public Ui(params DialogResult[] answers)
+        public Ui(Func<string, DialogResult?> answer = null)
         {
-            _answers = new Queue<DialogResult>(answers);
+            _answer = answer ?? (text => null);
             _timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (f.GetType().Name != "MessageBoxForm") continue;
-                    Messages.Add((string)Get(f, "msgbox_text"));
+                    string text = (string)Get(f, "msgbox_text");
+                    Messages.Add(text);
                     MessageBoxButtons buttons = (MessageBoxButtons)Get(f, "msgbox_buttons");
-                    f.DialogResult = _answers.Count > 0 ? _answers.Dequeue()
-                        : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    f.DialogResult = _answer(text) ?? (buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK);
                 }
             };
             _timer.Start();

@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using EVMETOR.albeLix.DataTools;
+using EVMETOR.Common;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace AlbeLix.Tests
+{
+    /// <summary>Jobs of the data tools (018) and the document check (Inspection) on the database stand-in.</summary>
+    [Collection("site")]
+    public class DataToolsTests
+    {
+        private readonly Site _site;
+
+        public DataToolsTests(Site site) { _site = site; }
+
+        [Fact]
+        public void Backup_ThenRestore_GivesBackTheBackedUpData()
+        {
+            _site.Use("bak");
+            _site.Exec("insert into t_bd_item_brand(item_brand,item_brandname) values('B1','品牌一')");
+            string file = Path.Combine(Path.GetTempPath(), _site.Db + ".bak");
+            FrmDBBackup backup = new FrmDBBackup();
+            Ui.Get<TextBox>(backup, "txtBackupFilePath").Text = file;
+            using (Ui ui = new Ui())
+            {
+                Ui.Click(backup, "btnBackup_Click");
+                Assert.Contains("备份数据库成功", ui.AllMessages);
+            }
+            _site.Exec("delete from t_bd_item_brand");
+            _site.Exec("insert into t_bd_item_brand(item_brand,item_brandname) values('B2','品牌二')");
+
+            FrmDBRestore.InitFile = Gfunc.InitFile;
+            FrmDBRestore restore = new FrmDBRestore();
+            Ui.Get<TextBox>(restore, "txtRestoreFilePath").Text = file;
+            Ui.Get<TextBox>(restore, "txtRestoreName").Text = _site.Db;
+            using (Ui ui = new Ui())
+            {
+                restore.RestorDataBase();
+                Assert.Contains("还原数据库成功", ui.AllMessages);
+            }
+            DataTable dt = _site.Query("select item_brand from t_bd_item_brand");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("B1", dt.Rows[0][0]);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ExcelImport_CheckFlagsTheBadRow_ImportTakesTheGoodRowAndRejectsTheBadOne()
+        {
+            _site.Use("imp");
+            string xls = Path.Combine(Path.GetTempPath(), _site.Db + ".xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("品牌");
+            string[][] rows = { new[] { "品牌编码", "品牌名称" }, new[] { "B1", "品牌一" }, new[] { "B-2!", "品牌二" } };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < 2; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (FileStream fs = File.Create(xls)) book.Write(fs);
+
+            FrmImportData frm = new FrmImportData();
+            Ui.Get<TextBox>(frm, "txtPassWord").Text = DateTime.Now.ToString("yyyyMMdd");
+            Ui.Get<CheckBox>(frm, "chbBrand").Checked = true;
+            Ui.Get<TextBox>(frm, "txtBrand").Text = xls;
+            using (new Ui()) Ui.Click(frm, "btnCheck_Click");
+            Assert.Contains("1条有错误,请查看日志", Ui.Get<LinkLabel>(frm, "lklBrand").Text);
+
+            using (new Ui(text => text.Contains("档案异常检查") ? DialogResult.Cancel : (DialogResult?)null))
+                Ui.Click(frm, "btnImport_Click");
+            Assert.Equal("品牌一", _site.Scalar("select item_brandname from t_bd_item_brand where item_brand='B1'"));
+            Assert.Equal(1, Convert.ToInt32(_site.Scalar("select count(*) from t_bd_item_brand")));
+            Assert.Equal("B-2!", _site.Scalar("select item_brand from t_bd_item_brand_error"));
+            File.Delete(xls);
+        }
+
+        [Fact]
+        public void HistoryCleanup_DeletesOnlyRowsBeforeTheDate()
+        {
+            _site.Use("clean");
+            _site.Exec("insert into t_tool_operator_log(logtype,description,oper_date) values('0','old','2000-01-01')");
+            _site.Exec("insert into t_tool_operator_log(logtype,description,oper_date) values('0','new',getdate())");
+            Form frm = (Form)Assembly.Load("EVMETOR.albeLix.DataTools").CreateInstance("EVMETOR.albeLix.DataTools.FrmCleanData");
+            using (Ui ui = new Ui())
+            {
+                Ui.Click(frm, "btnClean_Click");
+                Assert.Contains("共删除历史数据1条", ui.AllMessages);
+            }
+            Assert.Equal(0, Convert.ToInt32(_site.Scalar("select count(*) from t_tool_operator_log where description='old'")));
+            Assert.Equal(1, Convert.ToInt32(_site.Scalar("select count(*) from t_tool_operator_log where description='new'")));
+        }
+
+        [Fact]
+        public void DocumentCheck_ReportsTheItemWhoseClassIsMissing()
+        {
+            _site.Use("doc");
+            _site.Exec("insert into t_bd_item_cls(item_clsno,item_clsname) values('01','面包')");
+            _site.Exec("insert into t_bd_item_info(item_no,item_subno,item_name,item_clsno) values('1001','1001','吐司','01')");
+            _site.Exec("insert into t_bd_item_info(item_no,item_subno,item_name,item_clsno) values('1002','1002','蛋糕','99')");
+            Form frm = (Form)Assembly.Load("EVMETOR.albeLix.Inspection").CreateInstance("EVMETOR.albeLix.Inspection.BaseDocCheck");
+            Ui.Click(frm, "btnCheck_Click");
+            DataTable result = (DataTable)Ui.Get<DataGridView>(frm, "dgvCheck").DataSource;
+            Assert.Equal(1, result.Select("检查项目='商品类别不存在'")[0]["异常条数"]);
+            DataTable missing = ((DataTable[])Ui.Get(frm, "_details"))[0];
+            Assert.Equal("1002", missing.Rows[0][0]);
+        }
+    }
+}
