@@ -1,19 +1,22 @@
 -- Head-office tables that the POS data download (012) takes, read by stubs/PosWebService.
 -- time_stamp: rising change counter of a row (the download break point); modify_date: same for the
 -- data sets taken by date. The POS keeps the same columns in item.db (db/sqlite/item.sql).
-CREATE TABLE t_sys_system (sys_var_id varchar(50) NOT NULL PRIMARY KEY, sys_var_value varchar(500), time_stamp bigint NOT NULL);
+-- Rows written by the back-office tools (003, 018) take time_stamp 0 by default; t_bd_item_info also
+-- holds the columns that the item import (018 FrmImportData) writes.
+CREATE TABLE t_sys_system (sys_var_id varchar(50) NOT NULL PRIMARY KEY, sys_var_value varchar(500), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_sys_pos_status (branch_no varchar(20) NOT NULL, pos_id varchar(20) NOT NULL, pos_name varchar(50), time_stamp bigint NOT NULL, PRIMARY KEY (branch_no, pos_id));
-CREATE TABLE t_sys_operator (oper_id varchar(20) NOT NULL PRIMARY KEY, oper_name varchar(50), oper_status varchar(1), data_grant varchar(1), time_stamp bigint NOT NULL);
+CREATE TABLE t_sys_operator (oper_id varchar(20) NOT NULL PRIMARY KEY, oper_name varchar(50), oper_status varchar(1), data_grant varchar(1), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_sys_oper_data_grant (oper_id varchar(20) NOT NULL, data_type varchar(1) NOT NULL, data_no varchar(20) NOT NULL, time_stamp bigint NOT NULL, PRIMARY KEY (oper_id, data_type, data_no));
-CREATE TABLE t_bd_branch_info (branch_no varchar(20) NOT NULL PRIMARY KEY, branch_name varchar(100), time_stamp bigint NOT NULL);
+CREATE TABLE t_bd_branch_info (branch_no varchar(20) NOT NULL PRIMARY KEY, branch_name varchar(100), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_bd_base_code (type_no varchar(10) NOT NULL, code_id varchar(20) NOT NULL, code_name varchar(100), time_stamp bigint NOT NULL, PRIMARY KEY (type_no, code_id));
 CREATE TABLE t_bd_payment_info (pay_way varchar(10) NOT NULL PRIMARY KEY, pay_name varchar(50), pay_flag varchar(1), time_stamp bigint NOT NULL);
-CREATE TABLE t_bd_item_cls (item_clsno varchar(20) NOT NULL PRIMARY KEY, item_clsname varchar(100), time_stamp bigint NOT NULL);
+CREATE TABLE t_bd_item_cls (item_clsno varchar(20) NOT NULL PRIMARY KEY, item_clsname varchar(100), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_bd_item_info (item_no varchar(40) NOT NULL PRIMARY KEY, item_subno varchar(40), item_name varchar(100), item_subname varchar(100),
     item_englishname varchar(100), item_clsno varchar(20), unit_no varchar(10), item_size varchar(40), price numeric(16,4), sale_price numeric(16,4),
     vip_price numeric(16,4), vip_price2 numeric(16,4), vip_price3 numeric(16,4), vip_price4 numeric(16,4), vip_price5 numeric(16,4),
     measure_flag varchar(1), item_brand varchar(20), combine_sta varchar(1), status varchar(1), sale_flag varchar(1), item_stock varchar(1), en_dis varchar(1),
-    change_price varchar(1), base_sn_flag varchar(1), en_gift varchar(1), stock_type varchar(1), pro_code8 varchar(40), pro_code9 varchar(40), time_stamp bigint NOT NULL);
+    change_price varchar(1), base_sn_flag varchar(1), en_gift varchar(1), stock_type varchar(1), pro_code8 varchar(40), pro_code9 varchar(40), main_supcust varchar(8), base_price numeric(16,4), scheme_price numeric(16,4), purchase_spec numeric(8,2),
+    product_area varchar(18), pro_code5 varchar(6), pro_code6 varchar(6), vip_acc_flag varchar(1), branch_price varchar(1), item_sup_flag varchar(1), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_pc_branch_price (branch_no varchar(20) NOT NULL, item_no varchar(40) NOT NULL, price numeric(16,4), sale_price numeric(16,4),
     vip_price numeric(16,4), vip_price2 numeric(16,4), vip_price3 numeric(16,4), vip_price4 numeric(16,4), vip_price5 numeric(16,4), sale_flag varchar(1),
     modify_date datetime NOT NULL, PRIMARY KEY (branch_no, item_no));
@@ -29,13 +32,13 @@ CREATE TABLE t_rm_plan_exceptgoods (plan_no varchar(20) NOT NULL, item_no varcha
 CREATE TABLE t_bd_item_element (item_no varchar(40) NOT NULL, element_item_no varchar(40) NOT NULL, element_qty numeric(16,4), time_stamp bigint NOT NULL, PRIMARY KEY (item_no, element_item_no));
 CREATE TABLE t_bd_item_print_setup (item_no varchar(40) NOT NULL PRIMARY KEY, printer_no varchar(20), time_stamp bigint NOT NULL);
 CREATE TABLE t_bd_item_combsplit (comb_item_no varchar(40) NOT NULL, item_no varchar(40) NOT NULL, item_qty numeric(16,4), time_stamp bigint NOT NULL, PRIMARY KEY (comb_item_no, item_no));
-CREATE TABLE t_rm_vip_type (type_id varchar(10) NOT NULL PRIMARY KEY, type_name varchar(50), discount numeric(8,4), time_stamp bigint NOT NULL);
+CREATE TABLE t_rm_vip_type (type_id varchar(10) NOT NULL PRIMARY KEY, type_name varchar(50), discount numeric(8,4), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_vip_birthday_plan_master (plan_no varchar(20) NOT NULL PRIMARY KEY, plan_name varchar(100), vip_type varchar(100), begin_date datetime,
     end_date datetime, discount numeric(8,4), modify_date datetime NOT NULL);
 CREATE TABLE t_rm_vip_speprice_master (sheet_no varchar(20) NOT NULL, item_no varchar(40) NOT NULL, spe_price numeric(16,4), limit_qty numeric(16,4),
     begin_date datetime, end_date datetime, modify_date datetime NOT NULL, PRIMARY KEY (sheet_no, item_no));
 CREATE TABLE t_rm_vip_info (card_no varchar(40) NOT NULL PRIMARY KEY, card_id varchar(40), vip_name varchar(50), card_type varchar(10), mobile varchar(20),
-    card_status varchar(1), time_stamp bigint NOT NULL);
+    card_status varchar(1), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_rm_vip_plusinfo (card_no varchar(40) NOT NULL PRIMARY KEY, plus_type varchar(10), begin_date datetime, end_date datetime, time_stamp bigint NOT NULL);
 CREATE TABLE t_rm_vip_plus_iteminfo (item_no varchar(40) NOT NULL PRIMARY KEY, plus_price numeric(16,4), time_stamp bigint NOT NULL);
 CREATE TABLE t_sys_branch_cashierstyle (branch_no varchar(20) NOT NULL PRIMARY KEY, style_id varchar(10), style_value varchar(200), modify_date datetime NOT NULL);

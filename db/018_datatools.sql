@@ -1,33 +1,11 @@
 -- EVMETOR.albeLix.DataTools (018) Excel import and EVMETOR.albeLix.Inspection (BaseDocCheck):
 -- the base archives the import writes and the check reads, and the sheet number counter.
--- The *_error tables are created by the import itself (ImportDataDal.CreateTable).
-
-CREATE TABLE t_bd_branch_info (
-    branch_no    varchar(8)  NOT NULL PRIMARY KEY,
-    branch_name  varchar(30) NOT NULL,
-    trade_type   varchar(1)  NULL,
-    price_option varchar(1)  NULL,
-    branch_man   varchar(16) NULL,
-    address      varchar(254) NULL,
-    zip          varchar(10) NULL,
-    branch_email varchar(40) NULL,
-    branch_tel   varchar(50) NULL,
-    branch_fax   varchar(18) NULL,
-    branch_clsno varchar(6)  NULL,
-    display_flag varchar(1)  NULL
-)
-GO
+-- The *_error tables are created by the import itself (ImportDataDal.CreateTable). Branches, item
+-- classes, items, member types and members are defined in 012_download.sql.
 
 CREATE TABLE t_bd_item_brand (
     item_brand     varchar(6)  NOT NULL PRIMARY KEY,
     item_brandname varchar(20) NOT NULL
-)
-GO
-
-CREATE TABLE t_bd_item_cls (
-    item_clsno   varchar(12) NOT NULL PRIMARY KEY,
-    item_clsname varchar(20) NOT NULL,
-    cls_parent   varchar(12) NULL
 )
 GO
 
@@ -49,69 +27,6 @@ CREATE TABLE t_bd_supcust_info (
     discount      decimal(8,4) NULL,
     acc_level     varchar(10)  NULL,
     PRIMARY KEY (supcust_no, supcust_flag)
-)
-GO
-
-CREATE TABLE t_bd_item_info (
-    item_no       varchar(40)   NOT NULL PRIMARY KEY,
-    item_subno    varchar(30)   NULL,
-    item_name     varchar(60)   NULL,
-    item_clsno    varchar(12)   NULL,
-    main_supcust  varchar(8)    NULL,
-    item_brand    varchar(6)    NULL,
-    price         numeric(16,4) NULL,
-    sale_price    numeric(16,4) NULL,
-    base_price    numeric(16,4) NULL,
-    vip_price     numeric(16,4) NULL,
-    scheme_price  numeric(16,4) NULL,
-    measure_flag  char(1)       NULL,
-    item_size     varchar(40)   NULL,
-    unit_no       varchar(4)    NULL,
-    purchase_spec numeric(8,2)  NULL,
-    product_area  varchar(18)   NULL,
-    pro_code5     varchar(6)    NULL,
-    pro_code6     varchar(6)    NULL,
-    en_dis        char(1)       NULL,
-    change_price  char(1)       NULL,
-    en_gift       char(1)       NULL,
-    vip_acc_flag  char(1)       NULL,
-    branch_price  char(1)       NULL,
-    item_stock    char(1)       NULL,
-    item_sup_flag char(1)       NULL,
-    combine_sta   char(1)       NULL,
-    item_subname  varchar(60)   NULL,
-    status        char(1)       NULL
-)
-GO
-
-CREATE TABLE t_rm_vip_type (
-    type_id   varchar(8)  NOT NULL PRIMARY KEY,
-    type_name varchar(30) NULL
-)
-GO
-
-CREATE TABLE t_rm_vip_info (
-    card_id        varchar(20)   NOT NULL PRIMARY KEY,
-    card_no        varchar(20)   NULL,
-    card_type      varchar(2)    NULL,
-    now_acc_num    numeric(10,2) NULL,
-    residual_amt   varchar(40)   NULL,
-    vip_name       varchar(8)    NULL,
-    vip_sex        varchar(2)    NULL,
-    mobile         varchar(20)   NULL,
-    social_id      varchar(18)   NULL,
-    birthday       datetime      NULL,
-    vip_add        varchar(80)   NULL,
-    acc_num        numeric(10,2) NULL,
-    vip_end_date   datetime      NULL,
-    sav_end_date   datetime      NULL,
-    branch_no      varchar(8)    NULL,
-    vip_start_date datetime      NULL,
-    sav_start_date datetime      NULL,
-    oper_id        varchar(6)    NULL,
-    oper_date      datetime      NULL,
-    use_num        int           NULL,
-    dec_num        numeric(10,2) NULL
 )
 GO
 

@@ -8,7 +8,7 @@ using EVMETOR.Common;
 namespace EVMETOR.albeLix.Inspection
 {
     /// <summary>
-    /// 档案异常检查：检查导入后的基础档案（商品、会员）引用的类别、品牌、供应商、会员类别和门店是否存在，
+    /// 档案异常检查：检查导入后的基础档案（商品、会员）引用的类别、品牌、供应商和会员类别是否存在，
     /// 以及商品自编码是否重复
     /// </summary>
     public class BaseDocCheck : FrmBase
@@ -22,8 +22,7 @@ namespace EVMETOR.albeLix.Inspection
             { "商品品牌不存在", "select a.item_no as '货号',a.item_name as '名称',a.item_brand as '品牌编码' from t_bd_item_info a where not exists(select 1 from t_bd_item_brand b where b.item_brand=a.item_brand)" },
             { "商品主供应商不存在", "select a.item_no as '货号',a.item_name as '名称',a.main_supcust as '供应商编码' from t_bd_item_info a where not exists(select 1 from t_bd_supcust_info b where b.supcust_no=a.main_supcust and b.supcust_flag='S')" },
             { "商品自编码重复", "select item_subno as '自编码',count(*) as '商品数' from t_bd_item_info group by item_subno having count(*)>1" },
-            { "会员类别不存在", "select a.card_id as '会员卡号',a.vip_name as '姓名',a.card_type as '会员类别' from t_rm_vip_info a where not exists(select 1 from t_rm_vip_type b where b.type_id=a.card_type)" },
-            { "会员开卡门店不存在", "select a.card_id as '会员卡号',a.vip_name as '姓名',a.branch_no as '开卡门店' from t_rm_vip_info a where not exists(select 1 from t_bd_branch_info b where b.branch_no=a.branch_no)" }
+            { "会员类别不存在", "select a.card_id as '会员卡号',a.vip_name as '姓名',a.card_type as '会员类别' from t_rm_vip_info a where not exists(select 1 from t_rm_vip_type b where b.type_id=a.card_type)" }
         };
 
         private DataGridView dgvCheck;

@@ -264,6 +264,7 @@ namespace SqlServerStub
                     else if (verb == "INSERT" && !seenBody && (w == "SELECT" || w == "EXEC" || w == "EXECUTE")) { seenBody = true; cont = true; }
                     else if (verb == "UPDATE" && w == "SET" && !seenSet) { seenSet = true; cont = true; }
                     else if (verb == "ALTER" && w == "SET") cont = true;
+                    else if (verb == "ALTER" && w == "ROLLBACK" && prev != null && prev.Is("WITH")) cont = true;   // ALTER DATABASE ... SET SINGLE_USER WITH ROLLBACK IMMEDIATE
                     else if ((w == "SAVE") && !(c.At(1) != null && (c.At(1).Is("TRAN") || c.At(1).Is("TRANSACTION")))) cont = true;
                     if (!cont) break;
                 }

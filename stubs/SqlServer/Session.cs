@@ -71,7 +71,8 @@ namespace SqlServerStub
             }
         }
 
-        public void Kill() { try { _client.Close(); } catch { } }
+        /// <summary>Ends the session; it leaves sysprocesses at once, as a killed idle session does.</summary>
+        public void Kill() { lock (_srv.Sessions) _srv.Sessions.Remove(Spid); try { _client.Close(); } catch { } }
 
         private void PreLogin()
         {

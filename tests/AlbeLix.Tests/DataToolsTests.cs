@@ -42,8 +42,10 @@ namespace AlbeLix.Tests
             using (Ui ui = new Ui())
             {
                 restore.RestorDataBase();
-                Assert.Contains("还原数据库成功", ui.AllMessages);
+                Assert.True(ui.AllMessages.Contains("还原数据库成功"), ui.AllMessages);
             }
+            // the restore killed the sessions on the database, pooled ones among them
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
             DataTable dt = _site.Query("select item_brand from t_bd_item_brand");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("B1", dt.Rows[0][0]);

@@ -27,7 +27,7 @@ namespace AlbeLix.Tests
             Db = db + Guid.NewGuid().ToString("N").Substring(0, 6);
             File.WriteAllText(Gfunc.InitFile, "[DBSet]\r\nVersion=soldabex11\r\nSite=SOLDABEX\r\nMonitorServiceName=albeLixMonitorTest\r\n"
                 + "DbServer=127.0.0.1\r\nDbPort=" + Stub.Port + "\r\nDbName=" + Db + "\r\nDbUser=sa\r\nDbPass=" + SIString.DESEncrypt("sa") + "\r\n"
-                + "SaveRecordDay=30\r\nAutoRunApps=1\r\nLockServiceName=EVMETORLicenseService\r\nLockServerPort=15150\r\n");
+                + "InstallLocation=.\r\nSaveRecordDay=30\r\nAutoRunApps=1\r\nLockServiceName=EVMETORLicenseService\r\nLockServerPort=15150\r\n");
             Assert.True(DBCommon.db.dbConnect("127.0.0.1", Stub.Port.ToString(), Db, "sa", "sa", "soldabex11", false), Stub.Log);
         }
 

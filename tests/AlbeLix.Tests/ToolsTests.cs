@@ -54,9 +54,11 @@ namespace AlbeLix.Tests
             Ui.Get<RadioButton>(frm, "rdbDaySumY").Checked = true;
             Ui.Get<TextBox>(frm, "txtTempSheet").Text = "12";
             Ui.Get<RadioButton>(frm, "rdbSaveCardY").Checked = true;
-            using (new Ui()) Ui.Click(frm, "btnSave_Click");
-
-            Assert.Equal("1", _site.Scalar("select sys_var_value from t_sys_system where sys_var_id='Mt_DaySum'"));
+            using (Ui ui = new Ui())
+            {
+                Ui.Click(frm, "btnSave_Click");
+                Assert.True("1".Equals(_site.Scalar("select sys_var_value from t_sys_system where sys_var_id='Mt_DaySum'")), ui.AllMessages);
+            }
             Assert.Equal("12", _site.Scalar("select sys_var_value from t_sys_system where sys_var_id='Mt_TempSheetTime'"));
             Assert.True(Convert.ToInt32(_site.Scalar("select count(*) from t_tool_operator_log where transno='监控设置'")) >= 5);
             FrmSysSet again = new FrmSysSet();
@@ -91,6 +93,7 @@ namespace AlbeLix.Tests
         public void OperationLog_RowsWrittenBySaveLog_AreListedByTypeAndOperation()
         {
             _site.Use("log");
+            _site.Exec("insert into t_sys_operator(oper_id,oper_name) values('1001','系统管理员')");
             LogDal.SaveLog("监控设置已保存", LogType.General, "监控设置", "U", "1001", "test");
             LogDal.SaveLog("许可服务未开启", LogType.系统日志, "许可证服务检查", "U", "", "test");
             FrmShowLogInfo frm = new FrmShowLogInfo();
