@@ -148,6 +148,14 @@ namespace AlbeLix.Tests
             Assert.DoesNotContain("已开启", shown);
             using (new Ui()) Ui.Click(frm, "btnStartFix_Click");
             Assert.Contains("手动许可证服务修复", (string)_site.Scalar("select description from t_tool_operator_log where transno='许可证服务检查'"));
+
+            Form dongle = (Form)Assembly.Load("EVMETOR.albeLix.Analyzer").CreateInstance("EVMETOR.albeLix.Analyzer.FrmLockManageFix");
+            using (Ui ui = new Ui())
+            {
+                Ui.Click(dongle, "btnGetDogInfo_Click");
+                Assert.Contains("获取加密狗信息出现异常", ui.AllMessages);
+            }
+            Assert.Equal("", Ui.Get<TextBox>(dongle, "txtJMGH").Text);
         }
 
         [Fact]
