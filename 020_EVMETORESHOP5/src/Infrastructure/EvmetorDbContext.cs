@@ -1,4 +1,6 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
+using System.Linq;
 
 namespace EVMETOR.ESHOP5.Infrastructure
 {
@@ -13,6 +15,14 @@ namespace EVMETOR.ESHOP5.Infrastructure
         public EvmetorDbContext(string nameOrConnectionString) : base(nameOrConnectionString)
         {
             base.Configuration.AutoDetectChangesEnabled = false;
+        }
+
+        /// <summary>
+        /// Entity types marked [NotMapped] (those that only let the DbSets compile) stay out of the model.
+        /// </summary>
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Ignore(GetType().Assembly.GetTypes().Where(t => t.IsDefined(typeof(NotMappedAttribute), false)));
         }
 		     }
 }

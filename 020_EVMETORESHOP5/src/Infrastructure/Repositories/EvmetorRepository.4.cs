@@ -11,6 +11,7 @@ using EVMETOR.Common;
 using System.Data.Entity.Infrastructure;
 using System.Configuration;
 using SqlSugar;
+using PubPromotionFunc.Commen;
 
 namespace EVMETOR.ESHOP5.Infrastructure.Repositories
 {

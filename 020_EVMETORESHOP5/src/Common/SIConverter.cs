@@ -1,0 +1,11 @@
+namespace EVMETOR.ESHOP5.Common
+{
+    public static class SIConverter
+    {
+        /// <summary>null 及 DBNull 为空串</summary>
+        public static string TryStr(object obj)
+        {
+            return obj == null || obj == System.DBNull.Value ? string.Empty : obj.ToString();
+        }
+    }
+}
