@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Concurrent;
-using AutoMapper;
+using global::AutoMapper;
 
-namespace EVMETOR.ESHOP5.Common
+namespace EVMETOR.ESHOP5.AutoMapper
 {
     /// <summary>
     /// 对象映射：同名属性复制

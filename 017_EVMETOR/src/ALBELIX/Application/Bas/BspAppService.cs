@@ -7,8 +7,6 @@ using System.Linq;
 using EVMETOR.ESHOP5.Entity;
 using System.Data.SqlClient;
 using System.Data.Entity;
-using EVMETOR.ESHOP5.Application.Sale;
-using EVMETOR.ESHOP5.Application.Help;
 
 namespace EVMETOR.ALBELIX.Application.Bas
 {

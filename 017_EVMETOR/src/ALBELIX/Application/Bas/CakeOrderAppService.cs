@@ -12,10 +12,11 @@ using EVMETOR.ESHOP5.Domain.Mft.Implement;
 using EVMETOR.Common;
 using System.Data.Entity;
 using EVMETOR.ESHOP5.Common;
+using PubPromotionFunc.Commen;
 
 namespace EVMETOR.ALBELIX.Application.Bas
 {
-    public class CakeOrderAppService : BaseAppService
+    public partial class CakeOrderAppService : BaseAppService
     {
         #region Variable
         private IResult ir = new IResult();
@@ -79,13 +80,13 @@ namespace EVMETOR.ALBELIX.Application.Bas
                 flowWhere.Add(s => s.sheet_no == sheet_no && s.flow_id == flow_id);
                 // flow_id separates several flows under one sheet number, so both keys are needed
                 // to pick a single row.
-                t_CustomMake_flow t_cmf = Repository.Query<t_CustomMake_flow, string>(flowWhere, null, true, null, null, ref totalRecord).FirstOrDefault();
+                t_CustomMake_flow t_cmf = Repository.Query<t_CustomMake_flow, string>(flowWhere, null, true, null, null, out totalRecord).FirstOrDefault();
 
                 List<Expression<Func<t_rm_order_saleflow, bool>>> saleWhere = new List<Expression<Func<t_rm_order_saleflow, bool>>>();
                 // The sale flow is matched by flow_no against this sheet number together with the
                 // same flow_id.
                 saleWhere.Add(s => s.flow_no == sheet_no && flow_id == s.flow_id);
-                var t_rosale = Repository.Query<t_rm_order_saleflow, string>(saleWhere, null, true, null, null, ref totalRecord).FirstOrDefault();
+                var t_rosale = Repository.Query<t_rm_order_saleflow, string>(saleWhere, null, true, null, null, out totalRecord).FirstOrDefault();
 
                 // States below 3 are making steps and only the dealing branch (or a branch whose
                 // number prefixes it) may run them; delivery states 3 and up skip this check, so
@@ -243,10 +244,10 @@ namespace EVMETOR.ALBELIX.Application.Bas
                         var no = "";
                         List<Expression<Func<t_im_sheet_master, bool>>> masterWhere = new List<Expression<Func<t_im_sheet_master, bool>>>();
                         masterWhere.Add(s => s.sheet_no == t_rosale.relation_doid);
-                        var order = Repository.Query<t_im_sheet_master, string>(masterWhere, null, true, null, null, ref totalRecord).FirstOrDefault();
+                        var order = Repository.Query<t_im_sheet_master, string>(masterWhere, null, true, null, null, out totalRecord).FirstOrDefault();
                         List<Expression<Func<t_im_sheet_detail, bool>>> detailWhere = new List<Expression<Func<t_im_sheet_detail, bool>>>();
                         detailWhere.Add(s => s.sheet_no == t_rosale.relation_doid);
-                        var orderdetail = Repository.Query<t_im_sheet_detail, string>(detailWhere, null, true, null, null, ref totalRecord).ToList();
+                        var orderdetail = Repository.Query<t_im_sheet_detail, string>(detailWhere, null, true, null, null, out totalRecord).ToList();
                         do_Domin.DealQuickDI(order, orderdetail, CurrentOperId, ref no);
 
                         if (string.IsNullOrEmpty(no))
@@ -300,13 +301,13 @@ namespace EVMETOR.ALBELIX.Application.Bas
             List<Expression<Func<t_bd_item_info, bool>>> where = new List<Expression<Func<t_bd_item_info, bool>>>();
             where.Add(s => s.item_no == t_cmf.item_no);
             var totalRecord = 0;
-            var item = Repository.Query<t_bd_item_info, string>(where, null, true, null, null, ref totalRecord).FirstOrDefault();
+            var item = Repository.Query<t_bd_item_info, string>(where, null, true, null, null, out totalRecord).FirstOrDefault();
 
             List<Expression<Func<t_bd_branch_info, bool>>> w2 = new List<Expression<Func<t_bd_branch_info, bool>>>(); 
             // The decoration room is the branch of trade type "5" whose number starts with the
             // order's delivery branch; if none matches, FirstOrDefault returns null and this line
             // throws.
-            var d_branch_no = Repository.Query<t_bd_branch_info, string>(w2, null, true, null, null, ref totalRecord).Where(a => a.branch_no.StartsWith(orderSaleflow.d_branch_no) && a.trade_type == "5").FirstOrDefault().branch_no;//裱花间
+            var d_branch_no = Repository.Query<t_bd_branch_info, string>(w2, null, true, null, null, out totalRecord).Where(a => a.branch_no.StartsWith(orderSaleflow.d_branch_no) && a.trade_type == "5").FirstOrDefault().branch_no;//裱花间
 
             MCMasterDominDTO rd = new MCMasterDominDTO();
             rd.oper_date = DateTime.Now;
@@ -343,11 +344,11 @@ namespace EVMETOR.ALBELIX.Application.Bas
             List<Expression<Func<t_bd_item_info, bool>>> where = new List<Expression<Func<t_bd_item_info, bool>>>();
             where.Add(s => s.item_no == t_cmf.item_no);
             var totalRecord = 0;
-            var item = Repository.Query<t_bd_item_info, string>(where, null, true, null, null, ref totalRecord).FirstOrDefault();
+            var item = Repository.Query<t_bd_item_info, string>(where, null, true, null, null, out totalRecord).FirstOrDefault();
 
             List<Expression<Func<t_bd_branch_info, bool>>> where1 = new List<Expression<Func<t_bd_branch_info, bool>>>();
 
-            IQueryable<t_bd_branch_info> dwQuery1 = Repository.Query<t_bd_branch_info, string>(where1, null, true, null, null, ref totalRecord);
+            IQueryable<t_bd_branch_info> dwQuery1 = Repository.Query<t_bd_branch_info, string>(where1, null, true, null, null, out totalRecord);
 
             DOMasterDominDTO udm = new DOMasterDominDTO();
             udm.oper_date = DateTime.Now;

@@ -1,6 +1,6 @@
 using EVMETOR.Common;
+using PubPromotionFunc.Commen;
 using EVMETOR.ESHOP5.Application.Core;
-using EVMETOR.ESHOP5.Service.Cashier;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,16 +1,13 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
-using Jing;
 using EVMETOR.Common;
-using EVMETOR.ESHOP5.M_Constant.Contract;
 using EVMETOR.ESHOP5.Application.Core;
 using EVMETOR.ESHOP5.Common;
+using PubPromotionFunc.Commen;
 using EVMETOR.ESHOP5.Domain.Admin.Contract;
 using EVMETOR.ESHOP5.Domain.Admin.Implement;
 using EVMETOR.ESHOP5.Infrastructure.Cache;
-using EVMETOR.ALBELIX.Model;
-using EVMETOR.ALBELIX.Application.Web;
 using EVMETOR.ALBELIX.Application.BranchModel;
 using Newtonsoft.Json;
 

@@ -1,9 +1,7 @@
 using Newtonsoft.Json.Linq;
 using EVMETOR.ESHOP5.Application.Core;
 using EVMETOR.ESHOP5.Common;
-using EVMETOR.ESHOP5.EF;
 using EVMETOR.ESHOP5.Entity;
-using EVMETOR.ALBELIX.Application.BD;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

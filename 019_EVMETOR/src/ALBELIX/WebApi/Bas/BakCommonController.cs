@@ -3,6 +3,7 @@ using Newtonsoft.Json.Linq;
 using EVMETOR.ALBELIX.Application;
 using EVMETOR.ALBELIX.Application.Bas;
 using EVMETOR.ESHOP5.Common;
+using EVMETOR.Common.Common;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;

@@ -1,8 +1,5 @@
 using AutoMapper;
-using EVMETOR.ESHOP5.DataAccess;
 using EVMETOR.ESHOP5.Entity;
-using EVMETOR.ESHOP5.INFRA.Persist;
-using EVMETOR.ESHOP5.INFRA.SystemFramework;
 using EVMETOR.ESHOP5.Common;
 using EVMETOR.Food.Mobile.Middleware.Models;
 using EVMETOR.Food.Mobile.Middleware;

@@ -1,16 +1,12 @@
 using AutoMapper;
 using EVMETOR.Core;
 using EVMETOR.Core.Data.Flying;
-using EVMETOR.Core.Extensions;
 using EVMETOR.Food.Mobile.Middleware;
 using EVMETOR.Food.Mobile.Middleware.Entities;
 using EVMETOR.Food.Mobile.Middleware.Mapper;
 using EVMETOR.Food.Mobile.Middleware.Models;
 using EVMETOR.Food.Mobile.Service.DataAccess;
 using EVMETOR.Food.Mobile.Service.DataAccess.IDataAccess;
-using EVMETOR.Food.Mobile.Service.DataAccess.Orders;
-using EVMETOR.Food.Mobile.Service.FlySql;
-using EVMETOR.Food.Mobile.Service.Lib;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,7 +6,7 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
     public class OrderCacheMgr
     {
         private static OrderCacheMgr _instance = null;
-        private Dictionary<string, ScanCodeOrderMasterModel> dictOrder = new Dictionary<string, Middleware.Models.Pos.ScanCodeOrderMasterModel>();
+        private Dictionary<string, ScanCodeOrderMasterModel> dictOrder = new Dictionary<string, ScanCodeOrderMasterModel>();
 
         private static object LOCK_ITEM = new object();
         private OrderCacheMgr()

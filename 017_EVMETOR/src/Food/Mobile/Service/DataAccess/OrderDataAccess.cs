@@ -1,12 +1,9 @@
 using Newtonsoft.Json;
 using EVMETOR.Core;
 using EVMETOR.Core.Data.Flying;
-using EVMETOR.Core.Data.Flying.EntityFramework;
-using EVMETOR.Core.Data.SqlClient;
 using EVMETOR.ESHOP5.Common;
 using EVMETOR.ESHOP5.Domain;
 using EVMETOR.ESHOP5.Entity;
-using EVMETOR.ESHOP5.Infrastructure.Service;
 using EVMETOR.Food.Middleware.Models;
 using EVMETOR.Food.Middleware.Models.Pos;
 using EVMETOR.Food.Mobile.Middleware;

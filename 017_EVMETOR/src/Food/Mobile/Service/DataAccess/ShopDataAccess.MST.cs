@@ -1,7 +1,6 @@
 using EVMETOR.Core.Data.Flying;
 using EVMETOR.ESHOP5.Common;
 using EVMETOR.Food.Mobile.Middleware.Models;
-using EVMETOR.Food.Mobile.Service.Contract;
 using EVMETOR.Food.Mobile.Service.DataAccess.BaseDataAccess;
 using System;
 using System.Configuration;

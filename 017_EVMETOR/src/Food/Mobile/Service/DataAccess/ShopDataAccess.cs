@@ -1,6 +1,5 @@
 using EVMETOR.ESHOP5.Common;
 using EVMETOR.Food.Mobile.Middleware.Models;
-using EVMETOR.Food.Mobile.Service.Contract;
 using EVMETOR.Food.Mobile.Service.DataAccess.BaseDataAccess;
 using System;
 

@@ -1,4 +1,3 @@
-using EVMETOR.Food.Mobile.Service.Contract;
 using EVMETOR.Food.Mobile.Middleware.Models;
 using System.Data.Common;
 using EVMETOR.ESHOP5.Common;
