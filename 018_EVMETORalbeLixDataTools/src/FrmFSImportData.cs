@@ -12,6 +12,7 @@ using System.Data;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using EVMETOR.Common;
+using SIString = PubPromotionFunc.Commen.SIString;
 using System.Data.OleDb;
 using EVMETOR.Common.Common;
 
@@ -587,7 +588,7 @@ namespace EVMETOR.albeLix.DataTools
                                 try
                                 {
 
-                                    if (((ICell)cellobj).CellType == CellType.STRING)
+                                    if (((ICell)cellobj).CellType == CellType.String)
                                     {
                                         int ival = 0;
                                         if (dataValue.Length == 8 && int.TryParse(dataValue, out ival))
@@ -2262,7 +2263,7 @@ namespace EVMETOR.albeLix.DataTools
                                         {
                                             try
                                             {
-                                                if (row.GetCell(i).CellType == CellType.STRING)
+                                                if (row.GetCell(i).CellType == CellType.String)
                                                 {
                                                     _vStr = SIString.TryDateTime(_vStr.Trim(), DateTime.Now).ToString("yyyy-MM-dd");
                                                 }
@@ -2289,7 +2290,7 @@ namespace EVMETOR.albeLix.DataTools
                                         {
                                             try
                                             {
-                                                if (row.GetCell(i).CellType == CellType.STRING)
+                                                if (row.GetCell(i).CellType == CellType.String)
                                                 {
                                                     _vStr = SIString.TryDateTime(_vStr.Trim(), DateTime.Now).ToString("yyyy-MM-dd");
                                                 }
