@@ -40,7 +40,7 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
                     Directory.CreateDirectory(path);
                 }
 
-                localPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), @"issmst6\EvmeTor.Food.bin");
+                localPath = System.IO.Path.Combine(path, "EvmeTor.Food.bin");
                 if (!File.Exists(localPath))
                 {
                     // An empty file is created so the watcher has a target; ReadConfig treats a

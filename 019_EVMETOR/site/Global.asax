@@ -1,0 +1,1 @@
+<%@ Application Inherits="EVMETOR.WebApi.WebApiApplication" Language="C#" %>

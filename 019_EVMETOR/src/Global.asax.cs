@@ -1,0 +1,52 @@
+using System;
+using System.Threading;
+using System.Web;
+using System.Web.Http;
+using System.Web.SessionState;
+using EVMETOR.Food.Mobile.Middleware.Mapper;
+using EVMETOR.Food.Mobile.Service;
+using EVMETOR.Food.Mobile.Service.DataAccess;
+
+namespace EVMETOR.WebApi
+{
+    /// <summary>
+    /// The web application (site/Global.asax): registers the routes of both APIs and starts the
+    /// Food service's background work.
+    /// </summary>
+    public class WebApiApplication : HttpApplication
+    {
+        private static Timer _orderCheck;
+
+        protected void Application_Start()
+        {
+            GlobalConfiguration.Configure(config =>
+            {
+                config.MapHttpAttributeRoutes();
+                // ALBELIX back-office API: api/{controller}/{action}, e.g. api/Bsp/GetScreenGoods
+                config.Routes.MapHttpRoute("AlbelixApi", "api/{controller}/{action}/{id}", new { id = RouteParameter.Optional });
+                // Food scan-to-order actions without a [Route], e.g. Dish/ShopDishes, Order/Confirm
+                config.Routes.MapHttpRoute("FoodApi", "{controller}/{action}");
+            });
+            MapperConfig.Register();
+            // Paid orders still waiting in the merchants' databases are checked with the payment gateway.
+            EvmetorPayOrderUtility.InitCache();
+            _orderCheck = new Timer(_ => EvmetorPayOrderUtility.DoOrderCheck(), null, TimeSpan.FromSeconds(5), TimeSpan.FromSeconds(5));
+            OrderWebSocketHost.Open();
+        }
+
+        /// <summary>
+        /// The ALBELIX controllers keep the login in the session (GlobalContext), so Web API requests get one.
+        /// </summary>
+        protected void Application_PostAuthorizeRequest()
+        {
+            HttpContext.Current.SetSessionStateBehavior(SessionStateBehavior.Required);
+        }
+
+        protected void Application_End()
+        {
+            if (_orderCheck != null)
+                _orderCheck.Dispose();
+            DatabaseInfoMgr.Manager.StopWatch();
+        }
+    }
+}
