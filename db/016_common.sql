@@ -15,7 +15,9 @@ GO
 
 CREATE TABLE t_sys_operator (
     oper_id   varchar(20) NOT NULL PRIMARY KEY,
-    oper_name varchar(40) NULL
+    oper_name varchar(40) NULL,
+    oper_pw   varchar(40) NULL,
+    branch_no varchar(8)  NULL
 )
 GO
 

@@ -14,7 +14,9 @@ CREATE TABLE t_bd_branch_info (
     branch_tel   varchar(50) NULL,
     branch_fax   varchar(18) NULL,
     branch_clsno varchar(6)  NULL,
-    display_flag varchar(1)  NULL
+    display_flag varchar(1)  NULL,
+    apply_branch_no varchar(8) NULL,
+    IsClose      varchar(1)  NULL
 )
 GO
 
@@ -80,7 +82,8 @@ CREATE TABLE t_bd_item_info (
     item_sup_flag char(1)       NULL,
     combine_sta   char(1)       NULL,
     item_subname  varchar(60)   NULL,
-    status        char(1)       NULL
+    status        char(1)       NULL,
+    item_rem      varchar(20)   NULL
 )
 GO
 
@@ -111,7 +114,8 @@ CREATE TABLE t_rm_vip_info (
     oper_id        varchar(6)    NULL,
     oper_date      datetime      NULL,
     use_num        int           NULL,
-    dec_num        numeric(10,2) NULL
+    dec_num        numeric(10,2) NULL,
+    vip_tel        varchar(20)   NULL
 )
 GO
 

@@ -14,9 +14,9 @@ namespace EVMETOR.ESHOP5.Entity
         public string item_clsno { get; set; }
         public string unit_no { get; set; }
         public string item_size { get; set; }
-        public decimal price { get; set; }
-        public decimal sale_price { get; set; }
-        public decimal vip_price { get; set; }
+        public decimal? price { get; set; }
+        public decimal? sale_price { get; set; }
+        public decimal? vip_price { get; set; }
         public string combine_sta { get; set; }
         public string status { get; set; }
     }

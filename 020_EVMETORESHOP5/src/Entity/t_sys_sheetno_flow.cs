@@ -9,7 +9,8 @@ namespace EVMETOR.ESHOP5.Entity
     {
         public string sheet_id { get; set; }
         public string branch_no { get; set; }
-        public DateTime oper_date { get; set; }
-        public int flow_no { get; set; }
+        public string sheet_value { get; set; }
+        public string temp_value { get; set; }
+        public DateTime? last_time { get; set; }
     }
 }

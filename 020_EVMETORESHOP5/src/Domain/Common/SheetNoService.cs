@@ -6,7 +6,8 @@ using EVMETOR.ESHOP5.Infrastructure.Repositories;
 namespace EVMETOR.ESHOP5.Domain.Common.Implement
 {
     /// <summary>
-    /// 单据号：类型 + 门店 + 日期(yyMMdd) + 当日流水(4位)，流水按类型与门店记在 t_sys_sheetno_flow
+    /// 单据号：类型 + 门店 + 日期(yyMMdd) + 当日流水(4位)；t_sys_sheetno_flow 记着类型与门店最后发出的流水
+    /// (sheet_value) 及其时间 (last_time)，新的一天从 1 起，9999 之后回到 1
     /// </summary>
     public class SheetNoService
     {
@@ -14,21 +15,24 @@ namespace EVMETOR.ESHOP5.Domain.Common.Implement
         {
             using (EvmetorRepository repository = new EvmetorRepository())
             {
-                DateTime today = DateTime.Today;
+                DateTime now = DateTime.Now;
                 t_sys_sheetno_flow flow = repository.t_sys_sheetno_flow.FirstOrDefault(e => e.sheet_id == sheetId && e.branch_no == branchNo);
+                int value = 1;
                 if (flow == null)
                 {
-                    flow = new t_sys_sheetno_flow { sheet_id = sheetId, branch_no = branchNo, oper_date = today, flow_no = 1 };
+                    flow = new t_sys_sheetno_flow { sheet_id = sheetId, branch_no = branchNo, temp_value = "0" };
                     repository.Add(flow);
                 }
                 else
                 {
-                    flow.flow_no = flow.oper_date.Date == today ? flow.flow_no + 1 : 1;
-                    flow.oper_date = today;
+                    if (flow.last_time.HasValue && flow.last_time.Value.Date == now.Date)
+                        value = int.Parse(flow.sheet_value) % 9999 + 1;
                     repository.Update(flow);
                 }
+                flow.sheet_value = value.ToString();
+                flow.last_time = now;
                 repository.Save();
-                return sheetId + branchNo + today.ToString("yyMMdd") + flow.flow_no.ToString("0000");
+                return sheetId + branchNo + now.ToString("yyMMdd") + value.ToString("0000");
             }
         }
     }

@@ -16,8 +16,8 @@ namespace EVMETOR.ESHOP5.Domain.Mft.Implement
         public string bom_item_no { get; set; }
         public string bom_item_name { get; set; }
         public decimal Com_item_qty { get; set; }
-        public decimal price { get; set; }
-        public decimal sheet_amt { get; set; }
+        public decimal? price { get; set; }
+        public decimal? sheet_amt { get; set; }
         public string oper_id { get; set; }
         public string oper_name { get; set; }
         public DateTime oper_date { get; set; }
@@ -54,7 +54,7 @@ namespace EVMETOR.ESHOP5.Domain.Mft.Implement
         public string item_name { get; set; }
         public decimal large_qty { get; set; }
         public decimal real_qty { get; set; }
-        public decimal price { get; set; }
+        public decimal? price { get; set; }
         public decimal sub_amt { get; set; }
         public decimal tax { get; set; }
         public string memo { get; set; }
@@ -124,7 +124,7 @@ namespace EVMETOR.ESHOP5.Domain.Mft.Implement
 
         protected static t_im_sheet_detail Detail(DODetailDominDTO d)
         {
-            return new t_im_sheet_detail { flow_id = d.flow_id, item_no = d.item_no, large_qty = d.large_qty, real_qty = d.real_qty, price = d.price, sub_amt = d.sub_amt, tax = d.tax, memo = d.memo };
+            return new t_im_sheet_detail { flow_id = d.flow_id, item_no = d.item_no, large_qty = d.large_qty, real_qty = d.real_qty, price = d.price ?? 0, sub_amt = d.sub_amt, tax = d.tax, memo = d.memo };
         }
     }
 
@@ -143,8 +143,8 @@ namespace EVMETOR.ESHOP5.Domain.Mft.Implement
                     return null;
                 }
                 List<t_im_sheet_detail> rows = details.Select(Detail).ToList();
-                rows.Insert(0, new t_im_sheet_detail { flow_id = 0, item_no = master.bom_item_no, real_qty = master.Com_item_qty, price = master.price, sub_amt = master.sheet_amt, memo = master.bom_item_name });
-                master.sheet_no = Save("MC", master.branch_no, master.bom_branch_no, master.sheet_amt, operId, master.order_man, master.memo, null, rows).sheet_no;
+                rows.Insert(0, new t_im_sheet_detail { flow_id = 0, item_no = master.bom_item_no, real_qty = master.Com_item_qty, price = master.price ?? 0, sub_amt = master.sheet_amt ?? 0, memo = master.bom_item_name });
+                master.sheet_no = Save("MC", master.branch_no, master.bom_branch_no, master.sheet_amt ?? 0, operId, master.order_man, master.memo, null, rows).sheet_no;
                 return master;
             }
             catch (Exception ex)
