@@ -2,6 +2,8 @@ using System;
 using System.Threading;
 using System.Web;
 using System.Web.Http;
+using System.Web.Http.WebHost;
+using System.Web.Routing;
 using System.Web.SessionState;
 using EVMETOR.Food.Mobile.Middleware.Mapper;
 using EVMETOR.Food.Mobile.Service;
@@ -22,8 +24,9 @@ namespace EVMETOR.WebApi
             GlobalConfiguration.Configure(config =>
             {
                 config.MapHttpAttributeRoutes();
-                // ALBELIX back-office API: api/{controller}/{action}, e.g. api/Bsp/GetScreenGoods
-                config.Routes.MapHttpRoute("AlbelixApi", "api/{controller}/{action}/{id}", new { id = RouteParameter.Optional });
+                // ALBELIX back-office API: api/{controller}/{action}, e.g. api/Bsp/GetScreenGoods. Its
+                // controllers keep the login in the session (GlobalContext), so its handler asks for one.
+                RouteTable.Routes.MapHttpRoute("AlbelixApi", "api/{controller}/{action}/{id}", new { id = RouteParameter.Optional }).RouteHandler = new SessionRouteHandler();
                 // Food scan-to-order actions without a [Route], e.g. Dish/ShopDishes, Order/Confirm
                 config.Routes.MapHttpRoute("FoodApi", "{controller}/{action}");
             });
@@ -34,19 +37,21 @@ namespace EVMETOR.WebApi
             OrderWebSocketHost.Open();
         }
 
-        /// <summary>
-        /// The ALBELIX controllers keep the login in the session (GlobalContext), so Web API requests get one.
-        /// </summary>
-        protected void Application_PostAuthorizeRequest()
-        {
-            HttpContext.Current.SetSessionStateBehavior(SessionStateBehavior.Required);
-        }
-
         protected void Application_End()
         {
             if (_orderCheck != null)
                 _orderCheck.Dispose();
             DatabaseInfoMgr.Manager.StopWatch();
+        }
+
+        private class SessionRouteHandler : IRouteHandler
+        {
+            public IHttpHandler GetHttpHandler(RequestContext requestContext) { return new SessionControllerHandler(requestContext.RouteData); }
+        }
+
+        private class SessionControllerHandler : HttpControllerHandler, IRequiresSessionState
+        {
+            public SessionControllerHandler(RouteData routeData) : base(routeData) { }
         }
     }
 }

@@ -67,6 +67,7 @@ namespace EVMETOR.ALBELIX.WebApi.Bas
         /// <param name="data"></param>
         /// <returns></returns>
         [HttpPost]
+        [AllowAnonymous]
         public Application.IResult Login([FromBody]JObject data)
         {
             Application.IResult ir = new Application.IResult();
