@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using EVMETOR.Common;
 using EVMETOR.DownLoad.Load;
 using EVMETOR.DownLoad.Sys;
-using EVMETOR.DownLoad.Sys.ClearPosLog;
+using static EVMETOR.DownLoad.Sys.ClearPosLog;
 using EVMETOR.DownLoad.UI;
 using EVMETOR.DownLoad.WebServiceDownload;
 using System.Linq;
@@ -1834,7 +1834,7 @@ namespace EVMETOR.DownLoad
 
         private static bool IsInsideFolder(string baseDir, string path)
         {
-            string root = Path.GetFullPath(baseDir).TrimEnd('\\', '/') + "\\";
+            string root = Path.GetFullPath(baseDir).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             string full = Path.GetFullPath(path);
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
