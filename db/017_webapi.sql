@@ -45,7 +45,7 @@ CREATE TABLE t_sys_menu_sub (
 GO
 
 CREATE TABLE t_quick_workbench (
-    Id          int IDENTITY(1,1) PRIMARY KEY,
+    Id          bigint IDENTITY(1,1) PRIMARY KEY,
     menu_id     varchar(10) NULL,
     oper_id     varchar(20) NULL,
     fn_type     varchar(10) NULL,

@@ -19,6 +19,8 @@ namespace StoreAssistant
             }
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
+            // The service calls the assistant of an MST shop as localhost.
+            listener.Prefixes.Add("http://localhost:" + args[0] + "/");
             listener.Start();
             Console.WriteLine("store assistant on http://127.0.0.1:" + args[0] + "/");
             while (true)

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -64,15 +65,15 @@ namespace WebApi.Tests
         [Fact]
         public void DisplayBoardShowsOrdersTheBarPostsAndTheirStateChanges()
         {
-            Assert.Equal(200, (int)_site.Get("api/BranchAPI/TestConnection")["Code"]);
+            Assert.Equal(200, (int)_site.Get("api/BranchAPI/TestConnection", "1001|0001")["Code"]);
             JObject saved = _site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0001", order_no = "O100", show_no = "A01", status = 1 });
             Assert.True((bool)saved["State"], (string)saved["Msg"]);
             JToken order = _site.Post("api/Bsp/GetScreenGoods", new { })["Data"]["Data"].Single(o => (string)o["order_no"] == "O100");
             JObject upd = _site.Post("api/Bsp/UpdateScreenGoods", new { update_data = new { Id = (int)order["Id"], branch_no = "0001", order_no = "O100", show_no = "A01", status = 2 } });
             Assert.True((bool)upd["State"], (string)upd["Msg"]);
-            Assert.Equal(2L, Scalar("select status from t_bsg_master where order_no = 'O100'"));
+            Assert.Equal(2, Convert.ToInt32(Scalar("select status from t_bsg_master where order_no = 'O100'")));
             _site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0001", order_no = "O100", show_no = "A01", status = 3 });
-            Assert.Equal(0L, Scalar("select count(1) from t_bsg_master where order_no = 'O100'"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(1) from t_bsg_master where order_no = 'O100'")));
             JObject cfg = _site.Post("api/Bsp/SaveScreenConfig", new { update_data = new { wxpush = "1" } });
             Assert.Equal("1", (string)_site.Post("api/Bsp/GetScreenConfig", new { })["Data"]["configEntity"]["wxpush"]);
         }
@@ -103,8 +104,8 @@ namespace WebApi.Tests
             JObject login = _site.Post("api/CakeTablet/Login", new { id = "1001", password = "123" }, null);
             Assert.False((bool)login["State"]);
             Assert.Contains("许可服务", (string)login["Msg"]);
-            _site.Post("api/CakeTablet/ClsSave", new { clsdata = new { name = "生日", xh = 1 } });
-            long cls = (long)Scalar("select Id from t_caketablet_cls where name = '生日'");
+            _site.Post("api/CakeTablet/ClsSave", new { clsdata = new { Id = 0, name = "生日", xh = 1 } });
+            long cls = Convert.ToInt64(Scalar("select Id from t_caketablet_cls where name = N'生日'"));
             _site.Post("api/CakeTablet/BindItems", new { cls_id = cls, clsdata = new[] { new { cls_id = cls, item_no = "1001" } } });
             Assert.Equal("1001", (string)_site.Post("api/CakeTablet/GetItems", new { cls_id = cls })["Data"]["Items"].Single()["item_no"]);
             JObject saved = _site.Post("api/CakeTablet/orderSave", new { master = new { mobile = "13800000001", branch_no = "0001" }, detail = new[] { new { item_no = "1001", qty = 1, price = 88, amount = 88 } } });
@@ -112,7 +113,7 @@ namespace WebApi.Tests
             JToken order = _site.Post("api/CakeTablet/getOrder", new { branch_no = "0001" })["Data"]["orderData"].Single();
             Assert.Equal("V001", (string)order["card_id"]);
             Assert.Equal(88m, (decimal)order["amount"]);
-            Assert.Equal(702, (int)_site.Post("api/CakeTablet/ClsGet", new { })["Code"] == 0 ? 0 : 702);
+            Assert.Equal(701, (int)_site.Post("api/CakeTablet/ClsGet", new { })["Code"]);
         }
 
         [Fact]
@@ -121,10 +122,10 @@ namespace WebApi.Tests
             JObject r = _site.Post("api/ItemMultiSpec/AddSpec", new { add_data = new[] { new { bakSaveMode = "add", item_no = "1001", spec_item_no = "2001", spec_item_easyname = "小", status = 1 } } });
             Assert.Equal(1, (int)r["Data"]["addCount"]);
             Assert.Equal("水果蛋糕", (string)_site.Post("api/ItemMultiSpec/GetSpec", new { searchStr = "1001" })["Data"].Single()["item_name"]);
-            JToken detail = _site.Post("api/ItemMultiSpec/GetSpecDetail", new { item_no = "1001" })["Data"].Single();
+            JToken detail = _site.Post("api/ItemMultiSpec/GetSpecDetail", new { item_no = "1001", searchStr = "" })["Data"].Single();
             Assert.Equal("普通面粉", (string)detail["item_name"]);
             _site.Post("api/ItemMultiSpec/Delete", new { id = (int)detail["Id"] });
-            Assert.Empty(_site.Post("api/ItemMultiSpec/GetSpecDetail", new { item_no = "1001" })["Data"]);
+            Assert.Empty(_site.Post("api/ItemMultiSpec/GetSpecDetail", new { item_no = "1001", searchStr = "" })["Data"]);
         }
 
         [Fact]

@@ -36,13 +36,14 @@ namespace WebApi.Tests
     }
 
     /// <summary>
-    /// The Web API site as a shop runs it: stubs/SqlServer with the db/ schema and tests' seed data,
+    /// The Web API site as a shop runs it: stubs/SqlServer (tests/Shared) with the db/ schema and the tests' seed data,
     /// the in-store assistant stand-in, and a copy of 019_EVMETOR/site served by stubs/WebHost.
     /// </summary>
     public sealed class WebApiSite : IDisposable
     {
         private const string FoodBin = "/usr/share/issmst6/EvmeTor.Food.bin";
         private readonly List<Process> _procs = new List<Process>();
+        private readonly TestShared.SqlServerStub _db;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "webapi-" + Guid.NewGuid().ToString("N"));
         private readonly byte[] _oldFoodBin;
         public readonly string BaseUrl, SiteDir, PaidFile, Eshop, Food;
@@ -54,12 +55,10 @@ namespace WebApi.Tests
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Backend.sln"))) root = Path.GetDirectoryName(root);
-            string bin = Path.Combine(root, "bin");
-            int dbPort = FreePort(), webPort = FreePort(), assistantPort = FreePort();
-            string sqlExe = Environment.GetEnvironmentVariable("SQLSERVER_EXE") ?? Path.Combine(bin, "SqlServer.exe");
-            Start(sqlExe, Path.Combine(_dir, "data") + " " + dbPort + " --schema " + Path.Combine(root, "db"), root);
-            Eshop = "Data Source=127.0.0.1," + dbPort + ";Initial Catalog=issESHOP5;User ID=sa;Password=sa";
-            Food = "Data Source=127.0.0.1," + dbPort + ";Initial Catalog=Food01;User ID=sa;Password=sa";
+            int webPort = FreePort(), assistantPort = FreePort();
+            _db = new TestShared.SqlServerStub("issESHOP5");
+            Eshop = _db.ConnectionString;
+            Food = _db.ConnectionStringFor("Food01");
             string[] seed = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql")).Split(new[] { "-- FOOD" }, StringSplitOptions.None);
             Sql(Eshop, seed[0]);
             Sql(Food, seed[1]);
@@ -157,9 +156,9 @@ namespace WebApi.Tests
             return JObject.Parse(answer.Substring(4));
         }
 
-        public JObject Get(string path)
+        public JObject Get(string path, string oper = null)
         {
-            string answer = Send("GET", path);
+            string answer = Send("GET", path, null, oper);
             if (!answer.StartsWith("200 ")) throw new Exception(answer);
             return JObject.Parse(answer.Substring(4));
         }
@@ -168,6 +167,7 @@ namespace WebApi.Tests
         {
             foreach (Process p in _procs)
                 try { p.Kill(); } catch { }
+            _db.Dispose();
             if (_oldFoodBin != null) File.WriteAllBytes(FoodBin, _oldFoodBin);
             else File.Delete(FoodBin);
             try { Directory.Delete(_dir, true); } catch { }
