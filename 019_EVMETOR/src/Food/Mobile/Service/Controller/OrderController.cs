@@ -303,7 +303,7 @@ namespace EVMETOR.Food.Mobile.Service.Controller
             requestEvmetorInfo.evmetor_oper_id = "0000";
             requestEvmetorInfo.evmetor_oper_name = "扫码支付";
 
-            string[] tmpStr = context.NavigatorUrl.ToLower().Split(new string[] { "order/callsisspay/" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] tmpStr = context.NavigatorUrl.ToLower().Split(new string[] { "order/callevmetorpay/" }, StringSplitOptions.RemoveEmptyEntries);
             requestEvmetorInfo.notify_url = tmpStr[0] + string.Format("order/PayCallback?evmetor_mno={0}&evmetor_sno={1}&evmetor_tno={2}&evmetor_uuid={3}", context.MerchantNo, context.ShopNo, context.TableNo, context.UUID);
             EvmetorPayCore.PayMain main = new PayMain();
             EvmetorPayCore.PayReturnToProduct rtp = main.Main(requestEvmetorInfo);
