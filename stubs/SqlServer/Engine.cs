@@ -60,6 +60,7 @@ namespace SqlServerStub
             }
             catch (ReturnSignal) { }
             catch (SqlError e) { Error(e); }
+            catch (Exception e) when (!(e is BreakSignal || e is ContinueSignal)) { Error(new SqlError(50000, "The stand-in cannot run this batch (" + e.GetType().Name + ": " + e.Message + ")")); }
             finally { DropTableVars(sc); }
         }
 
@@ -83,16 +84,20 @@ namespace SqlServerStub
 
         private void Exec(Stmt s, Scope sc)
         {
+            bool c = false;
             switch (s.Kind)
             {
                 case "block": ExecList(s.Body, sc); return;
                 case "if":
-                    if (Cond(s.Cond, sc)) Exec(s.Then, sc);
+                    Guard(s.CondSource, sc, () => c = Cond(s.Cond, sc));
+                    if (c) Exec(s.Then, sc);
                     else if (s.Else != null) Exec(s.Else, sc);
                     return;
                 case "while":
-                    for (int n = 0; Cond(s.Cond, sc); n++)
+                    for (int n = 0; ; n++)
                     {
+                        Guard(s.CondSource, sc, () => c = Cond(s.Cond, sc));
+                        if (!c) break;
                         if (n > 10000000) throw new SqlError(50000, "WHILE loop ran too long.");
                         try { Exec(s.Then, sc); }
                         catch (BreakSignal) { break; }
@@ -112,17 +117,28 @@ namespace SqlServerStub
                     sc.TryDepth--;
                     return;
             }
-            try { Simple(s, sc); }
+            Guard(s.Source, sc, () => Simple(s, sc));
+        }
+
+        /// <summary>Runs a part of a statement; a failure becomes a SqlError that names the statement.</summary>
+        private void Guard(string source, Scope sc, Action a)
+        {
+            try { a(); }
             catch (SQLiteException e)
             {
                 CheckTransaction();
                 sc.Error = Number(e);
-                throw new SqlError(sc.Error, Message(e) + "  [statement: " + Short(s.Source) + "]");
+                throw new SqlError(sc.Error, Message(e) + "  [statement: " + Short(source) + "]");
             }
-            catch (SqlError e) when (e.Number != 50000 && !e.Message.Contains("[statement:") && s.Source != null && e.Class > 10)
+            catch (SqlError e) when (!e.Message.Contains("[statement:") && source != null && e.Class > 10)
             {
                 sc.Error = e.Number;
-                throw new SqlError(e.Number, e.Message + "  [statement: " + Short(s.Source) + "]", e.Class);
+                throw new SqlError(e.Number, e.Message + "  [statement: " + Short(source) + "]", e.Class);
+            }
+            catch (Exception e) when (!(e is SqlError || e is ReturnSignal || e is BreakSignal || e is ContinueSignal))
+            {
+                sc.Error = 50000;
+                throw new SqlError(50000, "The stand-in cannot run this statement (" + e.GetType().Name + ": " + e.Message + ")  [statement: " + Short(source) + "]");
             }
         }
 
@@ -204,6 +220,7 @@ namespace SqlServerStub
                         string what = t[k].Text.ToUpperInvariant();
                         if (what == "PROC" || what == "PROCEDURE" || what == "FUNCTION") { StoreProc(s.Source, w == "ALTER" || k == 3); return; }
                         if (what == "TRIGGER") throw new SqlError(50000, "CREATE TRIGGER is not supported by the stand-in.");
+                        if (what == "ASSEMBLY") throw new SqlError(50000, "CLR assemblies cannot be loaded into the stand-in.");
                         if (what == "DATABASE")
                         {
                             if (w == "ALTER") return;   // options of the database (compatibility level, recovery, user mode)
@@ -258,6 +275,7 @@ namespace SqlServerStub
             string verb = toks[0].Text.ToUpperInvariant();
             if (sql.Length == 0) { DoneStatement(0, 0, false); return; }
             RefreshServerViews(sql);
+            if (rw.Into != null) { SelectInto(rw, sql, sc); return; }
             using (SQLiteCommand c = Command(sql, sc))
             using (SQLiteDataReader r = c.ExecuteReader())
             {
@@ -271,11 +289,68 @@ namespace SqlServerStub
                 }
                 while (r.NextResult()) { }
                 long n = r.RecordsAffected;
+                if (verb == "TRUNCATE" && Scalar("SELECT name FROM sqlite_master WHERE name = 'sqlite_sequence'") != null)
+                    using (SQLiteCommand seq = new SQLiteCommand("DELETE FROM sqlite_sequence WHERE name = @t COLLATE NOCASE", Conn))
+                    {
+                        seq.Parameters.AddWithValue("@t", names[2].Text);
+                        seq.ExecuteNonQuery();
+                    }
                 bool dml = verb == "INSERT" || verb == "UPDATE" || verb == "DELETE" || verb == "SELECT" || verb == "WITH";
                 sc.RowCount = Math.Max(0, n);
                 if (!dml) SchemaChanged();
                 DoneStatement(verb == "INSERT" ? 0xC3 : verb == "DELETE" ? 0xC4 : 0xC5, n, dml);
             }
+        }
+
+        /// <summary>SELECT ... INTO t: a new table with the SQL Server types of the selected columns, then the rows.</summary>
+        private void SelectInto(Rewriter rw, string select, Scope sc)
+        {
+            List<string> cols = new List<string>();
+            List<Tok> names = rw.Tokens;
+            using (SQLiteCommand c = Command("SELECT * FROM (" + select + ") LIMIT 0", sc))
+            using (SQLiteDataReader r = c.ExecuteReader())
+            {
+                List<string> types = ResultTypes(r, rw, names);
+                for (int i = 0; i < r.FieldCount; i++)
+                {
+                    string type = types[i] ?? "";
+                    cols.Add(Rewriter.Q(r.GetName(i)) + " " + type + (Rewriter.Category(type) == "str" ? " COLLATE NOCASE" : ""));
+                }
+            }
+            string table = rw.IntoName;
+            Exec("CREATE " + (rw.Into.Text.StartsWith("#") ? "TEMP " : "") + "TABLE " + table + " (" + string.Join(", ", cols) + ")");
+            SchemaChanged();
+            using (SQLiteCommand c = Command("INSERT INTO " + table + " " + select, sc))
+            {
+                long n = c.ExecuteNonQuery();
+                sc.RowCount = n;
+                DoneStatement(0xC3, n, true);
+            }
+        }
+
+        /// <summary>SQL Server types of the columns of a result: declared type of the column, else the type of
+        /// the select item's expression, else that of a column of the same name (null: tell from the values).</summary>
+        private List<string> ResultTypes(SQLiteDataReader r, Rewriter rw, List<Tok> names)
+        {
+            int n = r.FieldCount, sel = -1, d = 0;
+            for (int i = 0; i < names.Count && sel < 0; i++)
+            {
+                if (names[i].Is("(")) d++; else if (names[i].Is(")")) d--;
+                else if (d == 0 && names[i].Is("SELECT")) sel = i;
+            }
+            rw.SetTokens(names);
+            List<int[]> items = sel >= 0 ? rw.SelectItems(sel, names.Count) : new List<int[]>();
+            bool star = items.Any(it => it[1] - it[0] == 1 && names[it[0]].Is("*"));
+            List<string> types = new List<string>();
+            for (int i = 0; i < n; i++)
+            {
+                string type = r.GetDataTypeName(i);
+                if (string.IsNullOrEmpty(type) || Rewriter.Category(type) == null && type != "INTEGER") type = null;
+                if (type == null && !star && items.Count == n) type = rw.SelectItemType(sel, names.Count, i);
+                if (type == null) type = rw.ColumnTypeByName(r.GetName(i));
+                types.Add(type);
+            }
+            return types;
         }
 
         public SQLiteCommand Command(string sql, Scope sc)
@@ -313,6 +388,7 @@ namespace SqlServerStub
         private long SendResult(SQLiteDataReader r, Rewriter rw, List<Tok> names)
         {
             int n = r.FieldCount;
+            List<string> types = ResultTypes(r, rw, names);
             List<object[]> rows = new List<object[]>();
             while (r.Read())
             {
@@ -326,34 +402,31 @@ namespace SqlServerStub
                 if (names[i].Is("(")) d++; else if (names[i].Is(")")) d--;
                 else if (d == 0 && names[i].Is("SELECT")) sel = i;
             }
-            rw.SetTokens(names);
             List<int[]> items = sel >= 0 ? rw.SelectItems(sel, names.Count) : new List<int[]>();
             bool star = items.Any(it => it[1] - it[0] == 1 && names[it[0]].Is("*"));
             List<string> colNames = new List<string>();
-            List<SqlType> types = new List<SqlType>();
+            List<SqlType> tds = new List<SqlType>();
             for (int i = 0; i < n; i++)
             {
                 string name = r.GetName(i);
-                string type = null;
                 if (!star && items.Count == n)
                 {
-                    type = rw.SelectItemType(sel, names.Count, i);
+                    // SQL Server names an expression without alias ""
                     int[] it = items[i];
                     bool alias = rw.AliasAt(it[0], it[1]) > 0 || it[1] - it[0] >= 2 && names[it[0] + 1].Is("=");
                     if (!alias && !(it[1] - it[0] == 1 && names[it[0]].IsName)) name = "";
                 }
-                if (type == null) type = rw.ColumnTypeByName(name);
                 object[] col = rows.Select(x => x[i]).ToArray();
-                SqlType st = Conv.Column(type, col);
+                SqlType st = Conv.Column(types[i], col);
                 for (int k = 0; k < rows.Count; k++) rows[k][i] = col[k];
                 colNames.Add(name);
-                types.Add(st);
+                tds.Add(st);
             }
-            W.ColMetaData(colNames, types);
+            W.ColMetaData(colNames, tds);
             foreach (object[] row in rows)
             {
                 W.Byte(0xD1);
-                for (int i = 0; i < n; i++) W.Value(types[i], row[i]);
+                for (int i = 0; i < n; i++) W.Value(tds[i], row[i]);
             }
             return rows.Count;
         }
@@ -470,6 +543,7 @@ namespace SqlServerStub
         {
             List<Tok> q = new List<Tok> { t[0] };
             List<Var> targets = new List<Var>();
+            List<int> accumulate = new List<int>();
             int i = 1, d = 0;
             bool itemStart = true;
             for (; i < t.Count; i++)
@@ -482,6 +556,12 @@ namespace SqlServerStub
                     targets.Add(v);
                     i++;
                     itemStart = false;
+                    if (i + 2 < t.Count && t[i + 1].Kind == K.Var && t[i + 1].Text.Equals(t[i - 1].Text, StringComparison.OrdinalIgnoreCase) && t[i + 2].Is("+"))
+                    {
+                        // SELECT @v = @v + x FROM ...: SQL Server adds x of every row to @v
+                        accumulate.Add(targets.Count - 1);
+                        i += 2;
+                    }
                     continue;
                 }
                 itemStart = false;
@@ -492,6 +572,26 @@ namespace SqlServerStub
             q.AddRange(t.GetRange(i, t.Count - i));
             Rewriter rw = new Rewriter(this, sc);
             string sql = rw.Rewrite(rw.Names(q));
+            if (accumulate.Count > 0)
+            {
+                // every row's value in turn: string values joined, numbers added
+                long n = 0;
+                List<object[]> all = new List<object[]>();
+                using (SQLiteCommand c = Command(sql, sc))
+                using (SQLiteDataReader r = c.ExecuteReader())
+                    while (r.Read()) { n++; object[] row = new object[r.FieldCount]; for (int k = 0; k < row.Length; k++) row[k] = Conv.Raw(r, k); all.Add(row); }
+                foreach (object[] row in all)
+                    for (int k = 0; k < targets.Count && k < row.Length; k++)
+                    {
+                        object cur = targets[k].Value, val = row[k];
+                        if (!accumulate.Contains(k)) targets[k].Value = Conv.To(targets[k].Type, val);
+                        else if (cur is DBNull || val is DBNull) targets[k].Value = DBNull.Value;
+                        else if (Rewriter.Category(targets[k].Type) == "str") targets[k].Value = Conv.To(targets[k].Type, Convert.ToString(cur) + Convert.ToString(Conv.To("nvarchar", val)));
+                        else targets[k].Value = Conv.To(targets[k].Type, Convert.ToDecimal(Conv.To("decimal", cur)) + Convert.ToDecimal(Conv.To("decimal", val)));
+                    }
+                sc.RowCount = n;
+                return;
+            }
             RefreshServerViews(sql);
             long rows = 0;
             using (SQLiteCommand c = Command(sql, sc))
@@ -825,7 +925,29 @@ namespace SqlServerStub
 
         private void Restore(List<Tok> t, Scope sc)
         {
-            if (!t[1].Is("DATABASE")) throw new SqlError(50000, "Only RESTORE DATABASE is supported by the stand-in.");
+            if (t[1].Is("FILELISTONLY") || t[1].Is("HEADERONLY") || t[1].Is("VERIFYONLY"))
+            {
+                string bak = DiskPath(t, sc);
+                if (!File.Exists(bak)) throw new SqlError(3201, "Cannot open backup device '" + bak + "'. Operating system error 2 (The system cannot find the file specified.).");
+                if (t[1].Is("VERIFYONLY")) { Info("The backup set on file 1 is valid."); return; }
+                // the backup is one SQLite file: one data file, and the log SQL Server would list beside it
+                string logical = Path.GetFileNameWithoutExtension(bak);
+                string sql = t[1].Is("FILELISTONLY")
+                    ? "SELECT @n AS LogicalName, @p AS PhysicalName, 'D' AS Type, 'PRIMARY' AS FileGroupName, @s AS Size UNION ALL SELECT @n || '_log', @p, 'L', NULL, 0"
+                    : "SELECT @n AS DatabaseName, 1 AS BackupType, @s AS BackupSize, 1 AS Position";
+                using (SQLiteCommand c = new SQLiteCommand(sql, Conn))
+                {
+                    c.Parameters.AddWithValue("@n", logical); c.Parameters.AddWithValue("@p", Path.GetFullPath(bak)); c.Parameters.AddWithValue("@s", new FileInfo(bak).Length);
+                    using (SQLiteDataReader r = c.ExecuteReader())
+                    {
+                        Rewriter rw = new Rewriter(this, sc);
+                        long rows = SendResult(r, rw, new List<Tok>());
+                        DoneStatement(0xC1, rows, true);
+                    }
+                }
+                return;
+            }
+            if (!t[1].Is("DATABASE")) throw new SqlError(50000, "Only RESTORE DATABASE, FILELISTONLY, HEADERONLY and VERIFYONLY are supported by the stand-in.");
             string db = t[2].Kind == K.Var ? Convert.ToString(sc.Get(t[2].Text)?.Value) : t[2].Text;
             string path = DiskPath(t, sc);
             if (!File.Exists(path)) throw new SqlError(3201, "Cannot open backup device '" + path + "'. Operating system error 2 (The system cannot find the file specified.).");

@@ -206,6 +206,8 @@ namespace SqlServerStub
     /// <summary>Values between T-SQL types, SQLite storage and TDS.</summary>
     internal static class Conv
     {
+        private static readonly System.Text.RegularExpressions.Regex CanonicalDate = new System.Text.RegularExpressions.Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d\d\d$");
+
         public static string Format(DateTime d) { return d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture); }
 
         private static readonly string[] DateFormats =
@@ -421,7 +423,9 @@ namespace SqlServerStub
                 else if (v is long) { anyInt = true; max = Math.Max(max, Math.Abs((long)v)); }
                 else if (v is byte[]) anyBlob = true;
             }
-            string guess = anyBlob && !anyText ? "varbinary" : anyText || !(anyReal || anyInt) ? "nvarchar" : anyReal ? "decimal(38," + Math.Min(10, vals.Where(x => x is double).Select(x => Math.Max(0, (int)((decimal.GetBits((decimal)(double)x)[3] >> 16) & 0xFF))).DefaultIfEmpty(0).Max()) + ")" : max > int.MaxValue ? "bigint" : "int";
+            // text in the layout of GETDATE()/DATEADD()/CONVERT(datetime) results is a datetime
+            if (anyText && !anyReal && !anyInt && !anyBlob && vals.All(v => !(v is string) || CanonicalDate.IsMatch((string)v))) anyText = false;
+            string guess = !anyText && !anyReal && !anyInt && !anyBlob && vals.Any(v => v is string) ? "datetime" : anyBlob && !anyText ? "varbinary" : anyText || !(anyReal || anyInt) ? "nvarchar" : anyReal ? "decimal(38," + Math.Min(10, vals.Where(x => x is double).Select(x => Math.Max(0, (int)((decimal.GetBits((decimal)(double)x)[3] >> 16) & 0xFF))).DefaultIfEmpty(0).Max()) + ")" : max > int.MaxValue ? "bigint" : "int";
             SqlType g = TdsType(guess, vals);
             for (int i = 0; i < vals.Length; i++) vals[i] = ToTds(g, To(guess, vals[i]));
             return g;

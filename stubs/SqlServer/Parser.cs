@@ -32,6 +32,7 @@ namespace SqlServerStub
         public Stmt Then, Else;
         public List<Stmt> Body, Catch;
         public string Source;                // the statement's text, for error messages
+        public string CondSource;            // IF/WHILE and its condition
     }
 
     internal static class Parser
@@ -175,11 +176,19 @@ namespace SqlServerStub
                 s = new Stmt { Kind = t.Is("IF") ? "if" : "while" };
                 c.P++;
                 s.Cond = Simple(c, t).Toks;
+                if (s.Cond.Count == 0) throw new SqlError(102, "Incorrect syntax near '" + t.Text + "'.");
+                s.CondSource = c.Text.Substring(from, s.Cond[s.Cond.Count - 1].End - from);
+                if (c.At(0) == null) throw new SqlError(102, "Incorrect syntax near the end of the batch: a statement must follow " + s.CondSource + ".");
                 SkipSemis(c);
                 s.Then = Statement(c);
                 int save = c.P;
                 SkipSemis(c);
-                if (s.Kind == "if" && c.At(0) != null && c.At(0).Is("ELSE")) { c.P++; SkipSemis(c); s.Else = Statement(c); }
+                if (s.Kind == "if" && c.At(0) != null && c.At(0).Is("ELSE"))
+                {
+                    c.P++; SkipSemis(c);
+                    if (c.At(0) == null) throw new SqlError(102, "Incorrect syntax near 'ELSE'.");
+                    s.Else = Statement(c);
+                }
                 else c.P = save;
             }
             else if (t.Is("BEGIN") && c.At(1) != null && c.At(1).Is("TRY"))

@@ -16,7 +16,11 @@ namespace SqlServerStub
         public readonly List<string> Tables = new List<string>();
         public readonly Dictionary<string, string> Aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
+        public Tok Into;      // target of SELECT ... INTO
+
         public Rewriter(Session s, Scope sc) { S = s; Sc = sc; }
+
+        public string IntoName { get { return Into == null ? null : Name(Into); } }
 
         private static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -116,6 +120,7 @@ namespace SqlServerStub
         }
 
         public void SetTokens(List<Tok> toks) { T = toks; }
+        public List<Tok> Tokens { get { return T; } }
 
         public string ColumnTypeByName(string name)
         {
@@ -499,11 +504,11 @@ namespace SqlServerStub
                 else if (T[i].Is(")")) d--;
                 else if (d == 0 && T[i].Is("INTO") && i + 1 < T.Count)
                 {
-                    Tok target = T[i + 1];
+                    Into = T[i + 1];
                     List<Tok> rest = new List<Tok>(T);
                     rest.RemoveRange(i, 2);
                     T = rest;
-                    return "CREATE " + (target.Text.StartsWith("#") ? "TEMP " : "") + "TABLE " + Name(target) + " AS " + Emit(0, T.Count);
+                    return Emit(0, T.Count);
                 }
                 else if (d == 0 && (T[i].Is("FROM") || T[i].Is("UNION"))) return null;
             }
@@ -538,8 +543,15 @@ namespace SqlServerStub
         {
             // DELETE [FROM] t [WHERE]  |  DELETE [FROM] a FROM t a JOIN ... WHERE ...
             int i = 1;
-            if (i < T.Count && T[i].Is("TOP")) throw new SqlError(50000, "DELETE TOP is not supported by the stand-in.");
+            string top = null;
+            if (i < T.Count && T[i].Is("TOP"))
+            {
+                if (T[i + 1].Is("(")) { int c = Match(i + 1); top = Emit(i + 2, c); i = c + 1; }
+                else { top = Emit(i + 1, i + 2); i += 2; }
+            }
             if (i < T.Count && T[i].Is("FROM")) i++;
+            if (top != null)
+                return "DELETE FROM " + Name(T[i]) + " WHERE rowid IN (SELECT rowid FROM " + Name(T[i]) + " " + Emit(i + 1, T.Count) + " LIMIT " + top + ")";
             Tok target = T[i];
             int from = -1, d = 0;
             for (int k = i + 1; k < T.Count; k++)
@@ -680,7 +692,7 @@ namespace SqlServerStub
             Tok k = T.Count > 1 ? T[1] : null;
             if (k == null) return null;
             string verb = T[0].Text.ToUpperInvariant();
-            if (verb == "TRUNCATE") return "DELETE FROM " + Name(T[2]) + "; DELETE FROM sqlite_sequence WHERE name = '" + T[2].Text.Replace("'", "''") + "'";
+            if (verb == "TRUNCATE") return "DELETE FROM " + Name(T[2]);
             if (verb == "CREATE" && k.Is("TABLE")) return CreateTable();
             if (verb == "CREATE" && (k.Is("INDEX") || k.Is("UNIQUE") || k.Is("CLUSTERED") || k.Is("NONCLUSTERED"))) return CreateIndex();
             if (verb == "ALTER" && k.Is("TABLE")) return AlterTable();
@@ -901,12 +913,7 @@ namespace SqlServerStub
                 {
                     if (t.Text == "(")
                     {
-                        if (i > a && (T[i - 1].IsName && T[i - 1].Kind != K.Word || T[i - 1].Is("WITH") || T[i - 1].Kind == K.Word && !T[i - 1].Is("IN") && !T[i - 1].Is("EXISTS") && !T[i - 1].Is("AS") && !NotAlias.Contains(T[i - 1].Text) && !Renames.ContainsKey(T[i - 1].Text)) && IsHintList(i))
-                        {
-                            if (sb.Length > 5 && sb.ToString().EndsWith(" WITH ")) sb.Length -= 5;
-                            i = Match(i);
-                            continue;
-                        }
+                        if (i > a && T[i - 1].IsName && !NotAlias.Contains(T[i - 1].Text) && IsHintList(i)) { i = Match(i); continue; }   // t (NOLOCK)
                         depth++;
                         o = "(";
                     }
@@ -923,7 +930,8 @@ namespace SqlServerStub
                     else o = t.Text;
                 }
                 else if (t.Kind == K.Quoted || t.Qual != null) o = Name(t);
-                else if (i + 1 < b && T[i + 1].Is("(") && !NotAlias.Contains(t.Text) && u != "TOP" && u != "VALUES" && u != "OVER" && u != "KEY" && u != "INCLUDE")
+                else if (u == "WITH" && i + 1 < b && T[i + 1].Is("(") && IsHintList(i + 1)) { i = Match(i + 1); continue; }   // WITH (NOLOCK)
+                else if (i + 1 < b && T[i + 1].Is("(") && (!NotAlias.Contains(t.Text) || u == "LEFT" || u == "RIGHT") && u != "TOP" && u != "VALUES" && u != "OVER" && u != "KEY" && u != "INCLUDE")
                 {
                     int close = Match(i + 1);
                     o = Function(i, close);
@@ -1005,6 +1013,20 @@ namespace SqlServerStub
                 case "YEAR": case "MONTH": case "DAY": return "tsql_datepart('" + f.ToLowerInvariant() + "', " + A(0) + ")";
                 case "OBJECT_ID":
                     return "(SELECT object_id FROM sys_objects WHERE name = tsql_objname(" + A(0) + ")" + (args.Count > 1 ? " AND type = trim(" + A(1) + ")" : "") + ")";
+                case "OBJECTPROPERTY":
+                    return "(SELECT CASE lower(" + A(1) + ") WHEN 'isusertable' THEN type = 'U' WHEN 'istable' THEN type = 'U' WHEN 'isprocedure' THEN type = 'P' WHEN 'isview' THEN type = 'V' END FROM sys_objects WHERE object_id = " + A(0) + ")";
+                case "IDENTITY":
+                    {
+                        // SELECT IDENTITY(int, seed, step) AS n, ... INTO t ... ORDER BY x: numbered in that order
+                        string seed = args.Count > 1 ? A(1) : "1", step = args.Count > 2 ? A(2) : "1", order = "";
+                        int dd = 0;
+                        for (int k = 0; k + 1 < T.Count; k++)
+                        {
+                            if (T[k].Is("(")) dd++; else if (T[k].Is(")")) dd--;
+                            else if (dd == 0 && T[k].Is("ORDER") && T[k + 1].Is("BY")) { order = Emit(k, T.Count); break; }
+                        }
+                        return "(" + seed + " + " + step + " * (row_number() OVER (" + order + ") - 1))";
+                    }
                 case "IDENT_CURRENT": return "(SELECT seq FROM sqlite_sequence WHERE name = tsql_objname(" + A(0) + ") COLLATE NOCASE)";
                 case "COL_LENGTH": return "(SELECT 1 FROM pragma_table_info(tsql_objname(" + A(0) + ")) WHERE name = " + A(1) + " COLLATE NOCASE)";
                 case "ERROR_MESSAGE": return "'" + (Sc.ErrorMessage ?? "").Replace("'", "''") + "'";

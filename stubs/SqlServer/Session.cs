@@ -46,16 +46,25 @@ namespace SqlServerStub
                     if (msg == null) break;
                     W = new TdsWriter();
                     _errorSent = false;
-                    if ((status & 0x18) != 0 && type != 0x10 && type != 0x12) ResetConnection((status & 0x08) != 0);
-                    switch (type)
+                    try
                     {
-                        case 0x12: PreLogin(); break;
-                        case 0x10: if (!Login(msg)) { _io.Send(4, W.Buf.ToArray(), Spid); return; } break;
-                        case 0x01: Batch(msg); break;
-                        case 0x03: Rpc(msg); break;
-                        case 0x0E: TransactionManager(msg); break;
-                        case 0x06: W.Done(0xFD, TdsWriter.DoneAttn, 0, 0); break;
-                        default: W.Message(true, 50000, 20, "Message type 0x" + type.ToString("X2") + " is not supported by the stand-in.", null, 0); W.Done(0xFD, TdsWriter.DoneError, 0, 0); break;
+                        if ((status & 0x18) != 0 && type != 0x10 && type != 0x12) ResetConnection((status & 0x08) != 0);
+                        switch (type)
+                        {
+                            case 0x12: PreLogin(); break;
+                            case 0x10: if (!Login(msg)) { _io.Send(4, W.Buf.ToArray(), Spid); return; } break;
+                            case 0x01: Batch(msg); break;
+                            case 0x03: Rpc(msg); break;
+                            case 0x0E: TransactionManager(msg); break;
+                            case 0x06: W.Done(0xFD, TdsWriter.DoneAttn, 0, 0); break;
+                            default: throw new NotSupportedException("message type 0x" + type.ToString("X2"));
+                        }
+                    }
+                    catch (Exception e) when (!(e is IOException))
+                    {
+                        W = new TdsWriter();
+                        W.Message(true, 50000, 16, "The stand-in cannot answer this request (" + e.GetType().Name + ": " + e.Message + ")", null, 0);
+                        W.Done(0xFD, TdsWriter.DoneError, 0, 0);
                     }
                     _io.Send(4, W.Buf.ToArray(), Spid);
                 }
@@ -162,6 +171,7 @@ namespace SqlServerStub
                 int status = 0;
                 try { status = CallRpc(name, ps); }
                 catch (SqlError e) { Error(e); }
+                catch (Exception e) { Error(new SqlError(50000, "The stand-in cannot run " + name + " (" + e.GetType().Name + ": " + e.Message + ")")); }
                 W.Byte(0x79); W.Int(status);
                 for (int i = 0; i < ps.Count; i++)
                 {
@@ -344,8 +354,8 @@ namespace SqlServerStub
             "CREATE TEMP VIEW information_schema_tables AS SELECT NULL AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'V' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM sys_objects WHERE type IN ('U','V');" +
             "CREATE TEMP VIEW information_schema_columns AS SELECT NULL AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, o.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.column_id AS ORDINAL_POSITION, lower(CASE WHEN instr(c.type_name, '(') > 0 THEN substr(c.type_name, 1, instr(c.type_name, '(') - 1) ELSE c.type_name END) AS DATA_TYPE, CASE WHEN c.is_nullable THEN 'YES' ELSE 'NO' END AS IS_NULLABLE FROM sys_objects o JOIN sys_columns c ON c.object_id = o.object_id;" +
             "CREATE TEMP VIEW information_schema_routines AS SELECT name AS ROUTINE_NAME, 'dbo' AS ROUTINE_SCHEMA, CASE type WHEN 'FN' THEN 'FUNCTION' ELSE 'PROCEDURE' END AS ROUTINE_TYPE FROM main.__procs;" +
-            "CREATE TEMP TABLE sys_databases (name TEXT COLLATE NOCASE, database_id INTEGER, state INTEGER, compatibility_level INTEGER);" +
-            "CREATE TEMP VIEW sysdatabases AS SELECT name, database_id AS dbid, '' AS filename FROM sys_databases;" +
+            "CREATE TEMP TABLE sys_databases (name TEXT COLLATE NOCASE, database_id INTEGER, state INTEGER, compatibility_level INTEGER, filename TEXT);" +
+            "CREATE TEMP VIEW sysdatabases AS SELECT name, database_id AS dbid, filename FROM sys_databases;" +
             "CREATE TEMP TABLE sysprocesses (spid INTEGER, dbid INTEGER, loginame TEXT, program_name TEXT, status TEXT);" +
             "CREATE TEMP VIEW sys_sysprocesses AS SELECT * FROM sysprocesses;";
 
@@ -357,9 +367,9 @@ namespace SqlServerStub
                 Exec("DELETE FROM temp.sys_databases");
                 int id = 1;
                 foreach (string d in _srv.Databases())
-                    using (SQLiteCommand c = new SQLiteCommand("INSERT INTO temp.sys_databases VALUES (@n, @i, 0, 100)", Conn))
+                    using (SQLiteCommand c = new SQLiteCommand("INSERT INTO temp.sys_databases VALUES (@n, @i, 0, 100, @f)", Conn))
                     {
-                        c.Parameters.AddWithValue("@n", d); c.Parameters.AddWithValue("@i", id++);
+                        c.Parameters.AddWithValue("@n", d); c.Parameters.AddWithValue("@i", id++); c.Parameters.AddWithValue("@f", _srv.DbFile(d));
                         c.ExecuteNonQuery();
                     }
             }
