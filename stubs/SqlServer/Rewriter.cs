@@ -446,6 +446,7 @@ namespace SqlServerStub
         {
             T = toks;
             AliasEquals();
+            NestedJoins();
             CollectTables();
             Concat();
             Tok f = T[0];
@@ -465,6 +466,7 @@ namespace SqlServerStub
         {
             T = toks;
             AliasEquals();
+            NestedJoins();
             CollectTables();
             Concat();
             return Emit(0, T.Count);
@@ -492,6 +494,37 @@ namespace SqlServerStub
                 Tok asTok = new Tok(K.Word, "AS", alias.Pos);
                 T.RemoveRange(it[0], 2);
                 T.InsertRange(it[1] - 2, new[] { asTok, alias });
+            }
+        }
+
+        private static bool JoinWord(Tok t) { return t.Is("JOIN") || t.Is("INNER") || t.Is("LEFT") || t.Is("RIGHT") || t.Is("FULL") || t.Is("CROSS"); }
+
+        /// <summary>a JOIN b JOIN c ON x ON y  ->  a JOIN (b JOIN c ON x) ON y, which SQLite reads.</summary>
+        private void NestedJoins()
+        {
+            for (int i = 0; i < T.Count; i++)
+            {
+                if (!T[i].Is("JOIN")) continue;
+                int tab = i + 1;
+                if (tab >= T.Count || T[tab].Is("(")) continue;
+                int k = tab + 1;
+                if (k < T.Count && T[k].Is("AS")) k++;
+                if (k < T.Count && T[k].IsName && !NotAlias.Contains(T[k].Text)) k++;
+                while (k < T.Count && (T[k].Is("WITH") || T[k].Is("(") && IsHintList(k))) k = Match(T[k].Is("WITH") ? k + 1 : k) + 1;
+                if (k >= T.Count || !JoinWord(T[k])) continue;
+                int need = 1, d = 0, on = -1;
+                for (int j = k; j < T.Count; j++)
+                {
+                    if (T[j].Is("(")) d++;
+                    else if (T[j].Is(")")) { if (--d < 0) break; }
+                    else if (d > 0) continue;
+                    else if (T[j].Is("JOIN") && !T[j - 1].Is("CROSS")) need++;
+                    else if (T[j].Is("ON") && --need == 0) { on = j; break; }
+                    else if (T[j].Is("WHERE") || T[j].Is("GROUP") || T[j].Is("ORDER") || T[j].Is("UNION") || T[j].Is(";")) break;
+                }
+                if (on < 0) continue;
+                T.Insert(on, new Tok(K.Op, ")", T[on].Pos));
+                T.Insert(tab, new Tok(K.Op, "(", T[tab].Pos));
             }
         }
 
@@ -900,7 +933,7 @@ namespace SqlServerStub
         {
             StringBuilder sb = new StringBuilder();
             Stack<KeyValuePair<int, string>> limits = new Stack<KeyValuePair<int, string>>();
-            int depth = 0;
+            int depth = 0, hint = 0;
             for (int i = a; i < b; i++)
             {
                 Tok t = T[i];
@@ -931,6 +964,7 @@ namespace SqlServerStub
                 }
                 else if (t.Kind == K.Quoted || t.Qual != null) o = Name(t);
                 else if (u == "WITH" && i + 1 < b && T[i + 1].Is("(") && IsHintList(i + 1)) { i = Match(i + 1); continue; }   // WITH (NOLOCK)
+                else if (i + 1 < b && T[i + 1].Is("(") && IsHintList(i + 1)) { o = Name(t); hint = Match(i + 1); }          // t (NOLOCK)
                 else if (i + 1 < b && T[i + 1].Is("(") && (!NotAlias.Contains(t.Text) || u == "LEFT" || u == "RIGHT") && u != "TOP" && u != "VALUES" && u != "OVER" && u != "KEY" && u != "INCLUDE")
                 {
                     int close = Match(i + 1);
@@ -962,6 +996,7 @@ namespace SqlServerStub
                 else o = Name(t);
                 if (sb.Length > 0 && o != ")" && o != "," && !(o == "(" && sb.Length > 0 && sb[sb.Length - 1] != ' ') && sb[sb.Length - 1] != '(') sb.Append(' ');
                 sb.Append(o);
+                if (hint > 0) { i = hint; hint = 0; }
             }
             while (limits.Count > 0) sb.Append(" LIMIT ").Append(limits.Pop().Value);
             return sb.ToString();
