@@ -448,6 +448,7 @@ namespace SqlServerStub
             AliasEquals();
             NestedJoins();
             CollectTables();
+            DateLiterals();
             Concat();
             Tok f = T[0];
             string verb = f.Text.ToUpperInvariant();
@@ -468,6 +469,7 @@ namespace SqlServerStub
             AliasEquals();
             NestedJoins();
             CollectTables();
+            DateLiterals();
             Concat();
             return Emit(0, T.Count);
         }
@@ -495,6 +497,51 @@ namespace SqlServerStub
                 T.RemoveRange(it[0], 2);
                 T.InsertRange(it[1] - 2, new[] { asTok, alias });
             }
+        }
+
+        /// <summary>Date strings compared with or stored into datetime columns take the one layout the stand-in
+        /// stores (yyyy-MM-dd HH:mm:ss.fff), so that SQLite's text comparison orders them as SQL Server does.</summary>
+        private void DateLiterals()
+        {
+            Func<int, bool> isDate = k => k >= 0 && k < T.Count && T[k].IsName && Category(ColumnType(T[k])) == "date";
+            for (int i = 0; i < T.Count; i++)
+            {
+                if (T[i].Kind != K.Str || T[i].Text.Length < 6) continue;
+                bool hit = false;
+                Tok p = i > 0 ? T[i - 1] : null, n = i + 1 < T.Count ? T[i + 1] : null;
+                if (p != null && p.Kind == K.Op && "= < > <= >= <> !=".Split(' ').Contains(p.Text)) hit = isDate(i - 2);
+                if (!hit && n != null && n.Kind == K.Op && "= < > <= >= <> !=".Split(' ').Contains(n.Text)) hit = isDate(i + 2);
+                if (!hit && p != null && p.Is("BETWEEN")) hit = isDate(i - 2);
+                if (!hit && p != null && p.Is("AND") && i >= 4 && T[i - 3].Is("BETWEEN")) hit = isDate(i - 4);
+                if (hit) Normalize(T[i]);
+            }
+            // INSERT INTO t (a, b) VALUES ('...', ...)
+            if (T.Count < 4 || !T[0].Is("INSERT")) return;
+            int at = T[1].Is("INTO") ? 2 : 1;
+            var sch = at < T.Count ? S.Schema(TableName(T[at])) : null;
+            if (sch == null) return;
+            List<string> types;
+            int v0 = at + 1;
+            if (v0 < T.Count && T[v0].Is("("))
+            {
+                types = Args(v0).Select(c => c[1] - c[0] == 1 ? sch.Where(x => x.Key.Equals(T[c[0]].Text, StringComparison.OrdinalIgnoreCase)).Select(x => x.Value).FirstOrDefault() : null).ToList();
+                v0 = Match(v0) + 1;
+            }
+            else types = sch.Select(x => x.Value).ToList();
+            for (int v = v0; v < T.Count; v++)
+            {
+                if (!T[v].Is("(") || !(T[v - 1].Is("VALUES") || T[v - 1].Is(","))) continue;
+                List<int[]> vals = Args(v);
+                for (int k = 0; k < vals.Count && k < types.Count; k++)
+                    if (vals[k][1] - vals[k][0] == 1 && T[vals[k][0]].Kind == K.Str && Category(types[k]) == "date") Normalize(T[vals[k][0]]);
+                v = Match(v);
+            }
+        }
+
+        private static void Normalize(Tok str)
+        {
+            DateTime d;
+            if (str.Text.Any(char.IsDigit) && Conv.TryDate(str.Text, out d)) str.Text = Conv.Format(d);
         }
 
         private static bool JoinWord(Tok t) { return t.Is("JOIN") || t.Is("INNER") || t.Is("LEFT") || t.Is("RIGHT") || t.Is("FULL") || t.Is("CROSS"); }
@@ -782,7 +829,7 @@ namespace SqlServerStub
                 }
                 StringBuilder col = new StringBuilder(Q(f.Text));
                 int t = a + 1;
-                if (t < b && T[t].Is("AS")) { col.Append(" GENERATED ALWAYS AS ").Append(Emit(t + 1, b)); outDefs.Add(col.ToString()); continue; }
+                if (t < b && T[t].Is("AS")) { col.Append(" GENERATED ALWAYS AS (").Append(Emit(t + 1, b)).Append(')'); outDefs.Add(col.ToString()); continue; }
                 string type = T[t].Text;
                 int j = t + 1;
                 if (j < b && T[j].Is("(")) { int m = Match(j); string args = Text(j, m + 1); type += args.Equals("(max)", StringComparison.OrdinalIgnoreCase) ? "" : args; j = m + 1; }

@@ -350,6 +350,9 @@ namespace SqlServerStub
             "CREATE TEMP VIEW sys_views AS SELECT name, object_id, 'V' AS type, 1 AS schema_id FROM sys_objects WHERE type = 'V';" +
             "CREATE TEMP VIEW sys_procedures AS SELECT name, object_id, 'P' AS type, 1 AS schema_id FROM sys_objects WHERE type = 'P';" +
             "CREATE TEMP VIEW sys_columns AS SELECT o.object_id, p.name COLLATE NOCASE AS name, p.cid + 1 AS column_id, p.type AS type_name, p.\"notnull\" = 0 AS is_nullable, p.pk AS is_identity FROM sys_objects o JOIN pragma_table_info(o.name) p WHERE o.type IN ('U','V');" +
+            "CREATE TEMP VIEW sys_all_columns AS SELECT * FROM sys_columns;" +
+            "CREATE TEMP VIEW sys_indexes AS SELECT i.name COLLATE NOCASE AS name, t.object_id, i.rowid AS index_id, i.name LIKE 'sqlite_autoindex%' AS is_primary_key FROM main.sqlite_master i JOIN sys_objects t ON t.name = i.tbl_name WHERE i.type = 'index';" +
+            "CREATE TEMP VIEW sys_assemblies AS SELECT NULL AS name, NULL AS assembly_id WHERE 0;" +
             "CREATE TEMP VIEW syscolumns AS SELECT object_id AS id, name, column_id AS colid, type_name, is_nullable AS isnullable FROM sys_columns;" +
             "CREATE TEMP VIEW information_schema_tables AS SELECT NULL AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'V' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM sys_objects WHERE type IN ('U','V');" +
             "CREATE TEMP VIEW information_schema_columns AS SELECT NULL AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, o.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.column_id AS ORDINAL_POSITION, lower(CASE WHEN instr(c.type_name, '(') > 0 THEN substr(c.type_name, 1, instr(c.type_name, '(') - 1) ELSE c.type_name END) AS DATA_TYPE, CASE WHEN c.is_nullable THEN 'YES' ELSE 'NO' END AS IS_NULLABLE FROM sys_objects o JOIN sys_columns c ON c.object_id = o.object_id;" +

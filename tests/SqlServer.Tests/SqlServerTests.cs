@@ -228,7 +228,7 @@ GO
             using (SqlConnection c = new SqlConnection(stub.ConnectionString))
             {
                 c.Open();
-                Assert.DoesNotContain("schema of", stub.Log);
+                Assert.False(stub.Log.Contains("schema of"), stub.Log);
             }
         }
     }
