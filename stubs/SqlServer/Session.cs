@@ -320,6 +320,13 @@ namespace SqlServerStub
             Exec(SystemViews);
             _schema.Clear();
             _attached.Clear();
+            _procs.Clear();
+            List<string> fns = new List<string>();
+            using (SQLiteCommand c = new SQLiteCommand("SELECT name FROM __procs WHERE type = 'FN'", Conn))
+            using (SQLiteDataReader r = c.ExecuteReader())
+                while (r.Read()) fns.Add(r.GetString(0));
+            foreach (string f in fns)
+                try { Funcs.BindUserFunction(Conn, this, FindProc(f)); } catch (SqlError e) { Console.Error.WriteLine("function " + f + ": " + e.Message); }
         }
 
         public void CloseDb()
