@@ -121,22 +121,18 @@ namespace SqlServerStub
             return v is long ? (object)(long)r : (double)r;
         }
 
+        private static readonly Dictionary<string, string> Parts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            {"yy","year"},{"yyyy","year"},{"qq","quarter"},{"q","quarter"},{"mm","month"},{"m","month"},{"dy","dayofyear"},{"y","dayofyear"},
+            {"dd","day"},{"d","day"},{"wk","week"},{"ww","week"},{"dw","weekday"},{"w","weekday"},{"hh","hour"},{"mi","minute"},{"n","minute"},
+            {"ss","second"},{"s","second"},{"ms","millisecond"}
+        };
+
         private static string Part(string p)
         {
-            switch (p.ToLowerInvariant().Trim('\'', '"'))
-            {
-                case "year": case "yy": case "yyyy": return "year";
-                case "quarter": case "qq": case "q": return "quarter";
-                case "month": case "mm": case "m": return "month";
-                case "dayofyear": case "dy": case "y": return "dayofyear";
-                case "day": case "dd": case "d": return "day";
-                case "week": case "wk": case "ww": return "week";
-                case "weekday": case "dw": case "w": return "weekday";
-                case "hour": case "hh": return "hour";
-                case "minute": case "mi": case "n": return "minute";
-                case "second": case "ss": case "s": return "second";
-                case "millisecond": case "ms": return "millisecond";
-            }
+            string k = p.Trim('\'', '"'), r;
+            if (Parts.TryGetValue(k, out r)) return r;
+            if (Parts.ContainsValue(k.ToLowerInvariant())) return k.ToLowerInvariant();
             throw new SqlError(155, "'" + p + "' is not a recognized datepart option.");
         }
 
@@ -361,37 +357,18 @@ namespace SqlServerStub
             return Date(s);
         }
 
+        private static readonly Dictionary<int, string> Styles = new Dictionary<int, string>
+        {
+            {1,"MM/dd/yy"},{101,"MM/dd/yyyy"},{2,"yy.MM.dd"},{102,"yyyy.MM.dd"},{3,"dd/MM/yy"},{103,"dd/MM/yyyy"},{4,"dd.MM.yy"},{104,"dd.MM.yyyy"},
+            {5,"dd-MM-yy"},{105,"dd-MM-yyyy"},{106,"dd MMM yyyy"},{8,"HH:mm:ss"},{108,"HH:mm:ss"},{10,"MM-dd-yy"},{110,"MM-dd-yyyy"},{11,"yy/MM/dd"},
+            {111,"yyyy/MM/dd"},{12,"yyMMdd"},{112,"yyyyMMdd"},{114,"HH:mm:ss:fff"},{20,"yyyy-MM-dd HH:mm:ss"},{120,"yyyy-MM-dd HH:mm:ss"},
+            {23,"yyyy-MM-dd"},{126,"yyyy-MM-ddTHH:mm:ss.fff"},{0,"MMM dd yyyy h:mmtt"},{100,"MMM dd yyyy h:mmtt"}
+        };
+
         private static string FormatStyled(DateTime d, int style)
         {
             string f;
-            switch (style)
-            {
-                case 1: f = "MM/dd/yy"; break;
-                case 101: f = "MM/dd/yyyy"; break;
-                case 2: f = "yy.MM.dd"; break;
-                case 102: f = "yyyy.MM.dd"; break;
-                case 3: f = "dd/MM/yy"; break;
-                case 103: f = "dd/MM/yyyy"; break;
-                case 4: f = "dd.MM.yy"; break;
-                case 104: f = "dd.MM.yyyy"; break;
-                case 5: f = "dd-MM-yy"; break;
-                case 105: f = "dd-MM-yyyy"; break;
-                case 106: f = "dd MMM yyyy"; break;
-                case 8: case 108: f = "HH:mm:ss"; break;
-                case 10: f = "MM-dd-yy"; break;
-                case 110: f = "MM-dd-yyyy"; break;
-                case 11: f = "yy/MM/dd"; break;
-                case 111: f = "yyyy/MM/dd"; break;
-                case 12: f = "yyMMdd"; break;
-                case 112: f = "yyyyMMdd"; break;
-                case 114: f = "HH:mm:ss:fff"; break;
-                case 20: case 120: f = "yyyy-MM-dd HH:mm:ss"; break;
-                case 23: f = "yyyy-MM-dd"; break;
-                case 126: f = "yyyy-MM-ddTHH:mm:ss.fff"; break;
-                case 0: case 100: f = "MMM dd yyyy h:mmtt"; break;
-                default: f = "yyyy-MM-dd HH:mm:ss.fff"; break;
-            }
-            return d.ToString(f, CultureInfo.InvariantCulture);
+            return d.ToString(Styles.TryGetValue(style, out f) ? f : "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
         }
 
         /// <summary>The TDS type of a result column from its T-SQL type (or, without one, from its values);

@@ -15,7 +15,6 @@ namespace SqlServerStub
         public int Pos, End;
         public string Qual;   // qualifier of a dotted name (alias, table or attached database)
         public bool Table;    // schema-qualified object name (dbo.x, db.dbo.x)
-        public bool Sys;      // mapped to a system view
         public bool Concat;   // '+' that joins strings
         public Tok(K k, string t, int p) { Kind = k; Text = t; Pos = p; }
         public Tok Clone() { return (Tok)MemberwiseClone(); }

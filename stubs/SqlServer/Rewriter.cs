@@ -64,7 +64,7 @@ namespace SqlServerStub
             if (parts.Count == 4) parts.RemoveAt(0);
             string schema = parts[parts.Count - 2], db = parts.Count > 2 ? parts[0] : null;
             string sys = SystemView(schema, last);
-            if (sys != null) { n.Text = sys; n.Sys = true; return n; }
+            if (sys != null) { n.Text = sys; return n; }
             if (db != null && db.Equals("dbo", StringComparison.OrdinalIgnoreCase)) { n.Qual = schema; return n; }     // dbo.t.col
             if (db == null && !schema.Equals("dbo", StringComparison.OrdinalIgnoreCase) && schema.Length > 0) { n.Qual = schema; return n; }  // alias.col
             if (db != null && db.Length > 0 && !db.Equals(S.Db, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase)) n.Qual = S.Attach(db);

@@ -451,8 +451,6 @@ namespace SqlServerStub
             Proc p = FindProc(name);
             return p != null && p.Returns != null ? p.Returns : null;
         }
-
-        public string ServerDbFile(string db) { return _srv.DbFile(db); }
     }
 
     internal sealed class RpcParam

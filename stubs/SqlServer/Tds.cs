@@ -121,7 +121,6 @@ namespace SqlServerStub
         public void Long(long v) { Int(v); Int(v >> 32); }
         public void Bytes(byte[] b) { Buf.Write(b, 0, b.Length); }
         public void BVarChar(string s) { s = s ?? ""; Byte(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
-        public void UsVarChar(string s) { s = s ?? ""; Short(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
 
         public void EnvChange(int type, string newValue, string oldValue)
         {
@@ -339,11 +338,8 @@ namespace SqlServerStub
         {
             if (t.Tds == 0x22 || t.Tds == 0x23 || t.Tds == 0x63)
             {
-                int tl = Byte();
-                if (tl == 0) return DBNull.Value;
-                Pos += tl + 8;
-                int n = (int)Int();
-                return Decode(t, Take(n));
+                long n = Int();
+                return n == 0xFFFFFFFF ? (object)DBNull.Value : Decode(t, Take((int)n));
             }
             if (t.IsPlp)
             {
