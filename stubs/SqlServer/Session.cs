@@ -130,11 +130,22 @@ namespace SqlServerStub
 
         private void ResetConnection(bool rollback)
         {
-            if (TranCount > 0 && rollback) { Exec("ROLLBACK"); TranCount = 0; }
+            if (TranCount > 0 && rollback) { if (!Conn.AutoCommit) Exec("ROLLBACK"); TranCount = 0; _savepoints.Clear(); }
+            NoCount = false;
+            if (Conn != null && Db.Equals(LoginDb, StringComparison.OrdinalIgnoreCase))
+            {
+                // the session's temporary tables go; the connection stays
+                List<string> temps = new List<string>();
+                using (SQLiteCommand c = new SQLiteCommand("SELECT name FROM temp.sqlite_master WHERE type = 'table' AND name NOT IN ('sys_databases', 'sysprocesses') AND name NOT LIKE 'sqlite%'", Conn))
+                using (SQLiteDataReader r = c.ExecuteReader())
+                    while (r.Read()) temps.Add(r.GetString(0));
+                foreach (string t in temps) Exec("DROP TABLE temp." + Rewriter.Q(t));
+                if (temps.Count > 0) SchemaChanged();
+                return;
+            }
             string file = _srv.DbFile(LoginDb);
             CloseDb();
             if (file != null) { Db = LoginDb; OpenFile(file, Db); }
-            NoCount = false;
         }
 
         private void Batch(byte[] msg)
