@@ -243,6 +243,7 @@ namespace SqlServerStub
                             return;
                         }
                         if (what == "LOGIN" || what == "USER" || what == "ROLE" || what == "SCHEMA" || what == "STATISTICS") return;
+                        if (w == "ALTER" && what == "TABLE" && t.Any(x => x.Is("DEFAULT")) && t.Any(x => x.Is("FOR"))) { AddDefault(t, sc); return; }
                         break;
                     }
                 case "DROP":
@@ -884,10 +885,64 @@ namespace SqlServerStub
             finally { DropTableVars(inner); }
         }
 
+        /// <summary>ALTER TABLE t ADD [CONSTRAINT c] DEFAULT (x) FOR col: SQLite keeps defaults in the table's
+        /// definition, so the table is built anew with it (rows and indexes kept).</summary>
+        private void AddDefault(List<Tok> toks, Scope sc)
+        {
+            Rewriter rw = new Rewriter(this, sc);
+            List<Tok> t = rw.Names(toks);
+            int def = t.FindIndex(x => x.Is("DEFAULT")), fr = t.FindLastIndex(x => x.Is("FOR"));
+            string table = t[2].Text, col = t[fr + 1].Text;
+            string expr = new Rewriter(this, sc).Expr(t.GetRange(def + 1, fr - def - 1));
+            string sql = Scalar("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = '" + table.Replace("'", "''") + "' COLLATE NOCASE") as string;
+            if (sql == null) throw new SqlError(4902, "Cannot find the object \"" + table + "\" because it does not exist or you do not have permissions.");
+            int open = sql.IndexOf('(');
+            List<string> defs = Rewriter.SplitTop(sql.Substring(open + 1, sql.LastIndexOf(')') - open - 1));
+            bool found = false;
+            for (int i = 0; i < defs.Count; i++)
+            {
+                List<Tok> d = Parser.Lex(defs[i]);
+                if (d.Count == 0 || !d[0].Text.Equals(col, StringComparison.OrdinalIgnoreCase)) continue;
+                string text = defs[i];
+                int at = text.IndexOf(" DEFAULT (", StringComparison.OrdinalIgnoreCase);
+                if (at >= 0)
+                {
+                    int depth = 0, e = at + 9;
+                    for (; e < text.Length; e++) { if (text[e] == '(') depth++; else if (text[e] == ')' && --depth == 0) break; }
+                    text = text.Remove(at, e - at + 1);
+                }
+                defs[i] = text + " DEFAULT (" + expr + ")";
+                found = true;
+            }
+            if (!found) throw new SqlError(1752, "Column '" + col + "' in table '" + table + "' is invalid for creating a default constraint.");
+            List<string> indexes = new List<string>();
+            using (SQLiteCommand c = new SQLiteCommand("SELECT sql FROM sqlite_master WHERE type = 'index' AND tbl_name = @t COLLATE NOCASE AND sql IS NOT NULL", Conn))
+            {
+                c.Parameters.AddWithValue("@t", table);
+                using (SQLiteDataReader r = c.ExecuteReader()) while (r.Read()) indexes.Add(r.GetString(0));
+            }
+            string old = Rewriter.Q(table + "__rebuild");
+            Exec("PRAGMA legacy_alter_table = ON");
+            Exec("SAVEPOINT add_default");
+            try
+            {
+                Exec("ALTER TABLE " + Rewriter.Q(table) + " RENAME TO " + old);
+                Exec(sql.Substring(0, open + 1) + string.Join(", ", defs) + ")");
+                Exec("INSERT INTO " + Rewriter.Q(table) + " SELECT * FROM " + old);
+                Exec("DROP TABLE " + old);
+                foreach (string ix in indexes) Exec(ix);
+                Exec("RELEASE add_default");
+            }
+            catch { Exec("ROLLBACK TO add_default"); Exec("RELEASE add_default"); throw; }
+            finally { Exec("PRAGMA legacy_alter_table = OFF"); SchemaChanged(); }
+            DoneStatement(0, 0, false);
+        }
+
         // ---------------------------------------------------------------- databases
 
         private void Use(string db)
         {
+            if (db.Equals(Db, StringComparison.OrdinalIgnoreCase)) return;
             string file = _srv.DbFile(db);
             if (file == null && IsSystemDb(db)) file = _srv.Create(db, false, new List<string>());
             if (file == null) throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");

@@ -903,8 +903,17 @@ namespace SqlServerStub
             if (i >= T.Count) return null;
             if (T[i].Is("ADD"))
             {
-                if (i + 1 < T.Count && (T[i + 1].Is("CONSTRAINT") || T[i + 1].Is("PRIMARY") || T[i + 1].Is("FOREIGN") || T[i + 1].Is("UNIQUE") || T[i + 1].Is("CHECK") || T[i + 1].Is("DEFAULT")))
-                    return "";   // SQLite cannot add constraints to a table; the data stays as it is
+                int k = i + 1;
+                string cname = null;
+                if (k + 1 < T.Count && T[k].Is("CONSTRAINT")) { cname = T[k + 1].Text; k += 2; }
+                if (k < T.Count && (T[k].Is("PRIMARY") || T[k].Is("UNIQUE")))
+                {
+                    // a key added later becomes a unique index
+                    while (k < T.Count && !T[k].Is("(")) k++;
+                    return "CREATE UNIQUE INDEX " + Q(cname ?? "UQ_" + table.Text + "_" + k) + " ON " + Name(table) + " " + Clean(k, T.Count);
+                }
+                if (k < T.Count && (T[k].Is("FOREIGN") || T[k].Is("CHECK") || T[k].Is("DEFAULT") || cname != null))
+                    return "";   // foreign keys and checks are not enforced by the stand-in; DEFAULT ... FOR is done by the engine
                 List<string> r = new List<string>();
                 List<Tok> save = T;
                 List<Tok> cols = T.GetRange(i + 1, T.Count - i - 1);
@@ -929,7 +938,7 @@ namespace SqlServerStub
             return null;
         }
 
-        private static List<string> SplitTop(string s)
+        public static List<string> SplitTop(string s)
         {
             List<string> r = new List<string>();
             int d = 0, start = 0;

@@ -160,11 +160,14 @@ GO
                     CREATE TABLE [dbo].[t_vip] ([card_id] varchar(20) NOT NULL PRIMARY KEY, [vip_name] nvarchar(30), [amt] money DEFAULT (0), [oper_date] datetime)
                     INSERT INTO t_vip (card_id, vip_name, amt, oper_date) VALUES ('V1', N'张三', 5, DATEADD(dd, -3, GETDATE()))
                     INSERT t_vip (card_id, vip_name, oper_date) VALUES ('V2', 'Li', '2024-1-5 8:00')");
+                Scalar(c, "ALTER TABLE [dbo].[t_vip] ADD CONSTRAINT [DF_t_vip_name] DEFAULT (N'无名') FOR [vip_name]");
+                Scalar(c, "INSERT INTO t_vip (card_id) VALUES ('V3')");
+                Assert.Equal("无名", Scalar(c, "SELECT vip_name FROM t_vip WHERE card_id = 'v3'"));
                 Assert.Equal(1, Scalar(c, "SELECT COUNT(*) FROM t_vip WHERE oper_date >= '2024-01-05' AND oper_date < '2024-1-6'"));
                 Assert.Equal("V1/张三/3", Scalar(c, @"SELECT TOP 1 card_id + '/' + ISNULL(vip_name, '') + '/' + CONVERT(varchar(10), DATEDIFF(day, oper_date, GETDATE()))
                     FROM dbo.t_vip WITH (NOLOCK) WHERE LEN(card_id) = 2 ORDER BY amt DESC"));
                 Scalar(c, @"UPDATE a SET a.amt = a.amt + s.amount FROM t_vip a INNER JOIN t_sale s ON s.branch_no = a.card_id WHERE a.card_id = 'V1'");
-                Scalar(c, "DELETE v FROM t_vip v LEFT JOIN t_sale s ON s.branch_no = v.card_id WHERE s.id IS NULL AND v.card_id = 'V2'");
+                Scalar(c, "DELETE v FROM t_vip v LEFT JOIN t_sale s ON s.branch_no = v.card_id WHERE s.id IS NULL AND v.card_id <> 'V1'");
                 Assert.Equal(1, Scalar(c, "SELECT COUNT(*) FROM t_vip"));
                 Assert.Equal("20240105", Scalar(c, "SELECT CONVERT(char(8), CAST('2024-01-05 10:00' AS datetime), 112)"));
                 using (SqlDataReader r = new SqlCommand(@"SELECT IDENTITY(int, 1, 1) AS n, card_id INTO #page FROM t_vip ORDER BY card_id
