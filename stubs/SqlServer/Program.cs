@@ -98,7 +98,9 @@ namespace SqlServerStub
                 }
                 f = NewDbFile(name);
                 File.Move(tmp, f);
-                foreach (string e in errors) Console.Error.WriteLine("schema of " + name + ": " + e);
+                foreach (string e in errors) Console.WriteLine("schema of " + name + ": " + e);
+                Console.WriteLine("created database " + name + (fromSchema && SchemaDir != null ? " from " + SchemaDir + ": " + errors.Count + " error(s)" : ""));
+                Console.Out.Flush();
                 return f;
             }
         }

@@ -275,6 +275,8 @@ GO
             using (SqlConnection c = new SqlConnection(stub.ConnectionString))
             {
                 c.Open();
+                for (int i = 0; i < 100 && !stub.Log.Contains("created database fresh"); i++) System.Threading.Thread.Sleep(50);
+                Assert.Contains("created database fresh", stub.Log);
                 Assert.False(stub.Log.Contains("schema of"), stub.Log);
             }
         }
