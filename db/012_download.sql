@@ -16,7 +16,7 @@ CREATE TABLE t_bd_item_info (item_no varchar(40) NOT NULL PRIMARY KEY, item_subn
     vip_price numeric(16,4), vip_price2 numeric(16,4), vip_price3 numeric(16,4), vip_price4 numeric(16,4), vip_price5 numeric(16,4),
     measure_flag varchar(1), item_brand varchar(20), combine_sta varchar(1), status varchar(1), sale_flag varchar(1), item_stock varchar(1), en_dis varchar(1),
     change_price varchar(1), base_sn_flag varchar(1), en_gift varchar(1), stock_type varchar(1), pro_code8 varchar(40), pro_code9 varchar(40), main_supcust varchar(8), base_price numeric(16,4), scheme_price numeric(16,4), purchase_spec numeric(8,2),
-    product_area varchar(18), pro_code5 varchar(6), pro_code6 varchar(6), vip_acc_flag varchar(1), branch_price varchar(1), item_sup_flag varchar(1), time_stamp bigint NOT NULL DEFAULT 0);
+    product_area varchar(18), pro_code5 varchar(6), pro_code6 varchar(6), vip_acc_flag varchar(1), branch_price varchar(1), item_sup_flag varchar(1), item_rem varchar(20), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_pc_branch_price (branch_no varchar(20) NOT NULL, item_no varchar(40) NOT NULL, price numeric(16,4), sale_price numeric(16,4),
     vip_price numeric(16,4), vip_price2 numeric(16,4), vip_price3 numeric(16,4), vip_price4 numeric(16,4), vip_price5 numeric(16,4), sale_flag varchar(1),
     modify_date datetime NOT NULL, PRIMARY KEY (branch_no, item_no));
@@ -38,7 +38,7 @@ CREATE TABLE t_vip_birthday_plan_master (plan_no varchar(20) NOT NULL PRIMARY KE
 CREATE TABLE t_rm_vip_speprice_master (sheet_no varchar(20) NOT NULL, item_no varchar(40) NOT NULL, spe_price numeric(16,4), limit_qty numeric(16,4),
     begin_date datetime, end_date datetime, modify_date datetime NOT NULL, PRIMARY KEY (sheet_no, item_no));
 CREATE TABLE t_rm_vip_info (card_no varchar(40) NOT NULL PRIMARY KEY, card_id varchar(40), vip_name varchar(50), card_type varchar(10), mobile varchar(20),
-    card_status varchar(1), time_stamp bigint NOT NULL DEFAULT 0);
+    card_status varchar(1), vip_tel varchar(20), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_rm_vip_plusinfo (card_no varchar(40) NOT NULL PRIMARY KEY, plus_type varchar(10), begin_date datetime, end_date datetime, time_stamp bigint NOT NULL);
 CREATE TABLE t_rm_vip_plus_iteminfo (item_no varchar(40) NOT NULL PRIMARY KEY, plus_price numeric(16,4), time_stamp bigint NOT NULL);
 CREATE TABLE t_sys_branch_cashierstyle (branch_no varchar(20) NOT NULL PRIMARY KEY, style_id varchar(10), style_value varchar(200), modify_date datetime NOT NULL);

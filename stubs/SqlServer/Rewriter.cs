@@ -16,7 +16,11 @@ namespace SqlServerStub
         public readonly List<string> Tables = new List<string>();
         public readonly Dictionary<string, string> Aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
+        public Tok Into;      // target of SELECT ... INTO
+
         public Rewriter(Session s, Scope sc) { S = s; Sc = sc; }
+
+        public string IntoName { get { return Into == null ? null : Name(Into); } }
 
         private static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -60,7 +64,7 @@ namespace SqlServerStub
             if (parts.Count == 4) parts.RemoveAt(0);
             string schema = parts[parts.Count - 2], db = parts.Count > 2 ? parts[0] : null;
             string sys = SystemView(schema, last);
-            if (sys != null) { n.Text = sys; n.Sys = true; return n; }
+            if (sys != null) { n.Text = sys; return n; }
             if (db != null && db.Equals("dbo", StringComparison.OrdinalIgnoreCase)) { n.Qual = schema; return n; }     // dbo.t.col
             if (db == null && !schema.Equals("dbo", StringComparison.OrdinalIgnoreCase) && schema.Length > 0) { n.Qual = schema; return n; }  // alias.col
             if (db != null && db.Length > 0 && !db.Equals(S.Db, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase)) n.Qual = S.Attach(db);
@@ -116,6 +120,7 @@ namespace SqlServerStub
         }
 
         public void SetTokens(List<Tok> toks) { T = toks; }
+        public List<Tok> Tokens { get { return T; } }
 
         public string ColumnTypeByName(string name)
         {
@@ -441,7 +446,9 @@ namespace SqlServerStub
         {
             T = toks;
             AliasEquals();
+            NestedJoins();
             CollectTables();
+            DateLiterals();
             Concat();
             Tok f = T[0];
             string verb = f.Text.ToUpperInvariant();
@@ -460,7 +467,9 @@ namespace SqlServerStub
         {
             T = toks;
             AliasEquals();
+            NestedJoins();
             CollectTables();
+            DateLiterals();
             Concat();
             return Emit(0, T.Count);
         }
@@ -490,6 +499,82 @@ namespace SqlServerStub
             }
         }
 
+        /// <summary>Date strings compared with or stored into datetime columns take the one layout the stand-in
+        /// stores (yyyy-MM-dd HH:mm:ss.fff), so that SQLite's text comparison orders them as SQL Server does.</summary>
+        private void DateLiterals()
+        {
+            Func<int, bool> isDate = k => k >= 0 && k < T.Count && T[k].IsName && Category(ColumnType(T[k])) == "date";
+            for (int i = 0; i < T.Count; i++)
+            {
+                if (T[i].Kind != K.Str || T[i].Text.Length < 6) continue;
+                bool hit = false;
+                Tok p = i > 0 ? T[i - 1] : null, n = i + 1 < T.Count ? T[i + 1] : null;
+                if (p != null && p.Kind == K.Op && "= < > <= >= <> !=".Split(' ').Contains(p.Text)) hit = isDate(i - 2);
+                if (!hit && n != null && n.Kind == K.Op && "= < > <= >= <> !=".Split(' ').Contains(n.Text)) hit = isDate(i + 2);
+                if (!hit && p != null && p.Is("BETWEEN")) hit = isDate(i - 2);
+                if (!hit && p != null && p.Is("AND") && i >= 4 && T[i - 3].Is("BETWEEN")) hit = isDate(i - 4);
+                if (hit) Normalize(T[i]);
+            }
+            // INSERT INTO t (a, b) VALUES ('...', ...)
+            if (T.Count < 4 || !T[0].Is("INSERT")) return;
+            int at = T[1].Is("INTO") ? 2 : 1;
+            var sch = at < T.Count ? S.Schema(TableName(T[at])) : null;
+            if (sch == null) return;
+            List<string> types;
+            int v0 = at + 1;
+            if (v0 < T.Count && T[v0].Is("("))
+            {
+                types = Args(v0).Select(c => c[1] - c[0] == 1 ? sch.Where(x => x.Key.Equals(T[c[0]].Text, StringComparison.OrdinalIgnoreCase)).Select(x => x.Value).FirstOrDefault() : null).ToList();
+                v0 = Match(v0) + 1;
+            }
+            else types = sch.Select(x => x.Value).ToList();
+            for (int v = v0; v < T.Count; v++)
+            {
+                if (!T[v].Is("(") || !(T[v - 1].Is("VALUES") || T[v - 1].Is(","))) continue;
+                List<int[]> vals = Args(v);
+                for (int k = 0; k < vals.Count && k < types.Count; k++)
+                    if (vals[k][1] - vals[k][0] == 1 && T[vals[k][0]].Kind == K.Str && Category(types[k]) == "date") Normalize(T[vals[k][0]]);
+                v = Match(v);
+            }
+        }
+
+        private static void Normalize(Tok str)
+        {
+            DateTime d;
+            if (str.Text.Any(char.IsDigit) && Conv.TryDate(str.Text, out d)) str.Text = Conv.Format(d);
+        }
+
+        private static bool JoinWord(Tok t) { return t.Is("JOIN") || t.Is("INNER") || t.Is("LEFT") || t.Is("RIGHT") || t.Is("FULL") || t.Is("CROSS"); }
+
+        /// <summary>a JOIN b JOIN c ON x ON y  ->  a JOIN (b JOIN c ON x) ON y, which SQLite reads.</summary>
+        private void NestedJoins()
+        {
+            for (int i = 0; i < T.Count; i++)
+            {
+                if (!T[i].Is("JOIN")) continue;
+                int tab = i + 1;
+                if (tab >= T.Count || T[tab].Is("(")) continue;
+                int k = tab + 1;
+                if (k < T.Count && T[k].Is("AS")) k++;
+                if (k < T.Count && T[k].IsName && !NotAlias.Contains(T[k].Text)) k++;
+                while (k < T.Count && (T[k].Is("WITH") || T[k].Is("(") && IsHintList(k))) k = Match(T[k].Is("WITH") ? k + 1 : k) + 1;
+                if (k >= T.Count || !JoinWord(T[k])) continue;
+                int need = 1, d = 0, on = -1;
+                for (int j = k; j < T.Count; j++)
+                {
+                    if (T[j].Is("(")) d++;
+                    else if (T[j].Is(")")) { if (--d < 0) break; }
+                    else if (d > 0) continue;
+                    else if (T[j].Is("JOIN") && !T[j - 1].Is("CROSS")) need++;
+                    else if (T[j].Is("ON") && --need == 0) { on = j; break; }
+                    else if (T[j].Is("WHERE") || T[j].Is("GROUP") || T[j].Is("ORDER") || T[j].Is("UNION") || T[j].Is(";")) break;
+                }
+                if (on < 0) continue;
+                T.Insert(on, new Tok(K.Op, ")", T[on].Pos));
+                T.Insert(tab, new Tok(K.Op, "(", T[tab].Pos));
+            }
+        }
+
         private string SelectInto()
         {
             int d = 0;
@@ -499,11 +584,11 @@ namespace SqlServerStub
                 else if (T[i].Is(")")) d--;
                 else if (d == 0 && T[i].Is("INTO") && i + 1 < T.Count)
                 {
-                    Tok target = T[i + 1];
+                    Into = T[i + 1];
                     List<Tok> rest = new List<Tok>(T);
                     rest.RemoveRange(i, 2);
                     T = rest;
-                    return "CREATE " + (target.Text.StartsWith("#") ? "TEMP " : "") + "TABLE " + Name(target) + " AS " + Emit(0, T.Count);
+                    return Emit(0, T.Count);
                 }
                 else if (d == 0 && (T[i].Is("FROM") || T[i].Is("UNION"))) return null;
             }
@@ -538,8 +623,15 @@ namespace SqlServerStub
         {
             // DELETE [FROM] t [WHERE]  |  DELETE [FROM] a FROM t a JOIN ... WHERE ...
             int i = 1;
-            if (i < T.Count && T[i].Is("TOP")) throw new SqlError(50000, "DELETE TOP is not supported by the stand-in.");
+            string top = null;
+            if (i < T.Count && T[i].Is("TOP"))
+            {
+                if (T[i + 1].Is("(")) { int c = Match(i + 1); top = Emit(i + 2, c); i = c + 1; }
+                else { top = Emit(i + 1, i + 2); i += 2; }
+            }
             if (i < T.Count && T[i].Is("FROM")) i++;
+            if (top != null)
+                return "DELETE FROM " + Name(T[i]) + " WHERE rowid IN (SELECT rowid FROM " + Name(T[i]) + " " + Emit(i + 1, T.Count) + " LIMIT " + top + ")";
             Tok target = T[i];
             int from = -1, d = 0;
             for (int k = i + 1; k < T.Count; k++)
@@ -680,7 +772,7 @@ namespace SqlServerStub
             Tok k = T.Count > 1 ? T[1] : null;
             if (k == null) return null;
             string verb = T[0].Text.ToUpperInvariant();
-            if (verb == "TRUNCATE") return "DELETE FROM " + Name(T[2]) + "; DELETE FROM sqlite_sequence WHERE name = '" + T[2].Text.Replace("'", "''") + "'";
+            if (verb == "TRUNCATE") return "DELETE FROM " + Name(T[2]);
             if (verb == "CREATE" && k.Is("TABLE")) return CreateTable();
             if (verb == "CREATE" && (k.Is("INDEX") || k.Is("UNIQUE") || k.Is("CLUSTERED") || k.Is("NONCLUSTERED"))) return CreateIndex();
             if (verb == "ALTER" && k.Is("TABLE")) return AlterTable();
@@ -737,7 +829,7 @@ namespace SqlServerStub
                 }
                 StringBuilder col = new StringBuilder(Q(f.Text));
                 int t = a + 1;
-                if (t < b && T[t].Is("AS")) { col.Append(" GENERATED ALWAYS AS ").Append(Emit(t + 1, b)); outDefs.Add(col.ToString()); continue; }
+                if (t < b && T[t].Is("AS")) { col.Append(" GENERATED ALWAYS AS (").Append(Emit(t + 1, b)).Append(')'); outDefs.Add(col.ToString()); continue; }
                 string type = T[t].Text;
                 int j = t + 1;
                 if (j < b && T[j].Is("(")) { int m = Match(j); string args = Text(j, m + 1); type += args.Equals("(max)", StringComparison.OrdinalIgnoreCase) ? "" : args; j = m + 1; }
@@ -811,8 +903,17 @@ namespace SqlServerStub
             if (i >= T.Count) return null;
             if (T[i].Is("ADD"))
             {
-                if (i + 1 < T.Count && (T[i + 1].Is("CONSTRAINT") || T[i + 1].Is("PRIMARY") || T[i + 1].Is("FOREIGN") || T[i + 1].Is("UNIQUE") || T[i + 1].Is("CHECK") || T[i + 1].Is("DEFAULT")))
-                    return "";   // SQLite cannot add constraints to a table; the data stays as it is
+                int k = i + 1;
+                string cname = null;
+                if (k + 1 < T.Count && T[k].Is("CONSTRAINT")) { cname = T[k + 1].Text; k += 2; }
+                if (k < T.Count && (T[k].Is("PRIMARY") || T[k].Is("UNIQUE")))
+                {
+                    // a key added later becomes a unique index
+                    while (k < T.Count && !T[k].Is("(")) k++;
+                    return "CREATE UNIQUE INDEX " + Q(cname ?? "UQ_" + table.Text + "_" + k) + " ON " + Name(table) + " " + Clean(k, T.Count);
+                }
+                if (k < T.Count && (T[k].Is("FOREIGN") || T[k].Is("CHECK") || T[k].Is("DEFAULT") || cname != null))
+                    return "";   // foreign keys and checks are not enforced by the stand-in; DEFAULT ... FOR is done by the engine
                 List<string> r = new List<string>();
                 List<Tok> save = T;
                 List<Tok> cols = T.GetRange(i + 1, T.Count - i - 1);
@@ -837,7 +938,7 @@ namespace SqlServerStub
             return null;
         }
 
-        private static List<string> SplitTop(string s)
+        public static List<string> SplitTop(string s)
         {
             List<string> r = new List<string>();
             int d = 0, start = 0;
@@ -888,7 +989,7 @@ namespace SqlServerStub
         {
             StringBuilder sb = new StringBuilder();
             Stack<KeyValuePair<int, string>> limits = new Stack<KeyValuePair<int, string>>();
-            int depth = 0;
+            int depth = 0, hint = 0;
             for (int i = a; i < b; i++)
             {
                 Tok t = T[i];
@@ -901,12 +1002,7 @@ namespace SqlServerStub
                 {
                     if (t.Text == "(")
                     {
-                        if (i > a && (T[i - 1].IsName && T[i - 1].Kind != K.Word || T[i - 1].Is("WITH") || T[i - 1].Kind == K.Word && !T[i - 1].Is("IN") && !T[i - 1].Is("EXISTS") && !T[i - 1].Is("AS") && !NotAlias.Contains(T[i - 1].Text) && !Renames.ContainsKey(T[i - 1].Text)) && IsHintList(i))
-                        {
-                            if (sb.Length > 5 && sb.ToString().EndsWith(" WITH ")) sb.Length -= 5;
-                            i = Match(i);
-                            continue;
-                        }
+                        if (i > a && T[i - 1].IsName && !NotAlias.Contains(T[i - 1].Text) && IsHintList(i)) { i = Match(i); continue; }   // t (NOLOCK)
                         depth++;
                         o = "(";
                     }
@@ -923,7 +1019,9 @@ namespace SqlServerStub
                     else o = t.Text;
                 }
                 else if (t.Kind == K.Quoted || t.Qual != null) o = Name(t);
-                else if (i + 1 < b && T[i + 1].Is("(") && !NotAlias.Contains(t.Text) && u != "TOP" && u != "VALUES" && u != "OVER" && u != "KEY" && u != "INCLUDE")
+                else if (u == "WITH" && i + 1 < b && T[i + 1].Is("(") && IsHintList(i + 1)) { i = Match(i + 1); continue; }   // WITH (NOLOCK)
+                else if (i + 1 < b && T[i + 1].Is("(") && IsHintList(i + 1)) { o = Name(t); hint = Match(i + 1); }          // t (NOLOCK)
+                else if (i + 1 < b && T[i + 1].Is("(") && (!NotAlias.Contains(t.Text) || u == "LEFT" || u == "RIGHT") && u != "TOP" && u != "VALUES" && u != "OVER" && u != "KEY" && u != "INCLUDE")
                 {
                     int close = Match(i + 1);
                     o = Function(i, close);
@@ -954,6 +1052,7 @@ namespace SqlServerStub
                 else o = Name(t);
                 if (sb.Length > 0 && o != ")" && o != "," && !(o == "(" && sb.Length > 0 && sb[sb.Length - 1] != ' ') && sb[sb.Length - 1] != '(') sb.Append(' ');
                 sb.Append(o);
+                if (hint > 0) { i = hint; hint = 0; }
             }
             while (limits.Count > 0) sb.Append(" LIMIT ").Append(limits.Pop().Value);
             return sb.ToString();
@@ -1005,6 +1104,20 @@ namespace SqlServerStub
                 case "YEAR": case "MONTH": case "DAY": return "tsql_datepart('" + f.ToLowerInvariant() + "', " + A(0) + ")";
                 case "OBJECT_ID":
                     return "(SELECT object_id FROM sys_objects WHERE name = tsql_objname(" + A(0) + ")" + (args.Count > 1 ? " AND type = trim(" + A(1) + ")" : "") + ")";
+                case "OBJECTPROPERTY":
+                    return "(SELECT CASE lower(" + A(1) + ") WHEN 'isusertable' THEN type = 'U' WHEN 'istable' THEN type = 'U' WHEN 'isprocedure' THEN type = 'P' WHEN 'isview' THEN type = 'V' END FROM sys_objects WHERE object_id = " + A(0) + ")";
+                case "IDENTITY":
+                    {
+                        // SELECT IDENTITY(int, seed, step) AS n, ... INTO t ... ORDER BY x: numbered in that order
+                        string seed = args.Count > 1 ? A(1) : "1", step = args.Count > 2 ? A(2) : "1", order = "";
+                        int dd = 0;
+                        for (int k = 0; k + 1 < T.Count; k++)
+                        {
+                            if (T[k].Is("(")) dd++; else if (T[k].Is(")")) dd--;
+                            else if (dd == 0 && T[k].Is("ORDER") && T[k + 1].Is("BY")) { order = Emit(k, T.Count); break; }
+                        }
+                        return "(" + seed + " + " + step + " * (row_number() OVER (" + order + ") - 1))";
+                    }
                 case "IDENT_CURRENT": return "(SELECT seq FROM sqlite_sequence WHERE name = tsql_objname(" + A(0) + ") COLLATE NOCASE)";
                 case "COL_LENGTH": return "(SELECT 1 FROM pragma_table_info(tsql_objname(" + A(0) + ")) WHERE name = " + A(1) + " COLLATE NOCASE)";
                 case "ERROR_MESSAGE": return "'" + (Sc.ErrorMessage ?? "").Replace("'", "''") + "'";
