@@ -573,6 +573,7 @@ namespace SqlServerStub
             q.AddRange(t.GetRange(i, t.Count - i));
             Rewriter rw = new Rewriter(this, sc);
             string sql = rw.Rewrite(rw.Names(q));
+            RefreshServerViews(sql);
             if (accumulate.Count > 0)
             {
                 // every row's value in turn: string values joined, numbers added
@@ -593,7 +594,6 @@ namespace SqlServerStub
                 sc.RowCount = n;
                 return;
             }
-            RefreshServerViews(sql);
             long rows = 0;
             using (SQLiteCommand c = Command(sql, sc))
             using (SQLiteDataReader r = c.ExecuteReader())
