@@ -46,16 +46,25 @@ namespace SqlServerStub
                     if (msg == null) break;
                     W = new TdsWriter();
                     _errorSent = false;
-                    if ((status & 0x18) != 0 && type != 0x10 && type != 0x12) ResetConnection((status & 0x08) != 0);
-                    switch (type)
+                    try
                     {
-                        case 0x12: PreLogin(); break;
-                        case 0x10: if (!Login(msg)) { _io.Send(4, W.Buf.ToArray(), Spid); return; } break;
-                        case 0x01: Batch(msg); break;
-                        case 0x03: Rpc(msg); break;
-                        case 0x0E: TransactionManager(msg); break;
-                        case 0x06: W.Done(0xFD, TdsWriter.DoneAttn, 0, 0); break;
-                        default: W.Message(true, 50000, 20, "Message type 0x" + type.ToString("X2") + " is not supported by the stand-in.", null, 0); W.Done(0xFD, TdsWriter.DoneError, 0, 0); break;
+                        if ((status & 0x18) != 0 && type != 0x10 && type != 0x12) ResetConnection((status & 0x08) != 0);
+                        switch (type)
+                        {
+                            case 0x12: PreLogin(); break;
+                            case 0x10: if (!Login(msg)) { _io.Send(4, W.Buf.ToArray(), Spid); return; } break;
+                            case 0x01: Batch(msg); break;
+                            case 0x03: Rpc(msg); break;
+                            case 0x0E: TransactionManager(msg); break;
+                            case 0x06: W.Done(0xFD, TdsWriter.DoneAttn, 0, 0); break;
+                            default: throw new NotSupportedException("message type 0x" + type.ToString("X2"));
+                        }
+                    }
+                    catch (Exception e) when (!(e is IOException))
+                    {
+                        W = new TdsWriter();
+                        W.Message(true, 50000, 16, "The stand-in cannot answer this request (" + e.GetType().Name + ": " + e.Message + ")", null, 0);
+                        W.Done(0xFD, TdsWriter.DoneError, 0, 0);
                     }
                     _io.Send(4, W.Buf.ToArray(), Spid);
                 }
@@ -71,7 +80,8 @@ namespace SqlServerStub
             }
         }
 
-        public void Kill() { try { _client.Close(); } catch { } }
+        /// <summary>Ends the session; it leaves sysprocesses at once, as a killed idle session does.</summary>
+        public void Kill() { lock (_srv.Sessions) _srv.Sessions.Remove(Spid); try { _client.Close(); } catch { } }
 
         private void PreLogin()
         {
@@ -121,11 +131,22 @@ namespace SqlServerStub
 
         private void ResetConnection(bool rollback)
         {
-            if (TranCount > 0 && rollback) { Exec("ROLLBACK"); TranCount = 0; }
+            if (TranCount > 0 && rollback) { if (!Conn.AutoCommit) Exec("ROLLBACK"); TranCount = 0; _savepoints.Clear(); }
+            NoCount = false;
+            if (Conn != null && Db.Equals(LoginDb, StringComparison.OrdinalIgnoreCase))
+            {
+                // the session's temporary tables go; the connection stays
+                List<string> temps = new List<string>();
+                using (SQLiteCommand c = new SQLiteCommand("SELECT name FROM temp.sqlite_master WHERE type = 'table' AND name NOT IN ('sys_databases', 'sysprocesses') AND name NOT LIKE 'sqlite%'", Conn))
+                using (SQLiteDataReader r = c.ExecuteReader())
+                    while (r.Read()) temps.Add(r.GetString(0));
+                foreach (string t in temps) Exec("DROP TABLE temp." + Rewriter.Q(t));
+                if (temps.Count > 0) SchemaChanged();
+                return;
+            }
             string file = _srv.DbFile(LoginDb);
             CloseDb();
             if (file != null) { Db = LoginDb; OpenFile(file, Db); }
-            NoCount = false;
         }
 
         private void Batch(byte[] msg)
@@ -162,6 +183,7 @@ namespace SqlServerStub
                 int status = 0;
                 try { status = CallRpc(name, ps); }
                 catch (SqlError e) { Error(e); }
+                catch (Exception e) { Error(new SqlError(50000, "The stand-in cannot run " + name + " (" + e.GetType().Name + ": " + e.Message + ")")); }
                 W.Byte(0x79); W.Int(status);
                 for (int i = 0; i < ps.Count; i++)
                 {
@@ -310,6 +332,13 @@ namespace SqlServerStub
             Exec(SystemViews);
             _schema.Clear();
             _attached.Clear();
+            _procs.Clear();
+            List<string> fns = new List<string>();
+            using (SQLiteCommand c = new SQLiteCommand("SELECT name FROM __procs WHERE type = 'FN'", Conn))
+            using (SQLiteDataReader r = c.ExecuteReader())
+                while (r.Read()) fns.Add(r.GetString(0));
+            foreach (string f in fns)
+                try { Funcs.BindUserFunction(Conn, this, FindProc(f)); } catch (SqlError e) { Console.Error.WriteLine("function " + f + ": " + e.Message); }
         }
 
         public void CloseDb()
@@ -340,12 +369,15 @@ namespace SqlServerStub
             "CREATE TEMP VIEW sys_views AS SELECT name, object_id, 'V' AS type, 1 AS schema_id FROM sys_objects WHERE type = 'V';" +
             "CREATE TEMP VIEW sys_procedures AS SELECT name, object_id, 'P' AS type, 1 AS schema_id FROM sys_objects WHERE type = 'P';" +
             "CREATE TEMP VIEW sys_columns AS SELECT o.object_id, p.name COLLATE NOCASE AS name, p.cid + 1 AS column_id, p.type AS type_name, p.\"notnull\" = 0 AS is_nullable, p.pk AS is_identity FROM sys_objects o JOIN pragma_table_info(o.name) p WHERE o.type IN ('U','V');" +
+            "CREATE TEMP VIEW sys_all_columns AS SELECT * FROM sys_columns;" +
+            "CREATE TEMP VIEW sys_indexes AS SELECT i.name COLLATE NOCASE AS name, t.object_id, i.rowid AS index_id, i.name LIKE 'sqlite_autoindex%' AS is_primary_key FROM main.sqlite_master i JOIN sys_objects t ON t.name = i.tbl_name WHERE i.type = 'index';" +
+            "CREATE TEMP VIEW sys_assemblies AS SELECT NULL AS name, NULL AS assembly_id WHERE 0;" +
             "CREATE TEMP VIEW syscolumns AS SELECT object_id AS id, name, column_id AS colid, type_name, is_nullable AS isnullable FROM sys_columns;" +
             "CREATE TEMP VIEW information_schema_tables AS SELECT NULL AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'V' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM sys_objects WHERE type IN ('U','V');" +
             "CREATE TEMP VIEW information_schema_columns AS SELECT NULL AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, o.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.column_id AS ORDINAL_POSITION, lower(CASE WHEN instr(c.type_name, '(') > 0 THEN substr(c.type_name, 1, instr(c.type_name, '(') - 1) ELSE c.type_name END) AS DATA_TYPE, CASE WHEN c.is_nullable THEN 'YES' ELSE 'NO' END AS IS_NULLABLE FROM sys_objects o JOIN sys_columns c ON c.object_id = o.object_id;" +
             "CREATE TEMP VIEW information_schema_routines AS SELECT name AS ROUTINE_NAME, 'dbo' AS ROUTINE_SCHEMA, CASE type WHEN 'FN' THEN 'FUNCTION' ELSE 'PROCEDURE' END AS ROUTINE_TYPE FROM main.__procs;" +
-            "CREATE TEMP TABLE sys_databases (name TEXT COLLATE NOCASE, database_id INTEGER, state INTEGER, compatibility_level INTEGER);" +
-            "CREATE TEMP VIEW sysdatabases AS SELECT name, database_id AS dbid, '' AS filename FROM sys_databases;" +
+            "CREATE TEMP TABLE sys_databases (name TEXT COLLATE NOCASE, database_id INTEGER, state INTEGER, compatibility_level INTEGER, filename TEXT);" +
+            "CREATE TEMP VIEW sysdatabases AS SELECT name, database_id AS dbid, filename FROM sys_databases;" +
             "CREATE TEMP TABLE sysprocesses (spid INTEGER, dbid INTEGER, loginame TEXT, program_name TEXT, status TEXT);" +
             "CREATE TEMP VIEW sys_sysprocesses AS SELECT * FROM sysprocesses;";
 
@@ -357,9 +389,9 @@ namespace SqlServerStub
                 Exec("DELETE FROM temp.sys_databases");
                 int id = 1;
                 foreach (string d in _srv.Databases())
-                    using (SQLiteCommand c = new SQLiteCommand("INSERT INTO temp.sys_databases VALUES (@n, @i, 0, 100)", Conn))
+                    using (SQLiteCommand c = new SQLiteCommand("INSERT INTO temp.sys_databases VALUES (@n, @i, 0, 100, @f)", Conn))
                     {
-                        c.Parameters.AddWithValue("@n", d); c.Parameters.AddWithValue("@i", id++);
+                        c.Parameters.AddWithValue("@n", d); c.Parameters.AddWithValue("@i", id++); c.Parameters.AddWithValue("@f", _srv.DbFile(d));
                         c.ExecuteNonQuery();
                     }
             }
@@ -431,8 +463,6 @@ namespace SqlServerStub
             Proc p = FindProc(name);
             return p != null && p.Returns != null ? p.Returns : null;
         }
-
-        public string ServerDbFile(string db) { return _srv.DbFile(db); }
     }
 
     internal sealed class RpcParam
