@@ -29,6 +29,7 @@ namespace Setup.Tests
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(Root, "Desktop"));
             Environment.SetEnvironmentVariable("windir", @"C:\Windows");
             Directory.SetCurrentDirectory(Root);
+            AppDomain.CurrentDomain.ProcessExit += delegate { try { Directory.Delete(Root, true); } catch { } };
             MachineRegistry();
         }
 
