@@ -163,10 +163,14 @@ namespace PosWebService
             throw new ArgumentException("unknown table " + table);
         }
 
-        /// <summary>Rows of a table; a table with a branch_no column gives the POS's branch only.</summary>
+        /// <summary>Tables kept per branch (branch_no in their key): a POS takes its own branch's rows. Other tables
+        /// that carry a branch_no (settings, operators, members) are the same for every branch.</summary>
+        private static readonly string[] BranchTables = { "t_sys_pos_status", "t_bd_branch_info", "t_pc_branch_price", "t_sys_branch_cashierstyle", "t_sys_branch_formatsupport" };
+
+        /// <summary>Rows of a table; a per-branch table gives the POS's branch only.</summary>
         private DataTable Rows(string table, string branchNo, string where, params object[] values)
         {
-            bool byBranch = Query(table, "select * from " + table + " where 1 = 0").Columns.Contains("branch_no");
+            bool byBranch = BranchTables.Contains(table);
             string sql = "select * from " + table + " where " + (byBranch ? "branch_no = @p0" : "@p0 = @p0")
                        + (where == null ? string.Empty : " and " + where);
             return Query(table, sql, new object[] { branchNo }.Concat(values ?? new object[] { null }).ToArray());

@@ -42,8 +42,8 @@ namespace DownLoad.Tests
                 Assert.Equal(101L, pos.ItemDb("select max_ts from t_sys_breakpoint where table_name = 't_bd_item_info'"));
 
                 ho.Exec(@"insert into t_bd_item_info (item_no, item_name, item_clsno, price, sale_price, status, time_stamp) values ('A003', 'Milk', '01', 2, 3, '1', 200);
-insert into t_sys_cm_data_new values (1, 't_bd_item_info', 'item_no', 'A002', 300);
-insert into t_sys_cm_data_new values (2, 't_bd_item_barcode', 'item_barcode', '690001', 301)");
+insert into t_sys_cm_data_new (flow_id, table_name, key_name, key_value, time_stamp) values (1, 't_bd_item_info', 'item_no', 'A002', 300);
+insert into t_sys_cm_data_new (flow_id, table_name, key_name, key_value, time_stamp) values (2, 't_bd_item_barcode', 'item_barcode', '690001', 301)");
                 RunProgram(pos, 2, "auto");
                 Assert.Equal(3L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A003'")));
                 Assert.Equal(0L, pos.ItemDb("select count(*) from t_bd_item_info where item_no = 'A002'"));

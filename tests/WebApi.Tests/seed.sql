@@ -15,7 +15,7 @@ INSERT INTO t_bd_item_info (item_no, item_name, item_subno, item_rem, item_clsno
  ('2001', '普通面粉', '2001', 'PTMF', '09', 'kg', '', 5, 6, 6, '9', '1'),
  ('2002', '高筋面粉', '2002', 'GJMF', '09', 'kg', '', 8, 9, 9, '9', '1')
 GO
-UPDATE t_sys_operator SET oper_pw = '123', branch_no = '0001' WHERE oper_id = '1001'
+INSERT INTO t_sys_operator (oper_id, oper_name, oper_pw, branch_no) VALUES ('1001', '系统管理员', '123', '0001')
 GO
 INSERT INTO t_sys_system (sys_var_id, sys_var_value) VALUES ('cake_notice_interval', '30'), ('cake_notice_voice', '1'), ('wx_shopid', 'WS8001')
 GO
