@@ -56,7 +56,7 @@ CREATE TABLE t_rm_vip_savelist (
     branch_no  varchar(8)    NULL,
     db_flag    varchar(1)    NULL,
     consum_amt numeric(16,2) NULL,
-    remain_amt varchar(40)   NULL,
+    remain_amt numeric(16,2) NULL,
     oper_des   varchar(60)   NULL,
     oper_type  varchar(2)    NULL,
     oper_id    varchar(6)    NULL,
