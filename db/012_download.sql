@@ -21,9 +21,13 @@ CREATE TABLE t_bd_item_info (item_no varchar(40) NOT NULL PRIMARY KEY, item_subn
     vip_price numeric(16,4), vip_price2 numeric(16,4), vip_price3 numeric(16,4), vip_price4 numeric(16,4), vip_price5 numeric(16,4),
     measure_flag varchar(1), item_brand varchar(20), combine_sta varchar(1), status varchar(1), sale_flag varchar(1), item_stock varchar(1), en_dis varchar(1),
     change_price varchar(1), base_sn_flag varchar(1), en_gift varchar(1), stock_type varchar(1), pro_code8 varchar(40), pro_code9 varchar(40), main_supcust varchar(8), base_price numeric(16,4), scheme_price numeric(16,4), purchase_spec numeric(8,2),
-    product_area varchar(18), pro_code5 varchar(6), pro_code6 varchar(6), vip_acc_flag varchar(1), branch_price varchar(1), item_sup_flag varchar(1), item_rem varchar(20), time_stamp bigint NOT NULL DEFAULT 0);
+    product_area varchar(18), pro_code5 varchar(6), pro_code6 varchar(6), vip_acc_flag varchar(1), branch_price varchar(1), item_sup_flag varchar(1), item_rem varchar(20),
+    base_price1 numeric(16,4), base_price2 numeric(16,4), base_price3 numeric(16,4), base_price4 numeric(16,4), base_price5 numeric(16,4), base_price6 numeric(16,4),
+    base_price7 numeric(16,4), base_price8 numeric(16,4), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_pc_branch_price (branch_no varchar(20) NOT NULL, item_no varchar(40) NOT NULL, price numeric(16,4), sale_price numeric(16,4),
     vip_price numeric(16,4), vip_price2 numeric(16,4), vip_price3 numeric(16,4), vip_price4 numeric(16,4), vip_price5 numeric(16,4), sale_flag varchar(1),
+    base_price numeric(16,4), scheme_price numeric(16,4), price_list varchar(10), base_price1 numeric(16,4), base_price2 numeric(16,4), base_price3 numeric(16,4),
+    base_price4 numeric(16,4), base_price5 numeric(16,4), base_price6 numeric(16,4), base_price7 numeric(16,4), base_price8 numeric(16,4),
     modify_date datetime NOT NULL DEFAULT GETDATE(), PRIMARY KEY (branch_no, item_no));
 CREATE TABLE t_bd_item_barcode (item_barcode varchar(40) NOT NULL PRIMARY KEY, item_no varchar(40), time_stamp bigint NOT NULL);
 CREATE TABLE t_rm_plan_master (plan_no varchar(20) NOT NULL PRIMARY KEY, plan_name varchar(100), plan_memo varchar(200), vip_type varchar(100),

@@ -64,7 +64,8 @@ CREATE TABLE t_rm_vip_savelist (
     memo       varchar(100)  NULL,
     real_amt   numeric(16,2) NULL,
     com_flag   varchar(1)    NULL,
-    pay_num    varchar(30)   NULL
+    pay_num    varchar(30)   NULL,
+    flow_no    varchar(40)   NULL
 )
 GO
 
