@@ -5,7 +5,6 @@ using System.Data;
 using System.Net;
 using System.Windows.Forms;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
-using EVMETOR.AutoMess_SOLDABEX.DBRequest;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
 
 

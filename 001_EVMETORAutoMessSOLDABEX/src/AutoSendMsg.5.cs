@@ -8,11 +8,7 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
-using BLL.UI;
-using Model.Context;
-using Model.SiVersion;
 using EVMETOR.AutoMess_SOLDABEX.Model;
-using sisStock.DataAccess;
 using System.Text.RegularExpressions;
 using System.Text;
 

@@ -5,30 +5,6 @@ namespace EVMETOR.AutoMess_SOLDABEX
 {
     public partial class AutoSendMsg : Form
     {
-        private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ComboBox cbbAppName;
-        private System.Windows.Forms.TextBox txt6;
-        private System.Windows.Forms.TextBox txtMoblie;
-        private System.Windows.Forms.TextBox txtNoteContent;
-        private System.Windows.Forms.TextBox txtNotePhone;
-        private System.Windows.Forms.TextBox txtNoteTitle;
-        private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.RadioButton rdoMessWX;
-        private System.Windows.Forms.TextBox txtjicicz;
-        private System.Windows.Forms.TextBox txtjici1;
-        private System.Windows.Forms.TextBox txtfanli;
-        private System.Windows.Forms.TextBox txtEdit13;
-        private System.Windows.Forms.TextBox txtjc;
-        private System.Windows.Forms.TextBox txtth;
-        private System.Windows.Forms.CheckBox cbOnlySendWx;
-        private System.Windows.Forms.TextBox txtqh;
-        private System.Windows.Forms.TextBox txtVipGrade;
-        private System.Windows.Forms.TextBox txtVipStoredExpireWarnContent;
-        private System.Windows.Forms.TextBox txtBonusPointsContent;
-        private System.Windows.Forms.TextBox txtVipfaplan;
-        private System.Windows.Forms.TextBox txtPlusBirthdayContent;
-
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using EVMETOR.AutoMess_SOLDABEX.customer;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
-using EVMETOR.AutoMess_SOLDABEX.Properties;
 
 
 namespace EVMETOR.AutoMess_SOLDABEX
@@ -275,10 +273,10 @@ namespace EVMETOR.AutoMess_SOLDABEX
             #region 消费赠送积分
             // Consumption points stay enabled only for the four listed product databases; every
             // other AppCode greys them out.
-            if (GlobalVar.AppCode != ProductInfo.cylalixYYT6_DB_Name
-                && GlobalVar.AppCode != ProductInfo.cylalixESHOP5_DB_Name
-                && GlobalVar.AppCode != ProductInfo.cylalixEWEIGHT5_DB_Name
-                && GlobalVar.AppCode != ProductInfo.cylalixEBEAUTY5_DB_Name)
+            if (GlobalVar.AppCode != ProductInfo.ehopYYT6_DB_Name
+                && GlobalVar.AppCode != ProductInfo.ehopESHOP5_DB_Name
+                && GlobalVar.AppCode != ProductInfo.ehopEWEIGHT5_DB_Name
+                && GlobalVar.AppCode != ProductInfo.ehopEBEAUTY5_DB_Name)
             {
                 DisableControls(cbxPlusVip);
                 DisableControls(labPlusVip);

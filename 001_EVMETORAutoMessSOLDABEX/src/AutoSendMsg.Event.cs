@@ -9,20 +9,12 @@ using System.Text.RegularExpressions;
 using System.Web.UI.WebControls;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
 using EVMETOR.AutoMess_SOLDABEX.Model;
-using SIReg.DAL;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX
 {
     public partial class AutoSendMsg : Form
     {
-        /// <summary>
-        /// Byte limit for the key filters below. It is compared with the Encoding.Default byte
-        /// count of the text as it would be after the keystroke, so one non-ASCII character can
-        /// count as more than one.
-        /// </summary>
-        private int _byteCount;
-
         /// <summary>
         /// 限制输入的长度,监控的位数的总额不可超过12位
         /// </summary>

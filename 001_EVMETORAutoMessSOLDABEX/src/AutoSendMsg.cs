@@ -6,23 +6,12 @@ using System.Data.SqlClient;
 using EVMETOR.BaseFW.UControl;
 using System.Threading;
 using System.Net.Mail;
-using ISSMmsVipSMSServer;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
-using EVMETOR.AutoMess_SOLDABEX.Dao.DAOImpl;
-using EVMETOR.AutoMess_SOLDABEX.Dao.DaoShop5Impl;
-using EVMETOR.AutoMess_SOLDABEX.Dao;
-using EVMETOR.AutoMess_SOLDABEX.DaoIshopFSImpl;
-using EVMETOR.AutoMess_SOLDABEX.Dao.Brinoria;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5;
-using EVMETOR.AutoMess_SOLDABEX.BusinessService.IShopFS;
-using EVMETOR.AutoMess_SOLDABEX.BusinessService.IShopFS5;
-using EVMETOR.AutoMess_SOLDABEX.BusinessService.YYT6;
-using EVMETOR.AutoMess_SOLDABEX.BusinessService.YYT6.WmTask;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria;
 using System.Timers;
-using EVMETOR.AutoMess_SOLDABEX.DAO;
 
 namespace EVMETOR.AutoMess_SOLDABEX
 {

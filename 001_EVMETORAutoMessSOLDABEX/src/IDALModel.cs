@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
 
 namespace EVMETOR.AutoMess_SOLDABEX
 {
@@ -14,7 +15,8 @@ namespace EVMETOR.AutoMess_SOLDABEX
     {
         AutoKeys,
         InKeys,
-        NotKeys
+        NotKeys,
+        NO
     }
     public enum SqlPartValueType
     {

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace dorredex
+namespace EVMETOR.BaseFW.UControl
 {
 	/// <summary>
 	/// Label whose background is transparent when built with the parameterless constructor, and

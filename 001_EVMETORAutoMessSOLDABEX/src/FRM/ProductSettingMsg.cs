@@ -11,7 +11,6 @@ using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
 using System.Xml;
-using Light.Core.Data;
 using System.Web.Script.Serialization;
 using System.Web.UI.WebControls;
 

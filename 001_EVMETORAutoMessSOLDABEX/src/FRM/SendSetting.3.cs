@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
-using EVMETOR.AutoMess_SOLDABEX.Model.EshopModel;
 
 namespace EVMETOR.AutoMess_SOLDABEX.FRM
 {

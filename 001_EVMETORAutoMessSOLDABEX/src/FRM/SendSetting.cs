@@ -6,7 +6,6 @@ using EVMETOR.AutoMess_SOLDABEX.Comm;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.UI;
 using EVMETOR.BaseFW;
-using EVMETOR.WebHelper;
 
 namespace EVMETOR.AutoMess_SOLDABEX.FRM
 {

@@ -1,10 +1,10 @@
-using Model;
-using Model.MessageLabel;
+using EVMETOR.AutoMess_SOLDABEX.Model;
+using EVMETOR.AutoMess_SOLDABEX.Model.MessageLabel;
 using System;
 using System.Data;
 using System.Windows.Forms;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// 发送消息，基础类

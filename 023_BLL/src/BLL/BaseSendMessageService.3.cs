@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class BaseSendMessageService : IBaseSendMessageService
     {

@@ -8,7 +8,7 @@ using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
 using WxMessageSend.BLL.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class BaseSendMessageService : IBaseSendMessageService
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// 各种群发短信的集合方法

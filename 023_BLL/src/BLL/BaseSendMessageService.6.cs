@@ -1,11 +1,11 @@
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// 发送短信通用实体类

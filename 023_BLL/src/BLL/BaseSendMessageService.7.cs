@@ -1,5 +1,5 @@
-using BLL;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,7 +9,7 @@ using WxMessageSend.DBUtility;
 using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// Implements the scheduled reminder jobs. Each job reads its candidate rows through

@@ -1,8 +1,8 @@
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Data;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class BaseSendMessageService : IBaseSendMessageService
     {

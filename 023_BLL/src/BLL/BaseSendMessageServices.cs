@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using WxMessageSend.BLL.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// 自动发送短信相关-共通

@@ -3,9 +3,9 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using System.Data;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class DataOfSqlServer
     {
@@ -100,7 +100,7 @@ namespace BLL
             // only the listed top-up, reverse top-up and refund operations count, while every
             // other product takes all savelist rows except the rebate-gift entry. The comparison
             // ignores case on both sides.
-            if (GlobalVar.AppCode.ToLower() == ProductInfo.cylalixYYT6_DB_Name.ToLower())
+            if (GlobalVar.AppCode.ToLower() == ProductInfo.ehopYYT6_DB_Name.ToLower())
             {
                 strSql.Append(@" and a.oper_des in (
                                     '储值卡充值',
@@ -159,9 +159,9 @@ namespace BLL
             strSql.Append(" and approve_flag='1' ");
             strSql.Append(" and b.oper_date >= '" + beginTitem + "' and b.oper_date <= '" + endTitem + "' ");
             strSql.Append(" and datediff( hh, b.oper_date, GETDATE())<=@allsalehh");
-            if (GlobalVar.AppCode == ProductInfo.cylalixYYT6_DB_Name
-                || GlobalVar.AppCode == ProductInfo.cylalixEWEIGHT5_DB_Name
-                || GlobalVar.AppCode == ProductInfo.cylalixESHOP5_DB_Name
+            if (GlobalVar.AppCode == ProductInfo.ehopYYT6_DB_Name
+                || GlobalVar.AppCode == ProductInfo.ehopEWEIGHT5_DB_Name
+                || GlobalVar.AppCode == ProductInfo.ehopESHOP5_DB_Name
                 || GlobalVar.AppCode == ProductInfo.albelix_DB_Name)
             {
                 // The StringBuilder is cleared so that the product-specific query fully replaces

@@ -1,12 +1,12 @@
-using DAL;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class DataOfSqlServer
     {
@@ -88,9 +88,9 @@ namespace BLL
             string strSql = "select count(1) from mess_t_vip_message where card_id=@card_id and flow_no=@flow_no and oper_date=@oper_date";
             // Only for these application codes is the match narrowed to rows with oper_type 'C'.
             // Other codes match any oper_type.
-            if (GlobalVar.AppCode == ProductInfo.cylalixYYT6_DB_Name ||
-               GlobalVar.AppCode == ProductInfo.cylalixEWEIGHT5_DB_Name ||
-               GlobalVar.AppCode == ProductInfo.cylalixESHOP5_DB_Name ||
+            if (GlobalVar.AppCode == ProductInfo.ehopYYT6_DB_Name ||
+               GlobalVar.AppCode == ProductInfo.ehopEWEIGHT5_DB_Name ||
+               GlobalVar.AppCode == ProductInfo.ehopESHOP5_DB_Name ||
                GlobalVar.AppCode == ProductInfo.albelix_DB_Name)
             {
                 // The leading space is required because this is appended straight after the last

@@ -1,10 +1,11 @@
 using System;
 using System.Linq;
-using DAL;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
 using System.Data;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class DataOfSqlServer
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
 using System.Text;
-using DAL;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
 using System.Data;
 using System.Data.SqlClient;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class DataOfSqlServer
     {

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class DataOfSqlServer
     {

@@ -4,13 +4,13 @@ using System.Data.SqlClient;
 using System.Text;
 
 // 逻辑层，插入必要的短信发送数据
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// Business-layer helpers that queue member notifications into mess_t_vip_message and read the
     /// rows waiting to be sent.
     /// </summary>
-    public class DataOfSqlServer
+    public partial class DataOfSqlServer
     {
         // 获取返利会员
         private string GetPlusRebateSql(string beginTitem, string endTitem)

@@ -1,8 +1,9 @@
 using System;
 using System.Linq;
 using System.Text;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class DataOfSqlServer
     {
@@ -32,7 +33,7 @@ namespace BLL
             ");
             // For this AppCode the query is replaced by one that also requires b.mess_type='L';
             // the rest of the text is identical.
-            if (Model.GlobalVar.AppCode == Model.ProductInfo.cylalixYYT6_DB_Name)
+            if (Model.GlobalVar.AppCode == Model.ProductInfo.ehopYYT6_DB_Name)
             {
                 sql.Clear();
                 sql.Append(@"
@@ -80,10 +81,10 @@ namespace BLL
             sql.Append(@"  AND consume_count>'" + count + @"' ");
             // For these four AppCodes the whole query is rebuilt with branch name, expiry date and
             // service name; the filters must be kept in step with the default branch above.
-            if (Model.GlobalVar.AppCode == Model.ProductInfo.cylalixYYT6_DB_Name ||
-                   Model.GlobalVar.AppCode == Model.ProductInfo.cylalixEWEIGHT5_DB_Name ||
+            if (Model.GlobalVar.AppCode == Model.ProductInfo.ehopYYT6_DB_Name ||
+                   Model.GlobalVar.AppCode == Model.ProductInfo.ehopEWEIGHT5_DB_Name ||
                    Model.GlobalVar.AppCode == Model.ProductInfo.albelix_DB_Name ||
-                   Model.GlobalVar.AppCode == Model.ProductInfo.cylalixESHOP5_DB_Name)
+                   Model.GlobalVar.AppCode == Model.ProductInfo.ehopESHOP5_DB_Name)
             {
                 sql.Clear();
                 sql.Append(@" SELECT distinct a.sheet_no AS flow_no, tel_no AS mobile,cust_no as card_id,cust_name as vip_name,a.oper_date,a.flow_id
@@ -111,10 +112,13 @@ namespace BLL
         {
             System.Data.DataTable result = new System.Data.DataTable();
             DAL.ModSqlExecute sql = new DAL.ModSqlExecute();
-            // Only @allsalehh is bound; any other parameter the SQL from getObjpoDataListSqliShop4
-            // refers to must be part of the text it builds.
+            // The amount and the time window are bound as parameters of the SQL that
+            // getObjpoDataListSqliShop4 builds.
             System.Data.SqlClient.SqlParameter[] parm = {
-                          new System.Data.SqlClient.SqlParameter("@allsalehh", allsalehh)
+                          new System.Data.SqlClient.SqlParameter("@allsalehh", allsalehh),
+                          new System.Data.SqlClient.SqlParameter("@price", price),
+                          new System.Data.SqlClient.SqlParameter("@beginTitem", beginTitem ?? string.Empty),
+                          new System.Data.SqlClient.SqlParameter("@endTitem", endTitem ?? string.Empty)
             };
 
             sql.Add(new DAL.SqlTranParm

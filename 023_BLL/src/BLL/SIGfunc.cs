@@ -1,10 +1,10 @@
 using System;
 using System.Data.OleDb;
-using Model;
-using DAL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
 using System.Web;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public static class SIGfunc
     {

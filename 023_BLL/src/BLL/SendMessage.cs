@@ -3,14 +3,15 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Xml;
-using DAL;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
 using System.Data;
 using System.Web;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 /// <summary>
 /// 发送短信功能
 /// </summary>
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public class SendMessage
     {

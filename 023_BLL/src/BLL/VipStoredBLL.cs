@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using DAL;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Data;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public class VipStoredBLL
     {

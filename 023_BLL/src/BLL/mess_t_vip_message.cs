@@ -1,8 +1,7 @@
 using System;
-using Maticsoft.Common;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// mess_t_vip_message

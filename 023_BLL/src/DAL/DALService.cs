@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Data;
 
 
-namespace DAL
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
     /// <summary>
     /// Database access built on a connection string given per instance. Each call opens and closes

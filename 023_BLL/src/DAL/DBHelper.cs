@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 
-namespace DAL
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
     /// <summary>
     /// Static database helper. Its connection string is built once, when the class is first used,

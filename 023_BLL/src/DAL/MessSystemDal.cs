@@ -1,9 +1,9 @@
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Data.SqlClient;
 using System.Data;
 using System.Text;
-namespace DAL
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
     public class MessSystemDal
     {

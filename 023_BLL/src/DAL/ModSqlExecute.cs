@@ -3,9 +3,9 @@ using System.Data;
 using System.Collections.Generic;
 using System.Text;
 using System.Data.SqlClient;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
-namespace DAL
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
     /// <summary>
     /// 用于事物处理

@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
-namespace DAL
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
     /// <summary>
     /// Reads and writes rows of t_sys_system, keyed by sys_var_id, and checks WeChat binding and

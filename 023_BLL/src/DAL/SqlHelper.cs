@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 using System.Net;
 
 
-namespace DAL
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
     public class SqlHelper
     {

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace DAL
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
     /// <summary>
     /// One column of a generated statement: its name, its parameter, and whether it is a key

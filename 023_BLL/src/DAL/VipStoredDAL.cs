@@ -1,6 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
-namespace DAL
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
     public class VipStoredDAL
     {

@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.SqlClient;
-using Model;
-namespace DAL
+using EVMETOR.AutoMess_SOLDABEX.Model;
+namespace EVMETOR.AutoMess_SOLDABEX.DAL
 {
 	/// <summary>
 	/// 数据访问类:mess_t_vip_message

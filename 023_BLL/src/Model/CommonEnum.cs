@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
     /// <summary>
     /// Holds the enums that say how a member notice is delivered and where its sending stands; the

@@ -1,4 +1,4 @@
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
     /// <summary>
     /// A message on its way to sending, with its channel and send state.

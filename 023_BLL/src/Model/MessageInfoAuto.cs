@@ -1,6 +1,6 @@
 using System;
 
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
     /// <summary>
     /// 自动消息设置信息

@@ -1,4 +1,4 @@
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
     /// <summary>
     /// Placeholder tags that can go into message templates. Field is the token in the text, Name

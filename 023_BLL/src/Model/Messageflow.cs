@@ -1,6 +1,6 @@
 using System;
 
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
     /// <summary>
     /// Serializable makes the private fields part of the serialized form, so renaming or retyping

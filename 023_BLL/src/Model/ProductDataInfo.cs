@@ -1,4 +1,4 @@
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
     /// <summary>
     /// Product and database settings for one instance; string members stay null unless a field

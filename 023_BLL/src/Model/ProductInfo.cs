@@ -1,4 +1,4 @@
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
     /// <summary>
     /// 产品基础信息

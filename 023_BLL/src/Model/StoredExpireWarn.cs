@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
 
     /// <summary>

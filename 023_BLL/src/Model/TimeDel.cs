@@ -1,7 +1,7 @@
 using System.Timers;
 using System.Windows.Forms;
 
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
 
     /// <summary>

@@ -1,5 +1,5 @@
 using System;
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
 	/// <summary>
 	/// mess_t_sys_system:实体类(属性说明自动提取数据库字段的描述信息)

@@ -1,5 +1,5 @@
 using System;
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
 	/// <summary>
 	/// Queue row of mess_t_vip_message. The field defaults below apply only to new instances, not

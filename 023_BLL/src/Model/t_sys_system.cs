@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-namespace Model
+namespace EVMETOR.AutoMess_SOLDABEX.Model
 {
     /// <summary>
     /// t_sys_system:实体类(属性说明自动提取数据库字段的描述信息)

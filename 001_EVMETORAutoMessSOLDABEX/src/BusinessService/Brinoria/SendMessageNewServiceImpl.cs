@@ -7,8 +7,6 @@ using System.Linq;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
-using EVMETOR.AutoMess_SOLDABEX.Dal;
-using EVMETOR.AutoMess_SOLDABEX.Model.VipStored;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
 {
@@ -77,7 +75,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
         /// the same sheet and channel, so a sheet that was already notified is marked NoneSend
         /// rather than sent again.
         /// </summary>
-        private void VipStoredExpireWarnSend(Model.VipStored.StoredExpireWarn item)
+        private void VipStoredExpireWarnSend(Model.StoredExpireWarn item)
         {
             if (item.MessTransfers == null || item.MessTransfers.Count <= 0) return;
 
@@ -130,7 +128,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
         /// Send type "0" means SMS, "1" means WeChat and "2" means both. Any other value adds no
         /// transfers.
         /// </summary>
-        private void AdjustVipStoredExpireWarn(List<Model.VipStored.StoredExpireWarn> list, string message, string sendType = "0")
+        private void AdjustVipStoredExpireWarn(List<Model.StoredExpireWarn> list, string message, string sendType = "0")
         {
             if (list == null || 0 >= list.Count) return;
             foreach (var item in list)
@@ -149,7 +147,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
             }
         }
 
-        private void AdjustVipStoredExpireWarn(Model.VipStored.StoredExpireWarn item, string message, CommonEnum.MessReceiveType sendType)
+        private void AdjustVipStoredExpireWarn(Model.StoredExpireWarn item, string message, CommonEnum.MessReceiveType sendType)
         {
             if (item.MessTransfers == null) item.MessTransfers = new List<Model.MessTransferContent>();
             var trans = new MessTransferContent()
@@ -162,7 +160,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
             item.MessTransfers.Add(trans);
         }
 
-        private void ResolveContent(Model.VipStored.StoredExpireWarn item, MessTransferContent info)
+        private void ResolveContent(Model.StoredExpireWarn item, MessTransferContent info)
         {
             // The shared member placeholders are filled first. The placeholders for plan name,
             // expiry time and sheet number are then replaced here. An expiry date of null becomes

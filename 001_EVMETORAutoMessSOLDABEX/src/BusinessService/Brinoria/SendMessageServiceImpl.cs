@@ -73,7 +73,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
         /// sheet and channel, the transfer becomes NoneSend, and this keeps reruns from sending
         /// twice.
         /// </summary>
-        private void VipStoredExpireWarnSend(Model.VipStored.StoredExpireWarn item)
+        private void VipStoredExpireWarnSend(Model.StoredExpireWarn item)
         {
             if (item.MessTransfers == null || item.MessTransfers.Count <= 0) return;
             
@@ -121,7 +121,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
             }
         }
 
-        private void AdjustVipStoredExpireWarn(List<Model.VipStored.StoredExpireWarn> list, string message, string sendType="0")
+        private void AdjustVipStoredExpireWarn(List<Model.StoredExpireWarn> list, string message, string sendType="0")
         {
             if (list == null || 0 >= list.Count) return;
             foreach (var item in list)
@@ -140,7 +140,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
             }
         }
 
-        private void AdjustVipStoredExpireWarn(Model.VipStored.StoredExpireWarn item, string message, CommonEnum.MessReceiveType sendType)
+        private void AdjustVipStoredExpireWarn(Model.StoredExpireWarn item, string message, CommonEnum.MessReceiveType sendType)
         {
             if (item.MessTransfers == null) item.MessTransfers = new List<Model.MessTransferContent>();
             var trans = new MessTransferContent()
@@ -153,7 +153,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria
             item.MessTransfers.Add(trans);
         }
 
-        private void ResolveContent(Model.VipStored.StoredExpireWarn item, MessTransferContent info)
+        private void ResolveContent(Model.StoredExpireWarn item, MessTransferContent info)
         {
             // Member placeholders are resolved first, then the plan name, expiry time and sheet
             // number. A null expiry date becomes an empty string.

@@ -1,12 +1,12 @@
 using System;
 using System.Text;
-using BLL;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Data;
 using Common;
-using BLL.Core.Wx;
-using Model.Core;
-using Model.Early;
+using EVMETOR.AutoMess_SOLDABEX.BLL.Core.Wx;
+using EVMETOR.AutoMess_SOLDABEX.Model.Core;
+using EVMETOR.AutoMess_SOLDABEX.Model.Early;
 using RCF.Model.Common;
 using RCF.Dao.Common;
 using Newtonsoft.Json;
@@ -16,7 +16,7 @@ using System.Web;
 using Dao.Config;
 using Dao.Core;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     public class ProductEbeauty55 : SendMessingBase
     {

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     public class ProductEshop4:SendMessingBase
     {

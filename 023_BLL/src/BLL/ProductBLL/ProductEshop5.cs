@@ -1,14 +1,14 @@
 using System;
 using System.Text;
 using System.Timers;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using SendMessageService;
 using System.Data;
 using System.Net;
 using System.IO;
 using System.Web;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     /// <summary>
     /// Runs one handler per SMS rule on timer ticks. Each rule string is '/'-separated: field 0 is

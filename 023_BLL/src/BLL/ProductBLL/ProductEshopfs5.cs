@@ -15,10 +15,10 @@ using System.Text;
 using System.Net;
 using WebReference;
 using System.Linq;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Security.Cryptography;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
   /// <summary>
   /// Timer-driven senders for one product configuration. Each handler reads a '/'-separated setting

@@ -1,11 +1,11 @@
 using System;
 using Dal;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Data;
 using SendMgService;
 using SendMessge;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     /// <summary>
     /// Timer-driven reminder handlers for one store configuration. Each handler reads a

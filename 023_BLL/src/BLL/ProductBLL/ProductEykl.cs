@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Model;
-using DAL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
 using System.IO;
 using System.Net;
 using System.Timers;
 using System.Web;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     /// <summary>
     /// Timer-driven sender for one product. Each public override is an Elapsed handler. Most read a

@@ -7,7 +7,7 @@ using System.Data;
 using System.Web;
 using System.Data.SqlClient;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     /// <summary>
     /// Timer-driven sender for the automatic member text messages. Each handler reads a

@@ -10,11 +10,11 @@ using System.IO;
 
 using System.Web.Mail;
 using System.Web;
-using BLL;
+using EVMETOR.AutoMess_SOLDABEX.BLL;
 using System.Diagnostics;
 
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     /// <summary>
     /// Sends each kind of automatic member message on its own timer tick. Most handlers read one
