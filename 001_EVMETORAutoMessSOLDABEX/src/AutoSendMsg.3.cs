@@ -10,6 +10,7 @@ using System.Web;
 using System.Data.SqlClient;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
 using EVMETOR.AutoMess_SOLDABEX.Products;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 namespace EVMETOR.AutoMess_SOLDABEX
 {
     public partial class AutoSendMsg : Form

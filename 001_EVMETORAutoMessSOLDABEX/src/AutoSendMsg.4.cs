@@ -6,6 +6,7 @@ using System.Net;
 using System.Windows.Forms;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
 
 namespace EVMETOR.AutoMess_SOLDABEX

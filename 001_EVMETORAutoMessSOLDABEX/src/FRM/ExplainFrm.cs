@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
 namespace EVMETOR.AutoMess_SOLDABEX.FRM
 {

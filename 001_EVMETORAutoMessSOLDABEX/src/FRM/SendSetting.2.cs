@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
 namespace EVMETOR.AutoMess_SOLDABEX.FRM
 {

@@ -1,8 +1,8 @@
 using EVMETOR.AutoMess_SOLDABEX.Model;
-using EVMETOR.AutoMess_SOLDABEX.Model.MessageLabel;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
@@ -81,7 +81,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                         }
                                         else
                                         {
-                                            Model.ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + strErrorMsg);
+                                            ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + strErrorMsg);
                                             // isStart is set to true whenever a text send fails,
                                             // and also on any exception. The caller learns of a
                                             // problem only through this flag.
@@ -129,7 +129,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                                         }
                                                         else
                                                         {
-                                                            Model.ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + strErrorMsg);
+                                                            ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + strErrorMsg);
                                                             isStart = true;
                                                         }
                                                     }
@@ -234,7 +234,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                             // A failed text send on this path is only logged.
                                             // isStart is not set here, while the stored-value and
                                             // new-card text paths do set it.
-                                            Model.ErrorLog.WriteErrorLog("发送【计次充值】短信给运营商时报错：" + strErrorMsg);
+                                            ErrorLog.WriteErrorLog("发送【计次充值】短信给运营商时报错：" + strErrorMsg);
 
                                         }
                                     }
@@ -275,7 +275,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                                         }
                                                         else
                                                         {
-                                                            Model.ErrorLog.WriteErrorLog("发送【计次充值】短信给运营商时报错：" + strErrorMsg);
+                                                            ErrorLog.WriteErrorLog("发送【计次充值】短信给运营商时报错：" + strErrorMsg);
 
                                                         }
                                                     }
@@ -352,7 +352,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                         }
                                         else
                                         {
-                                            Model.ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + strErrorMsg);
+                                            ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + strErrorMsg);
                                             isStart = true;
                                         }
                                     }
@@ -387,7 +387,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                                         }
                                                         else
                                                         {
-                                                            Model.ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + strErrorMsg);
+                                                            ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + strErrorMsg);
 
                                                         }
                                                     }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class BaseSendMessageService : IBaseSendMessageService

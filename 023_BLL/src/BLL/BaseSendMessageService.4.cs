@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
 using WxMessageSend.BLL.Comm;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {

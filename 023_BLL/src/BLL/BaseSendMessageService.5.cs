@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {

@@ -4,24 +4,15 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// 发送短信通用实体类
     /// </summary>
-    public class BaseSendMessageService :IBaseSendMessageService
+    public partial class BaseSendMessageService :IBaseSendMessageService
     {
-        /// <summary>
-        /// Data access used for every query, status update, breakpoint write and charge log below.
-        /// It must be assigned before any method is called.
-        /// </summary>
-        public DataOfSqlServer bllDataOfSqlServer;
-        /// <summary>
-        /// Gateway used for every text message send. Its boolean result decides whether a row is
-        /// marked sent and charged.
-        /// </summary>
-        public SendMessage sendMessage;
 
         /// <summary>
         /// 会员预约消息发送

@@ -5,9 +5,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using WxMessageSend.DBUtility;
 using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
@@ -16,10 +16,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
     /// bllDataOfSqlServer, sends them or marks them for WeChat, records the status and writes a
     /// delivery log. Both public fields must be set before any method is called.
     /// </summary>
-    public class BaseSendMessageService : IBaseSendMessageService
+    public partial class BaseSendMessageService : IBaseSendMessageService
     {
-        public DataOfSqlServer bllDataOfSqlServer;
-        public SendMessage sendMessage;
 
         /// <summary>
         /// 会员礼券还有N天到期，自动发送短信提醒

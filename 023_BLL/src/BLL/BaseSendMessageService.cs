@@ -1,6 +1,7 @@
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Data;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {

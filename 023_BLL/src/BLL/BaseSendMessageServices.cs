@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using WxMessageSend.BLL.Comm;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {

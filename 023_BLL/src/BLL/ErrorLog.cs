@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 
-namespace EVMETOR.AutoMess_SOLDABEX.BLL
+namespace EVMETOR.AutoMess_SOLDABEX.Comm
 {
     /// <summary>
     /// 错误日志接口

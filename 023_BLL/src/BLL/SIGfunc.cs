@@ -4,7 +4,7 @@ using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.DAL;
 using System.Web;
 
-namespace EVMETOR.AutoMess_SOLDABEX.BLL
+namespace EVMETOR.AutoMess_SOLDABEX
 {
     public static class SIGfunc
     {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using EVMETOR.AutoMess_SOLDABEX.DAL;
 using EVMETOR.AutoMess_SOLDABEX.Model;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 using System.Data;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL

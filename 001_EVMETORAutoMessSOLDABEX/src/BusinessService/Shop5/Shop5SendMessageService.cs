@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5
 {
     public class Shop5SendMessageService : IShop5SendMessageService
@@ -466,13 +467,13 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5
                 {
 
                     string result = string.Empty;
-                    if (!bllDataOfSqlServer.IsSendDuanXinJueCe(NowTime, CardId))
+                    if (!bllDataOfSqlServer.IsSendDuanXinJueCe(NowTime, CardId, Content))
                     {
                         // In both-channels mode the SMS goes to Tel2, the number from column 5.
                         if (sendMessage.SendMessageByJxt(Content, GlobalVar.SendType == "0" ? Tel : Tel2, out result))
                         {
                             // 保存短信发送记录
-                            bllDataOfSqlServer.Eshop5InsertJugleDuanXin(CardId, "K", Content, BranchNo, NowTime);
+                            bllDataOfSqlServer.Eshop5InsertJugleDuanXin(CardId, "K", Content, BranchNo, NowTime, "0");
                             bllDataOfSqlServer.InsertLog(Content, Tel, "每日营业情况自动发送", "决策者");
                         }
                     }

@@ -3,18 +3,10 @@ using System.Text;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Data;
-using Common;
-using EVMETOR.AutoMess_SOLDABEX.BLL.Core.Wx;
-using EVMETOR.AutoMess_SOLDABEX.Model.Core;
-using EVMETOR.AutoMess_SOLDABEX.Model.Early;
-using RCF.Model.Common;
-using RCF.Dao.Common;
-using Newtonsoft.Json;
 using System.IO;
 using System.Net;
 using System.Web;
-using Dao.Config;
-using Dao.Core;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {

@@ -2,11 +2,11 @@ using System;
 using System.Text;
 using System.Timers;
 using EVMETOR.AutoMess_SOLDABEX.Model;
-using SendMessageService;
 using System.Data;
 using System.Net;
 using System.IO;
 using System.Web;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {

@@ -13,10 +13,10 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Text;
 using System.Net;
-using WebReference;
 using System.Linq;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Security.Cryptography;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {

@@ -1,9 +1,7 @@
 using System;
-using Dal;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Data;
-using SendMgService;
-using SendMessge;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {

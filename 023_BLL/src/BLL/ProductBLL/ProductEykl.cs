@@ -9,6 +9,7 @@ using System.IO;
 using System.Net;
 using System.Timers;
 using System.Web;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
@@ -63,7 +64,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 {
                     int num = Convert.ToInt32(Refis[1]);
                     string save = Refis[2].ToString();
-                    sendMgService.VipStoredCardAmtLowerSendMessage(isOpenFlag: 1, amtAmount: num, sendContent: save, userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
+                    sendMgService.VipStoredCardAmtLowerSendMessage(isOpenFlag: 1, lowerAmt: num, sendContent: save, userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -96,7 +97,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 {
                     int s = Convert.ToInt32(p[1]);
                     string save = p[2].ToString();
-                    sendMgService.VipConsumeAmtAboveSendMessage(isOpenFlag: 1, consumeAmt: s, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, flag: allflag, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.VipConsumeAmtAboveSendMessage(isOpenFlag: 1, price: s, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, vipSaleSingle: allflag, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -125,7 +126,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 {
                     int num = Convert.ToInt32(Refis[1]);
                     string save = Refis[2].ToString();
-                    sendMgService.VipTimeConsumeNumAboveSendMessage(isOpenFlag: 1, consumeNum: num, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.VipTimeConsumeNumAboveSendMessage(isOpenFlag: 1, consumeNum: num, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -305,7 +306,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             if (Refis[0].ToString().Equals("1"))
             {
                 string save = Refis[1].ToString();
-                sendMgService.VipDepositSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                sendMgService.VipDepositSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
             }
         }
 
@@ -327,7 +328,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             if (Refis[0].ToString().Equals("1"))
             {
                 string save = Refis[1].ToString();
-                sendMgService.VipPickupSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                sendMgService.VipPickupSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
             }
         }
 
@@ -349,7 +350,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             if (Refis[0].ToString().Equals("1"))
             {
                 string save = Refis[1].ToString();
-                sendMgService.VipReturnGoodsSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                sendMgService.VipReturnGoodsSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
             }
         }
 
@@ -375,7 +376,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     string SendEndTime = MessageAutoModel.caretimeend;
                     string SendTime = MessageAutoModel.vipbirthday_save;
                     string save = Refis[2].ToString();
-                    sendMgService.VipBirthdayFrontDaySendMessage(isOpenFlag: 1, frontDay: n, startTime: SendStartTime, endTime: SendEndTime, sendTiem: SendTime, sendContent: save, userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
+                    sendMgService.VipBirthdayFrontDaySendMessage(isOpenFlag: 1, day: n, time_Start: SendStartTime, time_end: SendEndTime, vipbirthday_save: SendTime, sendContent: save, userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -460,7 +461,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     string SendEndTime = MessageAutoModel.caretimeend;
                     string SendTime = MessageAutoModel.vipbirthday_save;
                     string save = Refis[2].ToString();
-                    sendMgService.BabyBirthdayFrontDaySendMessage(isOpenFlag: 1, frontDay: n, startTime: SendStartTime, endTime: SendEndTime, sendTiem: SendTime, sendContent: save, userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
+                    sendMgService.BabyBirthdayFrontDaySendMessage(isOpenFlag: 1, day: n, time_Start: SendStartTime, time_end: SendEndTime, vipbirthday_save: SendTime, sendContent: save, userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -531,7 +532,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 {
                     int num = Convert.ToInt32(Refis[1]);
                     string save = Refis[2].ToString();
-                    sendMgService.VipResidualAccEqualsSendMessage(isOpenFlag: 1, resiaccNum: num, sendContent: save, userEnd: MessageAgentModel.userEnd, StartTime: SendStartTime, EndTime: SendEndTime, isStart: ref IsStart);
+                    sendMgService.VipResidualAccEqualsSendMessage(isOpenFlag: 1, accNum: num, sendContent: save, userEnd: MessageAgentModel.userEnd, time_start: SendStartTime, time_end: SendEndTime, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -558,7 +559,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
-                    sendMgService.StoredCardRechargeSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.StoredCardRechargeSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -586,7 +587,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
-                    sendMgService.VipConsumeRechargeSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.VipConsumeRechargeSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -613,7 +614,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
-                    sendMgService.VipConsumeRechargeSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.VipConsumeRechargeSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -675,7 +676,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (Refis[0].ToString().Equals("1") && ProductModel.SendType != "1")
                 {
                     string save = Refis[1].ToString();
-                    sendMgService.GiftBlankingSendMessage(isOpenFlag: 1, sendContent: save, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.GiftBlankingSendMessage(isOpenFlag: 1, sendContent: save, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -706,7 +707,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             if (Refis[0].ToString().Equals("1"))
             {
                 string save = Refis[1].ToString();
-                sendMgService.GiftCouponSendMessage(isOpenFlag: 1, sendContent: save, userEnd: MessageAgentModel.userEnd, type: MessageAutoModel.onlineorlinunder, coupon_type: coupon_type, isStart: ref IsStart);
+                sendMgService.GiftCouponSendMessage(isOpenFlag: 1, sendContent: save, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.onlineorlinunder, onlymsg: coupon_type, isStart: ref IsStart);
             }
         }
 
@@ -726,7 +727,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
-                    sendMgService.vip_UpgradeSend(isOpenFlag: 1, sendContent: save, start: MessageAutoModel.caretimestart, end: MessageAutoModel.caretimeend, userEnd: MessageAgentModel.userEnd, branchNo: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.vip_UpgradeSend(isOpenFlag: 1, sendContent: save, caretimestart: MessageAutoModel.caretimestart, caretimeend: MessageAutoModel.caretimeend, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -751,7 +752,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
-                    sendMgService.VipBonusPointsSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.VipBonusPointsSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -872,7 +873,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (Refis[0].ToString().Equals("1") && ProductModel.SendType != "1")
                 {
                     string save = Refis[1].ToString();
-                    sendMgService.VipFaPlanSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, branch_no: MessageAutoModel.allsalehh, isStart: ref IsStart);
+                    sendMgService.VipFaPlanSendMessage(isOpenFlag: 1, sendContent: save, saveStartSendTiem: MessageAutoModel.saveStartSendTiem, saveEndSendTiem: MessageAutoModel.saveEndSendTiem, userEnd: MessageAgentModel.userEnd, allsalehh: MessageAutoModel.allsalehh, isStart: ref IsStart);
                 }
             }
             catch (Exception er)
@@ -1520,13 +1521,13 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 // typeFlag2 "2" and cancellations use "3", so one tick can send both.
                 if (Refis[0].ToString().Equals("1"))
                 {
-                    sendMgService.VipAppointmentSendMessage(1, MessageAutoModel.saveStartSendTiem, MessageAutoModel.saveEndSendTiem, typeFlag2: "2", userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
+                    sendMgService.VipAppointmentSendMessage(1, MessageAutoModel.saveStartSendTiem, MessageAutoModel.saveEndSendTiem, type: "2", userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
                 }
                 vip_Refis = MessageAutoModel.vipapp_cancel;
                 string[] Refis2 = vip_Refis.Split('/');
                 if (Refis2[0].ToString().Equals("1"))
                 {
-                    sendMgService.VipAppointmentSendMessage(1, MessageAutoModel.saveStartSendTiem, MessageAutoModel.saveEndSendTiem, typeFlag2: "3", userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
+                    sendMgService.VipAppointmentSendMessage(1, MessageAutoModel.saveStartSendTiem, MessageAutoModel.saveEndSendTiem, type: "3", userEnd: MessageAgentModel.userEnd, isStart: ref IsStart);
                 }
             }
             catch (Exception er)

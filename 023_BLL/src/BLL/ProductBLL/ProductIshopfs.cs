@@ -6,6 +6,7 @@ using System.Threading;
 using System.Data;
 using System.Web;
 using System.Data.SqlClient;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {

@@ -12,6 +12,7 @@ using System.Web.Mail;
 using System.Web;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
 using System.Diagnostics;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
@@ -712,7 +713,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                         {
                             if (sendMessage.SendMessageByJxt(sendmessage,strTelNo,out errorMsg))
                             {
-                                DataBll.InsertNewVipUpgrade(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["branch_no"].ToString(), date, BLL.Model.GlobalVar.Send_flag_wx, sendmessage);
+                                DataBll.InsertNewVipUpgrade(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["branch_no"].ToString(), date, Model.GlobalVar.Send_flag_wx, sendmessage);
                                 // The breakpoint is written only after a successful send, so the
                                 // flow is not marked done when the first attempt fails and retries
                                 // are not possible.
