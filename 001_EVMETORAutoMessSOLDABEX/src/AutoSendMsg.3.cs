@@ -324,7 +324,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 // This marks the flow as notified, so the next query does not
                                 // return it again.
                                 bllDataOfSqlServer.UpdateStatus1(objpoConsumerInfo.Rows[i]["card_id"].ToString(),
-                                    objpoConsumerInfo.Rows[i]["flow_id"].ToString());
+                                    objpoConsumerInfo.Rows[i]["flow_id"].ToString(), txtMessInfo2);
                                 bllDataOfSqlServer.InsertLog((txtMessInfo2 + messageSign).ToString(),
                                     mobile, "会员消费满自动发送", objpoConsumerInfo.Rows[i]["vip_name"].ToString());
                             }
@@ -538,7 +538,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 {
                     // Payments and top-ups below use the "on/template" layout with no threshold,
                     // so the template is at index 1.
-                    savePayInfo = bllDataOfSqlServer.GetCardPay(newStartTime.ToString(), newEndTime.ToString());
+                    savePayInfo = bllDataOfSqlServer.GetCardPay(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < savePayInfo.Rows.Count; i++)
                     {
                         string mobile = savePayInfo.Rows[i]["mobile"].ToString();
@@ -628,7 +628,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] saveType = save.Split('/');
                 if (saveType[0].ToString().Equals("1"))
                 {
-                    saveInfo = bllDataOfSqlServer.GetCardSave(newStartTime.ToString(), newEndTime.ToString());
+                    saveInfo = bllDataOfSqlServer.GetCardSave(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < saveInfo.Rows.Count; i++)
                     {
                         string mobile = saveInfo.Rows[i]["mobile"].ToString();
@@ -784,7 +784,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 writer7.Write(data, 0, data.Length);
                                 writer7.Close();
                                 bllDataOfSqlServer.UpdateStatus1(vipNewCardInfo.Rows[i]["card_id"].ToString(),
-                                    vipNewCardInfo.Rows[i]["flow_id"].ToString());
+                                    vipNewCardInfo.Rows[i]["flow_id"].ToString(), txtMessInfo7);
                                 bllDataOfSqlServer.InsertLog((txtMessInfo7 + messageSign).ToString(),
                                     mobile, "新办会员自动发送", vipNewCardInfo.Rows[i]["vip_name"].ToString());
                             }
@@ -804,7 +804,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] vipGiv3Type = vipGiv3.Split('/');
                 if (vipGiv3Type[0].ToString().Equals("1"))
                 {
-                    vipGiv3Info = bllDataOfSqlServer.GetVipGift();
+                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < vipGiv3Info.Rows.Count; i++)
                     {
                         string mobile = vipGiv3Info.Rows[i]["mobile"].ToString();
@@ -875,7 +875,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 writer8.Write(data, 0, data.Length);
                                 writer8.Close();
                                 bllDataOfSqlServer.UpdateStatus1(vipGiv3Info.Rows[i]["card_id"].ToString(),
-                                    vipGiv3Info.Rows[i]["flow_id"].ToString());
+                                    vipGiv3Info.Rows[i]["flow_id"].ToString(), txtMessInfo8);
                                 bllDataOfSqlServer.InsertLog((txtMessInfo8 + messageSign).ToString(),
                                     mobile, "积分兑换自动发送", vipGiv3Info.Rows[i]["vip_name"].ToString());
                             }
@@ -1065,7 +1065,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     // Consumption notices run in this branch only in SMS mode "0".
                     if (consumerType[0].ToString().Equals("1") && GlobalVar.SendType == "0")
                     {
-                        objpoConsumerInfo = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToInt32(consumerType[1]), newStartTime.ToString(), newEndTime.ToString());
+                        objpoConsumerInfo = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToInt32(consumerType[1]), newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
 
                         for (int i = 0; i < objpoConsumerInfo.Rows.Count; i++)
                         {
@@ -1086,7 +1086,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                             objpoConsumerInfo.Rows[i]["flow_no"].ToString());
                                     }
                                     bllDataOfSqlServer.UpdateStatus1(objpoConsumerInfo.Rows[i]["card_id"].ToString(),
-                                        objpoConsumerInfo.Rows[i]["flow_id"].ToString());
+                                        objpoConsumerInfo.Rows[i]["flow_id"].ToString(), txtMessInfo2);
                                     bllDataOfSqlServer.InsertLog((txtMessInfo2 + messageSign).ToString(),
                                         mobile, "会员消费满自动发送", objpoConsumerInfo.Rows[i]["vip_name"].ToString(), objpoConsumerInfo.Rows[i]["card_id"].ToString());
                                 }
@@ -1342,7 +1342,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     string[] savePayType = savePay.Split('/');
                     if (savePayType[0].ToString().Equals("1") && GlobalVar.SendType == "0")
                     {
-                        savePayInfo = bllDataOfSqlServer.GetCardPay(newStartTime.ToString(), newEndTime.ToString());
+                        savePayInfo = bllDataOfSqlServer.GetCardPay(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                         for (int i = 0; i < savePayInfo.Rows.Count; i++)
                         {
                             string mobile = savePayInfo.Rows[i]["mobile"].ToString();
@@ -1387,7 +1387,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     string[] saveType = save.Split('/');
                     if (saveType[0].ToString().Equals("1") && GlobalVar.SendType == "0")
                     {
-                        saveInfo = bllDataOfSqlServer.GetCardSave(newStartTime.ToString(), newEndTime.ToString());
+                        saveInfo = bllDataOfSqlServer.GetCardSave(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                         for (int i = 0; i < saveInfo.Rows.Count; i++)
                         {
                             string mobile = saveInfo.Rows[i]["mobile"].ToString();
@@ -1449,7 +1449,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                     string sendResponse = string.Empty;
                                     sendMessage.SendMessageByJxt(txtMessInfo7, mobile, out sendResponse);
                                     bllDataOfSqlServer.UpdateStatus1(vipNewCardInfo.Rows[i]["card_id"].ToString(),
-                                        vipNewCardInfo.Rows[i]["flow_id"].ToString());
+                                        vipNewCardInfo.Rows[i]["flow_id"].ToString(), txtMessInfo7);
                                     bllDataOfSqlServer.InsertLog((txtMessInfo7 + messageSign).ToString(),
                                         mobile, "新办会员自动发送", vipNewCardInfo.Rows[i]["vip_name"].ToString(), vipNewCardInfo.Rows[i]["card_id"].ToString());
                                 }
@@ -1477,7 +1477,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] vipGiv3Type = vipGiv3.Split('/');
                 if (vipGiv3Type[0].ToString().Equals("1"))
                 {
-                    vipGiv3Info = bllDataOfSqlServer.GetVipGift();
+                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < vipGiv3Info.Rows.Count; i++)
                     {
                         string mobile = vipGiv3Info.Rows[i]["mobile"].ToString();
@@ -1492,7 +1492,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 string sendResponse = string.Empty;
                                 sendMessage.SendMessageByJxt(txtMessInfo8, mobile, out sendResponse);
                                 bllDataOfSqlServer.UpdateStatus1(vipGiv3Info.Rows[i]["card_id"].ToString(),
-                                    vipGiv3Info.Rows[i]["flow_id"].ToString());
+                                    vipGiv3Info.Rows[i]["flow_id"].ToString(), txtMessInfo8);
                                 bllDataOfSqlServer.InsertLog((txtMessInfo8 + messageSign).ToString(),
                                     mobile, "积分兑换自动发送", vipGiv3Info.Rows[i]["vip_name"].ToString());
                             }
@@ -1515,7 +1515,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] GiftgrantType = Giftgrant.Split('/');
                 if (GiftgrantType[0].ToString().Equals("1"))
                 {
-                    vipGiftGrantInfo = bllDataOfSqlServer.GetGiftBrantDataList();
+                    vipGiftGrantInfo = bllDataOfSqlServer.GetGiftBrantDataList(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     // GetGiftBrantDataList may return null, and the null case is skipped.
                     if (vipGiftGrantInfo != null)
                     {
@@ -1743,7 +1743,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] saveType = save.Split('/');
                 if (saveType[0].ToString().Equals("1"))
                 {
-                    jcInfo = bllDataOfSqlServer.GetCardJcList(newStartTime.ToString(), newEndTime.ToString());
+                    jcInfo = bllDataOfSqlServer.GetCardJcList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < jcInfo.Rows.Count; i++)
                     {
                         string mobile = jcInfo.Rows[i]["mobile"].ToString();
@@ -1780,7 +1780,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                         if (sendMessage.SendMessageByJxt(txtMessInfo, mobile, out sendResponse))
                                         {
                                             bllDataOfSqlServer.Eshop5InsertNewjcqhGrant(jcInfo.Rows[i]["card_no"].ToString(),
-                                                jcInfo.Rows[i]["flow_no"].ToString(), operDate, branchNo, true);
+                                                jcInfo.Rows[i]["flow_no"].ToString(), operDate, branchNo, true, "1", GlobalVar.Send_flag_wx, txtMessInfo);
                                             bllDataOfSqlServer.InsertLog((txtMessInfo + messageSign).ToString(),
                                                 mobile, "寄存短信自动发送", jcInfo.Rows[i]["vip_name"].ToString(), jcInfo.Rows[i]["card_id"].ToString());
                                         }
@@ -1813,7 +1813,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] qhType = qh.Split('/');
                 if (qhType[0].ToString().Equals("1"))
                 {
-                    qhInfo = bllDataOfSqlServer.GetCardQhList(newStartTime.ToString(), newEndTime.ToString());
+                    qhInfo = bllDataOfSqlServer.GetCardQhList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < qhInfo.Rows.Count; i++)
                     {
                         string mobile = qhInfo.Rows[i]["mobile"].ToString();
@@ -1848,7 +1848,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                         if (sendMessage.SendMessageByJxt(txtMessInfo, mobile, out sendResponse))
                                         {
                                             bllDataOfSqlServer.Eshop5InsertNewjcqhGrant(qhInfo.Rows[i]["card_no"].ToString(),
-                                                qhInfo.Rows[i]["flow_no"].ToString(), operDate, branchNo, false);
+                                                qhInfo.Rows[i]["flow_no"].ToString(), operDate, branchNo, false, "1", GlobalVar.Send_flag_wx, txtMessInfo);
                                             bllDataOfSqlServer.InsertLog((txtMessInfo + messageSign).ToString(),
                                                 mobile, "取货短信自动发送", qhInfo.Rows[i]["vip_name"].ToString(), qhInfo.Rows[i]["card_id"].ToString());
                                         }
@@ -1879,7 +1879,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] thType = th.Split('/');
                 if (thType[0].ToString().Equals("1"))
                 {
-                    thInfo = bllDataOfSqlServer.GetCardThList(newStartTime.ToString(), newEndTime.ToString());
+                    thInfo = bllDataOfSqlServer.GetCardThList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < thInfo.Rows.Count; i++)
                     {
                         string mobile = thInfo.Rows[i]["mobile"].ToString();
@@ -2226,7 +2226,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                     string sendResponse = string.Empty;
                                     sendMessage.SendMessageByJxt(txtMessInfo7, mobile, out sendResponse);
                                     bllDataOfSqlServer.UpdateStatus1(vipNewCardInfo.Rows[i]["card_id"].ToString(),
-                                        vipNewCardInfo.Rows[i]["flow_id"].ToString());
+                                        vipNewCardInfo.Rows[i]["flow_id"].ToString(), txtMessInfo7);
                                     bllDataOfSqlServer.InsertLog((txtMessInfo7 + messageSign).ToString(),
                                         mobile, "新办会员自动发送", vipNewCardInfo.Rows[i]["vip_name"].ToString(), vipNewCardInfo.Rows[i]["card_id"].ToString());
                                 }
@@ -2254,7 +2254,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] vipGiv3Type = vipGiv3.Split('/');
                 if (vipGiv3Type[0].ToString().Equals("1"))
                 {
-                    vipGiv3Info = bllDataOfSqlServer.GetVipGift();
+                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < vipGiv3Info.Rows.Count; i++)
                     {
                         string mobile = vipGiv3Info.Rows[i]["mobile"].ToString();
@@ -2270,7 +2270,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
 
                                 sendMessage.SendMessageByJxt(txtMessInfo8, mobile, out sendResponse);
                                 bllDataOfSqlServer.UpdateStatus1(vipGiv3Info.Rows[i]["card_id"].ToString(),
-                                    vipGiv3Info.Rows[i]["flow_id"].ToString());
+                                    vipGiv3Info.Rows[i]["flow_id"].ToString(), txtMessInfo8);
                                 bllDataOfSqlServer.InsertLog((txtMessInfo8 + messageSign).ToString(),
                                     mobile, "积分兑换自动发送", vipGiv3Info.Rows[i]["vip_name"].ToString());
 
@@ -2292,7 +2292,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] GiftgrantType = Giftgrant.Split('/');
                 if (GiftgrantType[0].ToString().Equals("1"))
                 {
-                    vipGiftGrantInfo = bllDataOfSqlServer.GetGiftBrantDataList();
+                    vipGiftGrantInfo = bllDataOfSqlServer.GetGiftBrantDataList(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     if (vipGiftGrantInfo != null)
                     {
                         foreach (DataRow gg in vipGiftGrantInfo.Rows)
@@ -2736,7 +2736,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] markingSendType = markingSend.Split('/');
                 if (markingSendType[0].ToString().Equals("1"))
                 {
-                    markingSendSms = bllDataOfSqlServer.GetMarkingSendDataList(newStartTime.ToString(), newEndTime.ToString());
+                    markingSendSms = bllDataOfSqlServer.GetMarkingSendDataList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
 
                     if (markingSendSms != null)
                     {
@@ -2828,7 +2828,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     {
                         // Rebate rows are fetched for today's window and deduplicated by card,
                         // flow, date and message text.
-                        vipFanliInfo = bllDataOfSqlServer.GetObjpoAllListfanli(newStartTime.ToString(), newEndTime.ToString());
+                        vipFanliInfo = bllDataOfSqlServer.GetObjpoAllListfanli(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                         for (int i = 0; i < vipFanliInfo.Rows.Count; i++)
                         {
                             string mobile = vipFanliInfo.Rows[i]["mobile"].ToString();
@@ -2853,7 +2853,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                                     if (sendMessage.SendMessageByJxt(txtMessInfo, mobile, out sendResponse))
                                                     {
                                                         bllDataOfSqlServer.UpdateStatus1(vipFanliInfo.Rows[i]["card_id"].ToString(),
-                                                          vipFanliInfo.Rows[i]["flow_id"].ToString());
+                                                          vipFanliInfo.Rows[i]["flow_id"].ToString(), txtMessInfo);
                                                         bllDataOfSqlServer.InsertLog((txtMessInfo + messageSign).ToString(),
                                                             mobile, "会员返利自动发送", vipFanliInfo.Rows[i]["vip_name"].ToString(), vipFanliInfo.Rows[i]["card_id"].ToString());
                                                     }
@@ -2869,7 +2869,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                             if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
                                             {
                                                 bllDataOfSqlServer.UpdateStatus1(vipFanliInfo.Rows[i]["card_id"].ToString(),
-                                                          vipFanliInfo.Rows[i]["flow_id"].ToString());
+                                                          vipFanliInfo.Rows[i]["flow_id"].ToString(), txtMessInfo);
                                                 bllDataOfSqlServer.Eshop5InsertCZfanliWX(cardID, flowNo, Convert.ToDateTime(vipFanliInfo.Rows[i]["oper_date"])
                                                 , txtMessInfo);
                                             }
@@ -3005,7 +3005,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     string[] vipGradeType = vipGrade.Split('/');
                     if (vipGradeType[0].ToString().Equals("1"))
                     {
-                        vipUpgradeInfo = bllDataOfSqlServer.GetVipUpgradeList(newStartTime.ToString(), newEndTime.ToString());
+                        vipUpgradeInfo = bllDataOfSqlServer.GetVipUpgradeList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                         for (int i = 0; i < vipUpgradeInfo.Rows.Count; i++)
                         {
                             string mobile = vipUpgradeInfo.Rows[i]["mobile"].ToString();
@@ -3030,7 +3030,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                                 if (sendMessage.SendMessageByJxt(txtMessInfo, mobile, out sendResponse))
                                                 {
                                                     bllDataOfSqlServer.InsertNewVipUpgrade(vipUpgradeInfo.Rows[i]["card_id"].ToString(),
-                                                        vipUpgradeInfo.Rows[i]["branch_no"].ToString(), operDate);
+                                                        vipUpgradeInfo.Rows[i]["branch_no"].ToString(), operDate, GlobalVar.Send_flag_wx, txtMessInfo);
                                                     bllDataOfSqlServer.InsertLog((txtMessInfo + messageSign).ToString(),
                                                         mobile, "会员升级自动发送", vipUpgradeInfo.Rows[i]["vip_name"].ToString(), vipUpgradeInfo.Rows[i]["card_id"].ToString());
                                                 }
@@ -3040,7 +3040,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                                 if (sendMessage.SendMessageByJxt(txtMessInfo, mobile, out sendResponse))
                                                 {
                                                     bllDataOfSqlServer.InsertNewVipUpgrade(vipUpgradeInfo.Rows[i]["card_id"].ToString(),
-                                                        vipUpgradeInfo.Rows[i]["branch_no"].ToString(), operDate);
+                                                        vipUpgradeInfo.Rows[i]["branch_no"].ToString(), operDate, GlobalVar.Send_flag_wx, txtMessInfo);
                                                     bllDataOfSqlServer.InsertLog((txtMessInfo + messageSign).ToString(),
                                                         mobile, "会员升级自动发送", vipUpgradeInfo.Rows[i]["vip_name"].ToString(), vipUpgradeInfo.Rows[i]["card_id"].ToString());
                                                 }
@@ -3238,7 +3238,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     // procedure.
                     if (GlobalVar.AppCode.ToLower() == "eshop5" || GlobalVar.AppCode.ToLower() == "soldabex11")
                     {
-                        DataTable sendSmsInfo = bllDataOfSqlServer.GetMkSendContent();
+                        DataTable sendSmsInfo = bllDataOfSqlServer.GetMkSendContent(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
 
                         if (sendSmsInfo != null && sendSmsInfo.Rows.Count > 0)
                         {
@@ -3263,7 +3263,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                                 string sendResponse = string.Empty;
                                                 if (sendMessage.SendMessageByJxt(sendMsgContent, sendSmsMobile, out sendResponse))
                                                 {
-                                                    bllDataOfSqlServer.UpdateStatus1(sendSmsCardID, sendSmsFlowID);
+                                                    bllDataOfSqlServer.UpdateStatus1(sendSmsCardID, sendSmsFlowID, sendMsgContent);
                                                     bllDataOfSqlServer.InsertLog((sendMsgContent + messageSign).ToString(),
                                                         sendSmsMobile, "精准营销短信文本自动发送", sendSmsVipName, sendSmsCardID);
                                                 }

@@ -44,7 +44,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 // handles.
                 if (arrayVipItemInstructions[0].ToString().Equals("1"))
                 {
-                    dt = bllDataOfSqlServer.GetVipConsumeItemInstructions(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    dt = bllDataOfSqlServer.GetVipConsumeItemInstructions(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
 
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
@@ -82,7 +82,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                         // The status is updated and the log row written only after
                                         // a successful send, so a failed send leaves the row
                                         // unmarked.
-                                        bllDataOfSqlServer.UpdateStatus1(cardId, flowID);
+                                        bllDataOfSqlServer.UpdateStatus1(cardId, flowID, messText);
                                         bllDataOfSqlServer.InsertLog(messText.ToString(), mobile, methodName, vipName, cardId);
                                     }
                                     else

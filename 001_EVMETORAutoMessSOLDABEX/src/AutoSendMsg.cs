@@ -11,6 +11,7 @@ using EVMETOR.AutoMess_SOLDABEX.BLL;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 using System.Timers;
 
 namespace EVMETOR.AutoMess_SOLDABEX
@@ -41,7 +42,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
         long _havenum = 0;
         private SendMessage sendMessage = new SendMessage();
         private DataOfSqlServer bllDataOfSqlServer = new DataOfSqlServer();
-        private IBaseSendMessageService sendMesageService = new BaseSendMessageService();
+        private BusinessService.IBaseSendMessageService sendMesageService = new BusinessService.BaseSendMessageService();
         private IShop5SendMessageService shop5SendMessageService = new Shop5SendMessageService();
         private EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria.ISendMessageService brinoriaSendMessageService = new SendMessageServiceImpl();
 

@@ -170,7 +170,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                 // pass is skipped.
                 if (isOpenFlag.Equals(1) && !GlobalVar.SendType.Equals("1"))
                 {
-                    DataTable objpoAllList = this.bllDataOfSqlServer.GetObjpoAllListiShop4(price, saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    DataTable objpoAllList = this.bllDataOfSqlServer.GetObjpoAllListiShop4(price, saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < objpoAllList.Rows.Count; i++)
                     {
                         string mobile3 = objpoAllList.Rows[i]["mobile"].ToString();
@@ -200,7 +200,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                                 // This status is set only after a successful send,
                                                 // so a failed send leaves the row to be picked up
                                                 // again on a later pass.
-                                                this.bllDataOfSqlServer.UpdateStatus1(objpoAllList.Rows[i]["card_id"].ToString(), objpoAllList.Rows[i]["flow_id"].ToString());
+                                                this.bllDataOfSqlServer.UpdateStatus1(objpoAllList.Rows[i]["card_id"].ToString(), objpoAllList.Rows[i]["flow_id"].ToString(), huanyuanStr4);
                                                 this.bllDataOfSqlServer.InsertLog(huanyuanStr4.ToString() + userEnd, mobile3, "会员消费满自动发送", objpoAllList.Rows[i]["vip_name"].ToString(), objpoAllList.Rows[i]["card_id"].ToString());
                                             }
                                             else
@@ -244,7 +244,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             {
                 if (isOpenFlag.Equals(1))
                 {
-                    DataTable objpoAllList = this.bllDataOfSqlServer.GetObjpoAllListijici(consumeNum, saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    DataTable objpoAllList = this.bllDataOfSqlServer.GetObjpoAllListijici(consumeNum, saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < objpoAllList.Rows.Count; i++)
                     {
                         string branchNo = objpoAllList.Rows[i]["branch_no"].ToString();
@@ -273,7 +273,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                                 string strResultMsg = string.Empty;
                                                 if (this.sendMessage.SendMessageByJxt(huanyuanStr3, mobile2, out strResultMsg))
                                                 {
-                                                    this.bllDataOfSqlServer.Eshop5InsertNewjiciGrant(objpoAllList.Rows[i]["card_id"].ToString(), objpoAllList.Rows[i]["flow_no"].ToString(), Convert.ToDateTime(objpoAllList.Rows[i]["oper_date"]));
+                                                    this.bllDataOfSqlServer.Eshop5InsertNewjiciGrant(objpoAllList.Rows[i]["card_id"].ToString(), objpoAllList.Rows[i]["flow_no"].ToString(), Convert.ToDateTime(objpoAllList.Rows[i]["oper_date"]), huanyuanStr3, "1", "", "");
                                                     this.bllDataOfSqlServer.InsertLog(huanyuanStr3.ToString() + userEnd, mobile2, "会员计次消费满自动发送", objpoAllList.Rows[i]["vip_name"].ToString(), objpoAllList.Rows[i]["card_id"].ToString());
                                                 }
                                                 else
@@ -323,7 +323,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             {
                 if (isOpenFlag.Equals(1))
                 {
-                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardJcList(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardJcList(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < cardJcList.Rows.Count; i++)
                     {
                         string mobile4 = cardJcList.Rows[i]["mobile"].ToString();
@@ -358,7 +358,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                             {
                                                 if (this.sendMessage.SendMessageByJxt(huanyuanStr5, mobile4, out strResultMsg))
                                                 {
-                                                    this.bllDataOfSqlServer.Eshop5InsertNewjcqhGrant(cardJcList.Rows[i]["card_no"].ToString(), cardJcList.Rows[i]["flow_no"].ToString(), oper_date4, branch_no3, true);
+                                                    this.bllDataOfSqlServer.Eshop5InsertNewjcqhGrant(cardJcList.Rows[i]["card_no"].ToString(), cardJcList.Rows[i]["flow_no"].ToString(), oper_date4, branch_no3, true, "1", GlobalVar.Send_flag_wx, huanyuanStr5);
                                                     this.bllDataOfSqlServer.InsertLog(huanyuanStr5.ToString() + userEnd, mobile4, "寄存短信自动发送", cardJcList.Rows[i]["vip_name"].ToString(), cardJcList.Rows[i]["card_id"].ToString());
                                                 }
                                                 else
@@ -408,7 +408,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             {
                 if (isOpenFlag.Equals(1))
                 {
-                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardQhList(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardQhList(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < cardJcList.Rows.Count; i++)
                     {
                         string mobile4 = cardJcList.Rows[i]["mobile"].ToString();
@@ -438,7 +438,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                             {
                                                 if (this.sendMessage.SendMessageByJxt(huanyuanStr5, mobile4, out strResultMsg))
                                                 {
-                                                    this.bllDataOfSqlServer.Eshop5InsertNewjcqhGrant(cardJcList.Rows[i]["card_no"].ToString(), cardJcList.Rows[i]["flow_no"].ToString(), oper_date4, branch_no3, false);
+                                                    this.bllDataOfSqlServer.Eshop5InsertNewjcqhGrant(cardJcList.Rows[i]["card_no"].ToString(), cardJcList.Rows[i]["flow_no"].ToString(), oper_date4, branch_no3, false, "1", GlobalVar.Send_flag_wx, huanyuanStr5);
                                                     this.bllDataOfSqlServer.InsertLog(huanyuanStr5.ToString() + userEnd, mobile4, "取货短信自动发送", cardJcList.Rows[i]["vip_name"].ToString(), cardJcList.Rows[i]["card_id"].ToString());
                                                 }
                                                 else
@@ -487,7 +487,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             {
                 if (isOpenFlag.Equals(1))
                 {
-                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardThList(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardThList(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < cardJcList.Rows.Count; i++)
                     {
                         string mobile4 = cardJcList.Rows[i]["mobile"].ToString();
@@ -511,7 +511,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                             // Both status updates run only after a successful
                                             // send. UpdateStatus1 keys on flow_id, and
                                             // Eshop5UpdateStatus10 keys on flow_no.
-                                            this.bllDataOfSqlServer.UpdateStatus1(cardJcList.Rows[i]["card_id"].ToString(), cardJcList.Rows[i]["flow_id"].ToString());
+                                            this.bllDataOfSqlServer.UpdateStatus1(cardJcList.Rows[i]["card_id"].ToString(), cardJcList.Rows[i]["flow_id"].ToString(), huanyuanStr5);
                                             this.bllDataOfSqlServer.Eshop5UpdateStatus10(cardJcList.Rows[i]["card_id"].ToString(), cardJcList.Rows[i]["flow_no"].ToString(), GlobalVar.SendType.Equals("2"));
                                             this.bllDataOfSqlServer.InsertLog(huanyuanStr5.ToString() + userEnd, mobile4, "退货自动发送", cardJcList.Rows[i]["vip_name"].ToString(), cardJcList.Rows[i]["card_id"].ToString());
                                         }
@@ -899,7 +899,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                 // Text-only pass. It is skipped completely when SendType is "1".
                 if (isOpenFlag.Equals(1) && !GlobalVar.SendType.Equals("1"))
                 {
-                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardPay(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardPay(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < cardJcList.Rows.Count; i++)
                     {
                         string mobile4 = cardJcList.Rows[i]["mobile"].ToString();
@@ -965,7 +965,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             {
                 if (isOpenFlag.Equals(1) && !GlobalVar.SendType.Equals("1"))
                 {
-                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardSave(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    DataTable cardJcList = this.bllDataOfSqlServer.GetCardSave(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < cardJcList.Rows.Count; i++)
                     {
                         string mobile4 = cardJcList.Rows[i]["mobile"].ToString();
@@ -1028,7 +1028,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             {
                 if (isOpenFlag.Equals(1))
                 {
-                    DataTable cardJcList = this.bllDataOfSqlServer.GetjiciSave(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                    DataTable cardJcList = this.bllDataOfSqlServer.GetjiciSave(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < cardJcList.Rows.Count; i++)
                     {
                         string branchNo = cardJcList.Rows[i]["branch_no"].ToString();
@@ -1055,7 +1055,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                             bool sendResult = this.sendMessage.SendMessageByJxt(huanyuanStr5, mobile4, out strResultMsg);
                                             if (sendResult)
                                             {
-                                                this.bllDataOfSqlServer.Eshop5InsertNewjiciGrant(cardJcList.Rows[i]["card_id"].ToString(), cardJcList.Rows[i]["flow_no"].ToString(), Convert.ToDateTime(cardJcList.Rows[i]["oper_date"]));
+                                                this.bllDataOfSqlServer.Eshop5InsertNewjiciGrant(cardJcList.Rows[i]["card_id"].ToString(), cardJcList.Rows[i]["flow_no"].ToString(), Convert.ToDateTime(cardJcList.Rows[i]["oper_date"]), huanyuanStr5, "1", "", "");
                                                 this.bllDataOfSqlServer.InsertLog(huanyuanStr5.ToString() + userEnd, mobile4, "计次充值自动发送", cardJcList.Rows[i]["vip_name"].ToString(), cardJcList.Rows[i]["card_id"].ToString());
                                             }
                                             else
@@ -1128,7 +1128,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                             bool sendResult = this.sendMessage.SendMessageByJxt(huanyuanStr4, mobile3, out strResultMsg);
                                             if (sendResult)
                                             {
-                                                this.bllDataOfSqlServer.UpdateStatus1(newVip.Rows[i]["card_id"].ToString(), newVip.Rows[i]["flow_id"].ToString());
+                                                this.bllDataOfSqlServer.UpdateStatus1(newVip.Rows[i]["card_id"].ToString(), newVip.Rows[i]["flow_id"].ToString(), huanyuanStr4);
                                                 this.bllDataOfSqlServer.InsertLog(huanyuanStr4.ToString() + userEnd, mobile3, "新办会员自动发送", newVip.Rows[i]["vip_name"].ToString(), newVip.Rows[i]["card_id"].ToString());
                                             }
                                             else
@@ -1169,7 +1169,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             {
                 if (isOpenFlag.Equals(1))
                 {
-                    DataTable dt = bllDataOfSqlServer.GetGiftBrantDataList();
+                    DataTable dt = bllDataOfSqlServer.GetGiftBrantDataList(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     // Unlike the other passes, a null table is allowed here and means there is
                     // nothing to send.
                     if (dt != null)
@@ -1246,7 +1246,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                             bool sendResult = this.sendMessage.SendMessageByJxt(huanyuanStr, mobile, out strResultMsg);
                                             if (sendResult)
                                             {
-                                                this.bllDataOfSqlServer.Eshop5InsertNewGiftGrant(cardId, dr["giftcert_no"].ToString(), dr["gift_money"].ToString());
+                                                this.bllDataOfSqlServer.Eshop5InsertNewGiftGrant(cardId, dr["giftcert_no"].ToString(), dr["gift_money"].ToString(), GlobalVar.Send_flag_wx, huanyuanStr);
                                                 this.bllDataOfSqlServer.InsertLog(huanyuanStr + userEnd, mobile, "赠送礼券后自动发送", dr["vip_name"].ToString(), cardId);
                                             }
                                             else
@@ -1293,7 +1293,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             {
                 if (isOpenFlag.Equals(1))
                 {
-                    DataTable dt = this.bllDataOfSqlServer.GetVipGift();
+                    DataTable dt = this.bllDataOfSqlServer.GetVipGift(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         string mobile = dt.Rows[i]["mobile"].ToString();
@@ -1315,7 +1315,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                     bool sendResult = this.sendMessage.SendMessageByJxt(huanyuanStr, mobile, out strResultMsg);
                                     if (sendResult)
                                     {
-                                        this.bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString());
+                                        this.bllDataOfSqlServer.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), huanyuanStr);
                                         this.bllDataOfSqlServer.InsertLog(huanyuanStr + userEnd, mobile, "积分兑换自动发送", dt.Rows[i]["vip_name"].ToString());
                                     }
                                     else
@@ -1351,7 +1351,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             try
             {
                 // This pass has no isOpenFlag. It runs whenever it is called.
-                DataTable vipUpgradeList = this.bllDataOfSqlServer.GetVipUpgradeList(startTime.ToString(), endTime.ToString());
+                DataTable vipUpgradeList = this.bllDataOfSqlServer.GetVipUpgradeList(startTime.ToString(), endTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                 // A null or empty result ends the pass quietly, without setting isStart.
                 if (vipUpgradeList == null || vipUpgradeList.Rows == null || vipUpgradeList.Rows.Count <= 0)
                 {
@@ -1436,7 +1436,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                     //短信发送成功，记录发送日志
                     if (sendResult)
                     {
-                        this.bllDataOfSqlServer.InsertNewVipUpgrade(cardId, branchNo, operdate);
+                        this.bllDataOfSqlServer.InsertNewVipUpgrade(cardId, branchNo, operdate, GlobalVar.Send_flag_wx, huanyuanStr);
                         this.bllDataOfSqlServer.InsertLog(huanyuanStr.ToString() + userEnd, mobbile, "会员升级自动发送", vipName, cardId);
                     }
                     else
@@ -1470,7 +1470,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
             try
             {
                 // This pass ignores isOpenFlag and sends whenever it is called.
-                DataTable dtVips = this.bllDataOfSqlServer.GetVipBonusPoints(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
+                DataTable dtVips = this.bllDataOfSqlServer.GetVipBonusPoints(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                 foreach (DataRow dr in dtVips.Rows)
                 {
                     string mobile = dr["mobile"].ToString();
@@ -1515,7 +1515,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                     // Convert.ToDecimal of an empty acc_num throws. The exception
                                     // ends the pass, and the send has already happened at that
                                     // point.
-                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, Convert.ToDecimal(fillAccNum), branchNo, operdate, flowId);
+                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, Convert.ToDecimal(fillAccNum), branchNo, operdate, flowId, GlobalVar.Send_flag_wx, huanyuanStr);
                                     this.bllDataOfSqlServer.InsertLog(huanyuanStr.ToString() + userEnd, mobile, "会员积分奖励自动发送", dr["vip_name"].ToString(), cardId);
                                 }
                                 else

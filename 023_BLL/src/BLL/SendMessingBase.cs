@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Timers;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
@@ -118,6 +120,30 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         public bool IsVafunc19on()
         {
             return !"0".Equals(SIGfunc.GetSysParm("vafunc_19", "0"));
+        }
+
+        /// <summary>
+        /// The notice handlers, one TimeDel each (name, plug-in, the handler bound to this
+        /// plug-in), in the order they are declared here: what the notice timer runs. The
+        /// decision-maker report and the marketing run keep timers of their own.
+        /// </summary>
+        public List<TimeDel> GetNoticeTimeDels()
+        {
+            List<TimeDel> list = new List<TimeDel>();
+            foreach (MethodInfo m in typeof(SendMessingBase).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+            {
+                ParameterInfo[] ps = m.GetParameters();
+                if (!m.IsVirtual || ps.Length != 2 || ps[1].ParameterType != typeof(ElapsedEventArgs)
+                    || m.Name == "SendMessageToDecisionMaker" || m.Name == "SendMessageToLsMark")
+                    continue;
+                list.Add(new TimeDel
+                {
+                    Name = m.Name,
+                    Version = GetType().Name,
+                    methodDel = (ElapsedEventHandler)Delegate.CreateDelegate(typeof(ElapsedEventHandler), this, m)
+                });
+            }
+            return list;
         }
 
         /// <summary>

@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+using EVMETOR.AutoMess_SOLDABEX.Model;
+
+namespace EVMETOR.AutoMess_SOLDABEX
+{
+    public partial class AutoSendMsg
+    {
+        /// <summary>
+        /// The window's start: the XML config AutoMess.cfg beside the program (group "AutoMess":
+        /// Product, ExampleName, DBName, GuId) and the product's registry values give the product
+        /// and its database before the window loads; without them the window opens to have them
+        /// set up.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            GlobalVar.DataConfigFile = "AutoMess.cfg";
+            GlobalVar.key = "AutoMess";
+            AutoSendMsg form = new AutoSendMsg();
+            form.InitSelectList();
+            form.InitSettings();
+            Application.Run(form);
+        }
+    }
+}
