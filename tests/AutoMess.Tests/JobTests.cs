@@ -1,0 +1,244 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EVMETOR.AutoMess_SOLDABEX;
+using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL;
+using EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5;
+using EVMETOR.AutoMess_SOLDABEX.FRM;
+using EVMETOR.AutoMess_SOLDABEX.Model;
+using Xunit;
+
+namespace AutoMess.Tests
+{
+    /// <summary>
+    /// One test per job of the messaging window and the WxMessageSend service, each from the
+    /// program's own classes on the stand-in shop database and SMS gateway.
+    /// </summary>
+    [Collection("automess")]
+    public class JobTests
+    {
+        private readonly AutoMessFixture db;
+
+        public JobTests(AutoMessFixture db)
+        {
+            this.db = db;
+            db.Reset();
+        }
+
+        internal static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        internal static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// A queued sale of 150 by member V001 and the rule "over 100 gets a notice".
+        /// </summary>
+        internal static void QueueSale(AutoMessFixture db, string flowNo, decimal amount, double hoursAgo = 0, string sendFlag = "0")
+        {
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, send_flag_wx, branch_no, card_id, flow_no, savelist_amt, oper_date) " +
+                    "values ('0', '0', @v, '2', '0001', 'V001', @v1, @v2, @v3)", sendFlag, flowNo, amount, DateTime.Now.AddHours(-hoursAgo));
+        }
+
+        internal static ProductDataInfo Product(AutoMessFixture db)
+        {
+            return new ProductDataInfo { Product = "soldabex11", ProductName = GlobalVar.AppName, ExampleName = db.ServerName, DBName = "automess", Account = "sa", Password = "sa", SendType = "0" };
+        }
+
+        [Fact]
+        public void Setup_SavesTheDatabaseChoiceAndBindsAProductDatabase()
+        {
+            string login = GlobalVar.DbLogin, password = GlobalVar.DbPassword;
+            GlobalVar.DataConfigFile = "automess-test-" + Guid.NewGuid().ToString("N") + ".cfg";
+            GlobalVar.key = "AutoMess";
+            string config = Path.Combine(Application.StartupPath, GlobalVar.DataConfigFile);
+            try
+            {
+                using (AutoSendMsg window = new AutoSendMsg())
+                {
+                    Call(window, "InitSelectList");
+                    Field<TextBox>(window, "txtIpAdderss").Text = db.ServerName;
+                    Field<TextBox>(window, "txtDbName").Text = "automess";
+                    window.SaveConfig();
+                    Assert.True((bool)Call(window, "InitSettings"));
+                    Assert.Equal("soldabex11", GlobalVar.AppCode);
+                    Assert.Equal(db.ServerName, GlobalVar.ServerName);
+                    Assert.Equal("automess", GlobalVar.DataBase);
+                }
+                DataOfSqlServer data = new DataOfSqlServer();
+                Assert.True(data.TestConnection(db.ServerName, "automess"));
+                Assert.False(data.TestConnection("127.0.0.1,1", "automess"));
+
+                using (ProductSettingMsg binding = new ProductSettingMsg(null))
+                {
+                    Field<TextBox>(binding, "textExampleName").Text = db.ServerName;
+                    Field<TextBox>(binding, "textDbName").Text = "albelix01";
+                    Field<TextBox>(binding, "textAccount").Text = "sa";
+                    Field<TextBox>(binding, "textPassword").Text = "sa";
+                    Assert.True((bool)Call(binding, "Checked_Product", ""));
+                    Assert.True((bool)Call(binding, "Save_ServerData"));
+                    Assert.False((bool)Call(binding, "Checked_Product", ""));
+                }
+                string saved = File.ReadAllText(config);
+                Assert.Contains("albelix01", saved);
+                Assert.Contains("soldabex11", saved);
+            }
+            finally
+            {
+                GlobalVar.DbLogin = login;
+                GlobalVar.DbPassword = password;
+                GlobalVar.ServerName = db.ServerName;
+                GlobalVar.DataBase = "automess";
+                File.Delete(config);
+            }
+        }
+
+        [Fact]
+        public void Rules_AreShownWithTheDefaultTextsAndSaved()
+        {
+            using (SendSetting screen = new SendSetting())
+            {
+                Assert.Equal(Settingdefault.txtMsg1, Field<TextBox>(screen, "txtMsg1").Text);
+                Field<CheckBox>(screen, "cbx1").Checked = true;
+                Field<TextBox>(screen, "txt1").Text = "100";
+                Call(screen, "SaveSetting");
+            }
+            Assert.Equal("1/100/" + Settingdefault.txtMsg1, db.Scalar("select sys_var_value from mess_t_sys_system where sys_var_id = 'consumer_auto'"));
+
+            using (frmSelectMsg picker = new frmSelectMsg())
+            {
+                string picked = null;
+                picker.DataArrivalEvent += msg => picked = msg;
+                Field<ListBox>(picker, "lstMsg").SelectedIndex = 1;
+                Call(picker, "btnOK_Click", picker, EventArgs.Empty);
+                Assert.Equal(Settingdefault.txtMsg2, picked);
+            }
+        }
+
+        [Fact]
+        public void Notices_TheServicePlugInSendsTheConsumptionNotice()
+        {
+            db.Setting("consumer_auto", "1/100/尊敬的#cust#sex，您本次消费已满100元");
+            QueueSale(db, "S001", 150);
+
+            new ProductEshop5(Product(db)).vip_CheckConsumptionSend(null, null);
+
+            string[] sms = db.Messages().Single();
+            Assert.Equal(new[] { "吉信通", "000", "13800000001", "尊敬的张三先生，您本次消费已满100元【示例蛋糕店】" }, sms);
+            Assert.Equal("1", db.Scalar("select send_flag from mess_t_vip_message where flow_no = 'S001'"));
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("select count(*) from t_ms_mess_flow where mobile = '13800000001'")));
+        }
+
+        [Fact]
+        public void Notices_TheWindowSendsTheConsumptionNotice()
+        {
+            QueueSale(db, "S002", 200);
+            bool failed = false;
+
+            new EVMETOR.AutoMess_SOLDABEX.BusinessService.BaseSendMessageService().VipConsumeAmtAboveSendMessage(
+                1, 100, "#cust您好，消费满100元", DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1), false, "", ref failed);
+
+            Assert.False(failed);
+            Assert.Equal("张三您好，消费满100元【示例蛋糕店】", db.Messages().Single()[3]);
+            Assert.Equal("1", db.Scalar("select send_flag from mess_t_vip_message where flow_no = 'S002'"));
+        }
+
+        [Fact]
+        public void Notices_TheServiceStartedByMonoServiceSendsTheQueuedNotices()
+        {
+            db.Setting("auto_time", "1");
+            db.Setting("consumer_auto", "1/100/#cust，感谢惠顾");
+            QueueSale(db, "S003", 120);
+            string lockFile = Path.Combine(db.WorkDir, "svc.lock");
+            string param = "ProductName=" + GlobalVar.AppName + ";ProductId=0;ExampleName=" + db.ServerName + ";DBPort=;DBName=automess;Account=sa;Password=sa;Product=soldabex11";
+            ProcessStartInfo psi = new ProcessStartInfo("mono-service", "-l:\"" + lockFile + "\" -d:\"" + Path.Combine(db.Root, "bin") + "\" \"" +
+                Path.Combine(db.Root, "bin", "WxMessageSend.exe") + "\" soldabex11-automess \"" + param + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process.Start(psi).WaitForExit();
+            try
+            {
+                for (int i = 0; i < 100 && db.Messages().Length == 0; i++)
+                    Thread.Sleep(1000);
+                Assert.Equal("张三，感谢惠顾【示例蛋糕店】", db.Messages().Single()[3]);
+            }
+            finally
+            {
+                Process.Start("kill", File.ReadAllText(lockFile).Trim()).WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void DailySummary_GoesToTheDecisionMakersAtTheSetTime()
+        {
+            db.Exec("insert into t_bd_branch_info (branch_no, branch_name, area_no) values ('0001', '一店', 'A1')");
+            db.Exec("insert into t_bd_branch_info (branch_no, branch_name, area_no) values ('0002', '二店', 'A1')");
+            db.Exec("insert into t_im_flow (branch_no, oper_date, trans_no, sale_way, real_qty, sheet_amt, cost_price, profit_amt) values ('0001', getdate(), 'PT', 'A', 2, 100, 30, 40)");
+            db.Exec("insert into t_im_flow (branch_no, oper_date, trans_no, sale_way, real_qty, sheet_amt, cost_price, profit_amt) values ('0002', getdate(), 'PT', 'A', 1, 50, 20, 30)");
+            db.Exec("insert into mess_t_decision_maker (role_type, mobile, area_no, branch_no, card_id) values ('总部', '13900000008', '', '', 'V001')");
+            db.Setting("daysum", "1/" + DateTime.Now.ToString("HH:mm") + "/13900000009/1");
+
+            new Shop5SendMessageService().ToDecisionMakerSendMessage();
+
+            string[][] sms = db.Messages();
+            Assert.Equal(new[] { "13900000008", "13900000009" }, sms.Select(m => m[2]).OrderBy(m => m).ToArray());
+            Assert.All(sms, m => Assert.StartsWith("总销售金额为：150.00，总销售成本为：80.00，总销售毛利为：70.00", m[3]));
+        }
+
+        [Fact]
+        public void Marketing_TheProceduresQueueThePlansAndTheSenderSendsThem()
+        {
+            db.Exec("insert into mess_t_mark_plan (plan_no, plan_name, plan_type, card_type, mess, begin_date, end_date) values ('P1', '周年庆', 'N', '', '周年庆全场八折', @v, @v1)",
+                DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1));
+            db.Exec("insert into mess_t_mark_plan (plan_no, plan_name, plan_type, cert_code, mess, begin_date, end_date) values ('P2', '用券', 'L', 'C1', '感谢用券', @v, @v1)",
+                DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1));
+            db.Exec("insert into t_rm_gift_certificate (giftcert_no, cert_code, card_id, status, use_date) values ('G1', 'C1', 'V001', '2', getdate())");
+            DataOfSqlServer data = new DataOfSqlServer();
+
+            data.ExecVipNormalMarkRun();
+            data.ExecVipLsMarkRun();
+            data.ExecVipNormalMarkRun();
+            Assert.Equal(2, Convert.ToInt32(db.Scalar("select count(*) from mess_t_vip_message where oper_type = 'M' and card_id = 'V001'")));
+            Assert.Equal("G1", db.Scalar("select flow_no from mess_t_vip_message where plan_no = 'P2'"));
+
+            BaseSendMessageService service = new BaseSendMessageService();
+            service.write_push_msg();
+            Assert.Equal(2, Convert.ToInt32(db.Scalar("select count(*) from wxsf_t_push_msg where openid = 'o-v001'")));
+
+            new ProductEshop5(Product(db)).vip_AccurateMarking(null, null);
+            Assert.Equal(new[] { "周年庆全场八折【示例蛋糕店】", "感谢用券【示例蛋糕店】" }, db.Messages().Select(m => m[3]).OrderBy(m => m.Length).Reverse().ToArray());
+        }
+
+        [Fact]
+        public void ManualSms_IsSentThroughTheGatewaySetUp()
+        {
+            string result;
+            Assert.True(new SendMessage().SendMessageByJxt("门店今晚九点打烊", "13800000002", out result));
+            Assert.Equal("短信发送成功！", result);
+            Assert.Equal(new[] { "吉信通", "000", "13800000002", "门店今晚九点打烊【示例蛋糕店】" }, db.Messages().Single());
+        }
+
+        [Fact]
+        public void CleanUp_RemovesOldSentAndStaleMessages()
+        {
+            QueueSale(db, "OLD-SENT", 10, 24 * 20, "1");
+            QueueSale(db, "NEW-SENT", 10, 24, "1");
+            QueueSale(db, "OLD-UNSENT", 10, 24 * 16, "0");
+            QueueSale(db, "NEW-UNSENT", 10, 24 * 3, "0");
+
+            new DataOfSqlServer().DeleteVipMsgAllList(7);
+
+            DataTable left = db.Query("select flow_no from mess_t_vip_message order by flow_no");
+            Assert.Equal(new[] { "NEW-SENT", "NEW-UNSENT" }, left.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Linq;
+using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL;
+using Xunit;
+
+namespace AutoMess.Tests
+{
+    /// <summary>
+    /// The rules the notice jobs rest on.
+    /// </summary>
+    [Collection("automess")]
+    public class RuleTests
+    {
+        private readonly AutoMessFixture db;
+
+        public RuleTests(AutoMessFixture db)
+        {
+            this.db = db;
+            db.Reset();
+        }
+
+        [Fact]
+        public void OnlyUnsentSalesOverTheAmountInsideTheWindowAreDue()
+        {
+            JobTests.QueueSale(db, "DUE", 150);
+            JobTests.QueueSale(db, "SMALL", 50);
+            JobTests.QueueSale(db, "SENT", 150, 0, "1");
+            JobTests.QueueSale(db, "LATE", 150, 20);
+
+            DataTable due = new DataOfSqlServer().GetObjpoAllListiShop4(100, DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss"), 12);
+
+            Assert.Equal(new[] { "DUE" }, due.Rows.Cast<DataRow>().Select(r => r["flow_no"].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void ATemplatesFieldsAreFilledFromTheMember()
+        {
+            Assert.Equal("张三先生，您的积分100.00", new DataOfSqlServer().SetParamtes("#cust#sex，您的积分#point_now", "13800000001", "", "V001", 0, ""));
+        }
+
+        [Fact]
+        public void AGatewayErrorIsReportedAndTheOtherGatewayWorks()
+        {
+            string result;
+            try
+            {
+                db.Exec("update t_sys_system set sys_var_value = 'wrong' where sys_var_id = 'link_net_pass'");
+                Assert.False(new SendMessage().SendMessageByJxt("测试", "13800000001", out result));
+                Assert.Equal("短信发送失败！当前密码错误", result);
+
+                db.GatewayUrl("久宁短信", "/webservice.asmx/mdsmssend?");
+                Assert.True(new SendMessage().SendMessageByJxt("测试", "13800000001", out result));
+                Assert.Equal(new[] { "久宁短信", "13800000001", "测试【示例蛋糕店】" }, db.Messages().Last().Where((v, i) => i != 1).ToArray());
+            }
+            finally
+            {
+                db.GatewayUrl("吉信通", "/sys_port/gateway/?");
+            }
+        }
+
+        [Fact]
+        public void ANoticeIsNotSentTwice()
+        {
+            db.Setting("consumer_auto", "1/100/#cust，感谢惠顾");
+            JobTests.QueueSale(db, "ONCE", 150);
+            ProductEshop5 product = new ProductEshop5(JobTests.Product(db));
+
+            product.vip_CheckConsumptionSend(null, null);
+            product.vip_CheckConsumptionSend(null, null);
+
+            Assert.Single(db.Messages());
+        }
+    }
+}
