@@ -109,8 +109,16 @@ namespace WxMessageSend
         protected override void OnStart(string[] startArgs)
         {
             ProductDataInfo p = ParseProductData(startArgs != null && startArgs.Length > 1 ? startArgs[1] : args.Length > 1 ? args[1] : "");
-            SetGlobalVar(p);
-            product = CreateProduct(p);
+            try
+            {
+                SetGlobalVar(p);
+                product = CreateProduct(p);
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.WriteErrorLog("服务" + ServiceName + "启动失败：" + ex.Message);
+                throw;
+            }
             product.ErrorTimerCanllbak.CallbackEvent += OnTimerMessage;
 
             int minutes = product.MessageAutoModel == null || product.MessageAutoModel.auto_time <= 0 ? 5 : product.MessageAutoModel.auto_time;
