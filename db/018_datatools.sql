@@ -14,7 +14,8 @@ CREATE TABLE t_bd_branch_info (
     branch_tel   varchar(50) NULL,
     branch_fax   varchar(18) NULL,
     branch_clsno varchar(6)  NULL,
-    display_flag varchar(1)  NULL
+    display_flag varchar(1)  NULL,
+    area_no      varchar(20) NULL
 )
 GO
 
@@ -80,7 +81,8 @@ CREATE TABLE t_bd_item_info (
     item_sup_flag char(1)       NULL,
     combine_sta   char(1)       NULL,
     item_subname  varchar(60)   NULL,
-    status        char(1)       NULL
+    status        char(1)       NULL,
+    sup_rate      decimal(8,4)  NULL
 )
 GO
 
@@ -111,7 +113,11 @@ CREATE TABLE t_rm_vip_info (
     oper_id        varchar(6)    NULL,
     oper_date      datetime      NULL,
     use_num        int           NULL,
-    dec_num        numeric(10,2) NULL
+    dec_num        numeric(10,2) NULL,
+    card_status    varchar(1)    NULL,
+    vip_tel        varchar(40)   NULL,
+    live_place     varchar(80)   NULL,
+    openid         varchar(100)  NULL
 )
 GO
 
@@ -129,7 +135,8 @@ CREATE TABLE t_rm_vip_acclist (
     oper_id    varchar(6)    NULL,
     ope_date   datetime      NULL,
     memo       varchar(100)  NULL,
-    vip_acc    numeric(10,2) NULL
+    vip_acc    numeric(10,2) NULL,
+    flow_no    varchar(40)   NULL
 )
 GO
 

@@ -4,23 +4,8 @@
 -- (oper_type '0' sale, 'D' low balance, '7' birthday, 'M' marketing, 'P' mobile payment, 'Y'
 -- appointment ...) with send_flag '0'; the sender sets send_flag '1' once the SMS is out and
 -- send_flag_wx '0' for a WeChat message still to push ('1' pushed, '2' none wanted).
-
-CREATE TABLE t_sys_system (
-    sys_var_id varchar(40) NOT NULL PRIMARY KEY,
-    sys_var_name nvarchar(100) NULL,
-    sys_var_value nvarchar(4000) NULL,
-    sys_var_desc nvarchar(200) NULL,
-    is_changed char(1) NULL,
-    sys_ver_flag varchar(10) NULL,
-    sys_inited char(1) NULL,
-    memo nvarchar(200) NULL
-);
-
-CREATE TABLE mess_t_sys_system (
-    sys_var_id varchar(40) NOT NULL PRIMARY KEY,
-    sys_var_name nvarchar(100) NULL,
-    sys_var_value nvarchar(4000) NULL
-);
+-- The settings (t_sys_system, mess_t_sys_system), members, points list, branches and items are
+-- defined with the other parts (016, 003, 018); this file comes after them.
 
 CREATE TABLE mess_t_sys_breakpoint (
     breakpoint_id varchar(60) NOT NULL,
@@ -74,37 +59,6 @@ CREATE TABLE t_ms_mess_flow (
     wx_flag char(1) NULL
 );
 
--- members; residual_amt holds the stored value in the shop's encoded form (amount x 10000)
-CREATE TABLE t_rm_vip_info (
-    card_id varchar(40) NOT NULL PRIMARY KEY,
-    card_no varchar(40) NULL,
-    card_type varchar(10) NULL,
-    card_status char(1) NULL,
-    branch_no varchar(20) NULL,
-    vip_name nvarchar(60) NULL,
-    vip_sex nvarchar(4) NULL,
-    vip_tel varchar(40) NULL,
-    mobile varchar(20) NULL,
-    social_id varchar(40) NULL,
-    vip_add nvarchar(200) NULL,
-    live_place nvarchar(200) NULL,
-    birthday datetime NULL,
-    acc_num decimal(16,4) NULL,
-    dec_num decimal(16,4) NULL,
-    residual_amt varchar(40) NULL,
-    openid varchar(100) NULL
-);
-
-CREATE TABLE t_rm_vip_acclist (
-    flow_id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    card_id varchar(40) NULL,
-    flow_no varchar(40) NULL,
-    oper_type char(1) NULL,
-    acc_num decimal(16,4) NULL,
-    remain_acc decimal(16,4) NULL,
-    oper_date datetime NULL
-);
-
 CREATE TABLE t_rm_payflow (
     flow_id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     flow_no varchar(40) NULL,
@@ -112,21 +66,6 @@ CREATE TABLE t_rm_payflow (
     pay_amount decimal(16,4) NULL,
     rdm_no varchar(40) NULL,
     oper_date datetime NULL
-);
-
-CREATE TABLE t_bd_branch_info (
-    branch_no varchar(20) NOT NULL PRIMARY KEY,
-    branch_name nvarchar(60) NULL,
-    address nvarchar(200) NULL,
-    branch_tel varchar(40) NULL,
-    area_no varchar(20) NULL
-);
-
-CREATE TABLE t_bd_item_info (
-    item_no varchar(40) NOT NULL PRIMARY KEY,
-    item_name nvarchar(100) NULL,
-    item_sup_flag char(1) NULL,
-    sup_rate decimal(8,4) NULL
 );
 
 -- the sales flow the daily summary adds up (trans_no 'PT' sales; sale_way 'B' a return)
