@@ -753,7 +753,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 }
                 else if (strAppCode == "soldabex11")
                 {
-                    cbbAppName.SelectedIndex = 8;
+                    cbbAppName.SelectedIndex = (int)EProducts.soldabex11;
                 }
                 // The text box shows the database name that was actually chosen, from either the
                 // config file or the registry.

@@ -72,17 +72,22 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         /// </summary>
         public DataTable GetMessageInfoAuto()
         {
-            StringBuilder sb = new StringBuilder("SELECT ");
-            List<SqlParameter> parms = new List<SqlParameter>();
-            for (int i = 0; i < MessageInfoAutoKeys.Length; i++)
+            DataTable settings = SqlHelper.GetData("SELECT sys_var_id, sys_var_value FROM mess_t_sys_system");
+            DataTable dt = new DataTable();
+            DataRow row = dt.NewRow();
+            foreach (string key in MessageInfoAutoKeys)
             {
-                if (i > 0) sb.Append(", ");
-                sb.AppendFormat("(SELECT sys_var_value FROM mess_t_sys_system WHERE Upper(LTRIM(RTRIM(sys_var_id))) = Upper(@k{0})) as {1}", i, MessageInfoAutoKeys[i]);
-                parms.Add(new SqlParameter("@k" + i, MessageInfoAutoKeys[i]));
+                dt.Columns.Add(key, typeof(string));
             }
-            ModSqlExecute box = new ModSqlExecute();
-            box.Add(new SqlTranParm() { strSql = sb.ToString(), Parm = parms.ToArray() });
-            return box.SelectData();
+            dt.Rows.Add(row);
+            foreach (DataRow setting in settings.Rows)
+            {
+                string key = setting["sys_var_id"].ToString().Trim();
+                int col = Array.FindIndex(MessageInfoAutoKeys, k => k.Equals(key, StringComparison.OrdinalIgnoreCase));
+                if (col >= 0)
+                    row[col] = setting["sys_var_value"];
+            }
+            return dt;
         }
 
         /// <summary>
@@ -194,6 +199,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
             return SqlHelper.GetData(sql, parms.ToArray());
         }
 
+        /// <summary>
+        /// A time given as text goes to the database as a datetime when it reads as one.
+        /// </summary>
+        private static object DateParam(string value)
+        {
+            DateTime d;
+            return DateTime.TryParse(value, out d) ? (object)d : (object)(value ?? string.Empty);
+        }
+
         private static string BranchFilter(string column, List<string> branches, List<SqlParameter> parms)
         {
             if (branches == null || branches.Contains("ALL"))
@@ -215,7 +229,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
             return SqlHelper.GetData(@"select ms.flow_id, ms.card_id, ms.mess, d.mobile from mess_t_vip_message ms
                 inner join mess_t_decision_maker d on d.card_id = ms.card_id
                 where ms.oper_type='P' and ms.send_flag='0' and ms.oper_date >= @begin and ms.oper_date <= @end order by ms.flow_id",
-                new SqlParameter("@begin", beginTime ?? string.Empty), new SqlParameter("@end", endTime ?? string.Empty));
+                new SqlParameter("@begin", DateParam(beginTime)), new SqlParameter("@end", DateParam(endTime)));
         }
 
         /// <summary>
@@ -227,8 +241,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                 FROM mess_t_vip_message ms inner join t_rm_vip_info v on v.card_id = ms.card_id
                 WHERE ms.oper_type = '0' and ms.send_flag = '0' and ms.savelist_amt >= @price
                 and ms.oper_date >= @beginTitem and ms.oper_date <= @endTitem order by ms.flow_id",
-                new SqlParameter("@price", price), new SqlParameter("@beginTitem", beginTitem ?? string.Empty),
-                new SqlParameter("@endTitem", endTitem ?? string.Empty));
+                new SqlParameter("@price", price), new SqlParameter("@beginTitem", DateParam(beginTitem)),
+                new SqlParameter("@endTitem", DateParam(endTitem)));
         }
 
         /// <summary>
@@ -240,7 +254,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                 FROM mess_t_vip_message ms inner join t_rm_vip_info v on v.card_id = ms.card_id
                 WHERE ms.oper_type = 'Y' and ms.send_flag = '0' and ms.oper_date >= @beginTitem and ms.oper_date <= @endTitem
                 order by ms.flow_id",
-                new SqlParameter("@beginTitem", beginTitem ?? string.Empty), new SqlParameter("@endTitem", endTitem ?? string.Empty));
+                new SqlParameter("@beginTitem", DateParam(beginTitem)), new SqlParameter("@endTitem", DateParam(endTitem)));
         }
 
         /// <summary>

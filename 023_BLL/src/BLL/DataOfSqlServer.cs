@@ -117,8 +117,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
             System.Data.SqlClient.SqlParameter[] parm = {
                           new System.Data.SqlClient.SqlParameter("@allsalehh", allsalehh),
                           new System.Data.SqlClient.SqlParameter("@price", price),
-                          new System.Data.SqlClient.SqlParameter("@beginTitem", beginTitem ?? string.Empty),
-                          new System.Data.SqlClient.SqlParameter("@endTitem", endTitem ?? string.Empty)
+                          new System.Data.SqlClient.SqlParameter("@beginTitem", DateParam(beginTitem)),
+                          new System.Data.SqlClient.SqlParameter("@endTitem", DateParam(endTitem))
             };
 
             sql.Add(new DAL.SqlTranParm
