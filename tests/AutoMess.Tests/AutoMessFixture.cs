@@ -121,7 +121,7 @@ namespace AutoMess.Tests
             {
                 try { if (!p.HasExited) p.Kill(); } catch (Exception) { }
             }
-            //KEEP try { Directory.Delete(WorkDir, true); } catch (Exception) { }
+            try { Directory.Delete(WorkDir, true); } catch (Exception) { }
         }
 
         private SqlConnection Open()

@@ -141,15 +141,18 @@ namespace AutoMess.Tests
         }
 
         [Fact]
-        public void Notices_TheWindowSendsTheConsumptionNotice()
+        public void Notices_TheWindowsTimerSendsTheConsumptionNotice()
         {
+            db.Setting("consumer_auto", "1/100/#cust您好，消费满100元");
+            db.Setting("saleSMS_sendTitem", DateTime.Today.ToString("yyyy-MM-dd 00:00") + "/" + DateTime.Today.ToString("yyyy-MM-dd 23:59"));
             QueueSale(db, "S002", 200);
-            bool failed = false;
 
-            new EVMETOR.AutoMess_SOLDABEX.BusinessService.BaseSendMessageService().VipConsumeAmtAboveSendMessage(
-                1, 100, "#cust您好，消费满100元", DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1), false, "", ref failed);
+            using (AutoSendMsg window = new AutoSendMsg())
+            {
+                Call(window, "SendMessageToCustomer", null, null);
+                Field<System.Timers.Timer>(window, "_myTimer").Enabled = false;
+            }
 
-            Assert.False(failed);
             Assert.Equal("张三您好，消费满100元【示例蛋糕店】", db.Messages().Single()[3]);
             Assert.Equal("1", db.Scalar("select send_flag from mess_t_vip_message where flow_no = 'S002'"));
         }
