@@ -22,19 +22,17 @@ namespace AutoMess.Tests
         public const string Password = "shop123";
         public readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
         public readonly string WorkDir = Path.Combine(Path.GetTempPath(), "automess-tests-" + Guid.NewGuid().ToString("N"));
-        public readonly int DbPort = FreePort();
+        private readonly TestShared.SqlServerStub sql = new TestShared.SqlServerStub("automess");
+        public int DbPort { get { return sql.Port; } }
         public readonly int GatewayPort = FreePort();
         public string MessagesFile { get { return Path.Combine(WorkDir, "messages.log"); } }
         public string ServerName { get { return "127.0.0.1," + DbPort; } }
-        private readonly Process sql;
         private readonly Process gateway;
 
         public AutoMessFixture()
         {
             Directory.CreateDirectory(WorkDir);
-            sql = Start("SqlServer.exe", Path.Combine(WorkDir, "data") + " " + DbPort + " --schema \"" + Path.Combine(Root, "db") + "\"");
             gateway = Start("SmsGateway.exe", GatewayPort + " " + Account + " " + Password + " \"" + MessagesFile + "\"");
-            WaitForPort(DbPort);
             WaitForPort(GatewayPort);
 
             GlobalVar.ServerName = ServerName;
@@ -117,10 +115,8 @@ namespace AutoMess.Tests
 
         public void Dispose()
         {
-            foreach (Process p in new[] { sql, gateway })
-            {
-                try { if (!p.HasExited) p.Kill(); } catch (Exception) { }
-            }
+            try { if (!gateway.HasExited) gateway.Kill(); } catch (Exception) { }
+            sql.Dispose();
             try { Directory.Delete(WorkDir, true); } catch (Exception) { }
         }
 
