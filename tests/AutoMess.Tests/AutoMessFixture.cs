@@ -20,7 +20,7 @@ namespace AutoMess.Tests
     {
         public const string Account = "shop";
         public const string Password = "shop123";
-        public readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+        public readonly string Root = TestShared.SqlServerStub.Root;
         public readonly string WorkDir = Path.Combine(Path.GetTempPath(), "automess-tests-" + Guid.NewGuid().ToString("N"));
         private readonly TestShared.SqlServerStub sql = new TestShared.SqlServerStub("automess");
         public int DbPort { get { return sql.Port; } }
