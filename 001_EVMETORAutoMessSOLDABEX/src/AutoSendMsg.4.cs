@@ -5,8 +5,8 @@ using System.Data;
 using System.Net;
 using System.Windows.Forms;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
-using EVMETOR.AutoMess_SOLDABEX.DBRequest;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 
 
 namespace EVMETOR.AutoMess_SOLDABEX

@@ -6,23 +6,13 @@ using System.Data.SqlClient;
 using EVMETOR.BaseFW.UControl;
 using System.Threading;
 using System.Net.Mail;
-using ISSMmsVipSMSServer;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.BLL;
-using EVMETOR.AutoMess_SOLDABEX.Dao.DAOImpl;
-using EVMETOR.AutoMess_SOLDABEX.Dao.DaoShop5Impl;
-using EVMETOR.AutoMess_SOLDABEX.Dao;
-using EVMETOR.AutoMess_SOLDABEX.DaoIshopFSImpl;
-using EVMETOR.AutoMess_SOLDABEX.Dao.Brinoria;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5;
-using EVMETOR.AutoMess_SOLDABEX.BusinessService.IShopFS;
-using EVMETOR.AutoMess_SOLDABEX.BusinessService.IShopFS5;
-using EVMETOR.AutoMess_SOLDABEX.BusinessService.YYT6;
-using EVMETOR.AutoMess_SOLDABEX.BusinessService.YYT6.WmTask;
 using EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 using System.Timers;
-using EVMETOR.AutoMess_SOLDABEX.DAO;
 
 namespace EVMETOR.AutoMess_SOLDABEX
 {
@@ -52,7 +42,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
         long _havenum = 0;
         private SendMessage sendMessage = new SendMessage();
         private DataOfSqlServer bllDataOfSqlServer = new DataOfSqlServer();
-        private IBaseSendMessageService sendMesageService = new BaseSendMessageService();
+        private BusinessService.IBaseSendMessageService sendMesageService = new BusinessService.BaseSendMessageService();
         private IShop5SendMessageService shop5SendMessageService = new Shop5SendMessageService();
         private EVMETOR.AutoMess_SOLDABEX.BusinessService.Brinoria.ISendMessageService brinoriaSendMessageService = new SendMessageServiceImpl();
 
@@ -763,7 +753,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 }
                 else if (strAppCode == "soldabex11")
                 {
-                    cbbAppName.SelectedIndex = 8;
+                    cbbAppName.SelectedIndex = (int)EProducts.soldabex11;
                 }
                 // The text box shows the database name that was actually chosen, from either the
                 // config file or the registry.

@@ -1,10 +1,10 @@
-using Model;
-using Model.MessageLabel;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// 发送消息，基础类
@@ -81,7 +81,7 @@ namespace BLL
                                         }
                                         else
                                         {
-                                            Model.ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + strErrorMsg);
+                                            ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + strErrorMsg);
                                             // isStart is set to true whenever a text send fails,
                                             // and also on any exception. The caller learns of a
                                             // problem only through this flag.
@@ -129,7 +129,7 @@ namespace BLL
                                                         }
                                                         else
                                                         {
-                                                            Model.ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + strErrorMsg);
+                                                            ErrorLog.WriteErrorLog("发送【储值卡充值】短信给运营商时报错：" + strErrorMsg);
                                                             isStart = true;
                                                         }
                                                     }
@@ -234,7 +234,7 @@ namespace BLL
                                             // A failed text send on this path is only logged.
                                             // isStart is not set here, while the stored-value and
                                             // new-card text paths do set it.
-                                            Model.ErrorLog.WriteErrorLog("发送【计次充值】短信给运营商时报错：" + strErrorMsg);
+                                            ErrorLog.WriteErrorLog("发送【计次充值】短信给运营商时报错：" + strErrorMsg);
 
                                         }
                                     }
@@ -275,7 +275,7 @@ namespace BLL
                                                         }
                                                         else
                                                         {
-                                                            Model.ErrorLog.WriteErrorLog("发送【计次充值】短信给运营商时报错：" + strErrorMsg);
+                                                            ErrorLog.WriteErrorLog("发送【计次充值】短信给运营商时报错：" + strErrorMsg);
 
                                                         }
                                                     }
@@ -352,7 +352,7 @@ namespace BLL
                                         }
                                         else
                                         {
-                                            Model.ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + strErrorMsg);
+                                            ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + strErrorMsg);
                                             isStart = true;
                                         }
                                     }
@@ -387,7 +387,7 @@ namespace BLL
                                                         }
                                                         else
                                                         {
-                                                            Model.ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + strErrorMsg);
+                                                            ErrorLog.WriteErrorLog("发送【会员新发卡】短信给运营商时报错：" + strErrorMsg);
 
                                                         }
                                                     }

@@ -1,7 +1,8 @@
 using System;
 using System.Linq;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// 各种群发短信的集合方法

@@ -1,25 +1,23 @@
-using BLL;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using WxMessageSend.DBUtility;
 using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// Implements the scheduled reminder jobs. Each job reads its candidate rows through
     /// bllDataOfSqlServer, sends them or marks them for WeChat, records the status and writes a
     /// delivery log. Both public fields must be set before any method is called.
     /// </summary>
-    public class BaseSendMessageService : IBaseSendMessageService
+    public partial class BaseSendMessageService : IBaseSendMessageService
     {
-        public DataOfSqlServer bllDataOfSqlServer;
-        public SendMessage sendMessage;
 
         /// <summary>
         /// 会员礼券还有N天到期，自动发送短信提醒

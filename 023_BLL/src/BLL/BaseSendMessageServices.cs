@@ -1,8 +1,9 @@
 using System;
 using System.Data;
 using WxMessageSend.BLL.Comm;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     /// <summary>
     /// 自动发送短信相关-共通

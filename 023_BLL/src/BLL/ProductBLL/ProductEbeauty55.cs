@@ -1,22 +1,14 @@
 using System;
 using System.Text;
-using BLL;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Data;
-using Common;
-using BLL.Core.Wx;
-using Model.Core;
-using Model.Early;
-using RCF.Model.Common;
-using RCF.Dao.Common;
-using Newtonsoft.Json;
 using System.IO;
 using System.Net;
 using System.Web;
-using Dao.Config;
-using Dao.Core;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     public class ProductEbeauty55 : SendMessingBase
     {

@@ -6,8 +6,9 @@ using System.Threading;
 using System.Data;
 using System.Web;
 using System.Data.SqlClient;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     /// <summary>
     /// Timer-driven sender for the automatic member text messages. Each handler reads a
