@@ -44,7 +44,8 @@ CREATE TABLE t_rm_vip_acclist (
     oper_id    varchar(6)    NULL,
     ope_date   datetime      NULL,
     memo       varchar(100)  NULL,
-    vip_acc    numeric(10,2) NULL
+    vip_acc    numeric(10,2) NULL,
+    flow_no    varchar(40)   NULL
 )
 GO
 

@@ -6,7 +6,8 @@ using System.Linq;
 using System.Text;
 using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
-namespace BLL
+using EVMETOR.AutoMess_SOLDABEX.Comm;
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class BaseSendMessageService : IBaseSendMessageService
     {

@@ -7,8 +7,9 @@ using System.Collections.Generic;
 using WxMessageSend.Model;
 using WxMessageSend.Model.SettingMessing;
 using WxMessageSend.BLL.Comm;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class BaseSendMessageService : IBaseSendMessageService
     {

@@ -1,8 +1,9 @@
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System;
 using System.Data;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class BaseSendMessageService : IBaseSendMessageService
     {

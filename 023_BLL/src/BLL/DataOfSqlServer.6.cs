@@ -1,8 +1,9 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
     public partial class DataOfSqlServer
     {

@@ -2,9 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
     public class ProductEshop4:SendMessingBase
     {

@@ -13,12 +13,12 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Text;
 using System.Net;
-using WebReference;
 using System.Linq;
-using Model;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using System.Security.Cryptography;
+using EVMETOR.AutoMess_SOLDABEX.Comm;
 
-namespace BLL.ProductBLL
+namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 {
   /// <summary>
   /// Timer-driven senders for one product configuration. Each handler reads a '/'-separated setting
