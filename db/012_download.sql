@@ -1,6 +1,6 @@
 -- Head-office tables that the POS data download (012) takes, read by stubs/PosWebService.
 -- time_stamp: rising change counter of a row (the download break point); modify_date: same for the
--- data sets taken by date. The POS keeps the same columns in item.db (db/sqlite/item.sql).
+-- data sets taken by date. The POS keeps its columns of them in item.db (db/sqlite/item.sql).
 -- Rows written by the back-office tools and the Web API (003, 018, 017) take time_stamp 0 (modify_date
 -- now) by default. The shared tables also hold the columns the other parts write and read: branches,
 -- item classes, items and members those of the item import (018 FrmImportData), the Web API (017/020)

@@ -1,7 +1,8 @@
 -- item.db: the POS's local item database (SQLite); each of its tables is defined once, here. Filled by EVMETOR.DownLoad (012) from the head
--- office's zipped extracts, read by PubPromotionFunc (014). Each table takes the columns of the
--- same-named head-office table (db/012_download.sql) except time_stamp / modify_date, which only
--- move the download break points (t_sys_breakpoint).
+-- office's zipped extracts, read by PubPromotionFunc (014). Each table takes the POS's columns of the
+-- same-named head-office table (db/012_download.sql, where other parts add more; the import copies the
+-- columns both have) except time_stamp / modify_date, which only move the download break points
+-- (t_sys_breakpoint).
 CREATE TABLE IF NOT EXISTS t_sys_system (sys_var_id TEXT PRIMARY KEY, sys_var_value TEXT);
 CREATE TABLE IF NOT EXISTS t_sys_pos_status (branch_no TEXT, pos_id TEXT, pos_name TEXT, PRIMARY KEY (branch_no, pos_id));
 CREATE TABLE IF NOT EXISTS t_sys_operator (oper_id TEXT PRIMARY KEY, oper_name TEXT, oper_status TEXT, data_grant TEXT);
