@@ -123,7 +123,13 @@ namespace SqlServerStub
         /// <summary>Runs a part of a statement; a failure becomes a SqlError that names the statement.</summary>
         private void Guard(string source, Scope sc, Action a)
         {
-            try { a(); }
+            try
+            {
+                bool again = false;
+                try { a(); }
+                catch (SQLiteException e) when (e.ResultCode == SQLiteErrorCode.Busy && TranCount > 0) { if (!(again = RestartTransaction())) throw; }
+                if (again) a();
+            }
             catch (SQLiteException e)
             {
                 CheckTransaction();
@@ -346,6 +352,13 @@ namespace SqlServerStub
             for (int i = 0; i < n; i++)
             {
                 string type = r.GetDataTypeName(i);
+                if (type == "INTEGER" && !string.IsNullOrEmpty(r.GetTableName(i)))
+                {
+                    // an IDENTITY column (SQLite's INTEGER rowid): the type it was declared with
+                    string db = r.GetDatabaseName(i);
+                    var cols = Schema(db == "main" ? r.GetTableName(i) : db + "." + r.GetTableName(i));
+                    type = cols?.FirstOrDefault(c => c.Key.Equals(r.GetOriginalName(i), StringComparison.OrdinalIgnoreCase)).Value ?? type;
+                }
                 if (string.IsNullOrEmpty(type) || Rewriter.Category(type) == null && type != "INTEGER") type = null;
                 if (type == null && !star && items.Count == n) type = rw.SelectItemType(sel, names.Count, i);
                 if (type == null) type = rw.ColumnTypeByName(r.GetName(i));
@@ -850,7 +863,8 @@ namespace SqlServerStub
                 if (a.Count > 2 && a[0].Kind == K.Var && a[1].Is("=")) { pname = a[0].Text; v = a.GetRange(2, a.Count - 2); }
                 bool output = v.Count > 1 && (v[v.Count - 1].Is("OUTPUT") || v[v.Count - 1].Is("OUT"));
                 if (output) v = v.GetRange(0, v.Count - 1);
-                object val = v.Count == 1 && v[0].Is("DEFAULT") ? new DefaultArg() : (object)Eval(v, sc);
+                // a bare name is a string: EXEC p N'x', sysadmin
+                object val = v.Count == 1 && v[0].Is("DEFAULT") ? new DefaultArg() : v.Count == 1 && v[0].IsName && !v[0].Is("NULL") ? v[0].Text : (object)Eval(v, sc);
                 if (output && v.Count == 1 && v[0].Kind == K.Var) outTargets.Add(new KeyValuePair<string, Var>(pname ?? "#" + args.Count, sc.Get(v[0].Text)));
                 args.Add(new KeyValuePair<string, object>(pname, val));
             }

@@ -76,7 +76,7 @@ namespace SqlServerStub
         {
             string s = schema.ToLowerInvariant(), x = name.ToLowerInvariant();
             if (s == "sys" || s == "information_schema") return s + "_" + x;
-            if ((s == "dbo" || s == "") && (x == "sysobjects" || x == "syscolumns" || x == "sysdatabases" || x == "sysprocesses" || x == "sysindexes")) return x;
+            if ((s == "dbo" || s == "") && (x == "sysobjects" || x == "syscolumns" || x == "sysdatabases" || x == "sysprocesses" || x == "sysindexes" || x == "syslogins")) return x;
             return null;
         }
 
@@ -115,6 +115,41 @@ namespace SqlServerStub
                 var cols = S.Schema(tab);
                 if (cols == null) continue;
                 foreach (var c in cols) if (c.Key.Equals(t.Text, StringComparison.OrdinalIgnoreCase)) return c.Value;
+            }
+            return DerivedColumnType(t.Qual, t.Text);
+        }
+
+        private int _lo, _hi = -1;   // the part of T whose derived tables a column name is looked up in (-1: to the end)
+
+        /// <summary>Type of a column of a derived table, FROM/JOIN (SELECT ...) alias (qual: that alias, null: any): the
+        /// type of its select item of that name, or of that column of the derived tables inside it when it selects *.</summary>
+        private string DerivedColumnType(string qual, string col)
+        {
+            int lo = _lo, hi = _hi;
+            for (int i = lo; i < (hi < 0 ? T.Count : hi); i++)
+            {
+                if (!(i > 0 && (T[i - 1].Is("FROM") || T[i - 1].Is("JOIN")) && T[i].Is("(") && i + 1 < T.Count && T[i + 1].Is("SELECT"))) continue;
+                int close = Match(i), k = close + 1;
+                if (k < T.Count && T[k].Is("AS")) k++;
+                if (k >= T.Count || !T[k].IsName || NotAlias.Contains(T[k].Text) || qual != null && !T[k].Text.Equals(qual, StringComparison.OrdinalIgnoreCase)) continue;
+                List<int[]> items = SelectItems(i + 1, close);
+                int found = -1;
+                bool star = false;
+                for (int n = 0; n < items.Count && found < 0; n++)
+                {
+                    int s = items[n][0], e = items[n][1], al = AliasAt(s, e);
+                    string name = e - s >= 2 && T[s].IsName && T[s + 1].Is("=") ? T[s].Text : al > 0 ? T[al].Text : e - s == 1 && T[s].IsName ? T[s].Text : null;
+                    if (col.Equals(name, StringComparison.OrdinalIgnoreCase)) found = n;
+                    star |= T[e - 1].Is("*");
+                }
+                if (found < 0 && !star) continue;
+                _lo = i + 1; _hi = close;
+                try
+                {
+                    string type = found >= 0 ? SelectItemType(i + 1, close, found) : DerivedColumnType(null, col);
+                    if (type != null || found >= 0) return type;
+                }
+                finally { _lo = lo; _hi = hi; }
             }
             return null;
         }
@@ -210,8 +245,31 @@ namespace SqlServerStub
                 return ColumnType(t);
             }
             if (t.Is("-") || t.Is("+")) return TypeOf(a + 1, b);
-            if (t.Is("CASE")) { for (int i = a + 1; i < b; i++) if (T[i].Is("THEN")) return TypeOf(i + 1, ExprEnd(i + 1, b)); return null; }
+            if (t.Is("CASE"))
+            {
+                // the type of its first typed THEN or ELSE result; of numbers, the widest
+                string best = null;
+                for (int i = a + 1; i < b; i++)
+                {
+                    if (T[i].Is("(")) i = Match(i);
+                    else if (T[i].Is("CASE")) i = CaseEnd(i);
+                    else if (T[i].Is("THEN") || T[i].Is("ELSE"))
+                    {
+                        int e = ExprEnd(i + 1, b);
+                        string ty = TypeOf(i + 1, e);
+                        if (best == null || Numeric(best) && Numeric(ty)) best = Wider(best, ty);
+                        i = e - 1;
+                    }
+                }
+                return best;
+            }
             if (t.Is("(") && a + 1 < b && T[a + 1].Is("SELECT")) return SelectItemType(a + 1, Match(a), 0);
+            if (t.Kind == K.Word && a + 1 < b && T[a + 1].Is("("))
+            {
+                // a window function, f(...) OVER (...), has the type of f(...)
+                int close = Match(a + 1);
+                if (close + 2 < b && T[close + 1].Is("OVER") && T[close + 2].Is("(") && Match(close + 2) == b - 1) return TypeOf(a, close + 1);
+            }
             if (t.Kind == K.Word && a + 1 < b && T[a + 1].Is("(") && Match(a + 1) == b - 1)
             {
                 string f = t.Text.ToUpperInvariant();
@@ -225,7 +283,7 @@ namespace SqlServerStub
                         int s0 = g[0];
                         if (s0 < g[1] && T[s0].Is("DISTINCT")) s0++;
                         string ty = TypeOf(s0, g[1]);
-                        if (ty != null && !(T[s0].Kind == K.Num && args.Count > 1 && (f == "ISNULL" || f == "COALESCE"))) return f == "SUM" && Category(ty) == "dec" ? "decimal(38," + Scale(ty) + ")" : ty;
+                        if (ty != null && !(T[s0].Kind == K.Num && args.Count > 1 && (f == "ISNULL" || f == "COALESCE"))) return Aggregate(f, ty);
                         if (f != "ISNULL" && f != "COALESCE") break;
                     }
                     if (f == "ISNULL" || f == "COALESCE") foreach (int[] g in args) { string ty = TypeOf(g[0], g[1]); if (ty != null) return ty; }
@@ -237,6 +295,16 @@ namespace SqlServerStub
                 return S.FunctionType(f);
             }
             return null;
+        }
+
+        /// <summary>SUM and AVG of an integer are int (bigint stays), of a decimal decimal(38, s) (AVG: s at least 6).</summary>
+        private static string Aggregate(string f, string type)
+        {
+            if (f != "SUM" && f != "AVG") return type;
+            string c = Category(type);
+            if (c == "int") return type.StartsWith("bigint", StringComparison.OrdinalIgnoreCase) ? type : "int";
+            if (c == "dec" && !type.EndsWith("money", StringComparison.OrdinalIgnoreCase)) return "decimal(38," + (f == "AVG" ? Math.Max(6, Scale(type)) : Scale(type)) + ")";
+            return type;
         }
 
         public static int Scale(string type)
@@ -257,6 +325,8 @@ namespace SqlServerStub
             if (ia == ib && ia == 1) return a.Equals("bigint", StringComparison.OrdinalIgnoreCase) ? a : b;
             return ia >= ib ? a : b;
         }
+
+        private static bool Numeric(string type) { string c = Category(type); return c == "bit" || c == "int" || c == "dec" || c == "float"; }
 
         private static bool IsOperator(Tok t)
         {
@@ -802,7 +872,7 @@ namespace SqlServerStub
             if (open >= T.Count || !T[open].Is("(")) return null;
             int close = Match(open);
             List<int[]> defs = Args(open);
-            // the identity column becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT
+            // the identity column becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT; its own type stays in a comment
             string identity = null;
             foreach (int[] df in defs) for (int i = df[0]; i < df[1]; i++) if (T[i].Is("IDENTITY")) identity = T[df[0]].Text;
             List<string> outDefs = new List<string>();
@@ -834,7 +904,7 @@ namespace SqlServerStub
                 int j = t + 1;
                 if (j < b && T[j].Is("(")) { int m = Match(j); string args = Text(j, m + 1); type += args.Equals("(max)", StringComparison.OrdinalIgnoreCase) ? "" : args; j = m + 1; }
                 bool isIdentity = f.Text.Equals(identity, StringComparison.OrdinalIgnoreCase);
-                col.Append(' ').Append(isIdentity ? "INTEGER PRIMARY KEY AUTOINCREMENT" : type);
+                col.Append(' ').Append(isIdentity ? "INTEGER /*" + type + "*/ PRIMARY KEY AUTOINCREMENT" : type);
                 if (!isIdentity && Category(type) == "str") col.Append(" COLLATE NOCASE");
                 for (; j < b; j++)
                 {
@@ -1058,6 +1128,8 @@ namespace SqlServerStub
             return sb.ToString();
         }
 
+        public const string ProductVersion = "11.0.2100.60";   // SQL Server 2012, as PRELOGIN announces
+
         public const string GetDate = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
 
         private string Variable(Tok t)
@@ -1124,6 +1196,7 @@ namespace SqlServerStub
                 case "ERROR_NUMBER": return Sc.Error.ToString();
                 case "SUSER_SNAME": case "USER_NAME": case "SUSER_NAME": case "CURRENT_USER": return "'" + S.User.Replace("'", "''") + "'";
                 case "HOST_NAME": return "'" + Environment.MachineName + "'";
+                case "SERVERPROPERTY": return "(CASE lower(" + A(0) + ") WHEN 'productversion' THEN '" + ProductVersion + "' END)";
                 case "EXISTS": return "EXISTS " + Emit(at + 1, close + 1);
             }
             string name;

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace SqlServerStub
 {
@@ -251,10 +252,14 @@ namespace SqlServerStub
 
         private byte[] TranDescriptor() { return BitConverter.GetBytes(_tranId); }
 
+        private long _changesAtBegin;
+
         public void BeginTran()
         {
             if (TranCount++ > 0) return;
-            Exec("BEGIN IMMEDIATE");
+            // deferred, as SQL Server's: other connections may write until this one writes
+            Exec("BEGIN");
+            _changesAtBegin = Convert.ToInt64(Scalar("SELECT total_changes()"));
             _tranId++;
             W.EnvChangeBytes(8, TranDescriptor(), new byte[0]);
         }
@@ -289,6 +294,18 @@ namespace SqlServerStub
             if (TranCount == 0) throw new SqlError(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
             Exec("SAVEPOINT " + Rewriter.Q(name));
             _savepoints.Add(name);
+        }
+
+        /// <summary>A transaction that has only read cannot begin to write while, or after, another connection
+        /// writes (SQLite keeps the snapshot of its first read). Under READ COMMITTED it has nothing to lose:
+        /// it starts anew, waits for the writer, and the statement runs again.</summary>
+        private bool RestartTransaction()
+        {
+            if (TranCount == 0 || Conn.AutoCommit || Convert.ToInt64(Scalar("SELECT total_changes()")) != _changesAtBegin) return false;
+            Exec("ROLLBACK");
+            Exec("BEGIN IMMEDIATE");
+            foreach (string name in _savepoints) Exec("SAVEPOINT " + Rewriter.Q(name));
+            return true;
         }
 
         /// <summary>After a failed statement: if SQLite ended the transaction, tell the client.</summary>
@@ -326,7 +343,10 @@ namespace SqlServerStub
             Conn = new SQLiteConnection("Data Source=" + file + ";Pooling=False;Journal Mode=WAL;Synchronous=Normal");
             Conn.Flags |= SQLiteConnectionFlags.NoVerifyTypeAffinity | SQLiteConnectionFlags.NoVerifyTextAffinity;
             Conn.Open();
-            Conn.BusyTimeout = 20000;
+            // SQLite waits for locks itself (the BusyTimeout property would reach it only at Open); no retries by
+            // the provider on top: a transaction's stale snapshot is started anew (RestartTransaction)
+            Exec("PRAGMA busy_timeout = 20000");
+            Conn.StepRetries = 0;
             Funcs.Register(Conn, this);
             Exec("CREATE TABLE IF NOT EXISTS __procs (name TEXT PRIMARY KEY COLLATE NOCASE, type TEXT, definition TEXT)");
             Exec(SystemViews);
@@ -379,7 +399,8 @@ namespace SqlServerStub
             "CREATE TEMP TABLE sys_databases (name TEXT COLLATE NOCASE, database_id INTEGER, state INTEGER, compatibility_level INTEGER, filename TEXT);" +
             "CREATE TEMP VIEW sysdatabases AS SELECT name, database_id AS dbid, filename FROM sys_databases;" +
             "CREATE TEMP TABLE sysprocesses (spid INTEGER, dbid INTEGER, loginame TEXT, program_name TEXT, status TEXT);" +
-            "CREATE TEMP VIEW sys_sysprocesses AS SELECT * FROM sysprocesses;";
+            "CREATE TEMP VIEW sys_sysprocesses AS SELECT * FROM sysprocesses;" +
+            "CREATE TEMP VIEW syslogins AS SELECT DISTINCT loginame AS name, loginame AS loginname, CAST(loginame AS BLOB) AS sid FROM sysprocesses;";
 
         /// <summary>Fills the session's views of the server (databases, sessions) before a statement reads them.</summary>
         public void RefreshServerViews(string sqlite)
@@ -395,7 +416,7 @@ namespace SqlServerStub
                         c.ExecuteNonQuery();
                     }
             }
-            if (sqlite.IndexOf("sysprocesses", StringComparison.OrdinalIgnoreCase) >= 0)
+            if (sqlite.IndexOf("sysprocesses", StringComparison.OrdinalIgnoreCase) >= 0 || sqlite.IndexOf("syslogins", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 Exec("DELETE FROM temp.sysprocesses");
                 List<Session> all;
@@ -437,6 +458,16 @@ namespace SqlServerStub
             }
             catch (SQLiteException) { }
             if (cols.Count == 0) cols = null;
+            else if (cols.Any(c => c.Value == "INTEGER"))
+            {
+                // an IDENTITY column: "INTEGER /*type*/" in the table's definition
+                string def = Convert.ToString(Scalar("SELECT group_concat(sql) FROM " + (dot > 0 ? Rewriter.Q(table.Substring(0, dot)) + "." : "") + "sqlite_master WHERE type = 'table' AND name = '" + (dot > 0 ? table.Substring(dot + 1) : table).Replace("'", "''") + "' COLLATE NOCASE"));
+                for (int i = 0; i < cols.Count; i++)
+                {
+                    Match m = Regex.Match(def, Regex.Escape(Rewriter.Q(cols[i].Key)) + @" INTEGER /\*([^*]+)\*/", RegexOptions.IgnoreCase);
+                    if (cols[i].Value == "INTEGER" && m.Success) cols[i] = new KeyValuePair<string, string>(cols[i].Key, m.Groups[1].Value);
+                }
+            }
             _schema[table] = cols;
             return cols;
         }

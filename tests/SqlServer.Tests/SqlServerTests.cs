@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using TestShared;
 using Xunit;
 
@@ -188,13 +189,56 @@ GO
             {
                 Scalar(c, "CREATE TABLE t_bak (id int) INSERT INTO t_bak VALUES (7)");
                 Scalar(c, "BACKUP DATABASE shop TO DISK = '" + bak + "' WITH INIT");
-                Scalar(c, "USE master RESTORE DATABASE shop_copy FROM DISK = '" + bak + "' WITH REPLACE");
+                // the installer's sequence: logical names of the backup's files, restore with MOVE, server version, login
+                DataTable files = new DataTable();
+                new SqlDataAdapter("EXECUTE('restore filelistonly from disk=''" + bak + "''')", c).Fill(files);
+                Assert.Equal("D,L", string.Join(",", files.Select("1=1", "type asc").Select(r => r["Type"])));
+                Scalar(c, "USE master RESTORE DATABASE shop_copy FROM DISK = '" + bak + "' WITH REPLACE, MOVE '" + files.Rows[0][0] + "' TO 'x.mdf', MOVE '" + files.Rows[1][0] + "' TO 'x.ldf'");
+                Assert.StartsWith("11.", (string)Scalar(c, "SELECT CONVERT(VARCHAR(50), SERVERPROPERTY('ProductVersion'))"));
+                Assert.Null(Scalar(c, "use master select sid from master.dbo.syslogins where name='starishop'"));
+                Scalar(c, "use master exec sp_addsrvrolemember N'starishop',sysadmin");
             }
             File.Delete(bak);
             using (SqlConnection c = new SqlConnection(_stub.ConnectionStringFor("shop_copy")))
             {
                 c.Open();
                 Assert.Equal(7, Scalar(c, "SELECT id FROM t_bak"));
+            }
+        }
+
+        [Fact]
+        public void ResultColumnsTakeTheTypesSqlServerGivesTheirExpressions()
+        {
+            using (SqlConnection c = Open())
+            {
+                Scalar(c, "CREATE TABLE t_typed (id bigint IDENTITY(1,1) PRIMARY KEY, way char(1), qty decimal(16,4), n int) INSERT INTO t_typed (way, qty, n) VALUES ('B', 2, 1)");
+                using (SqlDataReader r = new SqlCommand(@"SELECT a.* FROM t_typed a
+                    SELECT row_no, q, c, s FROM (SELECT ROW_NUMBER() OVER (ORDER BY id) row_no, * FROM (SELECT id, SUM(CASE way WHEN 'A' THEN qty WHEN 'B' THEN -(qty) END) AS q,
+                        COUNT(*) AS c, SUM(n) AS s FROM t_typed GROUP BY id) t) m", c).ExecuteReader())
+                {
+                    Assert.Equal(typeof(long), r.GetFieldType(0));
+                    Assert.True(r.NextResult() && r.Read());
+                    Assert.Equal(new[] { typeof(long), typeof(decimal), typeof(int), typeof(int) }, new[] { r.GetFieldType(0), r.GetFieldType(1), r.GetFieldType(2), r.GetFieldType(3) });
+                    Assert.Equal(-2m, r.GetDecimal(1));
+                }
+            }
+        }
+
+        [Fact]
+        public void AnotherConnectionWritesWhileATransactionIsOpen()
+        {
+            using (SqlConnection a = Open())
+            using (SqlConnection b = Open())
+            {
+                Scalar(a, "CREATE TABLE t_sheet_no (n int) INSERT INTO t_sheet_no VALUES (1)");
+                using (SqlTransaction tran = a.BeginTransaction())
+                {
+                    Assert.Equal(1, Scalar(a, "SELECT n FROM t_sheet_no", tran));
+                    Scalar(b, "UPDATE t_sheet_no SET n = n + 1");
+                    Scalar(a, "INSERT INTO t_sheet_no SELECT n * 10 FROM t_sheet_no", tran);
+                    tran.Commit();
+                }
+                Assert.Equal(22, Scalar(b, "SELECT SUM(n) FROM t_sheet_no"));
             }
         }
 
