@@ -461,7 +461,8 @@ namespace SqlServerStub
             else if (cols.Any(c => c.Value == "INTEGER"))
             {
                 // an IDENTITY column: "INTEGER /*type*/" in the table's definition
-                string def = Convert.ToString(Scalar("SELECT group_concat(sql) FROM " + (dot > 0 ? Rewriter.Q(table.Substring(0, dot)) + "." : "") + "sqlite_master WHERE type = 'table' AND name = '" + (dot > 0 ? table.Substring(dot + 1) : table).Replace("'", "''") + "' COLLATE NOCASE"));
+                string masters = dot > 0 ? Rewriter.Q(table.Substring(0, dot)) + ".sqlite_master" : "(SELECT type, name, sql FROM sqlite_master UNION ALL SELECT type, name, sql FROM sqlite_temp_master)";
+                string def = Convert.ToString(Scalar("SELECT group_concat(sql) FROM " + masters + " WHERE type = 'table' AND name = '" + (dot > 0 ? table.Substring(dot + 1) : table).Replace("'", "''") + "' COLLATE NOCASE"));
                 for (int i = 0; i < cols.Count; i++)
                 {
                     Match m = Regex.Match(def, Regex.Escape(Rewriter.Q(cols[i].Key)) + @" INTEGER /\*([^*]+)\*/", RegexOptions.IgnoreCase);
