@@ -110,7 +110,8 @@ CREATE TABLE mess_t_mark_plan (
 -- coupons; status '1' issued, '2' used (use_date). The Web API's stored-value card sales (017) keep
 -- their cards here too, with the branch and customer they went to (send_branch, currentcustmer).
 CREATE TABLE t_rm_gift_certificate (
-    giftcert_no varchar(40) NOT NULL PRIMARY KEY,
+    flow_id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    giftcert_no varchar(40) NOT NULL UNIQUE,
     cert_code varchar(20) NULL,
     card_id varchar(40) NULL,
     gift_type varchar(10) NULL,
@@ -124,7 +125,19 @@ CREATE TABLE t_rm_gift_certificate (
     memo nvarchar(200) NULL,
     oper_id varchar(20) NULL,
     send_branch varchar(20) NULL,
-    currentcustmer varchar(20) NULL
+    currentcustmer varchar(20) NULL,
+    usecard_id varchar(40) NULL,
+    used_type varchar(10) NULL
+);
+
+-- coupon kinds (cert_code): type '0' cash, '1' pick-up, '2' discount; the weekdays it is good for
+-- (week, Monday first) and the spending it needs (consume_amt), read by the coupon notices
+CREATE TABLE t_rm_giftcert_baseinfo (
+    cert_code varchar(20) NOT NULL PRIMARY KEY,
+    cert_type char(1) NULL,
+    week varchar(7) NULL,
+    consume_amt decimal(16,4) NULL,
+    memo nvarchar(200) NULL
 );
 
 -- WeChat messages handed to the shop's WeChat account (the push queue its cloud reads)
