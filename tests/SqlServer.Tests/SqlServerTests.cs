@@ -313,7 +313,7 @@ GO
     public class SchemaScriptsTests
     {
         [Fact]
-        public void DbScriptsCreateANewDatabaseWithoutErrors()
+        public void DbScriptsCreateANewDatabaseWhoseProceduresRun()
         {
             using (SqlServerStub stub = new SqlServerStub("fresh"))
             using (SqlConnection c = new SqlConnection(stub.ConnectionString))
@@ -322,6 +322,14 @@ GO
                 for (int i = 0; i < 100 && !stub.Log.Contains("created database fresh"); i++) System.Threading.Thread.Sleep(50);
                 Assert.Contains("created database fresh", stub.Log);
                 Assert.False(stub.Log.Contains("schema of"), stub.Log);
+                // a procedure of db/ (023's coupon marketing run) with its output parameter
+                using (SqlCommand cmd = new SqlCommand("pr_vip_ls_plan_mark_run", c) { CommandType = CommandType.StoredProcedure })
+                {
+                    SqlParameter message = cmd.Parameters.Add("@message", SqlDbType.VarChar, 2000);
+                    message.Direction = ParameterDirection.Output;
+                    cmd.ExecuteNonQuery();
+                    Assert.Equal("券使用营销已生成消息0条", message.Value);
+                }
             }
         }
     }
