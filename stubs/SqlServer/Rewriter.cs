@@ -514,12 +514,7 @@ namespace SqlServerStub
         /// <summary>The SQLite text of a T-SQL statement (tokens already through Names).</summary>
         public string Rewrite(List<Tok> toks)
         {
-            T = toks;
-            AliasEquals();
-            NestedJoins();
-            CollectTables();
-            DateLiterals();
-            Concat();
+            Prepare(toks);
             Tok f = T[0];
             string verb = f.Text.ToUpperInvariant();
             if (f.Kind == K.Word)
@@ -535,13 +530,19 @@ namespace SqlServerStub
 
         public string Expr(List<Tok> toks)
         {
+            Prepare(toks);
+            return Emit(0, T.Count);
+        }
+
+        /// <summary>The rewrites on the tokens that statements and expressions share.</summary>
+        private void Prepare(List<Tok> toks)
+        {
             T = toks;
             AliasEquals();
             NestedJoins();
             CollectTables();
             DateLiterals();
             Concat();
-            return Emit(0, T.Count);
         }
 
         /// <summary>SELECT alias = expr  ->  SELECT expr AS alias (same number of tokens).</summary>
