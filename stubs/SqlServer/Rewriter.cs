@@ -833,7 +833,7 @@ namespace SqlServerStub
             for (; k < T.Count; k++)
             {
                 if (T[k].Is("(")) d++; else if (T[k].Is(")")) d--;
-                else if (d == 0 && (T[k].Is("JOIN") || T[k].Is("INNER") || T[k].Is("LEFT") || T[k].Is("RIGHT") || T[k].Is("CROSS") || T[k].Is("FULL") || T[k].Is(","))) return k;
+                else if (d == 0 && (JoinWord(T[k]) || T[k].Is(","))) return k;
             }
             return k;
         }
