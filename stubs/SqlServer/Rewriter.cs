@@ -713,8 +713,7 @@ namespace SqlServerStub
             if (from < 0) return "DELETE FROM " + Name(target) + " " + Emit(i + 1, T.Count);
             string table;
             if (!Aliases.TryGetValue(target.Text, out table)) table = target.Text;
-            string q = Aliases.ContainsKey(target.Text) ? Q(target.Text) + "." : Q(table) + ".";
-            return "DELETE FROM " + Q(table) + " WHERE rowid IN (SELECT " + q + "rowid " + Emit(from, T.Count) + ")";
+            return "DELETE FROM " + Q(table) + " WHERE rowid IN (SELECT " + Q(target.Text) + ".rowid " + Emit(from, T.Count) + ")";
         }
 
         private string Update()
