@@ -538,6 +538,7 @@ namespace SqlServerStub
         private void Prepare(List<Tok> toks)
         {
             T = toks;
+            TableHints();
             AliasEquals();
             NestedJoins();
             CollectTables();
@@ -628,7 +629,6 @@ namespace SqlServerStub
                 int k = tab + 1;
                 if (k < T.Count && T[k].Is("AS")) k++;
                 if (k < T.Count && T[k].IsName && !NotAlias.Contains(T[k].Text)) k++;
-                while (k < T.Count && (T[k].Is("WITH") || T[k].Is("(") && IsHintList(k))) k = Match(T[k].Is("WITH") ? k + 1 : k) + 1;
                 if (k >= T.Count || !JoinWord(T[k])) continue;
                 int need = 1, d = 0, on = -1;
                 for (int j = k; j < T.Count; j++)
@@ -792,7 +792,6 @@ namespace SqlServerStub
                 int end = at + 1;
                 if (end < T.Count && T[end].Is("AS")) end++;
                 if (aliasOut != null) end++;
-                while (end < T.Count && T[end].Is("WITH") || end < T.Count && T[end].Is("(") && end + 1 < T.Count && T[end + 1].Is("NOLOCK")) { end = Match(end + (T[end].Is("WITH") ? 1 : 0)) + 1; }
                 if (at == 0)
                 {
                     // FROM target a JOIN b ON cond ... : b becomes first, cond goes to WHERE
@@ -1055,11 +1054,23 @@ namespace SqlServerStub
             return open + 1 < T.Count && T[open + 1].Kind == K.Word && Hints.Contains(T[open + 1].Text);
         }
 
+        /// <summary>Takes the table hints out of the statement, t WITH (NOLOCK) and t (NOLOCK): SQLite has no use for them.</summary>
+        private void TableHints()
+        {
+            for (int i = 1; i < T.Count; i++)
+            {
+                if (!(T[i].Is("(") && IsHintList(i) && (T[i - 1].Is("WITH") || T[i - 1].IsName && !NotAlias.Contains(T[i - 1].Text)))) continue;
+                int from = T[i - 1].Is("WITH") ? i - 1 : i;
+                T.RemoveRange(from, Match(i) - from + 1);
+                i = from - 1;
+            }
+        }
+
         public string Emit(int a, int b)
         {
             StringBuilder sb = new StringBuilder();
             Stack<KeyValuePair<int, string>> limits = new Stack<KeyValuePair<int, string>>();
-            int depth = 0, hint = 0;
+            int depth = 0;
             for (int i = a; i < b; i++)
             {
                 Tok t = T[i];
@@ -1072,7 +1083,6 @@ namespace SqlServerStub
                 {
                     if (t.Text == "(")
                     {
-                        if (i > a && T[i - 1].IsName && !NotAlias.Contains(T[i - 1].Text) && IsHintList(i)) { i = Match(i); continue; }   // t (NOLOCK)
                         depth++;
                         o = "(";
                     }
@@ -1089,8 +1099,6 @@ namespace SqlServerStub
                     else o = t.Text;
                 }
                 else if (t.Kind == K.Quoted || t.Qual != null) o = Name(t);
-                else if (u == "WITH" && i + 1 < b && T[i + 1].Is("(") && IsHintList(i + 1)) { i = Match(i + 1); continue; }   // WITH (NOLOCK)
-                else if (i + 1 < b && T[i + 1].Is("(") && IsHintList(i + 1)) { o = Name(t); hint = Match(i + 1); }          // t (NOLOCK)
                 else if (i + 1 < b && T[i + 1].Is("(") && (!NotAlias.Contains(t.Text) || u == "LEFT" || u == "RIGHT") && u != "TOP" && u != "VALUES" && u != "OVER" && u != "KEY" && u != "INCLUDE")
                 {
                     int close = Match(i + 1);
@@ -1122,7 +1130,6 @@ namespace SqlServerStub
                 else o = Name(t);
                 if (sb.Length > 0 && o != ")" && o != "," && !(o == "(" && sb.Length > 0 && sb[sb.Length - 1] != ' ') && sb[sb.Length - 1] != '(') sb.Append(' ');
                 sb.Append(o);
-                if (hint > 0) { i = hint; hint = 0; }
             }
             while (limits.Count > 0) sb.Append(" LIMIT ").Append(limits.Pop().Value);
             return sb.ToString();
