@@ -317,7 +317,7 @@ namespace SqlServerStub
             using (SQLiteCommand c = Command("SELECT * FROM (" + select + ") LIMIT 0", sc))
             using (SQLiteDataReader r = c.ExecuteReader())
             {
-                List<string> types = ResultTypes(r, rw, names);
+                List<string> types = ResultTypes(r, rw, names, out _);
                 for (int i = 0; i < r.FieldCount; i++)
                 {
                     string type = types[i] ?? "";
@@ -336,8 +336,9 @@ namespace SqlServerStub
         }
 
         /// <summary>SQL Server types of the columns of a result: declared type of the column, else the type of
-        /// the select item's expression, else that of a column of the same name (null: tell from the values).</summary>
-        private List<string> ResultTypes(SQLiteDataReader r, Rewriter rw, List<Tok> names)
+        /// the select item's expression, else that of a column of the same name (null: tell from the values).
+        /// items: the select items when they are the result's columns one for one (no *), else null.</summary>
+        private List<string> ResultTypes(SQLiteDataReader r, Rewriter rw, List<Tok> names, out List<int[]> items)
         {
             int n = r.FieldCount, sel = -1, d = 0;
             for (int i = 0; i < names.Count && sel < 0; i++)
@@ -346,8 +347,8 @@ namespace SqlServerStub
                 else if (d == 0 && names[i].Is("SELECT")) sel = i;
             }
             rw.SetTokens(names);
-            List<int[]> items = sel >= 0 ? rw.SelectItems(sel, names.Count) : new List<int[]>();
-            bool star = items.Any(it => it[1] - it[0] == 1 && names[it[0]].Is("*"));
+            items = sel >= 0 ? rw.SelectItems(sel, names.Count) : new List<int[]>();
+            if (items.Count != n || items.Any(it => it[1] - it[0] == 1 && names[it[0]].Is("*"))) items = null;
             List<string> types = new List<string>();
             for (int i = 0; i < n; i++)
             {
@@ -360,7 +361,7 @@ namespace SqlServerStub
                     type = cols?.FirstOrDefault(c => c.Key.Equals(r.GetOriginalName(i), StringComparison.OrdinalIgnoreCase)).Value ?? type;
                 }
                 if (string.IsNullOrEmpty(type) || Rewriter.Category(type) == null && type != "INTEGER") type = null;
-                if (type == null && !star && items.Count == n) type = rw.SelectItemType(sel, names.Count, i);
+                if (type == null && items != null) type = rw.SelectItemType(sel, names.Count, i);
                 if (type == null) type = rw.ColumnTypeByName(r.GetName(i));
                 types.Add(type);
             }
@@ -402,7 +403,8 @@ namespace SqlServerStub
         private long SendResult(SQLiteDataReader r, Rewriter rw, List<Tok> names)
         {
             int n = r.FieldCount;
-            List<string> types = ResultTypes(r, rw, names);
+            List<int[]> items;
+            List<string> types = ResultTypes(r, rw, names, out items);
             List<object[]> rows = new List<object[]>();
             while (r.Read())
             {
@@ -410,20 +412,12 @@ namespace SqlServerStub
                 for (int i = 0; i < n; i++) row[i] = Conv.Raw(r, i);
                 rows.Add(row);
             }
-            int sel = -1, d = 0;
-            for (int i = 0; i < names.Count && sel < 0; i++)
-            {
-                if (names[i].Is("(")) d++; else if (names[i].Is(")")) d--;
-                else if (d == 0 && names[i].Is("SELECT")) sel = i;
-            }
-            List<int[]> items = sel >= 0 ? rw.SelectItems(sel, names.Count) : new List<int[]>();
-            bool star = items.Any(it => it[1] - it[0] == 1 && names[it[0]].Is("*"));
             List<string> colNames = new List<string>();
             List<SqlType> tds = new List<SqlType>();
             for (int i = 0; i < n; i++)
             {
                 string name = r.GetName(i);
-                if (!star && items.Count == n)
+                if (items != null)
                 {
                     // SQL Server names an expression without alias ""
                     int[] it = items[i];
