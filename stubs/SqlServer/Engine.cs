@@ -581,33 +581,21 @@ namespace SqlServerStub
             Rewriter rw = new Rewriter(this, sc);
             string sql = rw.Rewrite(rw.Names(q));
             RefreshServerViews(sql);
-            if (accumulate.Count > 0)
-            {
-                // every row's value in turn: string values joined, numbers added
-                long n = 0;
-                List<object[]> all = new List<object[]>();
-                using (SQLiteCommand c = Command(sql, sc))
-                using (SQLiteDataReader r = c.ExecuteReader())
-                    while (r.Read()) { n++; object[] row = new object[r.FieldCount]; for (int k = 0; k < row.Length; k++) row[k] = Conv.Raw(r, k); all.Add(row); }
-                foreach (object[] row in all)
-                    for (int k = 0; k < targets.Count && k < row.Length; k++)
-                    {
-                        object cur = targets[k].Value, val = row[k];
-                        if (!accumulate.Contains(k)) targets[k].Value = Conv.To(targets[k].Type, val);
-                        else if (cur is DBNull || val is DBNull) targets[k].Value = DBNull.Value;
-                        else if (Rewriter.Category(targets[k].Type) == "str") targets[k].Value = Conv.To(targets[k].Type, Convert.ToString(cur) + Convert.ToString(Conv.To("nvarchar", val)));
-                        else targets[k].Value = Conv.To(targets[k].Type, Convert.ToDecimal(Conv.To("decimal", cur)) + Convert.ToDecimal(Conv.To("decimal", val)));
-                    }
-                sc.RowCount = n;
-                return;
-            }
             long rows = 0;
             using (SQLiteCommand c = Command(sql, sc))
             using (SQLiteDataReader r = c.ExecuteReader())
                 while (r.Read())
                 {
                     rows++;
-                    for (int k = 0; k < targets.Count && k < r.FieldCount; k++) targets[k].Value = Conv.To(targets[k].Type, Conv.Raw(r, k));
+                    // every row's value in turn; an accumulated one: string values joined, numbers added
+                    for (int k = 0; k < targets.Count && k < r.FieldCount; k++)
+                    {
+                        object cur = targets[k].Value, val = Conv.Raw(r, k);
+                        if (!accumulate.Contains(k)) targets[k].Value = Conv.To(targets[k].Type, val);
+                        else if (cur is DBNull || val is DBNull) targets[k].Value = DBNull.Value;
+                        else if (Rewriter.Category(targets[k].Type) == "str") targets[k].Value = Conv.To(targets[k].Type, Convert.ToString(cur) + Convert.ToString(Conv.To("nvarchar", val)));
+                        else targets[k].Value = Conv.To(targets[k].Type, Convert.ToDecimal(Conv.To("decimal", cur)) + Convert.ToDecimal(Conv.To("decimal", val)));
+                    }
                 }
             sc.RowCount = rows;
         }
