@@ -695,8 +695,8 @@ namespace SqlServerStub
             return p;
         }
 
-        /// <summary>Runs a procedure; args are (name or null, value); outputs come back in the same list. Returns the status.</summary>
-        private int CallProc(Proc p, List<KeyValuePair<string, object>> args, List<string> outputs, Dictionary<string, object> outValues)
+        /// <summary>Runs a procedure; args are (name or null, value); outputs come back in outValues. Returns the status.</summary>
+        private int CallProc(Proc p, List<KeyValuePair<string, object>> args, Dictionary<string, object> outValues)
         {
             Scope ps = new Scope();
             for (int i = 0; i < p.Params.Count; i++)
@@ -792,7 +792,7 @@ namespace SqlServerStub
         private int Call(string name, List<KeyValuePair<string, object>> args, Dictionary<string, object> outs)
         {
             Proc p = FindProc(name);
-            if (p != null) return CallProc(p, args, null, outs);
+            if (p != null) return CallProc(p, args, outs);
             switch (name.ToLowerInvariant())
             {
                 case "sp_rename":
