@@ -782,7 +782,8 @@ namespace SqlServerStub
             }
         }
 
-        private static string StripName(string name)
+        /// <summary>The object's own name, the last part of a [db].[dbo].[name].</summary>
+        public static string StripName(string name)
         {
             List<Tok> t = Parser.Lex(name);
             return t.Count > 0 ? t[t.Count - 1].Text : name;

@@ -90,11 +90,7 @@ namespace SqlServerStub
             Bind(c, "tsql_reverse", 1, a => N(() => new string(S(a[0]).Reverse().ToArray()), a[0]));
             Bind(c, "tsql_quotename", -1, a => N(() => "[" + S(a[0]).Replace("]", "]]") + "]", a[0]));
             Bind(c, "tsql_rand", -1, a => new Random().NextDouble());
-            Bind(c, "tsql_objname", 1, a => N(() =>
-            {
-                List<Tok> t = Parser.Lex(S(a[0]));
-                return t.Count == 0 ? "" : t[t.Count - 1].Text;
-            }, a[0]));
+            Bind(c, "tsql_objname", 1, a => N(() => Session.StripName(S(a[0])), a[0]));
             Bind(c, "tsql_object_name", -1, a => N(() =>
             {
                 using (SQLiteCommand q = new SQLiteCommand("SELECT name FROM sys_objects WHERE object_id = @i", c))
