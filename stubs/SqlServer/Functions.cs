@@ -262,7 +262,8 @@ namespace SqlServerStub
             return k < a.Length && int.TryParse(a[k].Trim(), out n) ? n : a[0].Trim().Equals("max", StringComparison.OrdinalIgnoreCase) ? int.MaxValue : dflt;
         }
 
-        private static string Base(string type)
+        /// <summary>The type's name without its length or precision, in lower case.</summary>
+        public static string Base(string type)
         {
             int p = type.IndexOf('(');
             return (p < 0 ? type : type.Substring(0, p)).Trim().ToLowerInvariant();

@@ -167,11 +167,7 @@ namespace SqlServerStub
         public static string Category(string type)
         {
             if (type == null) return null;
-            string t = type.ToLowerInvariant();
-            int p = t.IndexOf('(');
-            if (p >= 0) t = t.Substring(0, p);
-            t = t.Trim();
-            switch (t)
+            switch (Conv.Base(type))
             {
                 case "int": case "integer": case "smallint": case "tinyint": case "bigint": return "int";
                 case "bit": return "bit";
