@@ -337,7 +337,7 @@ namespace SqlServerStub
                         else if (v is bool) s = (bool)v ? "1" : "0";
                         else if (v is byte[]) s = Encoding.UTF8.GetString((byte[])v);
                         else s = Convert.ToString(v, inv);
-                        int n = Arg(type, 0, style > -2 && type.Contains("(") ? int.MaxValue : int.MaxValue);
+                        int n = Arg(type, 0, int.MaxValue);
                         if (s.Length > n) s = s.Substring(0, n);
                         if ((b == "char" || b == "nchar") && n != int.MaxValue) s = s.PadRight(n);
                         return s;
