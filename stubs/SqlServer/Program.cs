@@ -78,24 +78,16 @@ namespace SqlServerStub
                 if (f != null) return f;
                 string tmp = Path.Combine(DataDir, name + ".db.new");
                 File.Delete(tmp);
+                Session s = new Session(this, null, 0);
+                s.OpenFile(tmp, name);
                 if (fromSchema && SchemaDir != null && Directory.Exists(SchemaDir))
-                {
-                    Session s = new Session(this, null, 0);
-                    s.OpenFile(tmp, name);
                     foreach (string script in Directory.GetFiles(SchemaDir, "*.sql").OrderBy(x => Path.GetFileName(x), StringComparer.Ordinal))
                         foreach (string batch in SplitGo(File.ReadAllText(script, Encoding.UTF8)))
                         {
                             string err = s.RunScript(batch);
                             if (err != null) errors.Add(Path.GetFileName(script) + ": " + err);
                         }
-                    s.CloseDb();
-                }
-                else
-                {
-                    Session s = new Session(this, null, 0);
-                    s.OpenFile(tmp, name);
-                    s.CloseDb();
-                }
+                s.CloseDb();
                 f = NewDbFile(name);
                 File.Move(tmp, f);
                 foreach (string e in errors) Console.WriteLine("schema of " + name + ": " + e);
