@@ -5,7 +5,7 @@
 -- appointment ...) with send_flag '0'; the sender sets send_flag '1' once the SMS is out and
 -- send_flag_wx '0' for a WeChat message still to push ('1' pushed, '2' none wanted).
 -- The settings (t_sys_system, mess_t_sys_system), members, points list, branches and items are
--- defined with the other parts (016, 003, 018); this file comes after them.
+-- defined with the other parts (012, 003, 018); this file comes after them.
 
 CREATE TABLE mess_t_sys_breakpoint (
     breakpoint_id varchar(60) NOT NULL,
