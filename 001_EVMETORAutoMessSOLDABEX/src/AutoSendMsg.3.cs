@@ -26,6 +26,8 @@ namespace EVMETOR.AutoMess_SOLDABEX
             // Only row 0 of both settings tables is ever read. An empty table throws
             // IndexOutOfRangeException here, before the timer is disabled.
             customerSendMessageInfo = bllDataOfSqlServer.GetMessageInfoAuto();
+            // The queue reads below look back allsalehh hours (今日消费), a setting of this table.
+            int allsalehh = SIGfunc.TryInt(customerSendMessageInfo.Rows[0]["allsalehh"], 12);
 
             //发送消费提示短信
             string premessTitem = customerSendMessageInfo.Rows[0]["saleSMS_sendTitem"].ToString();
@@ -538,7 +540,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 {
                     // Payments and top-ups below use the "on/template" layout with no threshold,
                     // so the template is at index 1.
-                    savePayInfo = bllDataOfSqlServer.GetCardPay(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    savePayInfo = bllDataOfSqlServer.GetCardPay(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                     for (int i = 0; i < savePayInfo.Rows.Count; i++)
                     {
                         string mobile = savePayInfo.Rows[i]["mobile"].ToString();
@@ -628,7 +630,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] saveType = save.Split('/');
                 if (saveType[0].ToString().Equals("1"))
                 {
-                    saveInfo = bllDataOfSqlServer.GetCardSave(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    saveInfo = bllDataOfSqlServer.GetCardSave(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                     for (int i = 0; i < saveInfo.Rows.Count; i++)
                     {
                         string mobile = saveInfo.Rows[i]["mobile"].ToString();
@@ -804,7 +806,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] vipGiv3Type = vipGiv3.Split('/');
                 if (vipGiv3Type[0].ToString().Equals("1"))
                 {
-                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(allsalehh);
                     for (int i = 0; i < vipGiv3Info.Rows.Count; i++)
                     {
                         string mobile = vipGiv3Info.Rows[i]["mobile"].ToString();
@@ -1065,7 +1067,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     // Consumption notices run in this branch only in SMS mode "0".
                     if (consumerType[0].ToString().Equals("1") && GlobalVar.SendType == "0")
                     {
-                        objpoConsumerInfo = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToInt32(consumerType[1]), newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                        objpoConsumerInfo = bllDataOfSqlServer.GetObjpoAllListiShop4(Convert.ToInt32(consumerType[1]), newStartTime.ToString(), newEndTime.ToString(), allsalehh);
 
                         for (int i = 0; i < objpoConsumerInfo.Rows.Count; i++)
                         {
@@ -1342,7 +1344,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     string[] savePayType = savePay.Split('/');
                     if (savePayType[0].ToString().Equals("1") && GlobalVar.SendType == "0")
                     {
-                        savePayInfo = bllDataOfSqlServer.GetCardPay(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                        savePayInfo = bllDataOfSqlServer.GetCardPay(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                         for (int i = 0; i < savePayInfo.Rows.Count; i++)
                         {
                             string mobile = savePayInfo.Rows[i]["mobile"].ToString();
@@ -1387,7 +1389,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     string[] saveType = save.Split('/');
                     if (saveType[0].ToString().Equals("1") && GlobalVar.SendType == "0")
                     {
-                        saveInfo = bllDataOfSqlServer.GetCardSave(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                        saveInfo = bllDataOfSqlServer.GetCardSave(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                         for (int i = 0; i < saveInfo.Rows.Count; i++)
                         {
                             string mobile = saveInfo.Rows[i]["mobile"].ToString();
@@ -1477,7 +1479,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] vipGiv3Type = vipGiv3.Split('/');
                 if (vipGiv3Type[0].ToString().Equals("1"))
                 {
-                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(allsalehh);
                     for (int i = 0; i < vipGiv3Info.Rows.Count; i++)
                     {
                         string mobile = vipGiv3Info.Rows[i]["mobile"].ToString();
@@ -1515,7 +1517,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] GiftgrantType = Giftgrant.Split('/');
                 if (GiftgrantType[0].ToString().Equals("1"))
                 {
-                    vipGiftGrantInfo = bllDataOfSqlServer.GetGiftBrantDataList(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    vipGiftGrantInfo = bllDataOfSqlServer.GetGiftBrantDataList(allsalehh);
                     // GetGiftBrantDataList may return null, and the null case is skipped.
                     if (vipGiftGrantInfo != null)
                     {
@@ -1743,7 +1745,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] saveType = save.Split('/');
                 if (saveType[0].ToString().Equals("1"))
                 {
-                    jcInfo = bllDataOfSqlServer.GetCardJcList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    jcInfo = bllDataOfSqlServer.GetCardJcList(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                     for (int i = 0; i < jcInfo.Rows.Count; i++)
                     {
                         string mobile = jcInfo.Rows[i]["mobile"].ToString();
@@ -1813,7 +1815,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] qhType = qh.Split('/');
                 if (qhType[0].ToString().Equals("1"))
                 {
-                    qhInfo = bllDataOfSqlServer.GetCardQhList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    qhInfo = bllDataOfSqlServer.GetCardQhList(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                     for (int i = 0; i < qhInfo.Rows.Count; i++)
                     {
                         string mobile = qhInfo.Rows[i]["mobile"].ToString();
@@ -1879,7 +1881,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] thType = th.Split('/');
                 if (thType[0].ToString().Equals("1"))
                 {
-                    thInfo = bllDataOfSqlServer.GetCardThList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    thInfo = bllDataOfSqlServer.GetCardThList(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                     for (int i = 0; i < thInfo.Rows.Count; i++)
                     {
                         string mobile = thInfo.Rows[i]["mobile"].ToString();
@@ -2254,7 +2256,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] vipGiv3Type = vipGiv3.Split('/');
                 if (vipGiv3Type[0].ToString().Equals("1"))
                 {
-                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    vipGiv3Info = bllDataOfSqlServer.GetVipGift(allsalehh);
                     for (int i = 0; i < vipGiv3Info.Rows.Count; i++)
                     {
                         string mobile = vipGiv3Info.Rows[i]["mobile"].ToString();
@@ -2292,7 +2294,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] GiftgrantType = Giftgrant.Split('/');
                 if (GiftgrantType[0].ToString().Equals("1"))
                 {
-                    vipGiftGrantInfo = bllDataOfSqlServer.GetGiftBrantDataList(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    vipGiftGrantInfo = bllDataOfSqlServer.GetGiftBrantDataList(allsalehh);
                     if (vipGiftGrantInfo != null)
                     {
                         foreach (DataRow gg in vipGiftGrantInfo.Rows)
@@ -2736,7 +2738,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 string[] markingSendType = markingSend.Split('/');
                 if (markingSendType[0].ToString().Equals("1"))
                 {
-                    markingSendSms = bllDataOfSqlServer.GetMarkingSendDataList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    markingSendSms = bllDataOfSqlServer.GetMarkingSendDataList(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
 
                     if (markingSendSms != null)
                     {
@@ -2828,7 +2830,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     {
                         // Rebate rows are fetched for today's window and deduplicated by card,
                         // flow, date and message text.
-                        vipFanliInfo = bllDataOfSqlServer.GetObjpoAllListfanli(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                        vipFanliInfo = bllDataOfSqlServer.GetObjpoAllListfanli(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                         for (int i = 0; i < vipFanliInfo.Rows.Count; i++)
                         {
                             string mobile = vipFanliInfo.Rows[i]["mobile"].ToString();
@@ -3005,7 +3007,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     string[] vipGradeType = vipGrade.Split('/');
                     if (vipGradeType[0].ToString().Equals("1"))
                     {
-                        vipUpgradeInfo = bllDataOfSqlServer.GetVipUpgradeList(newStartTime.ToString(), newEndTime.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                        vipUpgradeInfo = bllDataOfSqlServer.GetVipUpgradeList(newStartTime.ToString(), newEndTime.ToString(), allsalehh);
                         for (int i = 0; i < vipUpgradeInfo.Rows.Count; i++)
                         {
                             string mobile = vipUpgradeInfo.Rows[i]["mobile"].ToString();
@@ -3238,7 +3240,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     // procedure.
                     if (GlobalVar.AppCode.ToLower() == "eshop5" || GlobalVar.AppCode.ToLower() == "soldabex11")
                     {
-                        DataTable sendSmsInfo = bllDataOfSqlServer.GetMkSendContent(SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                        DataTable sendSmsInfo = bllDataOfSqlServer.GetMkSendContent(allsalehh);
 
                         if (sendSmsInfo != null && sendSmsInfo.Rows.Count > 0)
                         {

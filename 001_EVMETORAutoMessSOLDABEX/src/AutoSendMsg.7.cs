@@ -44,7 +44,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 // handles.
                 if (arrayVipItemInstructions[0].ToString().Equals("1"))
                 {
-                    dt = bllDataOfSqlServer.GetVipConsumeItemInstructions(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
+                    dt = bllDataOfSqlServer.GetVipConsumeItemInstructions(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(dtSetting.Rows[0]["allsalehh"], 12));
 
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
