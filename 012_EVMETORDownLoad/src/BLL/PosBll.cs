@@ -16,7 +16,6 @@ namespace eShop5POS.BLL
     /// </summary>
     public class PosBll : IPosBll
     {
-        private const string MinTs = "0x0000000000000000";
         private SQLiteConnection _conn;
 
         private string DbFile
