@@ -110,20 +110,13 @@ namespace PosWebService
         {
             string[] tables;
             if (!ByTsSets.TryGetValue(op, out tables)) throw new NotSupportedException("DownloadService." + op);
-            List<DataTable> data = new List<DataTable>();
-            DataTable first = Rows(tables[0], branchNo, isGetAll ? null : "time_stamp > @p1", minFlowId);
-            data.Add(first);
+            string since = isGetAll ? null : "time_stamp > @p1";
+            List<DataTable> data = new List<DataTable> { Rows(tables[0], branchNo, since, minFlowId) };
             foreach (string child in tables.Skip(1))
             {
-                DataTable dt = child == "t_rm_plan_rule" ? Rows(child, branchNo, null, null) : Rows(child, branchNo, "1 = 0", null);
-                if (child != "t_rm_plan_rule")
-                {
-                    foreach (DataRow plan in first.Rows)
-                    {
-                        dt.Merge(Rows(child, branchNo, "plan_no = @p1", plan["plan_no"]));
-                    }
-                }
-                data.Add(dt);
+                // The rules go whole; a plan's details and excepted goods go with the plans sent.
+                data.Add(child == "t_rm_plan_rule" ? Rows(child, branchNo, null, null)
+                    : Rows(child, branchNo, "plan_no in (select plan_no from " + tables[0] + (since == null ? "" : " where " + since) + ")", minFlowId));
             }
             // A served request of the head office for this table is done (IsCmData turns false).
             Query("t", "delete from t_sys_pos_cm_data where branch_no = @p0 and pos_id = @p1 and table_name = @p2", branchNo, posId, tables[0]);
