@@ -1,3 +1,5 @@
+using PubPromotionFunc.Commen;
+
 namespace EVMETOR.ESHOP5.Common
 {
     public static class SIConverter
@@ -5,7 +7,7 @@ namespace EVMETOR.ESHOP5.Common
         /// <summary>null 及 DBNull 为空串</summary>
         public static string TryStr(object obj)
         {
-            return obj == null || obj == System.DBNull.Value ? string.Empty : obj.ToString();
+            return SIString.TryStr(obj);
         }
     }
 }
