@@ -131,13 +131,6 @@ namespace SqlSugar
         public static readonly PropertyInfo Key = Columns.FirstOrDefault(p => Column(p) != null && Column(p).IsPrimaryKey);
 
         public static SugarColumn Column(PropertyInfo p) { return p.GetCustomAttribute<SugarColumn>(); }
-
-        public static object KeyParam(T entity)
-        {
-            DynamicParameters dp = new DynamicParameters();
-            dp.Add("key", Key.GetValue(entity));
-            return dp;
-        }
     }
 
     public class SugarQueryable<T>
@@ -281,7 +274,7 @@ namespace SqlSugar
             {
                 StorageableInfo<T> info = new StorageableInfo<T> { Item = e };
                 using (SqlConnection conn = _client.Open())
-                    info.Exists = conn.ExecuteScalar<int>(sql, EntityInfo<T>.KeyParam(e)) > 0;
+                    info.Exists = conn.ExecuteScalar<int>(sql, new { key = EntityInfo<T>.Key.GetValue(e) }) > 0;
                 if (_update != null && _update(info)) updates.Add(e);
                 else if (_insert != null && _insert(info)) inserts.Add(e);
             }
