@@ -102,12 +102,14 @@ namespace EVMETOR.Food.Mobile.Middleware.Models
         public List<DishSuitItemModel> SuitItems { get; set; } = new List<DishSuitItemModel>();
     }
 
-    public class SpecialPriceModel
+    /// <summary>
+    /// 门店一个菜品规格的特价或促销：每天的生效时段与生效的星期，Available 为此刻是否生效
+    /// </summary>
+    public abstract class DishTimedModel
     {
         public string ShopNo { get; set; }
         public string DishNo { get; set; }
         public string Spec { get; set; }
-        public decimal Price { get; set; }
         public DateTime BeginTime { get; set; }
         public DateTime EndTime { get; set; }
         public string Sun { get; set; }
@@ -120,31 +122,23 @@ namespace EVMETOR.Food.Mobile.Middleware.Models
         public bool Available { get; set; }
     }
 
+    public class SpecialPriceModel : DishTimedModel
+    {
+        public decimal Price { get; set; }
+    }
+
     /// <summary>
     /// 菜品促销（买赠、换购）
     /// </summary>
-    public class DishPromotionModel
+    public class DishPromotionModel : DishTimedModel
     {
-        public string ShopNo { get; set; }
         public string SheetNo { get; set; }
-        public string DishNo { get; set; }
-        public string Spec { get; set; }
         public decimal PriceAdd { get; set; }
         public string PromotionType { get; set; }
         public string SubDishNo { get; set; }
         public string SubDishSpec { get; set; }
         public string SubDishName { get; set; }
         public decimal SubDishNum { get; set; }
-        public DateTime BeginTime { get; set; }
-        public DateTime EndTime { get; set; }
-        public string Sun { get; set; }
-        public string Mon { get; set; }
-        public string Tue { get; set; }
-        public string Wed { get; set; }
-        public string Thu { get; set; }
-        public string Fri { get; set; }
-        public string Sat { get; set; }
-        public bool Available { get; set; }
     }
 
     /// <summary>
