@@ -72,14 +72,46 @@ namespace EVMETOR.Core.Data.Flying
     {
         private readonly IDbContext _context;
         private readonly List<Func<IEnumerable<T>, IEnumerable<T>>> _steps = new List<Func<IEnumerable<T>, IEnumerable<T>>>();
+        private readonly List<string> _sqlWhere = new List<string>();
+        private readonly List<FakeParameter> _sqlArgs = new List<FakeParameter>();
 
         public Query(IDbContext context) { _context = context; }
 
         public IQuery<T> Where(Expression<Func<T, bool>> predicate)
         {
+            Narrow(predicate.Body);
             Func<T, bool> f = predicate.Compile();
             _steps.Add(rows => rows.Where(f));
             return this;
+        }
+
+        /// <summary>
+        /// 条件中（或 && 连接的各项中）列等于字符串值的，也用于 SQL 读取时筛选，以免读出整张表；结果仍由条件本身决定
+        /// </summary>
+        private void Narrow(Expression e)
+        {
+            BinaryExpression b = e as BinaryExpression;
+            if (b != null && b.NodeType == ExpressionType.AndAlso)
+            {
+                Narrow(b.Left);
+                Narrow(b.Right);
+                return;
+            }
+            MemberExpression column = b == null || b.NodeType != ExpressionType.Equal || b.Left.Type != typeof(string) ? null : b.Left as MemberExpression;
+            if (column == null || !(column.Expression is ParameterExpression) || !IsValue(b.Right))
+                return;
+            PropertyMapping map = EntityMapping.For(typeof(T)).Columns.FirstOrDefault(c => c.PropertyName == column.Member.Name);
+            string value = Expression.Lambda<Func<string>>(b.Right).Compile()();
+            if (map == null || value == null)
+                return;
+            _sqlArgs.Add(new FakeParameter("@w" + _sqlArgs.Count, value));
+            _sqlWhere.Add("[" + map.ColumnName + "] = @w" + (_sqlArgs.Count - 1));
+        }
+
+        private static bool IsValue(Expression e)
+        {
+            MemberExpression m = e as MemberExpression;
+            return e is ConstantExpression || (m != null && (m.Expression == null || IsValue(m.Expression)));
         }
 
         public IQuery<T> OrderBy<TKey>(Expression<Func<T, TKey>> key)
@@ -107,7 +139,9 @@ namespace EVMETOR.Core.Data.Flying
         {
             EntityMapping map = EntityMapping.For(typeof(T));
             string sql = "SELECT " + string.Join(",", map.Columns.Select(c => "[" + c.ColumnName + "] AS [" + c.PropertyName + "]")) + " FROM [" + map.TableName + "]";
-            IEnumerable<T> rows = _context.SqlQuery<T>(sql);
+            if (_sqlWhere.Count > 0)
+                sql += " WHERE " + string.Join(" AND ", _sqlWhere);
+            IEnumerable<T> rows = _context.SqlQuery<T>(sql, CommandType.Text, _sqlArgs.ToArray());
             foreach (Func<IEnumerable<T>, IEnumerable<T>> step in _steps)
                 rows = step(rows);
             return rows.ToList();
