@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
-using System.Text;
 using System.Windows.Forms;
 using EVMETOR.UpgradeTool;
 using PosServer;
@@ -13,9 +11,6 @@ namespace Setup.Tests
 {
     public class HandOffTests
     {
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
-
         public HandOffTests()
         {
             Sandbox.Init();
@@ -42,11 +37,8 @@ namespace Setup.Tests
                     Application.DoEvents();
                     Assert.Equal("注册成功", Sandbox.Field<Label>(frm, "lblStatus").Text);
                 }
-                StringBuilder v = new StringBuilder(255);
-                GetPrivateProfileString("Reg", "DbName", "", v, 255, AutoReg.IniPath);
-                Assert.Equal("ALBELIX_HO", v.ToString());
-                GetPrivateProfileString("Reg", "DogNo", "", v, 255, AutoReg.IniPath);
-                Assert.Equal("00000000_0A1B", v.ToString());
+                Assert.Equal("ALBELIX_HO", SetupConfig.GetLocalSysParam("Reg", "DbName", "", AutoReg.IniPath));
+                Assert.Equal("00000000_0A1B", SetupConfig.GetLocalSysParam("Reg", "DogNo", "", AutoReg.IniPath));
                 Assert.False(File.Exists(AutoReg.REG_FILE));
             }
             finally
