@@ -102,7 +102,7 @@ namespace Setup.Tests
                 Assert.Equal("6", SetupConfig.InstallPosition);
                 Assert.Equal("测试客户", SetupConfig.CustomerName);
                 Assert.True(SetupConfig.IsMultiDB);
-                foreach (Form f in Application.OpenForms.Cast().Where(f => f is FrmStart).ToList()) f.Dispose();
+                foreach (Form f in Application.OpenForms.OfType<FrmStart>().ToList()) f.Dispose();
             }
         }
 
@@ -145,18 +145,18 @@ namespace Setup.Tests
             {
                 driver.Tick += delegate
                 {
-                    FrmWelcomeU welcome = Application.OpenForms.Cast().OfType<FrmWelcomeU>().FirstOrDefault(f => f.Visible);
+                    FrmWelcomeU welcome = Application.OpenForms.OfType<FrmWelcomeU>().FirstOrDefault(f => f.Visible);
                     if (welcome != null && !clicked)
                     {
                         clicked = true;
                         Sandbox.Call(welcome, "btnUnInstall_Click", null, EventArgs.Empty);
                     }
-                    FrmInstall uninstall = Application.OpenForms.Cast().OfType<FrmInstall>().FirstOrDefault();
+                    FrmInstall uninstall = Application.OpenForms.OfType<FrmInstall>().FirstOrDefault();
                     // finished: close the program's main window (its finish button would end the whole test run)
                     if (uninstall != null && Sandbox.Field<Button>(uninstall, "btnFinish").Enabled)
                     {
                         uninstall.Dispose();
-                        Application.OpenForms.Cast().OfType<FrmWelcomeU>().First().Close();
+                        Application.OpenForms.OfType<FrmWelcomeU>().First().Close();
                     }
                 };
                 driver.Start();
