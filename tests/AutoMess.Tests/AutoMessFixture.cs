@@ -24,7 +24,7 @@ namespace AutoMess.Tests
         public readonly string WorkDir = Path.Combine(Path.GetTempPath(), "automess-tests-" + Guid.NewGuid().ToString("N"));
         private readonly TestShared.SqlServerStub sql = new TestShared.SqlServerStub("automess");
         public int DbPort { get { return sql.Port; } }
-        public readonly int GatewayPort = FreePort();
+        public readonly int GatewayPort = TestShared.SqlServerStub.FreePort();
         public string MessagesFile { get { return Path.Combine(WorkDir, "messages.log"); } }
         public string ServerName { get { return "127.0.0.1," + DbPort; } }
         private readonly Process gateway;
@@ -152,14 +152,6 @@ namespace AutoMess.Tests
             return p;
         }
 
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
 
         private static void WaitForPort(int port)
         {

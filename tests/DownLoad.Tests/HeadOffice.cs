@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using TestShared;
 
@@ -43,10 +41,7 @@ insert into t_rm_plan_rule (rule_no, range_flag, rule_describe, rule_condition, 
 insert into t_rm_plan_detail (plan_no, row_id, rule_para, rule_val) values ('P001', 1, 'ALL', 'ALL');
 insert into t_rm_vip_type (type_id, type_name, discount, time_stamp) values ('V1', 'Gold', 0.9, 140);
 insert into t_rm_vip_info (card_no, vip_name, card_type, time_stamp) values ('C001', 'Member', 'V1', 150);");
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = SqlServerStub.FreePort();
             Url = "http://127.0.0.1:" + port + "/";
             _web = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosWebService.exe") + "\" " + port + " \"" + _sql.ConnectionString + "\" \"" + _folder + "\"")
             {

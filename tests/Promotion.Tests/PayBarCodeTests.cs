@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using daldevan;
@@ -25,10 +24,7 @@ namespace Promotion.Tests
 
         public PayBarCodeTests()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            _port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            _port = TestShared.SqlServerStub.FreePort();
             _gateway = new Gateway(_port);
             _gateway.Start();
         }

@@ -30,10 +30,7 @@ namespace TestShared
             schemaDir = schemaDir ?? Path.Combine(Root, "db");
             DataDir = Path.Combine(Path.GetTempPath(), "sqlstub-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            Port = FreePort();
             string args = "\"" + exe + "\" \"" + DataDir + "\" " + Port + " --schema \"" + schemaDir + "\"";
             _process = Process.Start(new ProcessStartInfo("mono", args)
             {
@@ -71,6 +68,16 @@ namespace TestShared
             try { if (!_process.HasExited) { _process.Kill(); _process.WaitForExit(5000); } } catch { }
             System.Data.SqlClient.SqlConnection.ClearAllPools();
             try { Directory.Delete(DataDir, true); } catch { }
+        }
+
+        /// <summary>A loopback port nothing listens on now, for a stand-in the test starts.</summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         private static string FindRoot()

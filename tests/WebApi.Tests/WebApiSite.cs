@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -53,9 +52,8 @@ namespace WebApi.Tests
 
         public WebApiSite()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Backend.sln"))) root = Path.GetDirectoryName(root);
-            int webPort = FreePort(), assistantPort = FreePort();
+            string root = TestShared.SqlServerStub.Root;
+            int webPort = TestShared.SqlServerStub.FreePort(), assistantPort = TestShared.SqlServerStub.FreePort();
             _db = new TestShared.SqlServerStub("issESHOP5");
             Eshop = _db.ConnectionString;
             Food = _db.ConnectionStringFor("Food01");
@@ -79,7 +77,7 @@ namespace WebApi.Tests
             File.Copy(Path.Combine(site, "Global.asax"), Path.Combine(SiteDir, "Global.asax"));
             string config = File.ReadAllText(Path.Combine(site, "Web.config"));
             config = Regex.Replace(config, "(name=\"issESHOP5\" connectionString=\")[^\"]*", m => m.Groups[1].Value + Convert.ToBase64String(Encoding.ASCII.GetBytes(Eshop)));
-            config = config.Replace("\"18090\"", "\"" + FreePort() + "\"")
+            config = config.Replace("\"18090\"", "\"" + TestShared.SqlServerStub.FreePort() + "\"")
                 .Replace("<system.web>", "<system.web><httpModules><add name=\"TestSession\" type=\"WebApi.Tests.TestSession, WebApi.Tests\" /></httpModules>");
             File.WriteAllText(Path.Combine(SiteDir, "Web.config"), config);
 
@@ -90,14 +88,6 @@ namespace WebApi.Tests
             BaseUrl = "http://127.0.0.1:" + webPort + "/";
         }
 
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
 
         private void Start(string exe, string args, string dir)
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -20,12 +19,8 @@ namespace WebControls.Tests
 
         public GridSite()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Backend.sln"))) root = Path.GetDirectoryName(root);
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            string root = TestShared.SqlServerStub.Root;
+            int port = TestShared.SqlServerStub.FreePort();
             BaseUrl = "http://127.0.0.1:" + port + "/";
             _host = Process.Start(new ProcessStartInfo("mono", "bin/WebHost.exe " + port + " examples/GridPage")
             {
