@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Cryptography;
 using System.Text;
 using EVMETOR.UpgradeTool;
 using PubPromotionFunc.Commen;
@@ -35,12 +34,7 @@ namespace Setup
         /// </summary>
         public static string DESEncrypt(string source, string key)
         {
-            using (DESCryptoServiceProvider des = new DESCryptoServiceProvider())
-            {
-                des.Key = des.IV = Encoding.ASCII.GetBytes(key);
-                byte[] input = Encoding.UTF8.GetBytes(source);
-                return Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(input, 0, input.Length));
-            }
+            return SIString.DESEncrypt(source, key);
         }
 
         /// <summary>

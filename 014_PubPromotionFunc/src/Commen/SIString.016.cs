@@ -23,17 +23,19 @@ namespace PubPromotionFunc.Commen
         public static string DESEncrypt(string text)
         {
             if (string.IsNullOrEmpty(text)) return string.Empty;
+            return DESEncrypt(text, DesKey);
+        }
+
+        /// <summary>
+        /// 以给定8位密钥DES加密（Base64），密钥同时作向量
+        /// </summary>
+        public static string DESEncrypt(string text, string key)
+        {
             using (DESCryptoServiceProvider des = new DESCryptoServiceProvider())
             {
-                des.Key = des.IV = Encoding.ASCII.GetBytes(DesKey);
+                des.Key = des.IV = Encoding.ASCII.GetBytes(key);
                 byte[] input = Encoding.UTF8.GetBytes(text);
-                using (MemoryStream ms = new MemoryStream())
-                using (CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(), CryptoStreamMode.Write))
-                {
-                    cs.Write(input, 0, input.Length);
-                    cs.FlushFinalBlock();
-                    return Convert.ToBase64String(ms.ToArray());
-                }
+                return Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(input, 0, input.Length));
             }
         }
 
