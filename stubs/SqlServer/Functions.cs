@@ -357,7 +357,7 @@ namespace SqlServerStub
         private static readonly Dictionary<int, string> Styles = new Dictionary<int, string>
         {
             {1,"MM/dd/yy"},{101,"MM/dd/yyyy"},{2,"yy.MM.dd"},{102,"yyyy.MM.dd"},{3,"dd/MM/yy"},{103,"dd/MM/yyyy"},{4,"dd.MM.yy"},{104,"dd.MM.yyyy"},
-            {5,"dd-MM-yy"},{105,"dd-MM-yyyy"},{106,"dd MMM yyyy"},{8,"HH:mm:ss"},{108,"HH:mm:ss"},{10,"MM-dd-yy"},{110,"MM-dd-yyyy"},{11,"yy/MM/dd"},
+            {5,"dd-MM-yy"},{105,"dd-MM-yyyy"},{106,"dd MMM yyyy"},{8,"HH:mm:ss"},{108,"HH:mm:ss"},{24,"HH:mm:ss"},{10,"MM-dd-yy"},{110,"MM-dd-yyyy"},{11,"yy/MM/dd"},
             {111,"yyyy/MM/dd"},{12,"yyMMdd"},{112,"yyyyMMdd"},{114,"HH:mm:ss:fff"},{20,"yyyy-MM-dd HH:mm:ss"},{120,"yyyy-MM-dd HH:mm:ss"},
             {23,"yyyy-MM-dd"},{126,"yyyy-MM-ddTHH:mm:ss.fff"},{0,"MMM dd yyyy h:mmtt"},{100,"MMM dd yyyy h:mmtt"}
         };

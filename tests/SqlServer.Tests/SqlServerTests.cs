@@ -171,6 +171,7 @@ GO
                 Scalar(c, "DELETE v FROM t_vip v LEFT JOIN t_sale s ON s.branch_no = v.card_id WHERE s.id IS NULL AND v.card_id <> 'V1'");
                 Assert.Equal(1, Scalar(c, "SELECT COUNT(*) FROM t_vip"));
                 Assert.Equal("20240105", Scalar(c, "SELECT CONVERT(char(8), CAST('2024-01-05 10:00' AS datetime), 112)"));
+                Assert.Equal("10:00:00", Scalar(c, "SELECT CONVERT(varchar(8), CAST('2024-01-05 10:00' AS datetime), 24)"));
                 using (SqlDataReader r = new SqlCommand(@"SELECT IDENTITY(int, 1, 1) AS n, card_id INTO #page FROM t_vip ORDER BY card_id
                     SELECT n, card_id FROM #page WHERE n BETWEEN 1 AND 10 DROP TABLE #page", c).ExecuteReader())
                 {
