@@ -35,6 +35,19 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void TheDailySummaryCostsAConsignmentItemByItsSupplierRate()
+        {
+            db.Exec("delete from t_bd_item_info where item_no = 'C1'");
+            db.Exec("insert into t_bd_item_info (item_no, item_name, item_sup_flag, sup_rate) values ('C1', 'consigned', 'B', 0.2)");
+            db.Exec("insert into t_im_flow (branch_no, item_no, oper_date, trans_no, sale_way, real_qty, sheet_amt, cost_price, profit_amt) values ('0001', 'C1', getdate(), 'PT', 'A', 1, 100, 50, 50)");
+            db.Exec("insert into t_im_flow (branch_no, item_no, oper_date, trans_no, sale_way, real_qty, sheet_amt, cost_price, profit_amt) values ('0002', 'C1', getdate(), 'PT', 'A', 1, 100, 50, 50)");
+
+            DataRow today = new DataOfSqlServer().GetSaleData(new System.Collections.Generic.List<string> { "0001" }).Rows[0];
+
+            Assert.Equal(new object[] { 100m, 80m, 20m }, new[] { today["so_amt"], today["avg_cost_amt"], today["avg_profit_amt"] });
+        }
+
+        [Fact]
         public void ATemplatesFieldsAreFilledFromTheMember()
         {
             Assert.Equal("张三先生，您的积分100.00", new DataOfSqlServer().SetParamtes("#cust#sex，您的积分#point_now", "13800000001", "", "V001", 0, ""));

@@ -175,11 +175,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         public DataTable GetSaleData(List<string> branches)
         {
             List<SqlParameter> parms = new List<SqlParameter>();
-            string sql = @"SELECT convert(decimal(16,2),isnull(sum(case sale_way when 'B' then -1*sheet_amt else sheet_amt end),0)) as so_amt,
-                convert(decimal(16,2),isnull(sum(case sale_way when 'B' then -1*real_qty*cost_price else real_qty*cost_price end),0)) as avg_cost_amt,
-                convert(decimal(16,2),isnull(sum(case sale_way when 'B' then -1*profit_amt else profit_amt end),0)) as avg_profit_amt
-                from t_im_flow WHERE CONVERT(varchar(10),oper_date,121) = CONVERT(varchar(10),getdate(),121) and trans_no='PT'"
-                + BranchFilter("branch_no", branches, parms);
+            // today's totals by the product's own cost and profit rule (GetBranchSaleData2), for the chosen branches;
+            // no sale gives 0
+            string sql = @"SELECT convert(decimal(16,2),isnull(so_amt,0)) as so_amt, convert(decimal(16,2),isnull(avg_cost_amt,0)) as avg_cost_amt,
+                convert(decimal(16,2),isnull(avg_profit_amt,0)) as avg_profit_amt from ("
+                + GetBranchSaleData2(null, null, null, null) + BranchFilter("t_im_flow.branch_no", branches, parms) + @"
+                ) s";
             return SqlHelper.GetData(sql, parms.ToArray());
         }
 
