@@ -231,3 +231,8 @@ INSERT INTO t_sys_system (sys_var_id, sys_var_name, sys_var_value) VALUES ('send
 INSERT INTO t_sys_system (sys_var_id, sys_var_name, sys_var_value) VALUES ('onlySendWx', 'onlySendWx', '0');
 INSERT INTO mess_t_sys_system (sys_var_id, sys_var_name, sys_var_value) VALUES ('auto_time', 'auto_time', '1');
 INSERT INTO mess_t_sys_system (sys_var_id, sys_var_name, sys_var_value) VALUES ('allsalehh', 'allsalehh', '12');
+GO
+-- The login the messaging window signs in with (AutoSendMsg.InitSettings: app_db_login), which the
+-- product's install makes on the server.
+IF NOT EXISTS (SELECT 1 FROM master.dbo.syslogins WHERE name = 'app_db_login')
+    EXEC sp_addlogin 'app_db_login', '<DB_PASSWORD>';

@@ -807,10 +807,34 @@ namespace SqlServerStub
                         SchemaChanged();
                         return 0;
                     }
-                case "sp_addlogin": case "sp_droplogin": case "sp_adduser": case "sp_dropuser": case "sp_grantdbaccess": case "sp_addrolemember":
-                case "sp_addsrvrolemember": case "sp_defaultdb": case "sp_password": case "sp_changedbowner": case "sp_change_users_login":
+                case "sp_addlogin": case "sp_password": case "sp_droplogin":
+                    {
+                        // sp_addlogin @loginame, @passwd; sp_password @old, @new, @loginame; sp_droplogin @loginame
+                        Func<string, int, string> arg = (n, at) =>
+                        {
+                            KeyValuePair<string, object> named = args.FirstOrDefault(a => n.Equals(a.Key, StringComparison.OrdinalIgnoreCase));
+                            object v = named.Key != null ? named.Value : at < args.Count && args[at].Key == null ? args[at].Value : null;
+                            return v == null || v is DBNull || v is DefaultArg ? null : Convert.ToString(v);
+                        };
+                        string sp = name.ToLowerInvariant(), login = sp == "sp_password" ? arg("@loginame", 2) ?? User : arg("@loginame", 0);
+                        string[] found = _srv.Logins().FirstOrDefault(l => l[0].Equals(login, StringComparison.OrdinalIgnoreCase));
+                        if (sp == "sp_addlogin")
+                        {
+                            if (found != null) throw new SqlError(15025, "The server principal '" + login + "' already exists.");
+                            _srv.Logins(login, arg("@passwd", 1) ?? "");
+                            return 0;
+                        }
+                        if (found == null) throw new SqlError(15007, "'" + login + "' is not a valid login or you do not have permission.");
+                        if (sp == "sp_droplogin") { _srv.Logins(login, null); return 0; }
+                        string old = arg("@old", 0);
+                        if (old != null && old != found[1]) throw new SqlError(15211, "Old (current) password incorrect for user. The password was not changed.");
+                        _srv.Logins(login, arg("@new", 1) ?? "");
+                        return 0;
+                    }
+                case "sp_adduser": case "sp_dropuser": case "sp_grantdbaccess": case "sp_addrolemember":
+                case "sp_addsrvrolemember": case "sp_defaultdb": case "sp_changedbowner": case "sp_change_users_login":
                 case "sp_configure": case "sp_dboption": case "sp_updatestats": case "sp_recompile": case "sp_refreshview": case "sp_dropremotelogin":
-                    return 0;   // logins, permissions and server settings: sign-in is not rebuilt, SQLite has no server settings
+                    return 0;   // users, roles, permissions and server settings: every login may do everything, SQLite has no server settings
             }
             throw new SqlError(2812, "Could not find stored procedure '" + name + "'.");
         }

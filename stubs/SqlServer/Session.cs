@@ -101,6 +101,16 @@ namespace SqlServerStub
             int packetSize = BitConverter.ToInt32(msg, 8);
             Func<int, string> field = at => { int o = msg[at] | (msg[at + 1] << 8), n = msg[at + 2] | (msg[at + 3] << 8); r.Pos = o; return r.Unicode(n); };
             User = field(40);
+            // the password's bytes: nibbles swapped, then XOR 0xA5
+            byte[] pw = new byte[(msg[46] | (msg[47] << 8)) * 2];
+            for (int i = 0; i < pw.Length; i++) { int b = msg[(msg[44] | (msg[45] << 8)) + i] ^ 0xA5; pw[i] = (byte)((b >> 4) | (b << 4)); }
+            string password = Encoding.Unicode.GetString(pw);
+            if (!_srv.Logins().Any(l => l[0].Equals(User, StringComparison.OrdinalIgnoreCase) && l[1] == password))
+            {
+                W.Message(true, 18456, 14, "Login failed for user '" + User + "'.", null, 1);
+                W.Done(0xFD, TdsWriter.DoneError, 0, 0);
+                return false;
+            }
             string db = field(68);
             if (string.IsNullOrEmpty(db)) db = "master";
             List<string> errors = new List<string>();
@@ -138,7 +148,7 @@ namespace SqlServerStub
             {
                 // the session's temporary tables go; the connection stays
                 List<string> temps = new List<string>();
-                using (SQLiteCommand c = new SQLiteCommand("SELECT name FROM temp.sqlite_master WHERE type = 'table' AND name NOT IN ('sys_databases', 'sysprocesses') AND name NOT LIKE 'sqlite%'", Conn))
+                using (SQLiteCommand c = new SQLiteCommand("SELECT name FROM temp.sqlite_master WHERE type = 'table' AND name NOT IN ('sys_databases', 'sysprocesses', 'syslogins') AND name NOT LIKE 'sqlite%'", Conn))
                 using (SQLiteDataReader r = c.ExecuteReader())
                     while (r.Read()) temps.Add(r.GetString(0));
                 foreach (string t in temps) Exec("DROP TABLE temp." + Rewriter.Q(t));
@@ -400,7 +410,7 @@ namespace SqlServerStub
             "CREATE TEMP VIEW sysdatabases AS SELECT name, database_id AS dbid, filename FROM sys_databases;" +
             "CREATE TEMP TABLE sysprocesses (spid INTEGER, dbid INTEGER, loginame TEXT, program_name TEXT, status TEXT);" +
             "CREATE TEMP VIEW sys_sysprocesses AS SELECT * FROM sysprocesses;" +
-            "CREATE TEMP VIEW syslogins AS SELECT DISTINCT loginame AS name, loginame AS loginname, CAST(loginame AS BLOB) AS sid FROM sysprocesses;";
+            "CREATE TEMP TABLE syslogins (name TEXT COLLATE NOCASE, loginname TEXT, sid BLOB);";
 
         /// <summary>Fills the session's views of the server (databases, sessions) before a statement reads them.</summary>
         public void RefreshServerViews(string sqlite)
@@ -416,7 +426,17 @@ namespace SqlServerStub
                         c.ExecuteNonQuery();
                     }
             }
-            if (sqlite.IndexOf("sysprocesses", StringComparison.OrdinalIgnoreCase) >= 0 || sqlite.IndexOf("syslogins", StringComparison.OrdinalIgnoreCase) >= 0)
+            if (sqlite.IndexOf("syslogins", StringComparison.OrdinalIgnoreCase) >= 0)
+            {
+                Exec("DELETE FROM temp.syslogins");
+                foreach (string[] l in _srv.Logins())
+                    using (SQLiteCommand c = new SQLiteCommand("INSERT INTO temp.syslogins VALUES (@n, @n, CAST(@n AS BLOB))", Conn))
+                    {
+                        c.Parameters.AddWithValue("@n", l[0]);
+                        c.ExecuteNonQuery();
+                    }
+            }
+            if (sqlite.IndexOf("sysprocesses", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 Exec("DELETE FROM temp.sysprocesses");
                 List<Session> all;

@@ -22,7 +22,7 @@ namespace AlbeLix.Tests
         public ToolsTests(Site site) { _site = site; }
 
         [Fact]
-        public void DatabaseSettings_SavedByTheSettingsForm_AreWhatTheMainWindowConnectsWith()
+        public void DatabaseSettings_AWrongPasswordIsRefused_TheSavedOnesAreWhatTheMainWindowConnectsWith()
         {
             _site.Use("setup");
             System.IO.File.WriteAllText(Gfunc.InitFile, "[DBSet]\r\nVersion=soldabex11\r\n");
@@ -31,12 +31,19 @@ namespace AlbeLix.Tests
             Ui.Get<TextBox>(frm, "txtPort").Text = _site.Stub.Port.ToString();
             Ui.Get<TextBox>(frm, "txtDbName").Text = _site.Db;
             Ui.Get<TextBox>(frm, "txtUser").Text = "sa";
-            Ui.Get<TextBox>(frm, "txtPass").Text = "secret";
-            using (Ui ui = new Ui()) Ui.Click(frm, "btnSave_Click");
+            Ui.Get<TextBox>(frm, "txtPass").Text = "wrong";
+            using (Ui ui = new Ui())
+            {
+                Ui.Click(frm, "btnSave_Click");
+                Assert.Contains("数据库连接失败", ui.AllMessages);
+            }
+            Assert.Equal("", Gfunc.GetConfigValue("DbName", ""));
 
+            Ui.Get<TextBox>(frm, "txtPass").Text = TestShared.SqlServerStub.SaPassword;
+            using (Ui ui = new Ui()) Ui.Click(frm, "btnSave_Click");
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal(_site.Db, Gfunc.GetConfigValue("DbName", ""));
-            Assert.NotEqual("secret", Gfunc.GetConfigValue("DbPass", ""));
+            Assert.NotEqual(TestShared.SqlServerStub.SaPassword, Gfunc.GetConfigValue("DbPass", ""));
             DBCommon.db = new SqlDbHelper();
             FrmMain main;
             using (new Ui()) main = new FrmMain();

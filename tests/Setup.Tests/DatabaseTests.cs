@@ -57,7 +57,7 @@ namespace Setup.Tests
         private const string CreateLog = "CREATE TABLE t_setup_log (seq int IDENTITY(1,1) NOT NULL, step varchar(20))\r\nGO\r\nINSERT INTO t_setup_log(step) VALUES ('root01')\r\nGO\r\n";
 
         [Fact]
-        public void DbInfo_ConnectionTestGoesToInstallMode_AndTakesTheDataPathOfTheRegisteredInstance()
+        public void DbInfo_ConnectionTestRefusesAWrongSaPassword_ThenGoesToInstallMode_AndTakesTheDataPathOfTheRegisteredInstance()
         {
             string binn = Sandbox.Dir(@"MSSQL\MSSQL\Binn");
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL", "MSSQLSERVER", "MSSQL11.MSSQLSERVER");
@@ -79,7 +79,12 @@ namespace Setup.Tests
                 Assert.Contains(answerer.Messages, m => m.StartsWith("连接数据库异常"));
 
                 Sandbox.Field<TextBox>(form, "txtServerName").Text = "127.0.0.1," + _sql.Port;
-                Sandbox.Field<TextBox>(form, "txtPassword").Text = "x";
+                Sandbox.Field<TextBox>(form, "txtPassword").Text = "wrong";
+                Sandbox.Call(form, "btnStart_Click", null, EventArgs.Empty);
+                Assert.Equal("测试连接", start.Text);
+                Assert.Contains(answerer.Messages, m => m.StartsWith("连接数据库异常：Login failed for user 'sa'."));
+
+                Sandbox.Field<TextBox>(form, "txtPassword").Text = SqlServerStub.SaPassword;
                 Sandbox.Call(form, "btnStart_Click", null, EventArgs.Empty);
                 Assert.Equal("立即安装", start.Text);
                 Assert.Equal("ALBELIX_DBI", Sandbox.Field<TextBox>(form, "txtDBName").Text);
@@ -100,7 +105,7 @@ namespace Setup.Tests
                 { @"a_sub\01.sql", "INSERT INTO t_setup_log(step) VALUES ('sub01')\r\ngo\r\nINSERT INTO t_setup_log(step) VALUES ('sub01b')" } });
             SIDBHelper.Server = "127.0.0.1," + _sql.Port;
             SIDBHelper.UserName = "sa";
-            SIDBHelper.Password = "x";
+            SIDBHelper.Password = SqlServerStub.SaPassword;
             SIDBHelper.DataBaseName = "ALBELIX_SQL";
             using (FrmInstall install = new FrmInstall(false))
             using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
@@ -114,7 +119,7 @@ namespace Setup.Tests
 
         private SiteConfigInfo UpgradeSite(string db, Dictionary<string, string> package, Dictionary<string, string> patches)
         {
-            string site = UpgradeToolTests.MakeSite(db, "Persist Security Info=True;Data Source=127.0.0.1," + _sql.Port + ";database=" + db + ";User ID=sa;Password=x");
+            string site = UpgradeToolTests.MakeSite(db, "Persist Security Info=True;Data Source=127.0.0.1," + _sql.Port + ";database=" + db + ";User ID=sa;Password=" + SqlServerStub.SaPassword);
             Scripts(site, patches);
             UpgradeToolTests.MakePackage(package);
             Global.InitAppInfo();

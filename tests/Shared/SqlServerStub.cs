@@ -1,6 +1,6 @@
 // Test helper, linked into every test project (<Compile Include="..\Shared\*.cs" />): starts the SQL Server
-// stand-in (mono bin/SqlServer.exe) on a free port with a fresh data folder and the db/ schema, waits until it
-// listens, hands out the connection string and stops it on Dispose.
+// stand-in (mono bin/SqlServer.exe) on a free port with a fresh data folder, the db/ schema and sa's password,
+// waits until it listens, hands out the connection string and stops it on Dispose.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -18,6 +18,7 @@ namespace TestShared
         public readonly int Port;
         public readonly string DataDir;
         public readonly string Database;
+        public const string SaPassword = "sa";
         public static readonly string Root = FindRoot();
 
         /// <summary>Starts the stand-in; a login to <paramref name="database"/> creates it from the scripts in
@@ -31,7 +32,7 @@ namespace TestShared
             DataDir = Path.Combine(Path.GetTempPath(), "sqlstub-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
             Port = FreePort();
-            string args = "\"" + exe + "\" \"" + DataDir + "\" " + Port + " --schema \"" + schemaDir + "\"";
+            string args = "\"" + exe + "\" \"" + DataDir + "\" " + Port + " --sa-password " + SaPassword + " --schema \"" + schemaDir + "\"";
             _process = Process.Start(new ProcessStartInfo("mono", args)
             {
                 UseShellExecute = false,
@@ -57,7 +58,7 @@ namespace TestShared
 
         public string ConnectionStringFor(string database)
         {
-            return "Data Source=127.0.0.1," + Port + ";Initial Catalog=" + database + ";User ID=sa;Password=x;Connect Timeout=30";
+            return "Data Source=127.0.0.1," + Port + ";Initial Catalog=" + database + ";User ID=sa;Password=" + SaPassword + ";Connect Timeout=30";
         }
 
         /// <summary>What the stand-in printed (schema errors of new databases among it).</summary>
