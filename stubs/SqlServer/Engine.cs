@@ -169,6 +169,7 @@ namespace SqlServerStub
             if (m.Contains("already exists")) return 2714;
             if (m.Contains("locked") || m.Contains("busy")) return 1222;
             if (m.Contains("Conversion failed")) return 245;
+            if (m.Contains("Divide by zero")) return 8134;
             return 50000;
         }
 

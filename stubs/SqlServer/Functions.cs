@@ -15,8 +15,9 @@ namespace SqlServerStub
         public Fn(Func<object[], object> f) { _f = f; }
         public override object Invoke(object[] args)
         {
+            // an exception returned, not thrown, is the function's error (a thrown one would give NULL)
             try { return _f(args); }
-            catch (SqlError e) { throw new SQLiteException(e.Message); }
+            catch (SqlError e) { return e; }
         }
     }
 
@@ -36,6 +37,7 @@ namespace SqlServerStub
         {
             Bind(c, "tsql_convert", 2, a => Conv.ToSqlite(Conv.To((string)a[0], a[1])));
             Bind(c, "tsql_convert", 3, a => Conv.ToSqlite(Conv.To((string)a[0], a[1], Null(a[2]) ? 0 : (int)L(a[2]))));
+            Bind(c, "tsql_divisor", 1, a => a[0] is long && (long)a[0] == 0 || a[0] is double && (double)a[0] == 0 ? throw new SqlError(8134, "Divide by zero error encountered.") : a[0]);
             Bind(c, "tsql_getutcdate", 0, a => Conv.Format(DateTime.UtcNow));
             Bind(c, "tsql_dateadd", 3, a => N(() => Conv.Format(DateAdd((string)a[0], L(a[1]), Conv.Date(a[2]))), a[1], a[2]));
             Bind(c, "tsql_datediff", 3, a => N(() => DateDiff((string)a[0], Conv.Date(a[1]), Conv.Date(a[2])), a[1], a[2]));
@@ -222,6 +224,7 @@ namespace SqlServerStub
             if (v is long || v is double) return new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(v));
             DateTime d;
             string s = Convert.ToString(v, CultureInfo.InvariantCulture);
+            if (s.Trim().Length == 0) return new DateTime(1900, 1, 1);   // '' is day 0, as on SQL Server
             if (TryDate(s, out d)) return d;
             throw new SqlError(241, "Conversion failed when converting date and/or time from character string '" + s + "'.");
         }
@@ -284,6 +287,7 @@ namespace SqlServerStub
                         {
                             decimal d;
                             string s = ((string)v).Trim();
+                            if (s.Length == 0) return 0L;   // '' is 0, as on SQL Server
                             if (!decimal.TryParse(s, NumberStyles.Float, inv, out d)) throw new SqlError(245, "Conversion failed when converting the varchar value '" + v + "' to data type " + b + ".");
                             return (long)decimal.Truncate(d);
                         }
@@ -308,7 +312,7 @@ namespace SqlServerStub
                         return scale >= 0 ? Math.Round(d, Math.Min(scale, 28), MidpointRounding.AwayFromZero) : d;
                     }
                 case "float":
-                    if (v is string) { double d; if (!double.TryParse(((string)v).Trim(), NumberStyles.Float, inv, out d)) throw new SqlError(8114, "Error converting data type varchar to float."); return d; }
+                    if (v is string) { double d; if (((string)v).Trim().Length == 0) return 0d; if (!double.TryParse(((string)v).Trim(), NumberStyles.Float, inv, out d)) throw new SqlError(8114, "Error converting data type varchar to float."); return d; }
                     return Convert.ToDouble(v, inv);
                 case "date":
                     {

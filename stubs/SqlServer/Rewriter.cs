@@ -1089,6 +1089,13 @@ namespace SqlServerStub
                         o = ")";
                     }
                     else if (t.Text == "+") o = t.Concat ? "||" : "+";
+                    else if (t.Text == "/" || t.Text == "%")
+                    {
+                        // a zero divisor is error 8134 (SQLite gives NULL)
+                        int e = OperandEnd(i + 1, b);
+                        o = t.Text + " tsql_divisor(" + Emit(i + 1, e) + ")";
+                        i = e - 1;
+                    }
                     else if (t.Text == "!<") o = ">=";
                     else if (t.Text == "!>") o = "<=";
                     else if (t.Text == "*" && t.Qual != null) o = Q(t.Qual) + ".*";
@@ -1129,6 +1136,17 @@ namespace SqlServerStub
             }
             while (limits.Count > 0) sb.Append(" LIMIT ").Append(limits.Pop().Value);
             return sb.ToString();
+        }
+
+        /// <summary>End of the operand that starts at T[k]: signs, then a name, literal, (...), f(...) or CASE ... END.</summary>
+        private int OperandEnd(int k, int b)
+        {
+            while (k < b && (T[k].Is("-") || T[k].Is("+"))) k++;
+            if (k >= b) return b;
+            if (T[k].Is("(")) return Match(k) + 1;
+            if (T[k].Is("CASE") && T[k].Kind == K.Word) return CaseEnd(k) + 1;
+            if (T[k].IsName && k + 1 < b && T[k + 1].Is("(")) return Match(k + 1) + 1;
+            return k + 1;
         }
 
         public const string ProductVersion = "11.0.2100.60";   // SQL Server 2012, as PRELOGIN announces

@@ -15,13 +15,18 @@ namespace WebApi.Tests
         private object Scalar(string sql) { return WebApiSite.Sql(_site.Eshop, sql); }
 
         [Fact]
-        public void SalesByHourSumsSalesAndReturnsPerSlot()
+        public void SalesByHourSumsSalesAndReturnsPerSlot_ASpanOf0IsAnError()
         {
             JObject r = _site.Post("api/AlbelixRptSale/GetRptItemAnalysisByTime",
                 new { branch_no = new[] { "0001" }, bengin_time = "2026-12-01 00:00:00", end_time = "2026-12-01 23:59:59", time_span = 3 });
             Assert.True((bool)r["State"], (string)r["Msg"]);
             var rows = r["Data"]["Rows"].Select(x => (string)x["time_span"] + "=" + (decimal)x["sum_qty"]).ToList();
             Assert.Equal(new[] { "09:00:00=1", "12:00:00=2" }, rows.OrderBy(x => x));
+
+            r = _site.Post("api/AlbelixRptSale/GetRptItemAnalysisByTime",
+                new { branch_no = new[] { "0001" }, bengin_time = "2026-12-01 00:00:00", end_time = "2026-12-01 23:59:59", time_span = 0 });
+            Assert.False((bool)r["State"]);
+            Assert.StartsWith("Divide by zero error encountered.", (string)r["Msg"]);
         }
 
         [Fact]
