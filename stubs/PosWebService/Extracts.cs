@@ -90,14 +90,14 @@ namespace PosWebService
         public string GetMaxTS(string table)
         {
             object max = Query(TsTable(table), "select max(time_stamp) from " + table).Rows[0][0];
-            return max == DBNull.Value ? MinTs : Hex(Convert.ToInt64(max));
+            return max == DBNull.Value ? MinTs : Hex(Ts(max));
         }
 
         /// <summary>Where a first chunked transfer of the table starts: just below its oldest row.</summary>
         public string GetDataTransIniTs(string oldTS, string table)
         {
             object min = Query(TsTable(table), "select min(time_stamp) from " + table).Rows[0][0];
-            return min == DBNull.Value ? oldTS : Hex(Math.Max(ParseTs(oldTS), Convert.ToInt64(min) - 1));
+            return min == DBNull.Value ? oldTS : Hex(Math.Max(ParseTs(oldTS), Ts(min) - 1));
         }
 
         /// <summary>True while the head office has asked this POS to take the table again (t_sys_pos_cm_data).</summary>
@@ -146,7 +146,7 @@ namespace PosWebService
             if (deleteZipFileName != string.Empty && File.Exists(old)) File.Delete(old);
             DataTable dt = Rows(table, branchNo, "time_stamp > @p1 and time_stamp <= @p2 order by time_stamp", ParseTs(oldTS), ParseTs(targetTS));
             while (dt.Rows.Count > ChunkRows) dt.Rows.RemoveAt(dt.Rows.Count - 1);
-            string last = dt.Rows.Count == 0 ? NoRows : Hex(Convert.ToInt64(dt.Rows[dt.Rows.Count - 1]["time_stamp"]));
+            string last = dt.Rows.Count == 0 ? NoRows : Hex(Ts(dt.Rows[dt.Rows.Count - 1]["time_stamp"]));
             return Path.GetFileName(Zip(table.Replace("_", ""), branchNo, posId, last + "_" + Stamp(), new List<DataTable> { dt }));
         }
 
@@ -228,7 +228,7 @@ namespace PosWebService
 
         private static string Affinity(Type t)
         {
-            if (t == typeof(long) || t == typeof(int) || t == typeof(short) || t == typeof(byte) || t == typeof(bool)) return "INTEGER";
+            if (t == typeof(long) || t == typeof(int) || t == typeof(short) || t == typeof(byte) || t == typeof(bool) || t == typeof(byte[])) return "INTEGER";
             if (t == typeof(decimal) || t == typeof(double) || t == typeof(float)) return "NUMERIC";
             return "TEXT";
         }
@@ -237,8 +237,12 @@ namespace PosWebService
         {
             if (v is DateTime) return ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss.fff");
             if (v is decimal) return Convert.ToDouble(v);
+            if (v is byte[]) return Ts(v);
             return v;
         }
+
+        /// <summary>A rowversion (time_stamp, the tables' one binary column: 8 bytes, high byte first) as the number the client keeps.</summary>
+        private static long Ts(object v) { return ((byte[])v).Aggregate(0L, (n, b) => (n << 8) | b); }
 
         private static string Md5(string file)
         {

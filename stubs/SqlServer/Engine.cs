@@ -908,7 +908,7 @@ namespace SqlServerStub
         }
 
         /// <summary>ALTER TABLE t ADD [CONSTRAINT c] DEFAULT (x) FOR col: SQLite keeps defaults in the table's
-        /// definition, so the table is built anew with it (rows and indexes kept).</summary>
+        /// definition, so the table is built anew with it (rows, indexes and triggers kept).</summary>
         private void AddDefault(List<Tok> toks, Scope sc)
         {
             Rewriter rw = new Rewriter(this, sc);
@@ -938,7 +938,7 @@ namespace SqlServerStub
             }
             if (!found) throw new SqlError(1752, "Column '" + col + "' in table '" + table + "' is invalid for creating a default constraint.");
             List<string> indexes = new List<string>();
-            using (SQLiteCommand c = new SQLiteCommand("SELECT sql FROM sqlite_master WHERE type = 'index' AND tbl_name = @t COLLATE NOCASE AND sql IS NOT NULL", Conn))
+            using (SQLiteCommand c = new SQLiteCommand("SELECT sql FROM sqlite_master WHERE type IN ('index', 'trigger') AND tbl_name = @t COLLATE NOCASE AND sql IS NOT NULL", Conn))
             {
                 c.Parameters.AddWithValue("@t", table);
                 using (SQLiteDataReader r = c.ExecuteReader()) while (r.Read()) indexes.Add(r.GetString(0));

@@ -330,7 +330,7 @@ namespace SqlServerStub
                         return g;
                     }
                 case "bin":
-                    return v is byte[] ? v : v is string ? Encoding.UTF8.GetBytes((string)v) : BitConverter.GetBytes(Convert.ToInt64(v));
+                    return v is byte[] ? v : v is string ? Encoding.UTF8.GetBytes((string)v) : BitConverter.GetBytes(Convert.ToInt64(v)).Reverse().ToArray();   // big-endian, as a rowversion
                 case "str":
                     {
                         string s;

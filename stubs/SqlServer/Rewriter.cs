@@ -838,7 +838,7 @@ namespace SqlServerStub
             if (k == null) return null;
             string verb = T[0].Text.ToUpperInvariant();
             if (verb == "TRUNCATE") return "DELETE FROM " + Name(T[2]);
-            if (verb == "CREATE" && k.Is("TABLE")) return CreateTable();
+            if (verb == "CREATE" && k.Is("TABLE")) return CreateTable() + RowVersion(T[2]);
             if (verb == "CREATE" && (k.Is("INDEX") || k.Is("UNIQUE") || k.Is("CLUSTERED") || k.Is("NONCLUSTERED"))) return CreateIndex();
             if (verb == "ALTER" && k.Is("TABLE")) return AlterTable();
             if (verb == "DROP" && (k.Is("TABLE") || k.Is("VIEW") || k.Is("INDEX") || k.Is("TRIGGER")))
@@ -900,6 +900,11 @@ namespace SqlServerStub
                 if (j < b && T[j].Is("(")) { int m = Match(j); string args = Text(j, m + 1); type += args.Equals("(max)", StringComparison.OrdinalIgnoreCase) ? "" : args; j = m + 1; }
                 bool isIdentity = f.Text.Equals(identity, StringComparison.OrdinalIgnoreCase);
                 col.Append(' ').Append(isIdentity ? "INTEGER /*" + type + "*/ PRIMARY KEY AUTOINCREMENT" : type);
+                if (type.Equals("timestamp", StringComparison.OrdinalIgnoreCase) || type.Equals("rowversion", StringComparison.OrdinalIgnoreCase))
+                {
+                    _rowVersion = f.Text;
+                    col.Append(" DEFAULT 0");
+                }
                 if (!isIdentity && Category(type) == "str") col.Append(" COLLATE NOCASE");
                 for (; j < b; j++)
                 {
@@ -934,6 +939,20 @@ namespace SqlServerStub
             }
             bool temp = name.Text.StartsWith("#");
             return "CREATE " + (temp ? "TEMP " : "") + "TABLE " + Name(name) + " (" + string.Join(", ", outDefs) + ")";
+        }
+
+        private string _rowVersion;
+
+        /// <summary>The triggers of the table's rowversion (timestamp) column, if the table made has one: each row
+        /// inserted or updated takes the database's next value (kept in __dbts), whatever the statement says.</summary>
+        private string RowVersion(Tok table)
+        {
+            if (_rowVersion == null || table.Text.StartsWith("#")) return "";
+            string db = table.Qual != null ? Q(table.Qual) + "." : "", t = Q(table.Text);
+            string body = " BEGIN UPDATE __dbts SET v = v + 1; UPDATE " + t + " SET " + Q(_rowVersion) + " = (SELECT v FROM __dbts) WHERE rowid = NEW.rowid; END";
+            return "; CREATE TABLE IF NOT EXISTS " + db + "__dbts (v INTEGER NOT NULL); INSERT INTO " + db + "__dbts SELECT 0 WHERE NOT EXISTS (SELECT 1 FROM " + db + "__dbts)"
+                + "; CREATE TRIGGER " + db + Q("__ts_i_" + table.Text) + " AFTER INSERT ON " + t + body
+                + "; CREATE TRIGGER " + db + Q("__ts_u_" + table.Text) + " AFTER UPDATE ON " + t + body;
         }
 
         /// <summary>A constraint or index column list without the SQL Server storage words.</summary>
@@ -990,7 +1009,7 @@ namespace SqlServerStub
                 int p = created.IndexOf('(');
                 foreach (string c in SplitTop(created.Substring(p + 1, created.Length - p - 2)))
                     r.Add("ALTER TABLE " + Name(table) + " ADD COLUMN " + c.Trim());
-                return string.Join("; ", r);
+                return string.Join("; ", r) + RowVersion(table);
             }
             if (T[i].Is("DROP") && i + 1 < T.Count && T[i + 1].Is("COLUMN"))
             {

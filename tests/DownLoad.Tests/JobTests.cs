@@ -39,16 +39,17 @@ namespace DownLoad.Tests
                 Assert.Equal(1L, pos.ItemDb("select count(*) from t_pc_branch_price"));
                 Assert.Equal("P001", pos.ItemDb("select plan_no from t_rm_plan_detail"));
                 Assert.Equal("V1", pos.ItemDb("select card_type from t_rm_vip_info where card_no = 'C001'"));
-                Assert.Equal(101L, pos.ItemDb("select max_ts from t_sys_breakpoint where table_name = 't_bd_item_info'"));
 
-                ho.Exec(@"insert into t_bd_item_info (item_no, item_name, item_clsno, price, sale_price, status, time_stamp) values ('A003', 'Milk', '01', 2, 3, '1', 200);
-insert into t_sys_cm_data_new (flow_id, table_name, key_name, key_value, time_stamp) values (1, 't_bd_item_info', 'item_no', 'A002', 300);
-insert into t_sys_cm_data_new (flow_id, table_name, key_name, key_value, time_stamp) values (2, 't_bd_item_barcode', 'item_barcode', '690001', 301)");
+                // an item inserted with no time_stamp (as 018's import does), a price changed by a plain UPDATE
+                ho.Exec(@"insert into t_bd_item_info (item_no, item_name, item_clsno, price, sale_price, status) values ('A003', 'Milk', '01', 2, 3, '1');
+update t_bd_item_info set sale_price = 7 where item_no = 'A001';
+insert into t_sys_cm_data_new (flow_id, table_name, key_name, key_value) values (1, 't_bd_item_info', 'item_no', 'A002');
+insert into t_sys_cm_data_new (flow_id, table_name, key_name, key_value) values (2, 't_bd_item_barcode', 'item_barcode', '690001')");
                 RunProgram(pos, 2, "auto");
                 Assert.Equal(3L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A003'")));
+                Assert.Equal(7L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A001'")));
                 Assert.Equal(0L, pos.ItemDb("select count(*) from t_bd_item_info where item_no = 'A002'"));
                 Assert.Equal(0L, pos.ItemDb("select count(*) from t_bd_item_barcode"));
-                Assert.Equal(301L, pos.ItemDb("select max_ts from t_sys_breakpoint where table_name = 't_sys_cm_data_new'"));
             }
         }
 
@@ -61,14 +62,14 @@ insert into t_sys_cm_data_new (flow_id, table_name, key_name, key_value, time_st
                 pos.Run("Keys", "F2");
                 Assert.Equal(20L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A002'")));
 
-                ho.Exec(@"update t_bd_item_info set sale_price = 6, time_stamp = 200 where item_no = 'A001';
-update t_bd_item_info set sale_price = 99 where item_no = 'A002'");
+                ho.Exec("update t_bd_item_info set sale_price = 6 where item_no = 'A001'");
+                pos.ItemDb("update t_bd_item_info set sale_price = 99 where item_no = 'A002'");
                 pos.Run("Keys", "F2");
                 Assert.Equal(6L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A001'")));
-                Assert.Equal(20L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A002'")));
+                Assert.Equal(99L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A002'")));
 
                 pos.Run("Keys", "F1");
-                Assert.Equal(99L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A002'")));
+                Assert.Equal(20L, Long(pos.ItemDb("select sale_price from t_bd_item_info where item_no = 'A002'")));
             }
         }
 
