@@ -44,7 +44,7 @@ CREATE TABLE t_rm_plan_exceptgoods (plan_no varchar(20) NOT NULL, item_no varcha
 CREATE TABLE t_bd_item_element (item_no varchar(40) NOT NULL, element_item_no varchar(40) NOT NULL, element_qty numeric(16,4), time_stamp bigint NOT NULL, PRIMARY KEY (item_no, element_item_no));
 CREATE TABLE t_bd_item_print_setup (item_no varchar(40) NOT NULL PRIMARY KEY, printer_no varchar(20), time_stamp bigint NOT NULL);
 CREATE TABLE t_bd_item_combsplit (comb_item_no varchar(40) NOT NULL, item_no varchar(40) NOT NULL, item_qty numeric(16,4), time_stamp bigint NOT NULL, PRIMARY KEY (comb_item_no, item_no));
-CREATE TABLE t_rm_vip_type (type_id varchar(10) NOT NULL PRIMARY KEY, type_name varchar(50), discount numeric(8,4), time_stamp bigint NOT NULL DEFAULT 0);
+CREATE TABLE t_rm_vip_type (type_id varchar(10) NOT NULL PRIMARY KEY, type_name varchar(50), discount numeric(8,4), acc_flag varchar(1), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_vip_birthday_plan_master (plan_no varchar(20) NOT NULL PRIMARY KEY, plan_name varchar(100), vip_type varchar(100), begin_date datetime,
     end_date datetime, discount numeric(8,4), modify_date datetime NOT NULL);
 CREATE TABLE t_rm_vip_speprice_master (sheet_no varchar(20) NOT NULL, item_no varchar(40) NOT NULL, spe_price numeric(16,4), limit_qty numeric(16,4),
@@ -53,7 +53,7 @@ CREATE TABLE t_rm_vip_info (card_no varchar(40) NOT NULL PRIMARY KEY, card_id va
     card_status varchar(1), vip_tel varchar(20), now_acc_num numeric(10,2), residual_amt varchar(40), vip_sex varchar(4), social_id varchar(40), birthday datetime, vip_add varchar(200),
     acc_num numeric(16,4), vip_end_date datetime, sav_end_date datetime, branch_no varchar(20), vip_start_date datetime, sav_start_date datetime, oper_id varchar(20),
     oper_date datetime, use_num int, dec_num numeric(16,4), live_place varchar(200), openid varchar(100), time_stamp bigint NOT NULL DEFAULT 0);
-CREATE TABLE t_rm_vip_plusinfo (card_no varchar(40) NOT NULL PRIMARY KEY, plus_type varchar(10), begin_date datetime, end_date datetime, time_stamp bigint NOT NULL);
+CREATE TABLE t_rm_vip_plusinfo (card_no varchar(40) NOT NULL PRIMARY KEY, card_id varchar(40), plus_type varchar(10), begin_date datetime, end_date datetime, stop_flag varchar(1), time_stamp bigint NOT NULL DEFAULT 0);
 CREATE TABLE t_rm_vip_plus_iteminfo (item_no varchar(40) NOT NULL PRIMARY KEY, plus_price numeric(16,4), time_stamp bigint NOT NULL);
 CREATE TABLE t_sys_branch_cashierstyle (branch_no varchar(20) NOT NULL PRIMARY KEY, style_id varchar(10), style_value varchar(200), modify_date datetime NOT NULL);
 CREATE TABLE t_sys_branch_formatsupport (branch_no varchar(20) NOT NULL, format_id varchar(10) NOT NULL, support_flag varchar(1), modify_date datetime NOT NULL,

@@ -12,7 +12,8 @@ CREATE TABLE t_bd_branch_area (
 )
 GO
 
--- Sale lines of the tills (sell_way A sale, B return, C/D other sale/return)
+-- Sale lines of the tills (sell_way A sale, B return, C/D other sale/return); flow_no the sale and
+-- card_id its member, which member messaging (023) reads for a stored-card payment's notice
 CREATE TABLE t_rm_saleflow (
     flow_id    int IDENTITY(1,1) PRIMARY KEY,
     branch_no  varchar(8)    NULL,
@@ -20,7 +21,9 @@ CREATE TABLE t_rm_saleflow (
     sell_way   varchar(1)    NULL,
     sale_qnty  numeric(16,4) NULL,
     sale_money numeric(16,4) NULL,
-    oper_date  datetime      NULL
+    oper_date  datetime      NULL,
+    flow_no    varchar(40)   NULL,
+    card_id    varchar(40)   NULL
 )
 GO
 

@@ -41,9 +41,10 @@ CREATE TABLE mess_t_vip_message (
     plan_no varchar(40) NULL
 );
 
--- the send log (one row per SMS or WeChat message handed on)
+-- the send log (one row per SMS or WeChat message handed on); a row that the back office writes
+-- with region NULL or '0' is an SMS still to send (SpecialInfo), '1' once sent
 CREATE TABLE t_ms_mess_flow (
-    flow_id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    flow_id numeric(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
     cust_no varchar(40) NULL,
     group_no varchar(40) NULL,
     mobile varchar(400) NULL,
@@ -68,6 +69,22 @@ CREATE TABLE t_rm_payflow (
     rdm_no varchar(40) NULL,
     oper_date datetime NULL,
     com_flag varchar(1) NULL
+);
+
+-- Plus memberships bought (sell_way 'A'), com_flag '1' once notified, and the Plus kinds
+CREATE TABLE t_rm_vip_plusflow (
+    flow_id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    flow_no varchar(40) NULL,
+    card_id varchar(40) NULL,
+    plus_no varchar(20) NULL,
+    sell_way char(1) NULL,
+    oper_date datetime NULL,
+    com_flag char(1) NULL
+);
+
+CREATE TABLE t_rm_vip_plus (
+    plus_no varchar(20) NOT NULL PRIMARY KEY,
+    plus_name nvarchar(60) NULL
 );
 
 -- the sales flow the daily summary adds up (trans_no 'PT' sales; sale_way 'B' a return)
@@ -151,6 +168,16 @@ CREATE TABLE wxsf_t_push_msg (
     push_flag char(1) NOT NULL,
     oper_date datetime NULL
 );
+GO
+
+-- the name of a branch, by the first four characters of a branch number (as the notice queries join
+-- branches)
+CREATE FUNCTION dbo.fn_get_branch_name (@branch_no varchar(20))
+RETURNS varchar(100)
+AS
+BEGIN
+    RETURN (SELECT branch_name FROM t_bd_branch_info WHERE branch_no = left(@branch_no, 4))
+END
 GO
 
 -- 会员普通营销: queues the text of every running normal plan once for each active member it
