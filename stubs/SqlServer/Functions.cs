@@ -37,6 +37,7 @@ namespace SqlServerStub
             Bind(c, "tsql_convert", 2, a => Conv.ToSqlite(Conv.To((string)a[0], a[1])));
             Bind(c, "tsql_convert", 3, a => Conv.ToSqlite(Conv.To((string)a[0], a[1], Null(a[2]) ? 0 : (int)L(a[2]))));
             Bind(c, "tsql_getutcdate", 0, a => Conv.Format(DateTime.UtcNow));
+            Bind(c, "tsql_datetext", 1, a => a[0] is string ? Rewriter.DateText((string)a[0]) : a[0]);
             Bind(c, "tsql_dateadd", 3, a => N(() => Conv.Format(DateAdd((string)a[0], L(a[1]), Conv.Date(a[2]))), a[1], a[2]));
             Bind(c, "tsql_datediff", 3, a => N(() => DateDiff((string)a[0], Conv.Date(a[1]), Conv.Date(a[2])), a[1], a[2]));
             Bind(c, "tsql_datepart", 2, a => N(() => DatePart((string)a[0], Conv.Date(a[1])), a[1]));

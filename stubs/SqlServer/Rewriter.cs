@@ -121,14 +121,14 @@ namespace SqlServerStub
 
         private int _lo, _hi = -1;   // the part of T whose derived tables a column name is looked up in (-1: to the end)
 
-        /// <summary>Type of a column of a derived table, FROM/JOIN (SELECT ...) alias (qual: that alias, null: any): the
+        /// <summary>Type of a column of a derived table, FROM/JOIN/, (SELECT ...) alias (qual: that alias, null: any): the
         /// type of its select item of that name, or of that column of the derived tables inside it when it selects *.</summary>
         private string DerivedColumnType(string qual, string col)
         {
             int lo = _lo, hi = _hi;
             for (int i = lo; i < (hi < 0 ? T.Count : hi); i++)
             {
-                if (!(i > 0 && (T[i - 1].Is("FROM") || T[i - 1].Is("JOIN")) && T[i].Is("(") && i + 1 < T.Count && T[i + 1].Is("SELECT"))) continue;
+                if (!(i > 0 && (T[i - 1].Is("FROM") || T[i - 1].Is("JOIN") || T[i - 1].Is(",")) && T[i].Is("(") && i + 1 < T.Count && T[i + 1].Is("SELECT"))) continue;
                 int close = Match(i), k = close + 1;
                 if (k < T.Count && T[k].Is("AS")) k++;
                 if (k >= T.Count || !T[k].IsName || NotAlias.Contains(T[k].Text) || qual != null && !T[k].Text.Equals(qual, StringComparison.OrdinalIgnoreCase)) continue;
@@ -568,20 +568,30 @@ namespace SqlServerStub
         }
 
         /// <summary>Date strings compared with or stored into datetime columns take the one layout the stand-in
-        /// stores (yyyy-MM-dd HH:mm:ss.fff), so that SQLite's text comparison orders them as SQL Server does.</summary>
+        /// stores (yyyy-MM-dd HH:mm:ss.fff), so that SQLite's text comparison orders them as SQL Server does;
+        /// so does the value of a string variable or parameter compared with one (tsql_datetext).</summary>
         private void DateLiterals()
         {
             Func<int, bool> isDate = k => k >= 0 && k < T.Count && T[k].IsName && Category(ColumnType(T[k])) == "date";
+            List<int> parameters = new List<int>();
             for (int i = 0; i < T.Count; i++)
             {
-                if (T[i].Kind != K.Str || T[i].Text.Length < 6) continue;
+                bool param = T[i].Kind == K.Var && Category(ColumnType(T[i])) == "str";
+                if (!param && (T[i].Kind != K.Str || T[i].Text.Length < 6)) continue;
                 bool hit = false;
                 Tok p = i > 0 ? T[i - 1] : null, n = i + 1 < T.Count ? T[i + 1] : null;
                 if (p != null && p.Kind == K.Op && "= < > <= >= <> !=".Split(' ').Contains(p.Text)) hit = isDate(i - 2);
                 if (!hit && n != null && n.Kind == K.Op && "= < > <= >= <> !=".Split(' ').Contains(n.Text)) hit = isDate(i + 2);
                 if (!hit && p != null && p.Is("BETWEEN")) hit = isDate(i - 2);
                 if (!hit && p != null && p.Is("AND") && i >= 4 && T[i - 3].Is("BETWEEN")) hit = isDate(i - 4);
-                if (hit) Normalize(T[i]);
+                if (hit && param) parameters.Add(i);
+                else if (hit) Normalize(T[i]);
+            }
+            for (int k = parameters.Count - 1; k >= 0; k--)
+            {
+                int i = parameters[k], pos = T[i].Pos;
+                T.Insert(i + 1, new Tok(K.Op, ")", pos));
+                T.InsertRange(i, new[] { new Tok(K.Word, "tsql_datetext", pos), new Tok(K.Op, "(", pos) });
             }
             // INSERT INTO t (a, b) VALUES ('...', ...)
             if (T.Count < 4 || !T[0].Is("INSERT")) return;
@@ -606,10 +616,12 @@ namespace SqlServerStub
             }
         }
 
-        private static void Normalize(Tok str)
+        private static void Normalize(Tok str) { str.Text = DateText(str.Text); }
+
+        public static string DateText(string s)
         {
             DateTime d;
-            if (str.Text.Any(char.IsDigit) && Conv.TryDate(str.Text, out d)) str.Text = Conv.Format(d);
+            return s.Any(char.IsDigit) && Conv.TryDate(s, out d) ? Conv.Format(d) : s;
         }
 
         private static bool JoinWord(Tok t) { return t.Is("JOIN") || t.Is("INNER") || t.Is("LEFT") || t.Is("RIGHT") || t.Is("FULL") || t.Is("CROSS"); }
