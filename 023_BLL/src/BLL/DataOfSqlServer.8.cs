@@ -68,7 +68,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         }
 
         /// <summary>
-        /// 读取自动发送设置: one row holding every message setting (null where not set).
+        /// 读取自动发送设置: one row holding every message setting (null where not set; the
+        /// birthday window time_Start/time_end is then 09:00 to 19:00 and the sales window
+        /// saleSMS_sendTitem the last 24 hours on).
         /// </summary>
         public DataTable GetMessageInfoAuto()
         {
@@ -87,6 +89,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                 if (col >= 0)
                     row[col] = setting["sys_var_value"];
             }
+            if (row["time_Start"] == DBNull.Value) row["time_Start"] = "09:00";
+            if (row["time_end"] == DBNull.Value) row["time_end"] = "19:00";
+            if (row["saleSMS_sendTitem"] == DBNull.Value) row["saleSMS_sendTitem"] = DateTime.Now.AddHours(-24).ToString("yyyy-MM-dd HH:mm") + "/2099-01-01 23:59";
             return dt;
         }
 
