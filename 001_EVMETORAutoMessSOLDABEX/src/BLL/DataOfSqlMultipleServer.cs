@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.Comm;
+using EVMETOR.AutoMess_SOLDABEX.DAL;
 
 namespace EVMETOR.AutoMess_SOLDABEX.BLL
 {
