@@ -9,8 +9,8 @@ namespace EVMETOR.AutoMess_SOLDABEX
         /// <summary>
         /// The window's start: the XML config AutoMess.cfg beside the program (group "AutoMess":
         /// Product, ExampleName, DBName, GuId) and the product's registry values give the product
-        /// and its database before the window loads; without them the window opens to have them
-        /// set up.
+        /// and its database before the window loads. Its Load reads the rules from that database,
+        /// so with a server that cannot be reached the start ends in that error.
         /// </summary>
         [STAThread]
         static void Main()
