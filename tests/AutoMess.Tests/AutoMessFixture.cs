@@ -88,7 +88,8 @@ namespace AutoMess.Tests
         public void Reset()
         {
             foreach (string t in new[] { "mess_t_vip_message", "t_ms_mess_flow", "t_rm_vip_info", "mess_t_sys_system", "mess_t_decision_maker",
-                "t_im_flow", "t_bd_branch_info", "mess_t_mark_plan", "t_rm_gift_certificate", "wxsf_t_push_msg" })
+                "t_im_flow", "t_bd_branch_info", "mess_t_mark_plan", "t_rm_gift_certificate", "wxsf_t_push_msg", "mess_t_sys_breakpoint",
+                "t_rm_vip_type", "t_rm_vip_savelist", "t_rm_saleflow", "t_rm_payflow", "t_rm_vip_plus", "t_rm_vip_plusinfo", "t_rm_vip_plusflow" })
                 Exec("delete from " + t);
             Exec("insert into t_rm_vip_info (card_id, card_no, card_type, card_status, branch_no, vip_name, vip_sex, mobile, acc_num, dec_num, openid) " +
                  "values ('V001', 'V001', '01', '0', '0001', '张三', '男', '13800000001', 120, 20, 'o-v001')");

@@ -127,17 +127,39 @@ namespace AutoMess.Tests
         }
 
         [Fact]
-        public void Notices_TheServicePlugInSendsTheConsumptionNotice()
+        public void Notices_PointsStoredCardPlusAndQueuedSmsReachTheGatewayWithTheirOwnFigures()
         {
-            db.Setting("consumer_auto", "1/100/尊敬的#cust#sex，您本次消费已满100元");
-            QueueSale(db, "S001", 150);
+            db.Exec("insert into t_bd_branch_info (branch_no, branch_name) values ('0001', '一店')");
+            db.Exec("insert into t_rm_vip_type (type_id, type_name, acc_flag) values ('01', '金卡', '1')");
+            db.Exec("update t_rm_vip_info set vip_start_date = dateadd(dd, -1, getdate()) where card_id = 'V001'");
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id) values ('0', 'J', '0', 'V001')");
+            foreach (object[] f in new[] { new object[] { "P1", "5", 36.5m }, new object[] { "R1", "4", 200m } })
+            {
+                db.Exec("insert into t_rm_vip_savelist (card_id, branch_no, consum_amt, oper_des, oper_type, ope_date, com_flag, flow_no) values ('V001', '000101', @v, '储值卡', @v1, getdate(), '0', @v2)", f[2], f[1], f[0]);
+                db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, oper_date) values ('0', @v, '0', 'V001', @v1, getdate())", f[1], f[0]);
+            }
+            db.Exec("insert into t_rm_saleflow (flow_no, card_id, oper_date) values ('P1', 'V001', getdate())");
+            db.Exec("insert into t_rm_payflow (flow_no, card_id, oper_date) values ('R1', 'V001', getdate())");
+            db.Exec("insert into t_rm_vip_plus (plus_no, plus_name) values ('L1', '年卡')");
+            db.Exec("insert into t_rm_vip_plusinfo (card_no, card_id) values ('V001', 'V001')");
+            db.Exec("insert into t_rm_vip_plusflow (flow_no, card_id, plus_no, sell_way, oper_date, com_flag) values ('L1', 'V001', 'L1', 'A', getdate(), '0')");
+            db.Exec("insert into t_ms_mess_flow (mobile, mess) values ('13800000001', '蛋糕已到店')");
+            db.Setting("careSMS_sendTitem", "00:00/23:59:59");
+            db.Setting("acc_num", "1/100/#cust积分#point_now");
+            db.Setting("savecard_pay", "1/#cust储值卡消费#save_this元");
+            db.Setting("card_save", "1/#cust充值#save_amt元，#branch_name");
+            db.Setting("plusvip_save", "1/#cust开通#plus_name");
+            ProductEshop5 product = new ProductEshop5(Product(db));
 
-            new ProductEshop5(Product(db)).vip_CheckConsumptionSend(null, null);
+            product.vip_CumulativeIntegralSend(null, null);
+            product.vip_CardConsumptionSend(null, null);
+            product.vip_RechargeSend(null, null);
+            product.PlusVipBuySendMessage(null, null);
+            product.SpecialInfo(null, null);
 
-            string[] sms = db.Messages().Single();
-            Assert.Equal(new[] { "吉信通", "000", "13800000001", "尊敬的张三先生，您本次消费已满100元【示例蛋糕店】" }, sms);
-            Assert.Equal("1", db.Scalar("select send_flag from mess_t_vip_message where flow_no = 'S001'"));
-            Assert.Equal(1, Convert.ToInt32(db.Scalar("select count(*) from t_ms_mess_flow where mobile = '13800000001'")));
+            Assert.Equal(new[] { "张三积分100.00【示例蛋糕店】", "张三储值卡消费36.50元【示例蛋糕店】", "张三充值200.00元，一店【示例蛋糕店】", "张三开通年卡【示例蛋糕店】", "蛋糕已到店" },
+                db.Messages().Select(m => m[3]).ToArray());
+            Assert.False(product.IsStart);
         }
 
         [Fact]

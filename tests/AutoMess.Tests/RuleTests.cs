@@ -48,6 +48,17 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void UnsetSendWindowsTakeTheProductsDefaults()
+        {
+            DataRow settings = new DataOfSqlServer().GetMessageInfoAuto().Rows[0];
+            string[] sale = settings["saleSMS_sendTitem"].ToString().Split('/');
+
+            Assert.Equal(new object[] { "09:00", "19:00" }, new[] { settings["time_Start"], settings["time_end"] });
+            Assert.InRange(DateTime.Parse(sale[0]), DateTime.Now.AddHours(-25), DateTime.Now.AddHours(-23));
+            Assert.Equal("2099-01-01 23:59", sale[1]);
+        }
+
+        [Fact]
         public void ATemplatesFieldsAreFilledFromTheMember()
         {
             Assert.Equal("张三先生，您的积分100.00", new DataOfSqlServer().SetParamtes("#cust#sex，您的积分#point_now", "13800000001", "", "V001", 0, ""));
