@@ -66,13 +66,13 @@ namespace WebHost
                 {
                     resp = Host(false).Process(rq.HttpMethod, rq.Url.AbsolutePath, rq.Url.Query.TrimStart('?'),
                         rq.ProtocolVersion.ToString(), headers.ToArray(), body.ToArray(),
-                        rq.RemoteEndPoint.Address.ToString(), out status, out respHeaders);
+                        rq.RemoteEndPoint.Address.ToString(), rq.Url.Host, rq.LocalEndPoint.Port, out status, out respHeaders);
                 }
                 catch (AppDomainUnloadedException)
                 {
                     resp = Host(true).Process(rq.HttpMethod, rq.Url.AbsolutePath, rq.Url.Query.TrimStart('?'),
                         rq.ProtocolVersion.ToString(), headers.ToArray(), body.ToArray(),
-                        rq.RemoteEndPoint.Address.ToString(), out status, out respHeaders);
+                        rq.RemoteEndPoint.Address.ToString(), rq.Url.Host, rq.LocalEndPoint.Port, out status, out respHeaders);
                 }
                 ctx.Response.StatusCode = status;
                 for (int i = 0; i + 1 < respHeaders.Length; i += 2)
@@ -102,9 +102,9 @@ namespace WebHost
         public override object InitializeLifetimeService() { return null; }
 
         public byte[] Process(string verb, string path, string query, string protocol, string[] headers, byte[] body,
-            string remote, out int status, out string[] respHeaders)
+            string remote, string serverName, int port, out int status, out string[] respHeaders)
         {
-            Request wr = new Request(verb, path, query, protocol, headers, body, remote);
+            Request wr = new Request(verb, path, query, protocol, headers, body, remote, serverName, port);
             HttpRuntime.ProcessRequest(wr);
             wr.Done.WaitOne();
             status = wr.Status;
@@ -115,7 +115,8 @@ namespace WebHost
 
     public class Request : SimpleWorkerRequest
     {
-        private readonly string _verb, _path, _query, _protocol, _remote;
+        private readonly string _verb, _path, _query, _protocol, _remote, _serverName;
+        private readonly int _port;
         private readonly string[] _headers;
         private readonly byte[] _body;
         public readonly ManualResetEvent Done = new ManualResetEvent(false);
@@ -123,10 +124,11 @@ namespace WebHost
         public readonly List<string> ResponseHeaders = new List<string>();
         public int Status = 200;
 
-        public Request(string verb, string path, string query, string protocol, string[] headers, byte[] body, string remote)
+        public Request(string verb, string path, string query, string protocol, string[] headers, byte[] body, string remote, string serverName, int port)
             : base(path, query, TextWriter.Null)
         {
             _verb = verb; _path = path; _query = query; _protocol = protocol; _headers = headers; _body = body; _remote = remote;
+            _serverName = serverName; _port = port;
         }
 
         public override string GetHttpVerbName() { return _verb; }
@@ -143,6 +145,9 @@ namespace WebHost
         public override string GetHttpVersion() { return "HTTP/" + _protocol; }
         public override string GetRemoteAddress() { return _remote; }
         public override string GetLocalAddress() { return "127.0.0.1"; }
+        // Request.Url is built from these: the host the client named and the port it reached.
+        public override string GetServerName() { return _serverName; }
+        public override int GetLocalPort() { return _port; }
 
         private string Header(string name)
         {
