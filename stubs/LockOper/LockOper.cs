@@ -1,10 +1,10 @@
+// Stand-in for the licence service's client (LockOper: online list, licence grants), which the Web API's
+// login and cake tablet call. The licence service can't be had here, so every request is refused; no
+// lock number, grant or online list is ever returned.
 using System.Collections.Generic;
 
 namespace EVMETOR.ESHOP5.Common
 {
-    // Licence stand-in: the client of the licence service (在线列表、许可证信息). That service
-    // cannot be had here, so every request is refused; no lock number, grant or online list is
-    // ever returned.
     public static class LockOper
     {
         public const string Refused = "请求许可服务异常：许可服务不可用";
