@@ -92,6 +92,17 @@ CREATE TABLE t_bsg_master (
 )
 GO
 
+-- The member's WeChat notice that the board shows an order ready (wxpush 1): a WeChat-only row of the
+-- member message queue (db/023_automess.sql; send_flag 2 no SMS, send_flag_wx 0 to push), which the
+-- messaging service's pr_wxsf_write_push_msg hands to the push queue; flow_no is the pickup number.
+CREATE PROCEDURE pr_vip_bsg_sendwxt @card_id varchar(40), @show_no varchar(20), @branchno varchar(20)
+AS
+BEGIN
+    INSERT INTO mess_t_vip_message (mess_type, oper_type, send_flag, send_flag_wx, branch_no, card_id, flow_no, mess, oper_date)
+    VALUES ('BSG', 'BSG', '2', '0', @branchno, @card_id, @show_no, N'您的取餐号 ' + @show_no + N' 已可取餐', getdate())
+END
+GO
+
 CREATE TABLE wxsf_order_master (
     orderno  varchar(40) NOT NULL PRIMARY KEY,
     dealtime datetime    NULL
@@ -405,7 +416,7 @@ CREATE TABLE BD_Shop (
 )
 GO
 
--- Wct.State = 1: scan-to-order is switched on for the database
+-- Wct.State = 1: scan-to-order is switched on for the database (of either product)
 CREATE TABLE t_sys_boss (
     Pkey   varchar(50)  NOT NULL PRIMARY KEY,
     PValue varchar(200) NULL
@@ -740,4 +751,270 @@ CREATE TABLE U_EvmetorPayOrder (
     state             varchar(1)    NULL,
     pay_message       varchar(200)  NULL
 )
+GO
+
+-- Food scan-to-order: the tables of a NORVANIX merchant's database (the second product, merchant numbers
+-- starting with NORVANIX). Its orders go to the same wxsf_order_dish / wxsf_order_detail tables and
+-- queue (cyhq_u_tmp_orderdish_qu), its switch is t_sys_boss Wct.State, its payments U_EvmetorPayOrder.
+
+-- The shops: name, business mode (0 self-service), payment merchant code and the address of the shop's
+-- in-store assistant (reached at the merchant's remotePort)
+CREATE TABLE t_hq_branch_info (
+    ch_branchno            varchar(10)  NOT NULL PRIMARY KEY,
+    vch_company            varchar(50)  NULL,
+    vch_business_mode      varchar(1)   NULL,
+    evmetor_pay_id         varchar(50)  NULL,
+    saoMaAssistant_address varchar(100) NULL
+)
+GO
+
+-- DataBase_Version, and per shop ScanCodeShowType_, ScanCodePayWay_, IsOpenSaoMa_ (0 off) ...
+CREATE TABLE cybr_sys_parameter (
+    vch_parameter varchar(50)  NOT NULL PRIMARY KEY,
+    vch_value     varchar(200) NULL
+)
+GO
+
+CREATE TABLE cybr_bt_dish_type (
+    ch_typeno    varchar(4)  NOT NULL PRIMARY KEY,
+    vch_typename varchar(30) NULL
+)
+GO
+
+CREATE TABLE cybr_bt_dish_series (
+    ch_seriesno    varchar(4)  NOT NULL PRIMARY KEY,
+    vch_seriesname varchar(30) NULL
+)
+GO
+
+CREATE TABLE cybr_bt_dish_unit (
+    ch_unitno    varchar(4)  NOT NULL PRIMARY KEY,
+    vch_unitname varchar(10) NULL
+)
+GO
+
+CREATE TABLE cybr_bt_dish (
+    ch_dishno     varchar(10) NOT NULL PRIMARY KEY,
+    vch_dishname  varchar(50) NULL,
+    ch_typeno     varchar(4)  NULL,
+    ch_seriesno   varchar(4)  NULL,
+    ch_unitno     varchar(4)  NULL,
+    ch_halfflag   varchar(1)  NULL,
+    ch_suitflag   varchar(1)  NULL,
+    ch_stopflag   varchar(1)  NULL,
+    ch_curflag    varchar(1)  NULL,
+    ch_electscale varchar(1)  NULL
+)
+GO
+
+CREATE TABLE t_hq_dish_price (
+    ch_branchno varchar(10)   NOT NULL,
+    ch_dishno   varchar(10)   NOT NULL,
+    vch_spec    varchar(20)   NOT NULL,
+    num_price1  numeric(16,2) NOT NULL DEFAULT 0,
+    PRIMARY KEY (ch_branchno, ch_dishno, vch_spec)
+)
+GO
+
+-- Dishes a shop offers for scan-to-order
+CREATE TABLE t_hq_dish_download (
+    ch_branchno varchar(10) NOT NULL,
+    ch_dishno   varchar(10) NOT NULL,
+    vch_spec    varchar(20) NOT NULL,
+    PRIMARY KEY (ch_branchno, ch_dishno, vch_spec)
+)
+GO
+
+-- A dish a shop took off the shelf (ch_status 0); no row or 1 leaves it on the menu
+CREATE TABLE cybr_bt_offshelvesManagement (
+    ch_branchno varchar(10) NOT NULL,
+    ch_dishno   varchar(10) NOT NULL,
+    vch_spec    varchar(20) NOT NULL,
+    ch_status   varchar(1)  NULL,
+    PRIMARY KEY (ch_branchno, ch_dishno, vch_spec)
+)
+GO
+
+-- Sold-out dishes (ch_state 1) until dt_end
+CREATE TABLE cyhq_u_dish_warn (
+    ch_branchno varchar(10)   NOT NULL,
+    ch_dishno   varchar(10)   NOT NULL,
+    vch_spec    varchar(20)   NULL,
+    num_warn    numeric(16,2) NOT NULL DEFAULT 0,
+    ch_state    varchar(1)    NULL,
+    dt_end      datetime      NULL
+)
+GO
+
+-- Cooking requests (memo) by type, and the dishes they go with
+CREATE TABLE cybr_cp_memo_type (
+    ch_typeno      varchar(4)  NOT NULL PRIMARY KEY,
+    vch_typename   varchar(30) NULL,
+    ch_multiselect varchar(1)  NULL
+)
+GO
+
+CREATE TABLE cybr_cp_memo (
+    ch_no          varchar(10)   NOT NULL PRIMARY KEY,
+    vch_print_memo varchar(50)   NULL,
+    ch_typeno      varchar(4)    NULL,
+    ch_qtyflag     varchar(1)    NULL,
+    num_price      numeric(16,2) NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE cybr_cp_dish_memo (
+    ch_dishno varchar(10) NOT NULL,
+    ch_memono varchar(10) NOT NULL,
+    PRIMARY KEY (ch_dishno, ch_memono)
+)
+GO
+
+-- Set meals: each item (int_suititem) of a set takes num_num of its dish options
+CREATE TABLE cybr_bt_dish_suititem (
+    ch_suitno    varchar(10)   NOT NULL,
+    int_suititem int           NOT NULL,
+    num_num      numeric(16,2) NOT NULL DEFAULT 1,
+    PRIMARY KEY (ch_suitno, int_suititem)
+)
+GO
+
+CREATE TABLE cybr_bt_dish_suit (
+    int_flowID    int IDENTITY(1,1) PRIMARY KEY,
+    ch_suitno     varchar(10)   NOT NULL,
+    int_suititem  int           NOT NULL,
+    ch_dishno     varchar(10)   NOT NULL,
+    vch_spec      varchar(20)   NULL,
+    num_price_add numeric(16,2) NOT NULL DEFAULT 0,
+    ch_default    varchar(1)    NULL
+)
+GO
+
+-- Special prices (ch_state N running) and the shops they hold in
+CREATE TABLE cyhq_bt_dish_special (
+    int_flowID   int IDENTITY(1,1) PRIMARY KEY,
+    ch_dishno    varchar(10)   NOT NULL,
+    vch_spec     varchar(20)   NULL,
+    num_price1   numeric(16,2) NOT NULL DEFAULT 0,
+    dt_begin     datetime      NULL,
+    dt_end       datetime      NULL,
+    dt_starttime datetime      NULL,
+    dt_endtime   datetime      NULL,
+    ch_sun varchar(1) NULL, ch_mon varchar(1) NULL, ch_tues varchar(1) NULL, ch_wed varchar(1) NULL,
+    ch_thurs varchar(1) NULL, ch_friday varchar(1) NULL, ch_sat varchar(1) NULL,
+    ch_state     varchar(1)    NULL,
+    ch_m_typeno  varchar(1)    NULL,
+    dt_operdate  datetime      NULL
+)
+GO
+
+CREATE TABLE cyhq_bt_dish_special_branch (
+    int_flowid  int         NOT NULL,
+    ch_branchno varchar(10) NOT NULL,
+    PRIMARY KEY (int_flowid, ch_branchno)
+)
+GO
+
+-- Gifts with a dish (ch_state N running): num_num of ch_presentno / vch_pre_spec
+CREATE TABLE cyhq_bt_dish_present (
+    int_flowID   int IDENTITY(1,1) PRIMARY KEY,
+    ch_dishno    varchar(10)   NOT NULL,
+    vch_spec     varchar(20)   NULL,
+    ch_presentno varchar(10)   NOT NULL,
+    vch_pre_spec varchar(20)   NULL,
+    num_num      numeric(16,2) NOT NULL DEFAULT 1,
+    dt_begin     datetime      NULL,
+    dt_end       datetime      NULL,
+    dt_begintime datetime      NULL,
+    dt_endtime   datetime      NULL,
+    ch_sun varchar(1) NULL, ch_mon varchar(1) NULL, ch_tues varchar(1) NULL, ch_wed varchar(1) NULL,
+    ch_thurs varchar(1) NULL, ch_friday varchar(1) NULL, ch_sat varchar(1) NULL,
+    ch_state     varchar(1)    NULL
+)
+GO
+
+CREATE TABLE cyhq_bt_dish_present_branch (
+    int_flowID  int         NOT NULL,
+    ch_branchno varchar(10) NOT NULL,
+    PRIMARY KEY (int_flowID, ch_branchno)
+)
+GO
+
+-- Trade-up offers (ch_state Y approved, ch_stop N): the dishes to be had for num_amt more
+CREATE TABLE t_bt_dish_promotion_master (
+    ch_sheetno   varchar(20)   NOT NULL PRIMARY KEY,
+    ch_dishno    varchar(10)   NOT NULL,
+    vch_spec     varchar(20)   NULL,
+    num_amt      numeric(16,2) NOT NULL DEFAULT 0,
+    dt_begin     datetime      NULL,
+    dt_end       datetime      NULL,
+    dt_begintime datetime      NULL,
+    dt_endtime   datetime      NULL,
+    ch_sun varchar(1) NULL, ch_mon varchar(1) NULL, ch_tues varchar(1) NULL, ch_wed varchar(1) NULL,
+    ch_thurs varchar(1) NULL, ch_friday varchar(1) NULL, ch_sat varchar(1) NULL,
+    ch_state     varchar(1)    NULL,
+    ch_stop      varchar(1)    NULL
+)
+GO
+
+CREATE TABLE t_bt_dish_promotion_detail (
+    ch_sheetno varchar(20)   NOT NULL,
+    ch_dishno  varchar(10)   NOT NULL,
+    vch_spec   varchar(20)   NULL,
+    num_num    numeric(16,2) NOT NULL DEFAULT 1
+)
+GO
+
+CREATE TABLE t_bt_dish_promotion_branch (
+    ch_sheetno  varchar(20) NOT NULL,
+    ch_branchno varchar(10) NOT NULL,
+    PRIMARY KEY (ch_sheetno, ch_branchno)
+)
+GO
+
+-- Whole-bill promotions (mapped by TPromotion, TPromotionBranch, TPromotionPro)
+CREATE TABLE cybr_bt_promotion (
+    PromotionNo varchar(16) NOT NULL PRIMARY KEY,
+    SaleName varchar(50) NULL, Remark varchar(50) NULL, Type varchar(1) NULL, Mflag varchar(1) NULL,
+    DBegin datetime NOT NULL, DEnd datetime NOT NULL, SBegin datetime NOT NULL, SEnd datetime NOT NULL,
+    Sun varchar(1) NULL, Mon varchar(1) NULL, Tue varchar(1) NULL, Wed varchar(1) NULL, Thu varchar(1) NULL, Fri varchar(1) NULL, Sat varchar(1) NULL,
+    Member varchar(1) NULL, Day int NOT NULL DEFAULT 0, Birthday varchar(1) NULL, StopFlag varchar(1) NULL, MemberTypeNo varchar(6) NULL,
+    Fav varchar(1) NULL, More varchar(1) NULL, State varchar(1) NULL, OperatorId varchar(7) NULL, OperateDate datetime NOT NULL,
+    Auditor varchar(7) NULL, AuditDate datetime NULL
+)
+GO
+
+CREATE TABLE cybr_bt_promotion_branch (
+    BranchNo    varchar(4)  NOT NULL,
+    PromotionNo varchar(16) NOT NULL,
+    Trans       varchar(1)  NULL,
+    PRIMARY KEY (BranchNo, PromotionNo)
+)
+GO
+
+-- The types a whole-bill promotion leaves out: the entity TPromotionType has no mapping, so it is read
+-- under its class and property names
+CREATE TABLE TPromotionType (
+    Promotionno varchar(16) NOT NULL,
+    Typeno      varchar(4)  NOT NULL,
+    PRIMARY KEY (Promotionno, Typeno)
+)
+GO
+
+CREATE TABLE cybr_bt_promotion_pro (
+    PromotionNo varchar(16)  NOT NULL,
+    Id          int          NOT NULL,
+    Amount      numeric(9,2) NOT NULL,
+    Minus       numeric(9,2) NOT NULL,
+    ProjectNo   varchar(16)  NULL,
+    PRIMARY KEY (PromotionNo, Id)
+)
+GO
+
+-- A NORVANIX order goes to the store's queue as an MST order does
+CREATE PROCEDURE pr_smdc_order_dish_proc_mid @orderno varchar(40)
+AS
+BEGIN
+    EXEC pr_wxsf_order_dish_proc_mid @orderno
+END
 GO
