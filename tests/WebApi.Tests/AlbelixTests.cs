@@ -12,7 +12,7 @@ namespace WebApi.Tests
         private readonly WebApiSite _site;
         public AlbelixTests(WebApiSite site) { _site = site; }
 
-        private object Scalar(string sql) { return WebApiSite.Sql(_site.Eshop, sql); }
+        private object Scalar(string sql, params object[] values) { return WebApiSite.Sql(_site.Eshop, sql, values); }
 
         [Fact]
         public void SalesByHourSumsSalesAndReturnsPerSlot()
@@ -66,16 +66,18 @@ namespace WebApi.Tests
         public void DisplayBoardShowsOrdersTheBarPostsAndTheirStateChanges()
         {
             Assert.Equal(200, (int)_site.Get("api/BranchAPI/TestConnection", "1001|0001")["Code"]);
-            JObject saved = _site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0001", order_no = "O100", show_no = "A01", status = 1 });
+            _site.Post("api/Bsp/SaveScreenConfig", new { update_data = new { wxpush = "1" } });
+            Assert.Equal("1", (string)_site.Post("api/Bsp/GetScreenConfig", new { })["Data"]["configEntity"]["wxpush"]);
+            JObject saved = _site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0001", order_no = "O100", show_no = "A01", status = 1, card_id = "V001" });
             Assert.True((bool)saved["State"], (string)saved["Msg"]);
             JToken order = _site.Post("api/Bsp/GetScreenGoods", new { })["Data"]["Data"].Single(o => (string)o["order_no"] == "O100");
-            JObject upd = _site.Post("api/Bsp/UpdateScreenGoods", new { update_data = new { Id = (int)order["Id"], branch_no = "0001", order_no = "O100", show_no = "A01", status = 2 } });
+            JObject upd = _site.Post("api/Bsp/UpdateScreenGoods", new { update_data = new { Id = (int)order["Id"], branch_no = "0001", order_no = "O100", show_no = "A01", status = 2, card_id = "V001" } });
             Assert.True((bool)upd["State"], (string)upd["Msg"]);
             Assert.Equal(2, Convert.ToInt32(Scalar("select status from t_bsg_master where order_no = 'O100'")));
+            // The member's WeChat notice of the ready order waits in the message queue.
+            Assert.Equal("A01", (string)Scalar("select flow_no from mess_t_vip_message where card_id = 'V001' and send_flag_wx = '0'"));
             _site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0001", order_no = "O100", show_no = "A01", status = 3 });
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(1) from t_bsg_master where order_no = 'O100'")));
-            JObject cfg = _site.Post("api/Bsp/SaveScreenConfig", new { update_data = new { wxpush = "1" } });
-            Assert.Equal("1", (string)_site.Post("api/Bsp/GetScreenConfig", new { })["Data"]["configEntity"]["wxpush"]);
         }
 
         [Fact]
@@ -94,7 +96,7 @@ namespace WebApi.Tests
             Assert.Equal("MC", ((string)Scalar("select relation_mcid from t_rm_order_saleflow where flow_no = 'YD0001'")).Substring(0, 2));
             string doNo = (string)Scalar("select relation_doid from t_rm_order_saleflow where flow_no = 'YD0001'");
             Assert.Equal("DI", ((string)Scalar("select relation_diid from t_rm_order_saleflow where flow_no = 'YD0001'")).Substring(0, 2));
-            Assert.Equal("1", (string)Scalar("select approve_flag from t_im_sheet_master where sheet_no = '" + doNo + "'"));
+            Assert.Equal("1", (string)Scalar("select approve_flag from t_im_sheet_master where sheet_no = @p0", doNo));
             Assert.Equal(2m, (decimal)Scalar("select stock_qty from t_im_branch_stock where item_no = '1001' and branch_no = '0002'"));
         }
 

@@ -18,7 +18,7 @@ namespace WebApi.Tests
         private readonly WebApiSite _site;
         public FoodTests(WebApiSite site) { _site = site; }
 
-        private object Food(string sql) { return WebApiSite.Sql(_site.Food, sql); }
+        private object Food(string sql, params object[] values) { return WebApiSite.Sql(_site.Food, sql, values); }
 
         private JObject Api(string method, string path, string json = null)
         {
@@ -57,7 +57,9 @@ namespace WebApi.Tests
             string orderNo = (string)Api("POST", "Order/CachePayOrder" + Table, Order)["Data"];
             string qr = (string)Api("GET", "Order/CallEvmetorPay/" + orderNo + "/0" + Table)["Data"];
             Assert.StartsWith("evmetorpay:", qr);
-            string trade = (string)Food("select out_trade_no from U_EvmetorPayOrder where order_no = '" + orderNo + "'");
+            // The return link, made from the request's address as the notify address is, names the site's port.
+            Assert.Contains("&suri=" + _site.BaseUrl + "View/EvmetorPayFinish.html", System.Web.HttpUtility.UrlDecode(qr));
+            string trade = (string)Food("select out_trade_no from U_EvmetorPayOrder where order_no = @p0", orderNo);
             Assert.Equal(0, (int)Api("GET", "Order/EvmetorPayState/" + trade + Table)["Data"]);
             Assert.Equal("0", (string)Api("GET", "Order/OrderState/" + trade + Table)["Data"]);
             File.WriteAllText(_site.PaidFile, trade);
@@ -65,7 +67,24 @@ namespace WebApi.Tests
             string notify = new JObject { ["body"] = new JObject { ["pay_result"] = "TRADE_SUCCESS", ["out_trade_no"] = trade, ["pay_way"] = "WX" }.ToString() }.ToString();
             Assert.Equal("200 \"success\"", _site.Send("POST", "Order/PayCallback" + Table, notify));
             Assert.Equal("1", (string)Api("GET", "Order/OrderStateByOrderNo/" + orderNo + Table)["Data"]);
-            Assert.Equal("WX-" + trade, (string)Food("select ch_wxpayno from cyhq_u_tmp_orderdish_qu where orderno = '" + orderNo + "'"));
+            Assert.Equal("WX-" + trade, (string)Food("select ch_wxpayno from cyhq_u_tmp_orderdish_qu where orderno = @p0", orderNo));
+        }
+
+        [Fact]
+        public void NorvanixMerchantServesItsShopAndDishesAndItsOrderGoesToTheAssistant()
+        {
+            const string table = "?evmetor_mno=NORVANIX01&evmetor_sno=0002&evmetor_tno=T2&evmetor_uuid=u2";
+            Assert.Equal("PAY002", (string)Api("GET", "Config/PayConfig" + table)["Data"]["EvmetorPayMerchantCode"]);
+            Assert.Equal("3", (string)Api("POST", "Shop/ShopCheck" + table)["Data"]);
+            Assert.Equal("美食二号店", (string)Api("GET", "Shop/Name/0002" + table)["Data"]);
+            JToken dish = Api("POST", "Dish/ShopDishes" + table)["Data"].Single(d => (string)d["ID"] == "N01");
+            Assert.Equal("份", (string)dish["Unit"]);
+            JObject r = Api("POST", "Order/Confirm" + table, "{\"personnum\":1,\"total_cost\":12,\"Details\":[{\"itemno\":\"N01\",\"item_name\":\"拍黄瓜\",\"item_spec\":\"\",\"ordernum\":1,\"saleprice\":12}]}");
+            Assert.True((bool)r["Success"], (string)r["Message"]);
+            Assert.Equal(12m, Convert.ToDecimal(WebApiSite.Sql(_site.Norvanix, "select num_amount from cyhq_u_tmp_orderdish_qu")));
+            string told = _site.Output.ToString();
+            Assert.Contains("/CheckShop?shopno=0002", told);
+            Assert.Contains("/OrderConfirm?shopno=0002", told);
         }
 
         [Fact]

@@ -36,16 +36,17 @@ namespace WebApi.Tests
 
     /// <summary>
     /// The Web API site as a shop runs it: stubs/SqlServer (tests/Shared) with the db/ schema and the tests' seed data,
-    /// the in-store assistant stand-in, and a copy of 019_EVMETOR/site served by stubs/WebHost.
+    /// the in-store assistant stand-in with merchants M01 and NORVANIX01, and a copy of 019_EVMETOR/site served by
+    /// stubs/WebHost. The assistant writes the merchants file under Mono's common application data folder
+    /// /usr/share, so it and the site run in a mount namespace of their own where /usr/share takes its writes
+    /// into the test's temporary folder (an overlay).
     /// </summary>
     public sealed class WebApiSite : IDisposable
     {
-        private const string FoodBin = "/usr/share/issmst6/EvmeTor.Food.bin";
         private readonly List<Process> _procs = new List<Process>();
         private readonly TestShared.SqlServerStub _db;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "webapi-" + Guid.NewGuid().ToString("N"));
-        private readonly byte[] _oldFoodBin;
-        public readonly string BaseUrl, SiteDir, PaidFile, Eshop, Food;
+        public readonly string BaseUrl, SiteDir, PaidFile, Eshop, Food, Norvanix;
         /// <summary>What the stand-ins and the host printed after starting, e.g. the assistant's requests.</summary>
         public readonly StringBuilder Output = new StringBuilder();
         public readonly CookieContainer Cookies = new CookieContainer();
@@ -57,16 +58,21 @@ namespace WebApi.Tests
             _db = new TestShared.SqlServerStub("issESHOP5");
             Eshop = _db.ConnectionString;
             Food = _db.ConnectionStringFor("Food01");
-            string[] seed = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql")).Split(new[] { "-- FOOD" }, StringSplitOptions.None);
+            Norvanix = _db.ConnectionStringFor("Norvanix01");
+            string[] seed = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql")).Split(new[] { "-- FOOD", "-- NORVANIX" }, StringSplitOptions.None);
             Sql(Eshop, seed[0]);
             Sql(Food, seed[1]);
-            Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StoreAssistant.exe"), assistantPort.ToString(), root);
+            Sql(Norvanix, seed[2]);
 
-            // The merchants' database list that the in-store assistant writes for the service.
-            _oldFoodBin = File.Exists(FoodBin) ? File.ReadAllBytes(FoodBin) : null;
-            Directory.CreateDirectory(Path.GetDirectoryName(FoodBin));
-            string list = new JArray(new JObject { ["key"] = "M01", ["connstr"] = Food, ["state"] = true, ["remotePort"] = assistantPort.ToString() }).ToString();
-            File.WriteAllText(FoodBin, Convert.ToBase64String(Encoding.UTF8.GetBytes(list)));
+            // The namespace's root is the test's own user (unshare -r); issmst6 is made beforehand in the overlay's
+            // upper folder, so that user may write in it.
+            string upper = Path.Combine(_dir, "share"), work = Path.Combine(_dir, "work");
+            Directory.CreateDirectory(Path.Combine(upper, "issmst6"));
+            Directory.CreateDirectory(work);
+            string mount = "mount -t overlay overlay -o lowerdir=/usr/share,upperdir=" + upper + ",workdir=" + work + " /usr/share";
+            Process assistant = Start("unshare", "-rm sh -c " + Q(mount + " && exec mono \\\"$@\\\"") + " sh "
+                + Q(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StoreAssistant.exe")) + " " + assistantPort
+                + " M01 " + Q(Food) + " NORVANIX01 " + Q(Norvanix));
 
             SiteDir = Path.Combine(_dir, "site");
             Directory.CreateDirectory(Path.Combine(SiteDir, "bin"));
@@ -84,14 +90,16 @@ namespace WebApi.Tests
             PaidFile = Path.Combine(_dir, "paid.txt");
             File.WriteAllText(PaidFile, "");
             Environment.SetEnvironmentVariable("EVMETORPAY_PAID", PaidFile);
-            Start(Path.Combine(SiteDir, "bin", "WebHost.exe"), webPort + " " + SiteDir, root);
+            Start("nsenter", "-t " + assistant.Id + " -U -m --preserve-credentials mono " + Q(Path.Combine(SiteDir, "bin", "WebHost.exe")) + " " + webPort + " " + Q(SiteDir));
             BaseUrl = "http://127.0.0.1:" + webPort + "/";
         }
 
 
-        private void Start(string exe, string args, string dir)
+        private static string Q(string arg) { return "\"" + arg + "\""; }
+
+        private Process Start(string file, string args)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true };
+            ProcessStartInfo psi = new ProcessStartInfo(file, args) { WorkingDirectory = TestShared.SqlServerStub.Root, UseShellExecute = false, RedirectStandardOutput = true };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             Process p = Process.Start(psi);
             _procs.Add(p);
@@ -100,10 +108,12 @@ namespace WebApi.Tests
             p.OutputDataReceived += (s, e) => { lock (Output) Output.AppendLine(e.Data); ready.Set(); };
             p.BeginOutputReadLine();
             ready.WaitOne(60000);
+            return p;
         }
 
-        /// <summary>Runs a script (batches split at GO lines) and returns the first column of the last result.</summary>
-        public static object Sql(string connection, string script)
+        /// <summary>Runs a script (batches split at GO lines), values given as @p0, @p1 ..., and returns the first
+        /// column of the last result.</summary>
+        public static object Sql(string connection, string script, params object[] values)
         {
             object last = null;
             using (var conn = new System.Data.SqlClient.SqlConnection(connection))
@@ -112,7 +122,11 @@ namespace WebApi.Tests
                 foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline))
                     if (batch.Trim().Length > 0)
                         using (var cmd = new System.Data.SqlClient.SqlCommand(batch, conn))
+                        {
+                            for (int i = 0; i < values.Length; i++)
+                                cmd.Parameters.AddWithValue("@p" + i, values[i]);
                             last = cmd.ExecuteScalar();
+                        }
             }
             return last;
         }
@@ -158,8 +172,6 @@ namespace WebApi.Tests
             foreach (Process p in _procs)
                 try { p.Kill(); } catch { }
             _db.Dispose();
-            if (_oldFoodBin != null) File.WriteAllBytes(FoodBin, _oldFoodBin);
-            else File.Delete(FoodBin);
             try { Directory.Delete(_dir, true); } catch { }
         }
     }

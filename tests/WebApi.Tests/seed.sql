@@ -83,3 +83,25 @@ GO
 INSERT INTO U_BarCodeOrderPay (ch_branchno, ch_tableno, ch_billno, orderno, ch_dishno, ch_dishname, vch_spec, num_num, num_amt, dt_operateDate, int_person, ch_payflag, ch_state) VALUES
  ('0001', 'T1', 'B001', 'B001', 'D01', '宫保鸡丁', '小份', 1, 28, getdate(), 2, 'N', '0')
 GO
+-- NORVANIX
+-- Merchant NORVANIX01's database (the second product): shop 0002, whose assistant is on this machine,
+-- with scan-to-order on and one dish.
+INSERT INTO t_hq_branch_info (ch_branchno, vch_company, vch_business_mode, evmetor_pay_id, saoMaAssistant_address) VALUES ('0002', '美食二号店', '1', 'PAY002', '127.0.0.1')
+GO
+INSERT INTO t_sys_boss (Pkey, PValue) VALUES ('Wct.State', '1')
+GO
+INSERT INTO cybr_sys_parameter (vch_parameter, vch_value) VALUES ('DataBase_Version', '1.0')
+GO
+INSERT INTO cybr_bt_dish_type (ch_typeno, vch_typename) VALUES ('01', '凉菜')
+GO
+INSERT INTO cybr_bt_dish_series (ch_seriesno, vch_seriesname) VALUES ('01', '家常')
+GO
+INSERT INTO cybr_bt_dish_unit (ch_unitno, vch_unitname) VALUES ('01', '份')
+GO
+INSERT INTO cybr_bt_dish (ch_dishno, vch_dishname, ch_typeno, ch_seriesno, ch_unitno, ch_halfflag, ch_suitflag, ch_stopflag, ch_curflag, ch_electscale) VALUES
+ ('N01', '拍黄瓜', '01', '01', '01', 'N', 'N', 'N', 'N', 'N')
+GO
+INSERT INTO t_hq_dish_price (ch_branchno, ch_dishno, vch_spec, num_price1) VALUES ('0002', 'N01', '', 12)
+GO
+INSERT INTO t_hq_dish_download (ch_branchno, ch_dishno, vch_spec) VALUES ('0002', 'N01', '')
+GO
