@@ -51,7 +51,7 @@ namespace Setup
                 txtLocation.Focus();
                 return;
             }
-            SetupConfig.Location = txtLocation.Text.Trim().TrimEnd('\\');
+            SetupConfig.Location = Path.GetFullPath(txtLocation.Text.Trim()).TrimEnd('\\');
             SetupConfig.SitePort = port;
             SetupConfig.IsInstallProduct = true;
             SetupConfig.IsInstallDB = ckInstallDB.Checked;

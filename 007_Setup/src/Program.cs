@@ -59,9 +59,9 @@ namespace Setup
                         SIFunc.CopyFolder(SetupConfig.Location + @"\Install\", tmp + @"\Install\", true);
                         var osp = new ProcessStartInfo()
                                     {
-                                        FileName = "Setup.exe",
+                                        FileName = Path.GetFullPath(tmp + @"\Install\Setup.exe"),
                                         Arguments = "-s " + guid,
-                                        WorkingDirectory = tmp + @"\Install\"
+                                        WorkingDirectory = Path.GetFullPath(tmp + @"\Install\")
                                     };
                         var p =System.Diagnostics.Process.Start(osp);
                         return;
