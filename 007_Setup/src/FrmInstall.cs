@@ -1609,6 +1609,8 @@ namespace Setup {
                     shortcut.Save();
                 }
                 SILogger.WriteLog("生成开始菜单创建快捷方式：" + Environment.GetFolderPath(Environment.SpecialFolder.Programs));
+                // GetFolderPath gives "" where the machine has no such folder (Mono has no Start menu): the paths below would start at the root
+                if (Environment.GetFolderPath(Environment.SpecialFolder.Programs) == "") return;
                 if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Programs) + @"\思迅软件")) Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Programs) + @"\思迅软件");
                 if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Programs) + string.Format(@"\思迅软件\{0}", SetupConfig.ProductName))) Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Programs) + string.Format(@"\思迅软件\{0}", SetupConfig.ProductName));
                 if (SetupConfig.IsMultiDB) {
@@ -1723,6 +1725,7 @@ namespace Setup {
                 webreq.Method = "GET";
                 webreq.Timeout = 10000;
                 string path = System.Environment.GetFolderPath(Environment.SpecialFolder.Favorites);
+                if (path == "") return; // no Favorites folder (Mono has none): the shortcut would land at the root
 
                 if (System.IO.File.Exists(path + "\\" + desc + ".lnk")) {
                     System.IO.File.Delete(path + "\\" + desc + ".lnk");
