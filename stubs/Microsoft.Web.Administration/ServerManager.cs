@@ -26,7 +26,8 @@ namespace Microsoft.Web.Administration
 
         public ServerManager()
         {
-            _path = Path.Combine(Environment.GetEnvironmentVariable("windir") ?? "", @"System32\inetsrv\config\applicationHost.config");
+            // full path: Mono reads a relative path with backslashes (windir=C:\Windows) as one name, but writes it as folders
+            _path = Path.GetFullPath(Path.Combine(Environment.GetEnvironmentVariable("windir") ?? "", @"System32\inetsrv\config\applicationHost.config"));
             _doc = File.Exists(_path) ? XDocument.Load(_path)
                 : new XDocument(new XElement("configuration", new XElement("system.applicationHost", new XElement("applicationPools"), new XElement("sites"))));
         }
