@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using EVMETOR.UpgradeTool;
-using Microsoft.Win32;
 using TestShared;
 using Xunit;
 
@@ -59,12 +58,6 @@ namespace Setup.Tests
         [Fact]
         public void DbInfo_ConnectionTestGoesToInstallMode_AndTakesTheDataPathOfTheRegisteredInstance()
         {
-            string binn = Sandbox.Dir(@"MSSQL\MSSQL\Binn");
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL", "MSSQLSERVER", "MSSQL11.MSSQLSERVER");
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.MSSQLSERVER\Setup", "SQLBinRoot", binn);
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.MSSQLSERVER\Setup", "Version", "11.0.2100.60");
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.MSSQLSERVER\Setup", "Edition", "Standard Edition");
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server", "InstalledInstances", new[] { "MSSQLSERVER" });
             SetupConfig.IsMultiDB = true;
             SetupConfig.DBName = "ALBELIX_DBI";
             SetupConfig.IsDBToD = false;
@@ -83,8 +76,8 @@ namespace Setup.Tests
                 Sandbox.Call(form, "btnStart_Click", null, EventArgs.Empty);
                 Assert.Equal("立即安装", start.Text);
                 Assert.Equal("ALBELIX_DBI", Sandbox.Field<TextBox>(form, "txtDBName").Text);
-                Assert.Equal(binn, Sandbox.Field<Label>(form, "lblSqlPath").Text);
-                Assert.Equal(Path.Combine(Sandbox.Root, "MSSQL", "MSSQL", "DATA"), Sandbox.Field<TextBox>(form, "txtDBPath").Text);
+                Assert.Equal(Sandbox.SqlBinn, Sandbox.Field<Label>(form, "lblSqlPath").Text);
+                Assert.Equal(Path.Combine(Path.GetDirectoryName(Sandbox.SqlBinn), "DATA"), Sandbox.Field<TextBox>(form, "txtDBPath").Text);
                 Assert.True(SIDBHelper.TestConnect());
             }
         }

@@ -1,13 +1,15 @@
 using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using EVMETOR.UpgradeTool;
 using Ionic.Zip;
 using Microsoft.Win32;
 using PubPromotionFunc.Commen;
+using TestShared;
 using Xunit;
 
 namespace Setup.Tests
@@ -172,40 +174,86 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void Install_FailingStep_RollsBackFilesAndSiteRegistration()
+        public void UninstallEntry_StartsThePackagedSetupFromTemp()
         {
-            string location = PrepareSite("ALBELIX_RB", "客户丙");
-            SetupConfig.IsInstallDB = false;
-            SetupConfig.IsInstallLock = false;
-            string cab = Path.Combine(Application.StartupPath, "Data1.cab");
-            using (ZipFile zip = new ZipFile())
+            string location = PrepareSite("ALBELIX_UE", "客户戊");
+            WriteInstall();
+            using (ZipFile zip = ZipFile.Read(Path.Combine(SqlServerStub.Root, "bin", "Data1.cab")))
+                zip.ExtractAll(location, ExtractExistingFileAction.OverwriteSilently);
+            string key = Guid + ".{ALBELIX_UE}";
+            // Mono keeps registry changes in memory for a few seconds; the second process reads them from disk
+            using (RegistryKey entry = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + key)) entry.Flush();
+
+            // <location>\Install\Setup.exe -u <key>: copies Install to %TEMP% and starts Setup.exe -s <key> from there
+            Sandbox.Call(typeof(FrmInstall).Assembly.GetType("Setup.Program"), "Main", (object)new[] { "-u", key });
+            string exe = Path.Combine(Sandbox.Root, "Temp", "Install", "Setup.exe");
+            Process child = null;
+            for (int i = 0; i < 50 && child == null; i++)
             {
-                zip.AddEntry("login.aspx", "page", Encoding.UTF8);
-                zip.Save(cab);
+                Thread.Sleep(100);
+                child = Process.GetProcesses().FirstOrDefault(p => CommandLine(p).Contains(exe + " -s " + key));
             }
+            Assert.NotNull(child);
             try
             {
-                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
-                using (FrmInstall install = new FrmInstall(false))
+                // it stays on the uninstall page (a missing assembly would end it at once)
+                Thread.Sleep(3000);
+                Assert.Contains(exe, CommandLine(child));
+            }
+            finally
+            {
+                child.Kill();
+            }
+        }
+
+        private static string CommandLine(Process p)
+        {
+            try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Replace('\0', ' '); }
+            catch (Exception) { return ""; }
+        }
+
+        [Fact]
+        public void Install_DefaultLocation_RestoresThePackagedDatabase_ThenRollsBackAtTheInstallDateStep()
+        {
+            SetupConfig.DBName = "ALBELIX_RB";
+            SetupConfig.CustomerName = "客户丙";
+            SetupConfig.InstallPosition = "3";
+            string cab = Path.Combine(Application.StartupPath, "Data1.cab");
+            File.Copy(Path.Combine(SqlServerStub.Root, "bin", "Data1.cab"), cab, true);
+            try
+            {
+                using (SqlServerStub sql = new SqlServerStub())
+                using (FrmStart start = new FrmStart(new FrmWelcome()))
                 {
-                    install.Show();
-                    Button finish = Sandbox.Field<Button>(install, "btnFinish");
-                    DateTime end = DateTime.Now.AddSeconds(60);
-                    while (!(finish.Enabled && finish.Text == "关闭") && DateTime.Now < end)
+                    // the wizard's defaults: location C:\EvmeTor\<DB>, install the database
+                    Sandbox.Call(start, "btnNext_Click", null, EventArgs.Empty);
+                    using (FrmDBInfo info = Application.OpenForms.OfType<FrmDBInfo>().Single())
+                    using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK, dialog =>
                     {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
+                        Button finish = Sandbox.Field<Button>(dialog, "btnFinish");
+                        if (finish.Enabled && finish.Text == "关闭") dialog.Close();
+                    }))
+                    {
+                        Sandbox.Field<TextBox>(info, "txtServerName").Text = "127.0.0.1," + sql.Port;
+                        Sandbox.Field<TextBox>(info, "txtPassword").Text = new SqlConnectionStringBuilder(sql.ConnectionString).Password;
+                        Sandbox.Call(info, "btnStart_Click", null, EventArgs.Empty);
+                        Sandbox.Call(info, "btnStart_Click", null, EventArgs.Empty);
+                        // the maker's setup.dll (install date) can't be had: the install stops there and rolls back
+                        Assert.Contains(answerer.Messages, m => m.Contains("setup.dll"));
                     }
-                    // the licence service step needs Windows services: the install stops there and rolls back
-                    Assert.True("关闭" == finish.Text, finish.Text + finish.Enabled + Sandbox.Field<PictureBox>(install, "picCloser").Visible + Sandbox.Field<System.ComponentModel.BackgroundWorker>(install, "bgwInstall").IsBusy + string.Join("|", answerer.Messages));
-                    Assert.NotEmpty(answerer.Messages);
+                    using (SqlConnection conn = new SqlConnection(sql.ConnectionStringFor("ALBELIX_RB")))
+                    using (SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM sysobjects WHERE name IN ('t_bd_item_info', 't_sys_system')", conn))
+                    {
+                        conn.Open();
+                        Assert.Equal(2, Convert.ToInt32(cmd.ExecuteScalar()));
+                    }
                 }
             }
             finally
             {
                 File.Delete(cab);
             }
-            Assert.False(Directory.Exists(location));
+            Assert.False(Directory.Exists(Path.Combine(Sandbox.Root, "C:", "EvmeTor", "ALBELIX_RB")));
             Assert.False(SIRegHelper.GetRegistrySubKeyNames(Sandbox.RegKey).Contains("ALBELIX_RB"));
             // the entry written under Uninstall (which marks the slot as taken) goes too
             Assert.False(SIRegHelper.IsRegKeyExists(Sandbox.Uninstall + @"\" + Guid + ".{ALBELIX_RB}", "ProductID"));

@@ -14,7 +14,8 @@ namespace Setup.Tests
     /// One machine for all tests: a temporary folder that stands for drive C: (the working directory,
     /// and windir=C:\Windows so the programs' "Program Files" paths land there too, relative; Mono
     /// makes nested relative folders with backslashes as one folder, so nothing under "Program Files"
-    /// is asserted), its own Mono registry, desktop and the registry values of an installed IIS.
+    /// is asserted), its own Mono registry, desktop, %TEMP% and the registry values of an installed IIS
+    /// and SQL Server.
     /// </summary>
     public static class Sandbox
     {
@@ -29,14 +30,25 @@ namespace Setup.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(Root, "Desktop"));
             Environment.SetEnvironmentVariable("windir", @"C:\Windows");
+            Environment.SetEnvironmentVariable("TEMP", Path.Combine(Root, "Temp"));
+            // the native stand-ins (stubs/win32) beside the tests, for the programs they start
+            Environment.SetEnvironmentVariable("LD_LIBRARY_PATH", AppDomain.CurrentDomain.BaseDirectory);
             Directory.SetCurrentDirectory(Root);
-            AppDomain.CurrentDomain.ProcessExit += delegate { try { Directory.Delete(Root, true); } catch { } };
+            // xunit runs the tests in an AppDomain of their own, which is unloaded at the end (ProcessExit never comes there)
+            AppDomain.CurrentDomain.DomainUnload += delegate
+            {
+                try { Directory.Delete(Root, true); } catch { }
+                // the programs keep their logs beside themselves (Application.StartupPath), here the test host's folder
+                foreach (string log in new[] { "UpgradeLog.txt", "log.txt" }) File.Delete(Path.Combine(Application.StartupPath, log));
+            };
             MachineRegistry();
         }
 
+        public static readonly string SqlBinn = Path.Combine(Root, "C:", "Program Files", "Microsoft SQL Server", "MSSQL11.MSSQLSERVER", "MSSQL", "Binn");
+
         /// <summary>
-        /// What stubs/Microsoft.Web.Administration/registry.sh writes: the values that IIS 10 and
-        /// .NET Framework 4.8 (here: Mono) leave in the registry.
+        /// What stubs/Microsoft.Web.Administration/registry.sh writes: the values that IIS 10,
+        /// .NET Framework 4.8 (here: Mono) and the SQL Server default instance leave in the registry.
         /// </summary>
         private static void MachineRegistry()
         {
@@ -47,6 +59,13 @@ namespace Setup.Tests
             Microsoft.Win32.Registry.SetValue(hklm + @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Version", "4.8.04084");
             Microsoft.Win32.Registry.SetValue(hklm + @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Release", 528040);
             Microsoft.Win32.Registry.SetValue(hklm + @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Install", 1);
+            const string sql = hklm + @"SOFTWARE\Microsoft\Microsoft SQL Server";
+            Directory.CreateDirectory(SqlBinn);
+            Microsoft.Win32.Registry.SetValue(sql, "InstalledInstances", new[] { "MSSQLSERVER" });
+            Microsoft.Win32.Registry.SetValue(sql + @"\Instance Names\SQL", "MSSQLSERVER", "MSSQL11.MSSQLSERVER");
+            Microsoft.Win32.Registry.SetValue(sql + @"\MSSQL11.MSSQLSERVER\Setup", "SQLBinRoot", SqlBinn);
+            Microsoft.Win32.Registry.SetValue(sql + @"\MSSQL11.MSSQLSERVER\Setup", "Version", "11.0.2100.60");
+            Microsoft.Win32.Registry.SetValue(sql + @"\MSSQL11.MSSQLSERVER\Setup", "Edition", "Standard Edition");
         }
 
         public static void Init()
