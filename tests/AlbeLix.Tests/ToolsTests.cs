@@ -75,6 +75,7 @@ namespace AlbeLix.Tests
             FrmYCSet frm = new FrmYCSet();
             YCGNModel sw = ((List<YCGNModel>)Ui.Get<DataGridView>(frm, "dgvQtSet").DataSource).First(m => m.FuncKey == "pos_key_inputVip");
             Assert.Equal("0", sw.IsFunc);
+            Ui.Call(frm, "dgvQtSet_CellClick", null, new DataGridViewCellEventArgs(0, 0));   // its row (the first) takes no parameter
             sw.IsFunc = "1";
             using (Ui ui = new Ui())
             {

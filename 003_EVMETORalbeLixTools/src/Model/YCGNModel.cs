@@ -32,7 +32,7 @@ namespace EVMETOR.albeLix.Tools.Model
         /// <summary>
         /// 是否录入参数（"是"时可录入）
         /// </summary>
-        public string NeedParams { get; set; }
+        public string NeedParams { get; set; } = "";
         /// <summary>
         /// 开启脚本
         /// </summary>
