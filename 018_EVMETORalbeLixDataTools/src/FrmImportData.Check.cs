@@ -10,9 +10,17 @@ namespace EVMETOR.albeLix.DataTools
             try
             {
                 ImportCheck.CheckCell check = CheckDataType;
+                // 门店编码按导入的规则：4位或6位字母或数字
+                ImportCheck.CheckCell branchCheck = (cell, col, row, type, len, must, log) =>
+                {
+                    int n = Datafunc.GetCellValue((NPOI.SS.UserModel.ICell)cell).Trim().Length;
+                    if (col != "0" || n == 0 || n == 4 || n == 6) return check(cell, col, row, type, len, must, log);
+                    EVMETOR.Common.FileOper.WriteLog("导入信息格式有误，请检查第" + (row + 1) + "行的第1列信息 门店编码须为4位或6位字母或数字", log);
+                    return false;
+                };
                 string sup = "str:8:1|bytestr:30:1|bytestr:6:1|bytestr:18:0|bytestr:18:0|bytestr:18:0|bytestr:20:0|bytestr:10:0|bytestr:80:0|bytestr:30:0|bytestr:30:0|bytestr:30:0|dec:0:0";
                 int errorNum = ImportCheck.CheckSheet(chbBranch, txtBranch, lklBranch, "门店仓库",
-                    "str:6:1|bytestr:30:1|bytestr:1:1|bytestr:1:0|bytestr:16:0|bytestr:254:0|bytestr:10:0|bytestr:40:0|bytestr:50:0|bytestr:18:0", check);
+                    "str:6:1|bytestr:30:1|bytestr:1:1|bytestr:1:0|bytestr:16:0|bytestr:254:0|bytestr:10:0|bytestr:40:0|bytestr:50:0|bytestr:18:0", branchCheck);
                 errorNum += ImportCheck.CheckSheet(chbBrand, txtBrand, lklBrand, "商品品牌", "str:6:1|bytestr:20:1", check);
                 errorNum += ImportCheck.CheckSheet(chbClass, txtClass, lklClass, "商品类别", "str:12:1|bytestr:20:1", check);
                 errorNum += ImportCheck.CheckSheet(chbSupcust, txtSupcust, lklSupcust, "供应商信息", sup, check);

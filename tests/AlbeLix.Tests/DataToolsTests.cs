@@ -52,34 +52,48 @@ namespace AlbeLix.Tests
             File.Delete(file);
         }
 
+        /// <summary>An Excel file of one sheet with the given rows (the first is the header).</summary>
+        private string Xls(string name, params string[][] rows)
+        {
+            string xls = Path.Combine(Path.GetTempPath(), _site.Db + name + ".xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet(name);
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (FileStream fs = File.Create(xls)) book.Write(fs);
+            return xls;
+        }
+
         [Fact]
         public void ExcelImport_CheckFlagsTheBadRow_ImportTakesTheGoodRowAndRejectsTheBadOne()
         {
             _site.Use("imp");
-            string xls = Path.Combine(Path.GetTempPath(), _site.Db + ".xls");
-            HSSFWorkbook book = new HSSFWorkbook();
-            ISheet sheet = book.CreateSheet("品牌");
-            string[][] rows = { new[] { "品牌编码", "品牌名称" }, new[] { "B1", "品牌一" }, new[] { "B-2!", "品牌二" } };
-            for (int r = 0; r < rows.Length; r++)
-            {
-                IRow row = sheet.CreateRow(r);
-                for (int c = 0; c < 2; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
-            }
-            using (FileStream fs = File.Create(xls)) book.Write(fs);
+            string brands = Xls("brand", new[] { "品牌编码", "品牌名称" }, new[] { "B1", "品牌一" }, new[] { "B-2!", "品牌二" });
+            // the import takes branch codes of 4 or 6 characters (and reads as many columns as the header has)
+            string branches = Xls("branch", new[] { "门店编码", "门店名称", "门店类型", "价格出处", "负责人", "地址", "邮编", "邮箱", "电话", "传真" },
+                new[] { "0001", "一店", "0" }, new[] { "12", "二店", "0" });
 
             FrmImportData frm = new FrmImportData();
             Ui.Get<TextBox>(frm, "txtPassWord").Text = DateTime.Now.ToString("yyyyMMdd");
             Ui.Get<CheckBox>(frm, "chbBrand").Checked = true;
-            Ui.Get<TextBox>(frm, "txtBrand").Text = xls;
+            Ui.Get<TextBox>(frm, "txtBrand").Text = brands;
+            Ui.Get<CheckBox>(frm, "chbBranch").Checked = true;
+            Ui.Get<TextBox>(frm, "txtBranch").Text = branches;
             using (new Ui()) Ui.Click(frm, "btnCheck_Click");
             Assert.Contains("1条有错误,请查看日志", Ui.Get<LinkLabel>(frm, "lklBrand").Text);
+            Assert.Contains("1条有错误,请查看日志", Ui.Get<LinkLabel>(frm, "lklBranch").Text);
 
             using (new Ui(text => text.Contains("档案异常检查") ? DialogResult.Cancel : (DialogResult?)null))
                 Ui.Click(frm, "btnImport_Click");
             Assert.Equal("品牌一", _site.Scalar("select item_brandname from t_bd_item_brand where item_brand='B1'"));
             Assert.Equal(1, Convert.ToInt32(_site.Scalar("select count(*) from t_bd_item_brand")));
             Assert.Equal("B-2!", _site.Scalar("select item_brand from t_bd_item_brand_error"));
-            File.Delete(xls);
+            Assert.Equal("12", _site.Scalar("select branch_no from t_bd_branch_info_error"));
+            File.Delete(brands);
+            File.Delete(branches);
         }
 
         [Fact]
