@@ -141,6 +141,21 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void Notices_TheLowBalanceNoticeShowsTheBalanceTheShopToolsStored()
+        {
+            // the balance in the form the monitor service (002) and the import (018) store it
+            db.Exec("update t_rm_vip_info set residual_amt = @v where card_id = 'V001'", PubPromotionFunc.Commen.SIString.SaveEncrypt("30.5"));
+            db.Exec("delete from t_rm_vip_type");
+            db.Exec("insert into t_rm_vip_type (type_id, type_name) values ('01', '普通会员')");
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, send_flag_wx, branch_no, card_id, oper_date) values ('0', 'D', '0', '2', '0001', 'V001', getdate())");
+            db.Setting("card_little", "1/50/#cust您好，您的储值余额为#save元");
+
+            new ProductEshop5(Product(db)).vip_CardLowerAmountSend(null, null);
+
+            Assert.Equal("张三您好，您的储值余额为30.50元【示例蛋糕店】", db.Messages().Single()[3]);
+        }
+
+        [Fact]
         public void Notices_TheWindowsTimerSendsTheConsumptionNotice()
         {
             db.Setting("consumer_auto", "1/100/#cust您好，消费满100元");

@@ -8,7 +8,8 @@ namespace PubPromotionFunc.Commen
 {
     /// <summary>
     /// SIString members that the albeLix parts (002, 003, 009, 016, 018) call through EVMETOR.Common:
-    /// input checks, byte-length cut and the DES form of the database password in albeLixConfig.ini.
+    /// input checks, byte-length cut, the DES form of the database password in albeLixConfig.ini and the
+    /// stored form of a member's balance.
     /// </summary>
     public static partial class SIString
     {
@@ -67,11 +68,17 @@ namespace PubPromotionFunc.Commen
         }
 
         /// <summary>
-        /// 储值金额加密（t_rm_vip_info.residual_amt 中保存的形式）
+        /// 储值加密（t_rm_vip_info.residual_amt 中保存的形式）：金额×10000 的文本倒序，每个字符再按其
+        /// 离末尾的距离移位；不是数字时为空串
         /// </summary>
         public static string SaveEncrypt(string amount)
         {
-            return DESEncrypt(amount);
+            decimal num;
+            if (!decimal.TryParse((amount ?? "").Trim(), out num)) return "";
+            char[] c = (num * 10000).ToString().ToCharArray();
+            Array.Reverse(c);
+            for (int i = 0; i < c.Length; i++) c[i] = Convert.ToChar(Convert.ToInt16(c[i]) + (c.Length - (i + 1) - 2) * 2);
+            return new string(c);
         }
 
         /// <summary>
