@@ -27,7 +27,7 @@ CREATE TABLE IF NOT EXISTS t_rm_plan_rule (rule_no TEXT, range_flag TEXT, rule_d
     rule_result TEXT, plu_flag TEXT, PRIMARY KEY (rule_no, range_flag));
 CREATE TABLE IF NOT EXISTS t_rm_plan_detail (plan_no TEXT, row_id INTEGER, rule_para TEXT, rule_val TEXT,
     PRIMARY KEY (plan_no, row_id, rule_para, rule_val));
-CREATE TABLE IF NOT EXISTS t_rm_plan_exceptgoods (plan_no TEXT, item_no TEXT, PRIMARY KEY (plan_no, item_no));
+CREATE TABLE IF NOT EXISTS t_rm_plan_exceptgoods (Plan_no TEXT, Item_no TEXT, PRIMARY KEY (Plan_no, Item_no));
 CREATE TABLE IF NOT EXISTS t_bd_item_element (item_no TEXT, element_item_no TEXT, element_qty NUMERIC, PRIMARY KEY (item_no, element_item_no));
 CREATE TABLE IF NOT EXISTS t_bd_item_print_setup (item_no TEXT PRIMARY KEY, printer_no TEXT);
 CREATE TABLE IF NOT EXISTS t_bd_item_combsplit (comb_item_no TEXT, item_no TEXT, item_qty NUMERIC, PRIMARY KEY (comb_item_no, item_no));

@@ -39,6 +39,7 @@ insert into t_pc_branch_price (branch_no, item_no, price, sale_price, sale_flag,
 insert into t_rm_plan_master (plan_no, plan_name, vip_type, rule_no, range_flag, approve_flag, week, begin_date, end_date, time_stamp) values ('P001', 'All 5% off', 'ALL', 'FA', 'A', '1', '1111111', '2026-01-01', '2030-12-31', 120);
 insert into t_rm_plan_rule (rule_no, range_flag, rule_describe, rule_condition, rule_result, plu_flag) values ('FA', 'A', 'discount', '', '0.95', '1');
 insert into t_rm_plan_detail (plan_no, row_id, rule_para, rule_val) values ('P001', 1, 'ALL', 'ALL');
+insert into t_rm_plan_exceptgoods (plan_no, item_no) values ('P001', 'A002');
 insert into t_rm_vip_type (type_id, type_name, discount, time_stamp) values ('V1', 'Gold', 0.9, 140);
 insert into t_rm_vip_info (card_no, vip_name, card_type, time_stamp) values ('C001', 'Member', 'V1', 150);");
             int port = SqlServerStub.FreePort();

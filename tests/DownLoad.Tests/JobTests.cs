@@ -38,6 +38,7 @@ namespace DownLoad.Tests
                 Assert.Equal(4.5, Convert.ToDouble(pos.ItemDb("select sale_price from t_pc_branch_price where item_no = 'A001'")));
                 Assert.Equal(1L, pos.ItemDb("select count(*) from t_pc_branch_price"));
                 Assert.Equal("P001", pos.ItemDb("select plan_no from t_rm_plan_detail"));
+                Assert.Equal("A002", pos.ItemDb("select Item_no from t_rm_plan_exceptgoods where Plan_no = 'P001'"));
                 Assert.Equal("V1", pos.ItemDb("select card_type from t_rm_vip_info where card_no = 'C001'"));
                 Assert.Equal(101L, pos.ItemDb("select max_ts from t_sys_breakpoint where table_name = 't_bd_item_info'"));
 

@@ -99,6 +99,13 @@ namespace Promotion.Tests
         }
 
         [Fact]
+        public void ExceptedGoodsDoNotCountTowardThePlan()
+        {
+            // P-DM takes 10% off from 2 socks; the tights are excepted, so one sock stays one piece
+            Assert.Equal(22m, Total(Scan("", "C03", 1, "C04", 1)));
+        }
+
+        [Fact]
         public void BranchPriceIsWhatThePlanDiscounts()
         {
             RetailGlobal.BranchNo = "01";

@@ -273,11 +273,12 @@ namespace eShop5POS.BLL
                     {
                         Execute(conn, "delete from main.[" + table + "]");
                     }
-                    else if (keyColumn != null && Columns(conn, "main", table).Contains(keyColumn))
+                    else if (keyColumn != null && Columns(conn, "main", table).Contains(keyColumn, StringComparer.OrdinalIgnoreCase))
                     {
                         Execute(conn, "delete from main.[" + table + "] where [" + keyColumn + "] in (select [" + keyColumn + "] from z.[" + tables[0] + "])");
                     }
-                    string cols = string.Join(",", Columns(conn, "main", table).Intersect(Columns(conn, "z", table)).Select(c => "[" + c + "]"));
+                    // SQLite 的列名不分大小写：下载库的 plan_no 即 item.db 的 Plan_no
+                    string cols = string.Join(",", Columns(conn, "main", table).Intersect(Columns(conn, "z", table), StringComparer.OrdinalIgnoreCase).Select(c => "[" + c + "]"));
                     Execute(conn, "insert or replace into main.[" + table + "] (" + cols + ") select " + cols + " from z.[" + table + "]");
                     SaveBreakPoint(conn, table, isGetAll, table == tables[0] ? maxTs : null);
                 }
