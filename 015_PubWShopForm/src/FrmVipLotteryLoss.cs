@@ -153,9 +153,11 @@ namespace PubWShopForm
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    // chk_no is bound to the checkbox column, which stores "1" when ticked and "0"
-                    // otherwise. Any other value, including a missing one, counts as not selected.
-                    if (SIString.TryStr(dt.Rows[i]["chk_no"].ToString(), "0") == "1")
+                    // chk_no is bound to the checkbox column, which stores "1" when ticked ("True"
+                    // under Mono, whose check box cell ignores TrueValue) and "0" otherwise. Any
+                    // other value, including a missing one, counts as not selected.
+                    string chk = SIString.TryStr(dt.Rows[i]["chk_no"].ToString(), "0");
+                    if (chk == "1" || chk == "True")
                     {
                         // A single already-uploaded row among the ticked ones stops the whole
                         // operation before any upload, so nothing is sent.

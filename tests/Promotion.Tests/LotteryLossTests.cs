@@ -27,9 +27,20 @@ namespace Promotion.Tests
             typeof(FrmVipLotteryLoss).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { null, null });
         }
 
-        DataTable Grid()
+        DataGridView View()
         {
-            return (DataTable)((DataGridView)typeof(FrmVipLotteryLoss).GetField("dgvPrize", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form)).DataSource;
+            return (DataGridView)typeof(FrmVipLotteryLoss).GetField("dgvPrize", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
+        }
+
+        DataTable Grid() { return (DataTable)View().DataSource; }
+
+        /// <summary>A click on the row's check box, then focus leaves the grid (Mono stores "True").</summary>
+        void Tick(int row)
+        {
+            DataGridViewCell cell = View().Rows[row].Cells["chk_no"];
+            View().CurrentCell = cell;
+            typeof(DataGridViewCell).GetMethod("OnContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cell, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, row) });
+            View().EndEdit();
         }
 
         [Fact]
@@ -39,8 +50,8 @@ namespace Promotion.Tests
             DataTable grid = Grid();
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("Bo***", grid.Rows[1]["vip_name"]);              // member names masked
-            grid.Rows[0]["chk_no"] = "1";
-            grid.Rows[1]["chk_no"] = "1";
+            grid.Rows[0]["chk_no"] = "1";                                   // a tick as .NET stores it
+            Tick(1);                                                        // a tick in the grid
             Call("buttonEx1_Click");
             Assert.Equal(new[] { "已上传2笔抽奖。" }, _messages);
             Assert.Equal(new[] { "1", "1", "1" }, _records.Rows.Cast<DataRow>().Select(r => (string)r["upload_flag"]));
