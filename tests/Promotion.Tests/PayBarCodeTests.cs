@@ -29,7 +29,7 @@ namespace Promotion.Tests
             _gateway.Start();
         }
 
-        public void Dispose() { _gateway.Stop(); }
+        public void Dispose() { _gateway.Stop(); File.Delete(Path.Combine(Application.StartupPath, "Daldevan.ini")); }
 
         FrmPayBarCode Start(string opState, string payAmt, string oldOrder = "")
         {

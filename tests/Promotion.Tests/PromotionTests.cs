@@ -8,14 +8,17 @@ using Xunit;
 
 namespace Promotion.Tests
 {
-    /// <summary>item.db filled once from db/sqlite/item.sql, the example's plans.sql and rules.sql.</summary>
-    public class ItemDbFixture
+    /// <summary>item.db filled once from db/sqlite/item.sql, the example's plans.sql and rules.sql, beside the
+    /// test host (where 014 reads it), and removed after the tests.</summary>
+    public class ItemDbFixture : System.IDisposable
     {
         public ItemDbFixture()
         {
             Checkout.FillItemDb("item.sql", "plans.sql", "rules.sql");
             RetailGlobal.CashierNo = "1001";
         }
+
+        public void Dispose() { System.IO.File.Delete(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "item.db")); }
     }
 
     [CollectionDefinition("item.db")]
