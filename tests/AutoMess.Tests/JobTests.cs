@@ -143,7 +143,8 @@ namespace AutoMess.Tests
             db.Exec("insert into t_rm_vip_plus (plus_no, plus_name) values ('L1', '年卡')");
             db.Exec("insert into t_rm_vip_plusinfo (card_no, card_id) values ('V001', 'V001')");
             db.Exec("insert into t_rm_vip_plusflow (flow_no, card_id, plus_no, sell_way, oper_date, com_flag) values ('L1', 'V001', 'L1', 'A', getdate(), '0')");
-            db.Exec("insert into t_ms_mess_flow (mobile, mess) values ('13800000001', '蛋糕已到店')");
+            foreach (string mess in new[] { "蛋糕已到店", "面包已到店", "月饼已到店" })
+                db.Exec("insert into t_ms_mess_flow (mobile, mess) values ('13800000001', @v)", mess);
             db.Setting("careSMS_sendTitem", "00:00/23:59:59");
             db.Setting("acc_num", "1/100/#cust积分#point_now");
             db.Setting("savecard_pay", "1/#cust储值卡消费#save_this元");
@@ -151,13 +152,11 @@ namespace AutoMess.Tests
             db.Setting("plusvip_save", "1/#cust开通#plus_name");
             ProductEshop5 product = new ProductEshop5(Product(db));
 
-            product.vip_CumulativeIntegralSend(null, null);
-            product.vip_CardConsumptionSend(null, null);
-            product.vip_RechargeSend(null, null);
-            product.PlusVipBuySendMessage(null, null);
-            product.SpecialInfo(null, null);
+            // one round as the service runs it: the queued SMS go before the points and stored-card notices
+            foreach (TimeDel notice in product.GetNoticeTimeDels())
+                notice.methodDel(null, null);
 
-            Assert.Equal(new[] { "张三积分100.00【示例蛋糕店】", "张三储值卡消费36.50元【示例蛋糕店】", "张三充值200.00元，一店【示例蛋糕店】", "张三开通年卡【示例蛋糕店】", "蛋糕已到店" },
+            Assert.Equal(new[] { "张三开通年卡【示例蛋糕店】", "蛋糕已到店", "面包已到店", "月饼已到店", "张三储值卡消费36.50元【示例蛋糕店】", "张三积分100.00【示例蛋糕店】", "张三充值200.00元，一店【示例蛋糕店】" },
                 db.Messages().Select(m => m[3]).ToArray());
             Assert.False(product.IsStart);
         }

@@ -907,6 +907,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                         // The gateway reply is split on '/', and only the first piece is checked.
                         // For example, a reply of "0/123" gives the piece "0".
                         string[] sendMsg = sr.ReadToEnd().Split('/');
+                        newStream.Close();
+                        sr.Close();
                         int sendResult = 0;
                         bool sendResultFlag = false;
                         if (MessageAgentModel.messageSend.Equals("三三得玖"))

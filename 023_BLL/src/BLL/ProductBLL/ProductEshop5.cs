@@ -926,6 +926,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             // The gateway reply is split on '/', and only the first segment is
                             // used to decide success.
                             string[] sTemp = myReader.ReadToEnd().Split('/');
+                            myStream.Close();
+                            myReader.Close();
                             //短信返回结果
                             int result = 0;
                             bool convertFlag = false;

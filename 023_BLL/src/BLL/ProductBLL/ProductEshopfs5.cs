@@ -932,6 +932,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             // The reply body is split on '/'. Only the first segment decides
                             // success.
                             string[] reStr = SRStreamReader.ReadToEnd().Split('/');
+                            ReceiveStream.Close();
+                            SRStreamReader.Close();
                             int sendFlag = 0;
                             bool conversionInterrupt = false;
                             if (MessageAgentModel.messageSend.Equals("三三得玖"))

@@ -1016,6 +1016,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             StreamReader readerOfStream = new StreamReader(receiveStream);
                             //显示以字符串方式保存的请求响应 
                             string[] statusStr = readerOfStream.ReadToEnd().Split('/');
+                            receiveStream.Close();
+                            readerOfStream.Close();
 
                             int statusInt = 0;
                             bool IsParse = false;

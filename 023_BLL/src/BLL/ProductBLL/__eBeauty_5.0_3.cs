@@ -1017,6 +1017,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             StreamReader reader = new StreamReader(resStream);
                             // The reply is split on '/', and only part 0 decides the result.
                             string[] str_returnstr = reader.ReadToEnd().Split('/');
+                            resStream.Close();
+                            reader.Close();
                             int int_returnstr = 0;
 
                             bool InCurrStatus = false;
