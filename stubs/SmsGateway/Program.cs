@@ -1,5 +1,6 @@
-// Stand-in for the SMS gateways (stubs/SmsGateway): an HTTP server on 127.0.0.1 that speaks the two
-// protocols of the messaging code (AutoMess SendMessage) and keeps every message it is sent.
+// Stand-in for the SMS gateways (stubs/SmsGateway): an HTTP server on its port (all addresses, any host
+// name) that speaks the two protocols of the messaging code (AutoMess SendMessage) and keeps every message
+// it is sent.
 //   GET /sys_port/gateway/?id=&pwd=&to=&content=&time=       (吉信通; gb2312 values) replies "000/<n>",
 //       or "-2/" wrong account, "-3/" wrong password, "-4/" missing value, "-5/" bad mobile number.
 //   GET /webservice.asmx/mdsmssend?sn=&pwd=&mobile=&content=&rrid=   (久宁短信; UTF-8 values, pwd is the
@@ -36,9 +37,9 @@ namespace SmsGateway
             password = args[2];
             messagesFile = args[3];
             HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
+            listener.Prefixes.Add("http://*:" + args[0] + "/");
             listener.Start();
-            Console.WriteLine("SmsGateway listening on 127.0.0.1:" + args[0]);
+            Console.WriteLine("SmsGateway listening on port " + args[0]);
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();

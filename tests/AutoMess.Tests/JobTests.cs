@@ -178,6 +178,32 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void Notices_TheIshopfsPlugInSendsEverySaleOfARoundToTheGatewayItNames()
+        {
+            db.Exec("insert into t_rm_vip_info (card_id, card_no, card_type, card_status, branch_no, vip_name, mobile) values ('V002', 'V002', '01', '0', '0001', '李四', '13800000002')");
+            foreach (object[] s in new[] { new object[] { "S1", "V001", 150m }, new object[] { "S2", "V002", 230.5m }, new object[] { "S3", "V001", 320m } })
+            {
+                db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, savelist_amt, oper_date) values ('0', '0', '0', @v, @v1, @v2, getdate())", s[1], s[0], s[2]);
+                db.Exec("insert into t_rm_payflow (flow_no, card_id, pay_amount) values (@v, @v1, @v2)", s[0], s[1], s[2]);
+            }
+            db.Setting("consumer_auto", "1/100/#cust消费#pay_amt元");
+            // the plug-in posts to service.winic.org:8009 (吉信通), which reaches the stand-in as a proxy
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
+            try
+            {
+                new ProductIshopfs(Product(db)).vip_CheckConsumptionSend(null, null);
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+            }
+
+            Assert.Equal(new[] { "张三消费150.00元【示例蛋糕店】", "李四消费230.50元【示例蛋糕店】", "张三消费320.00元【示例蛋糕店】" },
+                db.Messages().Select(m => m[3]).ToArray());
+        }
+
+        [Fact]
         public void Notices_TheWindowsTimerSendsTheConsumptionNotice()
         {
             db.Setting("consumer_auto", "1/100/#cust您好，消费满100元");

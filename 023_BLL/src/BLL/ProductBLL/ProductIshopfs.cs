@@ -142,8 +142,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                 try
                                 {
                                     req = (HttpWebRequest)WebRequest.Create(linkref);
-                                    // The 5000 ms timeout applies to obtaining the request stream.
-                                    // The reply is never read in these send handlers.
+                                    // The 5000 ms timeout applies to obtaining the request stream
+                                    // and the reply. The send handlers close the reply unread, which
+                                    // frees the connection for the next send.
                                     req.Timeout = 5000;
                                     req.Method = "POST";
                                     req.ContentType = "application/x-www-form-urlencoded";
@@ -154,6 +155,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                     Stream stream = req.GetRequestStream();
                                     stream.Write(bytes, 0, bytes.Length);
                                     stream.Close();
+                                    req.GetResponse().Close();
                                     // The "D" record is written only after the body has been sent.
                                     // A failure anywhere above therefore leaves the card
                                     // unrecorded, and it is tried again on the next tick.
@@ -278,6 +280,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             Stream stream = req.GetRequestStream();
                             stream.Write(bytes, 0, bytes.Length);
                             stream.Close();
+                            req.GetResponse().Close();
                             // The extra update uses flow_no, while UpdateStatus1 below uses
                             // flow_id. Both columns must be present in the rows returned by
                             // GetObjpoAllList4.
@@ -390,6 +393,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                 Stream stream = req.GetRequestStream();
                                 stream.Write(bytes, 0, bytes.Length);
                                 stream.Close();
+                                req.GetResponse().Close();
                                 // The "J" record is keyed by card and threshold. Changing the
                                 // threshold therefore lets cards that were already texted qualify
                                 // again.
@@ -507,6 +511,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                     Stream stream = req.GetRequestStream();
                                     stream.Write(bytes, 0, bytes.Length);
                                     stream.Close();
+                                    req.GetResponse().Close();
                                     // The record is keyed by the current year. A birthday window
                                     // that crosses New Year can therefore send once for each year.
                                     DataBll.InsertNewVipBirthday(card_id, System.DateTime.Now.Year.ToString(), "7");
@@ -613,6 +618,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             Stream stream = req.GetRequestStream();
                             stream.Write(bytes, 0, bytes.Length);
                             stream.Close();
+                            req.GetResponse().Close();
                             // The "5" record is written before the row status is cleared. If
                             // UpdateStatus2 fails, the card record exists but the row is offered
                             // again on the next tick.
@@ -717,6 +723,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             Stream stream = req.GetRequestStream();
                             stream.Write(bytes, 0, bytes.Length);
                             stream.Close();
+                            req.GetResponse().Close();
                             // The "4" record and the status update run in sequence. A failure
                             // between them leaves the row eligible to be texted again.
                             DataBll.InsertCardIdScore(card_id, "4");
@@ -819,6 +826,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             Stream stream = req.GetRequestStream();
                             stream.Write(bytes, 0, bytes.Length);
                             stream.Close();
+                            req.GetResponse().Close();
                             // flow_id must be a column of the GetVipNewCard result for this update
                             // to find the row.
                             DataBll.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), new_mess);
@@ -926,6 +934,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             Stream stream = req.GetRequestStream();
                             stream.Write(bytes, 0, bytes.Length);
                             stream.Close();
+                            req.GetResponse().Close();
                             DataBll.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), new_mess);
                             DataBll.InsertLog((new_mess + MessageAgentModel.userEnd).ToString(), mobile, "积分兑换自动发送", dt.Rows[i]["vip_name"].ToString());
                         }
