@@ -985,6 +985,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     StreamReader sr = new StreamReader(s);
                     // Only the text before the first '/' of the reply is inspected.
                     string[] result = sr.ReadToEnd().Split('/');
+                    s.Close();
+                    sr.Close();
                     int i = 0;
                     bool isDigit = false;
                     if (MessageAgentModel.messageSend.Equals("三三得玖"))
@@ -1036,8 +1038,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 }
                 catch
                 {
-                    // The reply stream is not closed on this path or the others. A failure only
-                    // raises IsStart, and the remaining rows are still processed.
+                    // A failure only raises IsStart, and the remaining rows are still processed.
                     IsStart = true;
                 }
             }
