@@ -50,7 +50,7 @@ CREATE TABLE t_vip_birthday_plan_master (plan_no varchar(20) NOT NULL PRIMARY KE
 CREATE TABLE t_rm_vip_speprice_master (sheet_no varchar(20) NOT NULL, item_no varchar(40) NOT NULL, spe_price numeric(16,4), limit_qty numeric(16,4),
     begin_date datetime, end_date datetime, modify_date datetime NOT NULL, PRIMARY KEY (sheet_no, item_no));
 CREATE TABLE t_rm_vip_info (card_no varchar(40) NOT NULL PRIMARY KEY, card_id varchar(40), vip_name varchar(50), card_type varchar(10), mobile varchar(20),
-    card_status varchar(1), vip_tel varchar(20), now_acc_num numeric(10,2), residual_amt varchar(40), vip_sex varchar(4), social_id varchar(40), birthday datetime, vip_add varchar(200),
+    card_status varchar(1) DEFAULT '0', vip_tel varchar(20), now_acc_num numeric(10,2), residual_amt varchar(40), vip_sex varchar(4), social_id varchar(40), birthday datetime, vip_add varchar(200),
     acc_num numeric(16,4), vip_end_date datetime, sav_end_date datetime, branch_no varchar(20), vip_start_date datetime, sav_start_date datetime, oper_id varchar(20),
     oper_date datetime, use_num int, dec_num numeric(16,4), live_place varchar(200), openid varchar(100), time_stamp timestamp NOT NULL);
 CREATE TABLE t_rm_vip_plusinfo (card_no varchar(40) NOT NULL PRIMARY KEY, card_id varchar(40), plus_type varchar(10), begin_date datetime, end_date datetime, stop_flag varchar(1), time_stamp timestamp NOT NULL);

@@ -2121,10 +2121,10 @@ namespace EVMETOR.albeLix.DataTools
                 {
                     case ("bytestr"):
                         {
-                            //检查字节数
+                            //检查字节数（与导入时的截取 SIString.GetString 同算：汉字两个字节）
                             if (objstr != "")
                             {
-                                if (maxLength > 0 && System.Text.Encoding.Default.GetByteCount(objstr) > maxLength)
+                                if (maxLength > 0 && SIString.GetString(objstr, maxLength) != objstr)
                                 {
                                     isTrue = false;
                                     typeErr = "输入超过最大字节长度为" + maxLength + " 导入时系统将自动截取至最大长度";

@@ -1,9 +1,12 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EVMETOR.albeLix.DataTools;
+using EVMETOR.AutoMess_SOLDABEX.BLL;
+using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.Common;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -75,6 +78,9 @@ namespace AlbeLix.Tests
             // the import takes branch codes of 4 or 6 characters (and reads as many columns as the header has)
             string branches = Xls("branch", new[] { "门店编码", "门店名称", "门店类型", "价格出处", "负责人", "地址", "邮编", "邮箱", "电话", "传真" },
                 new[] { "0001", "一店", "0" }, new[] { "12", "二店", "0" });
+            // a member with a Chinese name (two bytes a character, as the import cuts it), 性别 男 and a balance
+            string vips = Xls("vip", new[] { "会员类别", "会员卡号", "卡面号", "卡内积分", "卡内余额", "姓名", "性别", "手机", "身份证", "出生日期", "住址", "总积分", "会员到期", "储值到期", "门店" },
+                new[] { "01", "V100", "V100", "0", "30.5", "张三丰", "男", "13800000100" });
 
             FrmImportData frm = new FrmImportData();
             Ui.Get<TextBox>(frm, "txtPassWord").Text = DateTime.Now.ToString("yyyyMMdd");
@@ -82,9 +88,12 @@ namespace AlbeLix.Tests
             Ui.Get<TextBox>(frm, "txtBrand").Text = brands;
             Ui.Get<CheckBox>(frm, "chbBranch").Checked = true;
             Ui.Get<TextBox>(frm, "txtBranch").Text = branches;
+            Ui.Get<CheckBox>(frm, "chbVip").Checked = true;
+            Ui.Get<TextBox>(frm, "txtVip").Text = vips;
             using (new Ui()) Ui.Click(frm, "btnCheck_Click");
             Assert.Contains("1条有错误,请查看日志", Ui.Get<LinkLabel>(frm, "lklBrand").Text);
             Assert.Contains("1条有错误,请查看日志", Ui.Get<LinkLabel>(frm, "lklBranch").Text);
+            Assert.Equal("会员档案校验无误,共1条！", Ui.Get<LinkLabel>(frm, "lklVip").Text);
 
             using (new Ui(text => text.Contains("档案异常检查") ? DialogResult.Cancel : (DialogResult?)null))
                 Ui.Click(frm, "btnImport_Click");
@@ -92,8 +101,18 @@ namespace AlbeLix.Tests
             Assert.Equal(1, Convert.ToInt32(_site.Scalar("select count(*) from t_bd_item_brand")));
             Assert.Equal("B-2!", _site.Scalar("select item_brand from t_bd_item_brand_error"));
             Assert.Equal("12", _site.Scalar("select branch_no from t_bd_branch_info_error"));
+
+            // the imported member is active, so the low-balance notice (023) selects it
+            _site.Exec("insert into t_rm_vip_type(type_id,type_name) values('01','普通会员')");
+            _site.Exec("insert into mess_t_vip_message(mess_type,oper_type,send_flag,send_flag_wx,branch_no,card_id,oper_date) values('0','D','0','2','0000','V100',getdate())");
+            GlobalVar.ServerName = "127.0.0.1," + _site.Stub.Port;
+            GlobalVar.DataBase = _site.Db;
+            GlobalVar.DbLogin = GlobalVar.DbPassword = "sa";
+            DataTable notice = new DataOfSqlServer().GetVipSaveScore(0);
+            Assert.Equal("张三丰", notice.Rows.Cast<DataRow>().Single(r => (string)r["card_id"] == "V100")["vip_name"]);
             File.Delete(brands);
             File.Delete(branches);
+            File.Delete(vips);
         }
 
         [Fact]
