@@ -40,7 +40,7 @@ namespace EVMETOR.UpgradeTool
         /// 微信通多版本安装目录
         /// </summary>
         public static string AUTOMESSAGE_MULTIV_ROOTPATH =
-            System.IO.Path.Combine(System.IO.Path.GetPathRoot(System.Environment.GetEnvironmentVariable("windir")),
+            System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Environment.GetEnvironmentVariable("windir")),
             System.Environment.Is64BitOperatingSystem ? "Program Files (x86)\\evmetor\\albeLixAutoSendMessage" : "Program Files\\evmetor\\albeLixAutoSendMessage");
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace EVMETOR.UpgradeTool
         public static string BOSS3_REG_PATH = System.Environment.Is64BitOperatingSystem ? "HKEY_LOCAL_MACHINE\\SOFTWARE\\WOW6432Node\\EVMETOR\\sissboss3" : "HKEY_LOCAL_MACHINE\\SOFTWARE\\EVMETOR\\sissboss3";
         public static string BOSS3_ROOT = "BossAssist3";
         public static string BOSS3_Install_ROOT =
-            System.IO.Path.Combine(System.IO.Path.GetPathRoot(System.Environment.GetEnvironmentVariable("windir")),
+            System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Environment.GetEnvironmentVariable("windir")),
             System.Environment.Is64BitOperatingSystem ? "Program Files (x86)\\evmetor\\BossAssist3" : "Program Files\\evmetor\\BossAssist3");
 
 

@@ -247,7 +247,7 @@ namespace EVMETOR.UpgradeTool
             string publishZipFile = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["MainBusinessSystemZipFile"].ToString());
             string webPath = Path.Combine(Path.GetDirectoryName(publishZipFile), Path.GetFileNameWithoutExtension(publishZipFile), "LockService");
 
-            string targetPath = Path.Combine(Path.GetPathRoot(Environment.GetEnvironmentVariable("windir")), Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\LicenseServer" : @"Program Files\evmetor\LicenseServer");
+            string targetPath = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("windir")), Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\LicenseServer" : @"Program Files\evmetor\LicenseServer");
 
             bool isNeedUpdate = checkIsLicenseNeedUpdate(targetPath, webPath);
             if (isNeedUpdate)

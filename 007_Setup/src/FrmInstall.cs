@@ -54,7 +54,7 @@ namespace Setup {
         /// <summary>
         /// 自动助手目录
         /// </summary>
-        public static string AUTOMESSAGE_MULTIV_ROOTPATH = Path.Combine(Path.GetPathRoot(Environment.GetEnvironmentVariable("windir")), Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\albeLixAutoSendMessage" : @"Program Files\evmetor\albeLixAutoSendMessage");
+        public static string AUTOMESSAGE_MULTIV_ROOTPATH = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("windir")), Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\albeLixAutoSendMessage" : @"Program Files\evmetor\albeLixAutoSendMessage");
 
         /// <summary>
         /// 自动助手配置XML 存储路径
@@ -886,7 +886,7 @@ namespace Setup {
         /// </summary>
         /// <param name="stateSaver"></param>
         private void InstallLicenseService(IDictionary stateSaver) {
-            string sysLoc = Path.GetPathRoot(Environment.GetEnvironmentVariable("windir"));
+            string sysLoc = Path.GetDirectoryName(Environment.GetEnvironmentVariable("windir"));
             string licenceServerPath = Path.Combine(sysLoc, Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\LicenseServer" : @"Program Files\evmetor\LicenseServer");
             if (!Directory.Exists(licenceServerPath)) {
                 Directory.CreateDirectory(licenceServerPath);
@@ -974,7 +974,7 @@ namespace Setup {
         /// <returns></returns>
         private void CheckInstallLicense() {
             try {
-                string sysLoc = Path.GetPathRoot(Environment.GetEnvironmentVariable("windir"));//得到当前系统目录
+                string sysLoc = Path.GetDirectoryName(Environment.GetEnvironmentVariable("windir"));//得到当前系统目录
                 string licenceServerPath = Path.Combine(sysLoc, Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\LicenseServer" : @"Program Files\evmetor\LicenseServer");
 
                 if (!Directory.Exists(licenceServerPath)) {
@@ -1057,7 +1057,7 @@ namespace Setup {
 
             SILogger.WriteLog("将新装数据库[" + SetupConfig.DBName + "]加入许可证配置文件");
             //得到许可证安装文件位置
-            string sysLoc = Path.GetPathRoot(Environment.GetEnvironmentVariable("windir"));//得到当前系统目录
+            string sysLoc = Path.GetDirectoryName(Environment.GetEnvironmentVariable("windir"));//得到当前系统目录
             string licenceServerPath = Path.Combine(sysLoc, Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\LicenseServer" : @"Program Files\evmetor\LicenseServer");
 
             if (!Directory.Exists(licenceServerPath)) {

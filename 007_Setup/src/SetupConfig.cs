@@ -25,8 +25,8 @@ namespace Setup
         public static string BOSS3_REG_PATH = Environment.Is64BitOperatingSystem ? @"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\EVMETOR\sissboss3" :
             @"HKEY_LOCAL_MACHINE\SOFTWARE\EVMETOR\sissboss3";
         public static string BOSS3_ROOT = "BossAssist3";
-        public static string BOSS3_Install_ROOT  = Path.Combine( Path.GetPathRoot(Environment.GetEnvironmentVariable("windir")) ,(Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\BossAssist3" : @"Program Files\evmetor\BossAssist3"));
-        public static string WXD_Install_ROOT = Path.Combine(Path.GetPathRoot(Environment.GetEnvironmentVariable("windir")), (Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\JalviNoWxd" : @"Program Files\evmetor\JalviNoWxd"));
+        public static string BOSS3_Install_ROOT  = Path.Combine( Path.GetDirectoryName(Environment.GetEnvironmentVariable("windir")) ,(Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\BossAssist3" : @"Program Files\evmetor\BossAssist3"));
+        public static string WXD_Install_ROOT = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("windir")), (Environment.Is64BitOperatingSystem ? @"Program Files (x86)\evmetor\JalviNoWxd" : @"Program Files\evmetor\JalviNoWxd"));
         public const string BOSS3_AUTOREG_RAR = "boss3autoreg.zip";
         public const string BOSS3_WINSRV_RAR = "bosshelper3.zip";
         public const string BOSS3_WINSRV_STARTUP_EXE  = "BossHelperOfflineServer.exe";

@@ -140,7 +140,21 @@ namespace Setup.Tests
             string key = Guid + ".{ALBELIX_UN}";
             Assert.True(File.Exists(Desktop("客户乙烘焙e家")));
 
-            // Setup.exe -s <key>: read the installation back from the registry, then the uninstall page
+            RunUninstall(key);
+
+            Assert.Equal("客户乙", SetupConfig.CustomerName);
+            Assert.False(Directory.Exists(location));
+            Assert.False(SIRegHelper.GetRegistrySubKeyNames(Sandbox.RegKey).Contains("ALBELIX_UN"));
+            Assert.False(SIRegHelper.IsRegKeyExists(Sandbox.Uninstall + "\\" + key, "ProductID"));
+            Assert.False(File.Exists(Desktop("客户乙烘焙e家")));
+        }
+
+        /// <summary>
+        /// Setup.exe -s <key>: reads the installation back from the registry, then the uninstall page
+        /// (answered Yes) runs to its end.
+        /// </summary>
+        private static void RunUninstall(string key)
+        {
             bool clicked = false;
             using (new DialogAnswerer(DialogResult.Yes))
             using (System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 100 })
@@ -165,28 +179,24 @@ namespace Setup.Tests
                 SetupConfig.CustomerName = SetupConfig.DBName = SetupConfig.Location = null;
                 Sandbox.Call(typeof(FrmInstall).Assembly.GetType("Setup.Program"), "GetUnInstallParm", key);
             }
-
-            Assert.Equal("客户乙", SetupConfig.CustomerName);
-            Assert.False(Directory.Exists(location));
-            Assert.False(SIRegHelper.GetRegistrySubKeyNames(Sandbox.RegKey).Contains("ALBELIX_UN"));
-            Assert.False(SIRegHelper.IsRegKeyExists(Sandbox.Uninstall + "\\" + key, "ProductID"));
-            Assert.False(File.Exists(Desktop("客户乙烘焙e家")));
         }
 
         [Fact]
-        public void UninstallEntry_StartsThePackagedSetupFromTemp()
+        public void UninstallEntry_StartsThePackagedSetupFromTemp_ThatRemovesTheInstallAndItsIISApplication()
         {
             string location = PrepareSite("ALBELIX_UE", "客户戊");
             WriteInstall();
             using (ZipFile zip = ZipFile.Read(Path.Combine(SqlServerStub.Root, "bin", "Data1.cab")))
                 zip.ExtractAll(location, ExtractExistingFileAction.OverwriteSilently);
+            using (FrmInstall install = new FrmInstall(false)) install.CreateVirtualDir("SOLDABEX", "ALBELIX_UE", location, "v4.0");
+            Assert.Contains("\"/ALBELIX_UE\"", File.ReadAllText(Sandbox.AppHost));
             string key = Guid + ".{ALBELIX_UE}";
             // Mono keeps registry changes in memory for a few seconds; the second process reads them from disk
             using (RegistryKey entry = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + key)) entry.Flush();
 
             // <location>\Install\Setup.exe -u <key>: copies Install to %TEMP% and starts Setup.exe -s <key> from there
             Sandbox.Call(typeof(FrmInstall).Assembly.GetType("Setup.Program"), "Main", (object)new[] { "-u", key });
-            string exe = Path.Combine(Sandbox.Root, "Temp", "Install", "Setup.exe");
+            string exe = Path.Combine(Sandbox.Root, "C:", "Temp", "Install", "Setup.exe");
             Process child = null;
             for (int i = 0; i < 50 && child == null; i++)
             {
@@ -204,6 +214,22 @@ namespace Setup.Tests
             {
                 child.Kill();
             }
+
+            // the rest of its run, here from its working folder %TEMP%\Install
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(exe));
+            try
+            {
+                RunUninstall(key);
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(Sandbox.Root);
+            }
+            Assert.False(Directory.Exists(location));
+            Assert.False(SIRegHelper.GetRegistrySubKeyNames(Sandbox.RegKey).Contains("ALBELIX_UE"));
+            Assert.False(SIRegHelper.IsRegKeyExists(Sandbox.Uninstall + "\\" + key, "ProductID"));
+            Assert.False(File.Exists(Desktop("客户戊烘焙e家")));
+            Assert.DoesNotContain("\"/ALBELIX_UE\"", File.ReadAllText(Sandbox.AppHost));
         }
 
         private static string CommandLine(Process p)

@@ -11,11 +11,11 @@ using Xunit;
 namespace Setup.Tests
 {
     /// <summary>
-    /// One machine for all tests: a temporary folder that stands for drive C: (the working directory,
-    /// and windir=C:\Windows so the programs' "Program Files" paths land there too, relative; Mono
-    /// makes nested relative folders with backslashes as one folder, so nothing under "Program Files"
-    /// is asserted), its own Mono registry, desktop, %TEMP% and the registry values of an installed IIS
-    /// and SQL Server.
+    /// One machine for all tests, set up as the README's exports do: a temporary folder that holds
+    /// drive C: (the working directory; windir and %TEMP% are full paths into its C:, so IIS's
+    /// applicationHost.config and the programs' "Program Files" folders are found from any working
+    /// directory), its own Mono registry and desktop, the registry values of an installed IIS and
+    /// SQL Server, and the IIS site SOLDABEX.
     /// </summary>
     public static class Sandbox
     {
@@ -29,8 +29,8 @@ namespace Setup.Tests
             Directory.CreateDirectory(Path.Combine(Root, "Desktop"));
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(Root, "Desktop"));
-            Environment.SetEnvironmentVariable("windir", @"C:\Windows");
-            Environment.SetEnvironmentVariable("TEMP", Path.Combine(Root, "Temp"));
+            Environment.SetEnvironmentVariable("windir", Path.Combine(Root, "C:", "Windows"));
+            Environment.SetEnvironmentVariable("TEMP", Path.Combine(Root, "C:", "Temp"));
             // the native stand-ins (stubs/win32) beside the tests, for the programs they start
             Environment.SetEnvironmentVariable("LD_LIBRARY_PATH", AppDomain.CurrentDomain.BaseDirectory);
             Directory.SetCurrentDirectory(Root);
@@ -42,7 +42,12 @@ namespace Setup.Tests
                 foreach (string log in new[] { "UpgradeLog.txt", "log.txt" }) File.Delete(Path.Combine(Application.StartupPath, log));
             };
             MachineRegistry();
+            // the site the installer makes through the IIS metabase, which the IIS stand-in can't (README)
+            Directory.CreateDirectory(Path.GetDirectoryName(AppHost));
+            File.WriteAllText(AppHost, "<configuration><system.applicationHost><applicationPools/><sites><site name=\"SOLDABEX\"/></sites></system.applicationHost></configuration>");
         }
+
+        public static readonly string AppHost = Path.Combine(Root, "C:", "Windows", "System32", "inetsrv", "config", "applicationHost.config");
 
         public static readonly string SqlBinn = Path.Combine(Root, "C:", "Program Files", "Microsoft SQL Server", "MSSQL11.MSSQLSERVER", "MSSQL", "Binn");
 

@@ -75,7 +75,7 @@ namespace Setup.Tests
                 SiteConfigInfo cfg = Global.sitesConfig.Single(s => s.databaseName == "ALBELIX_WEB");
                 Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
                 Sandbox.Call(form, "UpgradeWeb", cfg, false);
-                // no IIS site here: the tool asks, and on OK stops all of IIS instead of one pool
+                // no IIS application of the site here: the tool asks, and on OK stops all of IIS instead of one pool
                 Assert.True(Global.IISStoped);
             }
 
