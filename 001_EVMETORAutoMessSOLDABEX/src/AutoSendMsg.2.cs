@@ -580,8 +580,8 @@ namespace EVMETOR.AutoMess_SOLDABEX
             //判断数据库连接是否通畅
             if (!bllDataOfSqlServer.TestConnection(txtIpAdderss.Text.Trim(), txtDbName.Text.Trim()))
             {
-                DialogResult result = MessageBox.Show(this, "微信通系统无法连接到指定的数据库，请从新配置数据库连接信息！",
-                                                      GlobalVar.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                ErrorLog.WriteErrorLog("微信通系统无法连接到指定的数据库，请从新配置数据库连接信息！");
+                return;
             }
 
             //桌面简要日报信息
