@@ -345,9 +345,11 @@ dtCount.Rows[i][0].ToString() + "，总销售成本为：" + dtCount.Rows[i][1].
         {
             System.Timers.Timer timer = sender as System.Timers.Timer;
             // The timer stays stopped for the whole run so that long database and send calls
-            // cannot re-enter this handler. The early returns below exit without reaching
-            // `timer.Start()`.
+            // cannot re-enter this handler. The early returns below still restart it on the way
+            // out.
             timer.Stop();
+            try
+            {
             DataTable dt = new DataTable();
             dt = bllDataOfSqlServer.GetMessageInfoAuto();
             string daysum = dt.Rows[0]["daysum"].ToString();
@@ -530,9 +532,13 @@ dtCount.Rows[i][0].ToString() + "，总销售成本为：" + dtCount.Rows[i][1].
                 }
  
             }
-            // The timer restarts only after a complete pass, so the interval is counted from the
-            // end of the work, not from its start.
-            timer.Start();
+            }
+            finally
+            {
+                // The timer restarts when each pass ends, so the interval is counted from the
+                // end of the work, not from its start.
+                timer.Start();
+            }
         }
  
         private void SendMessageToDecisionMakerForEbeauty5_5(object sender, System.Timers.ElapsedEventArgs e)
@@ -936,6 +942,10 @@ dtCount.Rows[i][0].ToString() + "，总销售成本为：" + dtCount.Rows[i][1].
             if (cbOnlySendWx.Checked)
             {
                 onlySendWx = "1";
+            }
+            else
+            {
+                onlySendWx = "0";
             }
             // Choosing WeChat only hides the text-message settings and detaches the auto-setting
             // group from its tab. The other two modes reattach it.
