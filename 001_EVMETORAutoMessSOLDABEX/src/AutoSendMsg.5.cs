@@ -1028,7 +1028,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
             // Only digits are allowed, so this box takes a whole number with no sign or dot. An
             // empty projected text fails the match, but it can only come from Backspace, which has
             // already returned above.
-            m = System.Text.RegularExpressions.Regex.Match(input, @"^?\d+$");
+            m = System.Text.RegularExpressions.Regex.Match(input, @"^\d+$");
             if (!m.Success)
                 e.Handled = true;
         }
@@ -1052,7 +1052,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 e.Handled = true;
                 return;
             }
-            m = System.Text.RegularExpressions.Regex.Match(input, @"^?\d+$");
+            m = System.Text.RegularExpressions.Regex.Match(input, @"^\d+$");
             if (!m.Success)
                 e.Handled = true;
         }
@@ -1076,7 +1076,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 e.Handled = true;
                 return;
             }
-            m = System.Text.RegularExpressions.Regex.Match(input, @"^?\d+$");
+            m = System.Text.RegularExpressions.Regex.Match(input, @"^\d+$");
             if (!m.Success)
                 e.Handled = true;
         }
