@@ -38,7 +38,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 // flag "1" and the template text. Only Rows[0] is read, so dtSetting must hold at
                 // least one row or the outer catch handles the exception.
                 string strVipItemInstructions = dtSetting.Rows[0]["vip_iteminstructions"].ToString();
-                string[] arrayVipItemInstructions = strVipItemInstructions.Split('/');
+                string[] arrayVipItemInstructions = strVipItemInstructions.Split(new char[] { '/' }, 2);
                 // A stored value with no '/' yields one element; with flag "1" that makes
                 // arrayVipItemInstructions[1] throw inside the loop, which the outer catch then
                 // handles.
@@ -119,7 +119,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
             // The default "/" splits into two empty parts, so an unset parameter gives an empty
             // template and an unchecked box instead of an index error.
             string v_item_instructions = SIGfunc.GetMessSysParm("vip_iteminstructions", "/");
-            string[] v_param = v_item_instructions.Split('/');
+            string[] v_param = v_item_instructions.Split(new char[] { '/' }, 2);
             txtVipItemInstructions.Text = v_param[1].ToString();
             cbxVipItemInstructions.Checked = "1".Equals(v_param[0].ToString()) ? true : false;
         }
@@ -160,7 +160,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 // Both composite settings default to "/" for the same reason: indexes 0 and 1
                 // always exist when no value is stored.
                 string v_vip_comein = SIGfunc.GetMessSysParm("vip_comein", "/");
-                string[] v_param = v_vip_comein.Split('/');
+                string[] v_param = v_vip_comein.Split(new char[] { '/' }, 2);
                 txtStoreSendVipMsg.Text = v_param[1].ToString();
                 cbxStoreSendVipMsg.Checked = "1".Equals(v_param[0].ToString()) ? true : false;
 
@@ -168,7 +168,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 cbxStoreSendVipProMsg.Checked = "1".Equals(v_vip_discounts.ToString()) ? true : false;
 
                 string v_vipcome_man = SIGfunc.GetMessSysParm("vipcome_man", "/");
-                string[] v_param2 = v_vipcome_man.Split('/');
+                string[] v_param2 = v_vipcome_man.Split(new char[] { '/' }, 2);
                 txtStoreSendSaleManMsg.Text = v_param2[1].ToString();
                 cbxStoreSendSaleManMsg.Checked = "1".Equals(v_param2[0].ToString()) ? true : false;
 
@@ -185,8 +185,8 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 return;
             }
             // Saved in the same "flag/text" layout that setUiByDataBasePartStoreSetting splits on
-            // '/'. A '/' typed into the text stays in the stored value, and only the part before
-            // the next '/' is shown again.
+            // its first '/'. A '/' typed into the text stays in the stored value and is shown again
+            // as typed.
             SIGfunc.SetMessSysParm("vip_comein", string.Format("{0}/{1}", cbxStoreSendVipMsg.Checked ? "1" : "0", txtStoreSendVipMsg.Text.ToString().Trim()));
             SIGfunc.SetMessSysParm("vip_discounts", cbxStoreSendVipProMsg.Checked ? "1" : "0");
             SIGfunc.SetMessSysParm("vipcome_man", string.Format("{0}/{1}", cbxStoreSendSaleManMsg.Checked ? "1" : "0", txtStoreSendSaleManMsg.Text.ToString().Trim()));

@@ -116,7 +116,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
             cbx13.Checked = consumptionAndStored_msg == "1" ? true : false;
             //充值消费余额短信
             messSysParms = SIGfunc.GetMessSysParm("pkg_save", "/");
-            string[] messsetting_14 = messSysParms.Split('/');
+            string[] messsetting_14 = messSysParms.Split(new char[] { '/' }, 2);
             txtMsg14.Text = messsetting_14[1] == ""
                 ? Settingdefault.txtMsg14
                 : messsetting_14[1];
@@ -213,13 +213,13 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
             //发送开启积分优惠
             messSysParms = SIGfunc.GetMessSysParm("plusvip_save", "/");
             string[] caresettings13 = null;
-            caresettings13 = messSysParms.Split('/');
+            caresettings13 = messSysParms.Split(new char[] { '/' }, 2);
             txtPlusMsg1.Text = caresettings13[1].ToString();
             cbplus1.Checked = (caresettings13[0].ToString().Equals("1")) ? true : false;
             //会员到期
             messSysParms = SIGfunc.GetMessSysParm("plusvip_overdate", "//");
             string[] caresettings14 = null;
-            caresettings14 = messSysParms.Split('/');
+            caresettings14 = messSysParms.Split(new char[] { '/' }, 3);
             // Layout is flag/days/template; the template is at index 2, not 1.
             txtPlusMsg2.Text = caresettings14[2] == "" ? Settingdefault.txtPlusMsg2 : caresettings14[2].ToString();
             txtplus2.Text = caresettings14[1].ToString();
@@ -233,7 +233,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
             cbplus3.Checked = (caresettings15[0].ToString().Equals("1")) ? true : false;
             //入店
             messSysParms = SIGfunc.GetMessSysParm("vip_comein", "/");
-            string[] messettings = messSysParms.Split('/');
+            string[] messettings = messSysParms.Split(new char[] { '/' }, 2);
             txtBranchMsg1.Text = messettings[1].ToString();
             cbbranch1.Checked = ("1".Equals(messettings[0].ToString())) ? true : false;
             //积分抵现
@@ -241,7 +241,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
             cbbranch2.Checked = ("1".Equals(temp_vip_discounts.ToString())) ? true : false;
             //入店流失
             messSysParms = SIGfunc.GetMessSysParm("vipcome_man", "/");
-            string[] messettings2 = messSysParms.Split('/');
+            string[] messettings2 = messSysParms.Split(new char[] { '/' }, 2);
             txtBranchMsg3.Text = (messettings2[1].ToString() == "") ? Settingdefault.txtBranchMsg3 : messettings2[1].ToString();
             cbbranch3.Checked = ("1".Equals(messettings2[0].ToString())) ? true : false;
             // Stand-alone flag, read the same way as vip_discounts.
@@ -250,7 +250,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
 
             //产品推荐
             string vipsendproduct = SIGfunc.GetMessSysParm("vip_iteminstructions", "/");
-            string[] messettings3 = vipsendproduct.Split('/');
+            string[] messettings3 = vipsendproduct.Split(new char[] { '/' }, 2);
             txtBranchMsg5.Text = messettings3[1].ToString();
             cbbranch5.Checked = ("1".Equals(messettings3[0].ToString())) ? true : false;
             //统一发送

@@ -953,7 +953,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 DataTable dt = new DataTable();
 
                 string vip_iteminstructions = MessageAutoModel.vip_iteminstructions;
-                string[] str_vip_iteminstructions = vip_iteminstructions.Split('/');
+                string[] str_vip_iteminstructions = vip_iteminstructions.Split(new char[] { '/' }, 2);
                 if (str_vip_iteminstructions[0].ToString().Equals("1"))
                 {
                     string Mess_template = str_vip_iteminstructions[1].ToString();
