@@ -100,14 +100,14 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 e.Handled = true;
                 return;
             }
-            Match m = Regex.Match(txt, @"^?\d+$");
+            Match m = Regex.Match(txt, @"^\d+$");
             if (!m.Success)
                 e.Handled = true;
         }
         private void txtInterval_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string txt = txtMoblie.Text.Substring(0, txtMoblie.SelectionStart) + e.KeyChar.ToString() +
-                txtMoblie.Text.Substring(txtMoblie.SelectionStart + txtMoblie.SelectionLength, txtMoblie.Text.Length - txtMoblie.SelectionStart - txtMoblie.SelectionLength);
+            string txt = txtInterval.Text.Substring(0, txtInterval.SelectionStart) + e.KeyChar.ToString() +
+                txtInterval.Text.Substring(txtInterval.SelectionStart + txtInterval.SelectionLength, txtInterval.Text.Length - txtInterval.SelectionStart - txtInterval.SelectionLength);
             if (e.KeyChar != (int)Keys.Back && Encoding.Default.GetByteCount(txt) > _byteCount)
             {
                 //限制输入的文字个数
@@ -121,7 +121,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 e.Handled = true;
                 return;
             }
-            Match m = Regex.Match(txt, @"^?\d+$");
+            Match m = Regex.Match(txt, @"^\d+$");
             if (!m.Success)
                 e.Handled = true;
         }
