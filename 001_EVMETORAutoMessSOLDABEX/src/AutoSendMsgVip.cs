@@ -309,7 +309,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
         public bool OnValidatePart()
         {
             // Checks only that the fields are not blank. The day value is not checked as an
-            // integer here, even though the send step converts it with Convert.ToInt32.
+            // integer here; the send step drops any fractional part.
             if (this.cbxVipUseDay.Checked)
             {
                 if (this.txtVipUseDay.Text.Trim() == "")
@@ -387,7 +387,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
             if (this.cbxVipUseDay.Checked)
             {
                 // The day count and the template are joined with '/', which is also the separator
-                // used when reading. A '/' inside the template splits it on load.
+                // used when reading. Reading splits only up to the template, so a '/' inside it is kept.
                 value = "1/" + this.txtVipUseDay.Text.ToString() + "/" + this.txtEditVipUseDay.Text.ToString();
             }
             else
@@ -450,7 +450,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
             // nothing is stored. A stored value with fewer '/' throws IndexOutOfRange.
             string msgSet = SIGfunc.GetMessSysParm("vip_useday", "//");
 
-            string[] tempMsgSet = msgSet.Split('/');
+            string[] tempMsgSet = msgSet.Split(new char[] { '/' }, 3);
             this.txtVipUseDay.Text = tempMsgSet[1].ToString();
             this.txtEditVipUseDay.Text = tempMsgSet[2].ToString();
             this.cbxVipUseDay.Checked = tempMsgSet[0].ToString().Equals("1");
@@ -459,19 +459,19 @@ namespace EVMETOR.AutoMess_SOLDABEX
             if (GlobalVar.AppCode == ProductInfo.ehopYYT6_DB_Name || GlobalVar.AppCode == ProductInfo.ehopESHOP5_DB_Name || GlobalVar.AppCode == ProductInfo.ehopEWEIGHT5_DB_Name
                 || GlobalVar.AppCode == ProductInfo.ehopEBEAUTY5_DB_Name || GlobalVar.AppCode == ProductInfo.ehopFS5_DB_Name)
             {
-                // "//" gives three parts, and only [0] and [1] are read. The two-part stored form
-                // "flag/text" is enough here.
-                string plusVipSave = SIGfunc.GetMessSysParm("plusvip_save", "//");
-                string[] plusVipTems = plusVipSave.Split('/');
+                // "/" gives two empty parts for [0] and [1]. The two-part stored form
+                // "flag/text" is split only at its first '/'.
+                string plusVipSave = SIGfunc.GetMessSysParm("plusvip_save", "/");
+                string[] plusVipTems = plusVipSave.Split(new char[] { '/' }, 2);
                 this.txtPlusVip.Text = plusVipTems[1].ToString();
                 this.cbxPlusVip.Checked = plusVipTems[0].ToString().Equals("1");
                 string plusVipOverdate = SIGfunc.GetMessSysParm("plusvip_overdate", "//");
-                string[] plusVipOvers = plusVipOverdate.Split('/');
+                string[] plusVipOvers = plusVipOverdate.Split(new char[] { '/' }, 3);
                 this.txtPlusVipLess2.Text = plusVipOvers[1].ToString();
                 this.txtPlusVipLess.Text = plusVipOvers[2].ToString();
                 this.cbxPlusVipLess.Checked = plusVipOvers[0].ToString().Equals("1");
-                string pkgSave = SIGfunc.GetMessSysParm("pkg_save", "//");
-                string[] pkgTems = pkgSave.Split('/');
+                string pkgSave = SIGfunc.GetMessSysParm("pkg_save", "/");
+                string[] pkgTems = pkgSave.Split(new char[] { '/' }, 2);
                 this.txtJiciPackaage.Text = pkgTems[1].ToString();
                 this.cbxJiciPackaage.Checked = pkgTems[0].ToString().Equals("1");
             }
@@ -523,7 +523,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 DataTable dtCus = new DataTable();
                 #region 会员购买的商品根据推算使用天数提前发送短信提示.
                 string vipUseDay = dtSetting.Rows[0]["vip_useday"].ToString();
-                string[] vipUseDayArray = vipUseDay.Split('/');
+                string[] vipUseDayArray = vipUseDay.Split(new char[] { '/' }, 3);
                 if (vipUseDayArray[0].ToString().Equals("1"))
                 {
                     ErrorLog.WriteOtherLog("main_run", string.Format("会员购买的商品根据推算使用天数，提前N天自动发送短信提醒 ...... 时间:{0}" + Environment.NewLine, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")));
@@ -533,10 +533,9 @@ namespace EVMETOR.AutoMess_SOLDABEX
                     DateTime dateTempEnd = dateBengin;
                     DateTime dateTempBeginEnd = dateEnd;
                     DateTime dateTempBengin = DateTime.Now;
-                    // Element 1 must parse as an integer. Saving does not enforce this, so a
-                    // decimal that the key filter allows, such as "3.5", throws here and lands in
-                    // the outer catch. That skips every row for this run.
-                    int useTempDay = Convert.ToInt32(vipUseDayArray[1]);
+                    // Element 1 may hold a decimal that the key filter allows, such as "3.5";
+                    // its fractional part is dropped here.
+                    int useTempDay = (int)Convert.ToDecimal(vipUseDayArray[1]);
                     dtCus = bllDataOfSqlServer.GetVipUseDays(useTempDay);
                     ErrorLog.WriteOtherLog("main_run", string.Format("会员购买的商品根据推算使用天数，提前N天自动发送短信提醒 本次处理数据行数：{0}...... 时间:{1}" + Environment.NewLine, dtCus.Rows.Count, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")));
                     for (int j = 0; j <= dtCus.Rows.Count - 1; j++)
@@ -550,8 +549,8 @@ namespace EVMETOR.AutoMess_SOLDABEX
                             continue;
                         #endregion
 
-                        // Element 2 is the message template. Because of Split('/'), a template
-                        // that itself contains '/' is cut off at its first '/'.
+                        // Element 2 is the message template. The split stops after three parts,
+                        // so a template that itself contains '/' is kept whole.
                         string msg = bllDataOfSqlServer.SetParamtes(vipUseDayArray[2].ToString(), mobile, "", cardid, 0);
                         if (msg.Contains("#use_item"))
                             msg = msg.Replace("#use_item", string.Format("{0}({1})", itemName, itemNo));

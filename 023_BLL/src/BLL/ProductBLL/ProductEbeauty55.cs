@@ -289,7 +289,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (MessageAgentModel == null) { return; }
                 if (!isSendTime()) { return; }
                 string PlusVipSend = MessageAutoModel.plusvip_save;//获取是否开启发送施工
-                string[] PlusVipSendArray = PlusVipSend.Split('/');
+                string[] PlusVipSendArray = PlusVipSend.Split(new char[] { '/' }, 2);
                 if (PlusVipSendArray[0].ToString().Equals("1"))
                 {
                     string PlusVipSendContent = PlusVipSendArray[1].ToString();//获取短信发送内容
@@ -309,7 +309,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             {
                 if (MessageAgentModel == null) { return; }
                 string PlusVipRemind = MessageAutoModel.plusvip_overdate;
-                string[] PlusVipRemindArray = PlusVipRemind.Split('/');
+                string[] PlusVipRemindArray = PlusVipRemind.Split(new char[] { '/' }, 3);
                 if (PlusVipRemindArray[0].ToString().Equals("1"))
                 {
                     int Day = Convert.ToInt32(PlusVipRemindArray[1]);
@@ -330,7 +330,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             {
                 if (MessageAgentModel == null) { return; }
                 string JiciVipSend = MessageAutoModel.pkg_save;//获取是否开启发送施工
-                string[] JiciVipSendArray = JiciVipSend.Split('/');
+                string[] JiciVipSendArray = JiciVipSend.Split(new char[] { '/' }, 2);
                 if (JiciVipSendArray[0].ToString().Equals("1"))
                 {
                     string JiciVipSendContent = JiciVipSendArray[1].ToString();//获取短信发送内容
@@ -850,7 +850,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 }
                 DataTable dtvipinfo = new DataTable();
                 string PurchaseItemOut = MessageAutoModel.vip_iteminstructions;
-                string[] PurchaseItemOutArray = PurchaseItemOut.Split('/');
+                string[] PurchaseItemOutArray = PurchaseItemOut.Split(new char[] { '/' }, 2);
                 if (PurchaseItemOutArray[0].ToString().Equals("1"))
                 {
                     string txt = PurchaseItemOutArray[1].ToString();

@@ -762,7 +762,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 }
                 DataTable vipTable = new DataTable();
                 string vip_iteminstructions = MessageAutoModel.vip_iteminstructions;
-                string[] vipitemArray = vip_iteminstructions.Split('/');
+                string[] vipitemArray = vip_iteminstructions.Split(new char[] { '/' }, 2);
                 if (vipitemArray[0].ToString().Equals("1"))
                 {
                     string msg = vipitemArray[1].ToString();
@@ -791,7 +791,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     return;
                 }
 
-                string[] plusvip_save = MessageAutoModel.plusvip_save.Split('/');
+                string[] plusvip_save = MessageAutoModel.plusvip_save.Split(new char[] { '/' }, 2);
                 //开启PlusVIP购买短信提醒
                 if (plusvip_save[0].ToString().Equals("1"))
                 {
@@ -815,7 +815,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             {
                 if (MessageAgentModel == null)
                     return;
-                string[] overdateArray = MessageAutoModel.plusvip_overdate.Split('/');
+                string[] overdateArray = MessageAutoModel.plusvip_overdate.Split(new char[] { '/' }, 3);
                 if (overdateArray[0].ToString().Equals("1"))
                 {
                     // limitDay is the number of days before premium membership expires when the

@@ -869,7 +869,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     return;
                 }
                 string vip_iteminstructions = MessageAutoModel.vip_iteminstructions;
-                string[] vipiteminstructions = vip_iteminstructions.Split(new char[] { '/' });
+                string[] vipiteminstructions = vip_iteminstructions.Split(new char[] { '/' }, 2);
                 if (vipiteminstructions[0].ToString().Equals("1"))
                 {
                     string content = vipiteminstructions[1].ToString();
@@ -1257,7 +1257,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 //是否开启
                 string PlusVipBayday = MessageAutoModel.plusvip_save;
                 // plusvip_save is "flag/template".
-                string[] Plus_Baday = PlusVipBayday.Split(new char[] { '/' });
+                string[] Plus_Baday = PlusVipBayday.Split(new char[] { '/' }, 2);
                 if (Plus_Baday[0].ToString().Equals("1"))
                 {
                     string Datas = Plus_Baday[1].ToString();
@@ -1286,7 +1286,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 string PlusVipBaydayX = MessageAutoModel.plusvip_overdate;
                 // plusvip_overdate is "flag/days/template". The days value must parse as an int,
                 // and it is used with the care window.
-                string[] Plus_Baday_X = PlusVipBaydayX.Split(new char[] { '/' });
+                string[] Plus_Baday_X = PlusVipBaydayX.Split(new char[] { '/' }, 3);
                 if (Plus_Baday_X[0].ToString().Equals("1"))
                 {
                     int Tian = Convert.ToInt32(Plus_Baday_X[1]);

@@ -433,7 +433,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 }
 
                 string strsale = MessageAutoModel.plusvip_save;
-                string[] arrsale = strsale.Split('/');
+                string[] arrsale = strsale.Split(new char[] { '/' }, 2);
                 if (arrsale[0].ToString() == "1")
                 {
                     string strcontent = arrsale[1].ToString();
@@ -458,7 +458,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     return;
 
                 string strsale = MessageAutoModel.plusvip_overdate;
-                string[] arrsale = strsale.Split('/');
+                string[] arrsale = strsale.Split(new char[] { '/' }, 3);
                 if (arrsale[0].ToString() == "1")
                 {
                     int limits = Convert.ToInt32(arrsale[1]);
@@ -754,7 +754,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 
                 DataTable dt = new DataTable();
                 string strsale = MessageAutoModel.vip_iteminstructions;
-                string[] arrsale = strsale.Split('/');
+                string[] arrsale = strsale.Split(new char[] { '/' }, 2);
                 if (arrsale[0].ToString() == "1")
                 {
                     string strcontent = arrsale[1].ToString();

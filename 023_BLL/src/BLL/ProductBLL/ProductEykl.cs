@@ -775,7 +775,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (!isSendTime())
                     return;
                 string vip_Refis = MessageAutoModel.plusvip_save;
-                string[] Refis = vip_Refis.Split('/');
+                string[] Refis = vip_Refis.Split(new char[] { '/' }, 2);
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
@@ -802,7 +802,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 string vip_Refis = MessageAutoModel.plusvip_overdate;
                 // plusvip_overdate is read as "flag/days/template", where days is how long before
                 // expiry to warn.
-                string[] Refis = vip_Refis.Split('/');
+                string[] Refis = vip_Refis.Split(new char[] { '/' }, 3);
                 if (Refis[0].ToString().Equals("1"))
                 {
                     int a = Convert.ToInt32(Refis[1]);
@@ -828,7 +828,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 
                 string vip_Refis = MessageAutoModel.pkg_save;
                 // pkg_save is read as "flag/template".
-                string[] Refis = vip_Refis.Split('/');
+                string[] Refis = vip_Refis.Split(new char[] { '/' }, 2);
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
@@ -903,7 +903,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 DataTable dtShiYounaSong = new DataTable();
 
                 string vip_faPlan = MessageAutoModel.vip_iteminstructions;
-                string[] Refis = vip_faPlan.Split('/');
+                string[] Refis = vip_faPlan.Split(new char[] { '/' }, 2);
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
