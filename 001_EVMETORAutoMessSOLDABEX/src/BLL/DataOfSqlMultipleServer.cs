@@ -175,9 +175,16 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         /// </summary>
         public void ExecVipNormalMarkRun()
         {
-            if (!SqlHelper.Exists(@"select 1
+            ModSqlExecute mseCheck = new ModSqlExecute();
+            mseCheck.Add(new SqlTranParm()
+            {
+                strSql = @"select 1
 					from sysobjects
-					where name ='pr_vip_normal_mark_run' and type='P'"))
+					where name ='pr_vip_normal_mark_run' and type='P'",
+                Parm = null
+            });
+            DataTable dtCheck = mseCheck.SelectData(_serverName, _dataBase, _dbLogin, _dbPassword);
+            if (dtCheck == null || dtCheck.Rows.Count == 0)
             {
                 return;
             }
