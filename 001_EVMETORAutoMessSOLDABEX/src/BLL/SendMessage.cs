@@ -65,8 +65,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
 
         /// <summary>
         /// Reads the settings through a SendMessingeBLL built from p. The provider methods it calls
-        /// still read their credentials through _dataOfSqlServer, so p only chooses which provider
-        /// is used.
+        /// are given those settings, so p chooses both the provider and its credentials.
         /// </summary>
         public bool SendMessageByJxtNew(string content, string tel, ProductDataInfo p, out string errorMessage)
         {
@@ -78,11 +77,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                 string strMessageSupplier = dataTable.Rows[0]["mess_supplier"].ToString().Trim();
                 if (strMessageSupplier.Equals("吉信通"))
                 {
-                    return SendMessageByJxt1(content, tel, out errorMessage);
+                    return SendMessageByJxt1(content, tel, dataTable, out errorMessage);
                 }
                 else if (strMessageSupplier.Equals("久宁短信"))
                 {
-                    return SendMessageByJN(content, tel, out errorMessage);
+                    return SendMessageByJN(content, tel, dataTable, out errorMessage);
                 }
                 else
                 {
@@ -105,6 +104,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         /// <returns></returns>
         public bool SendMessageByJxt1(string content, string tel, out string errorMessage)
         {
+            return SendMessageByJxt1(content, tel, null, out errorMessage);
+        }
+
+        private bool SendMessageByJxt1(string content, string tel, DataTable messageInfo, out string errorMessage)
+        {
             // The empty-input checks run before any database or network access, so a blank message
             // or number never reaches a provider.
             if (string.IsNullOrEmpty(content))
@@ -118,9 +122,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                 return false;
             }
             DataTable dataTable = new DataTable();
-            // The settings are read again here because this method can also be called directly,
-            // without going through the dispatcher.
-            dataTable = _dataOfSqlServer.GetMessageInfo();
+            // The default settings are read here when the caller did not pass its own settings.
+            dataTable = messageInfo ?? _dataOfSqlServer.GetMessageInfo();
             string messageSupplier = dataTable.Rows[0]["mess_supplier"].ToString().Trim();
             // A blank supplier name stops the send even though this method does not check which
             // supplier it is.
@@ -191,6 +194,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         /// <returns></returns>
         public bool SendMessageByJN(string content, string tel, out string errorMessage)
         {
+            return SendMessageByJN(content, tel, null, out errorMessage);
+        }
+
+        private bool SendMessageByJN(string content, string tel, DataTable messageInfo, out string errorMessage)
+        {
             if (string.IsNullOrEmpty(content))
             {
                 errorMessage = "发送内容不能为空！";
@@ -202,7 +210,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                 return false;
             }
             DataTable dataTable = new DataTable();
-            dataTable = _dataOfSqlServer.GetMessageInfo();
+            dataTable = messageInfo ?? _dataOfSqlServer.GetMessageInfo();
             string messageSupplier = dataTable.Rows[0]["mess_supplier"].ToString().Trim();
             if (string.IsNullOrEmpty(messageSupplier))
             {
