@@ -89,9 +89,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         }
 
         /// <summary>
-        /// Picks the provider from settings built from the p argument. The provider methods still
-        /// read credentials through the instance's accessor, which uses the constructor's
-        /// ProductDataInfo.
+        /// Picks the provider from settings built from the p argument. The provider methods are
+        /// called on an instance built from p, so they read credentials from p as well.
         /// </summary>
         public bool SendMessageByJxtNew(string content, string tel, ProductDataInfo p, out string errorMessage)
         {
@@ -103,11 +102,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                 string strMessageSupplier = dataTable.Rows[0]["mess_supplier"].ToString().Trim();
                 if (strMessageSupplier.Equals("吉信通"))
                 {
-                    return SendMessageByJxt1(content, tel, out errorMessage);
+                    return new SendMessageNew(p).SendMessageByJxt1(content, tel, out errorMessage);
                 }
                 else if (strMessageSupplier.Equals("久宁短信"))
                 {
-                    return SendMessageByJN(content, tel, out errorMessage);
+                    return new SendMessageNew(p).SendMessageByJN(content, tel, out errorMessage);
                 }
                 else
                 {
