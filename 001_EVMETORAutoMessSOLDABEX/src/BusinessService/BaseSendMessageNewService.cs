@@ -1682,6 +1682,10 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
         {
             try
             {
+                if (!isOpenFlag.Equals(1))
+                {
+                    return;
+                }
                 // Rows come from DataOfSqlServer. They use card_no and card_id, the "ope_date"
                 // column, and flow_id as the batch number.
                 DataTable dt = bllDataSqlServer.GetVipBonusPoints(saveStartSendTiem.ToString(), saveEndSendTiem.ToString());
@@ -1700,8 +1704,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                     string content = bllDataOfSqlServer.SetParamtes(sendContent, mobile, string.Empty, cardId, 0, iBatchNo);
 
                     string acc_num = dr["acc_num"] == null ? string.Empty : dr["acc_num"].ToString();
+                    decimal accNumValue = string.IsNullOrEmpty(acc_num) ? 0 : Convert.ToDecimal(acc_num);
                     //积分奖励替换
-                    if (content.Contains("#bonus_points"))
+                    if (content != null && content.Contains("#bonus_points"))
                     {
                         if (!string.IsNullOrEmpty(acc_num))
                         {
@@ -1727,9 +1732,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                             {
                                 if (sendMessage.SendMessageByJxt(content, mobile, out strMesg))
                                 {
-                                    // Points are converted to decimal again for the record. This
+                                    // Points are recorded as the converted decimal value. This
                                     // happens only after the provider accepted the message.
-                                    bllDataSqlServer.InsertVipBonusPoints(cardId, Convert.ToDecimal(acc_num), branchNo, pay_date, iBatchNo);
+                                    bllDataSqlServer.InsertVipBonusPoints(cardId, accNumValue, branchNo, pay_date, iBatchNo);
                                     bllDataOfSqlServer.InsertLog((content + userEnd).ToString(), mobile, "会员积分奖励自动发送", dr["vip_name"].ToString(), cardId);
                                 }
                                 else
@@ -1744,7 +1749,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                         if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
                         {
                             //入库
-                            bllDataSqlServer.InsertVipBonusPointsWX(cardId, Convert.ToDecimal(acc_num), branchNo, pay_date, content, iBatchNo);
+                            bllDataSqlServer.InsertVipBonusPointsWX(cardId, accNumValue, branchNo, pay_date, content, iBatchNo);
                         }
                     }
 

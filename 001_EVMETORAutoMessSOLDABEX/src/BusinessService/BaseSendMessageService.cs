@@ -1486,6 +1486,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                     // that are not sent.
                     ErrorLog.WriteErrorLog("积分奖励短信内容，flow_id：" + flowId + " ：" + huanyuanStr);
                     string fillAccNum = dr["acc_num"] == null ? string.Empty : dr["acc_num"].ToString();
+                    decimal accNumValue = string.IsNullOrEmpty(fillAccNum) ? 0 : Convert.ToDecimal(fillAccNum);
                     // #point_send is replaced before the empty check. A blank acc_num leaves the
                     // placeholder empty. Other values are shown with two decimals, for example 25
                     // becomes "25.00".
@@ -1512,10 +1513,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                 bool sendResult = this.sendMessage.SendMessageByJxt(huanyuanStr, mobile, out strResultMsg);
                                 if (sendResult)
                                 {
-                                    // Convert.ToDecimal of an empty acc_num throws. The exception
-                                    // ends the pass, and the send has already happened at that
-                                    // point.
-                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, Convert.ToDecimal(fillAccNum), branchNo, operdate, flowId, GlobalVar.Send_flag_wx, huanyuanStr);
+                                    // An empty acc_num is recorded as zero points.
+                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, accNumValue, branchNo, operdate, flowId, GlobalVar.Send_flag_wx, huanyuanStr);
                                     this.bllDataOfSqlServer.InsertLog(huanyuanStr.ToString() + userEnd, mobile, "会员积分奖励自动发送", dr["vip_name"].ToString(), cardId);
                                 }
                                 else
@@ -1525,11 +1524,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                 }
                             }
                         }
-                        // The WeChat record is written even when the text send failed. It needs
-                        // the same acc_num conversion.
+                        // The WeChat record is written even when the text send failed. It uses
+                        // the same converted points.
                         if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
                         {
-                            this.bllDataOfSqlServer.InsertVipBonusPointsWX(cardId, Convert.ToDecimal(fillAccNum), branchNo, operdate, huanyuanStr, flowId);
+                            this.bllDataOfSqlServer.InsertVipBonusPointsWX(cardId, accNumValue, branchNo, operdate, huanyuanStr, flowId);
                         }
 
 
