@@ -274,11 +274,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5
                 string messContent = string.Empty;
                 if (dbMessInfo != null && dbMessInfo.Rows.Count > 0)
                 {
-                    // Every row is sent the message text of the first row, not its own.
+                    // Starts with the first row's text; each row below sets its own text before sending.
                     messContent = dbMessInfo.Rows[0]["mess"].ToString();
                 }
                 foreach (DataRow dr in dbMessInfo.Rows)
                 {
+                    messContent = dr["mess"].ToString();
                     try
                     {
                         // Each row is sent and logged separately. One failure is logged under that

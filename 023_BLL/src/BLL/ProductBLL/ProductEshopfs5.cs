@@ -1011,13 +1011,14 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 string messageContent = string.Empty;
                 if (dtMobilePayMess != null && dtMobilePayMess.Rows.Count > 0)
                 {
-                    // Every row is sent the mess text of the first row, not its own.
+                    // Starts with the first row's text; each row below sets its own text before sending.
                     messageContent = dtMobilePayMess.Rows[0]["mess"].ToString();
                 }
                 // dtMobilePayMess is dereferenced here even though the guard above allows null, so
                 // a null table throws out of this method.
                 foreach (DataRow iRow in dtMobilePayMess.Rows)
                 {
+                    messageContent = iRow["mess"].ToString();
                     try
                     {
                         string tel = iRow["mobile"].ToString();
