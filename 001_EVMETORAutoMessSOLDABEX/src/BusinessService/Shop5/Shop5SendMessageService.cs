@@ -306,12 +306,17 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5
             string mess = string.Empty;
             if (dt != null && dt.Rows.Count > 0)
             {
-                // The text of the first row is sent to every recipient in the result.
+                // Starts with the first row's text; each row below sets its own text before sending.
                 mess = dt.Rows[0]["mess"].ToString();
             }
 
+            if (dt == null)
+            {
+                return;
+            }
             foreach (DataRow dr in dt.Rows)
             {
+                mess = dr["mess"].ToString();
                 // Each recipient has its own try block, so one failure is logged and the rest are
                 // still sent.
                 try
