@@ -174,10 +174,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
             XmlDocument xmlDoc1 = new XmlDocument();
             // No resolver, so DTDs and external entities in the chosen file are not fetched.
             xmlDoc1.XmlResolver = null;
+            try
+            {
             xmlDoc1.Load(web_config);
             XmlNode n1 = xmlDoc1.SelectSingleNode("//connectionStrings");
             // Only the first add entry under the first connectionStrings node is read. If either
-            // is absent, the next line throws, and this handler has no catch.
+            // is absent, the next line throws, and the catch below reports it.
             XmlElement xe1 = (XmlElement)n1.SelectNodes("add")[0];
             string connString = "";
             string eShopEN_ini = textinstallurl.Text+ "\\eShopEN.ini";
@@ -244,6 +246,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
                 this.textExampleName.Focus();
                 this.textExampleName.Select();
                 MessageBox.Show("数据库连接失败，请检查产品安装路径是否选择正确！");
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
         private void GetCoustName()
@@ -539,7 +546,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
                     MessageBox.Show("填写的数据库不属于所选产品，请重新选择");
                     return;
                 }
-                if (!Checked_Product())
+                if ((settingdata == null || !string.Equals(settingdata.DBName, textDbName.Text.Trim(), StringComparison.OrdinalIgnoreCase)) && !Checked_Product())
                 {
                     MessageBox.Show("该产品数据库已存在");
                     return;
@@ -592,9 +599,23 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
                 xmlDoc1.Load(web_config);
                 XmlNode n1 = xmlDoc1.SelectSingleNode("//connectionStrings");
                 XmlElement xe1 = (XmlElement)n1.SelectNodes("add")[0];
-                // This path always Base64-decodes. It does not try the ini-based format that
-                // btnTest_Click handles.
-                string connString = Encoding.ASCII.GetString(Convert.FromBase64String(xe1.GetAttribute("connectionString")));
+                // The ini file's presence selects the stored format, as in btnTest_Click.
+                string connString;
+                string eShopEN_ini = textinstallurl.Text + "\\eShopEN.ini";
+                if (File.Exists(eShopEN_ini))
+                {
+                    JavaScriptSerializer JS = new JavaScriptSerializer();
+                    connString = JS.Deserialize<string>(DES.DESDecrypt(DES.DESDecrypt(xe1.GetAttribute("connectionString"), "<DES_KEY_1>"), "<DES_KEY_2>"));
+                    if (connString == null)
+                    {
+                        MessageBox.Show("请选择正确的路径，并确认所选路径对应系统能正常运行！");
+                        return false;
+                    }
+                }
+                else
+                {
+                    connString = Encoding.ASCII.GetString(Convert.FromBase64String(xe1.GetAttribute("connectionString")));
+                }
                 string port = "";
                 string dataSource = string.Empty;
                 string databaseName = string.Empty;
@@ -628,7 +649,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.FRM
                 }
                 // In this mode the duplicate check runs before the product check, the reverse of
                 // btnSave_Click. A name that fails both therefore shows the duplicate message.
-                if (!Checked_Product(databaseName))
+                if ((settingdata == null || !string.Equals(settingdata.DBName, databaseName.Trim(), StringComparison.OrdinalIgnoreCase)) && !Checked_Product(databaseName))
                 {
                     MessageBox.Show("该产品数据库已存在");
                     return false;
