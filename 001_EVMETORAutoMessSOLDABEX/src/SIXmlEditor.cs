@@ -327,6 +327,10 @@ namespace EVMETOR.AutoMess_SOLDABEX
             {
                 xmlDoc.Load(path);
             }
+            else
+            {
+                xmlDoc.AppendChild(xmlDoc.CreateElement("Config"));
+            }
             XmlNodeList nsList = xmlDoc.SelectNodes("//Config");
             foreach (XmlElement el in nsList)
             {
@@ -385,7 +389,8 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 {
                     XmlElement xe2 = (XmlElement)xe.SelectSingleNode("add[@key='" + key + "']");
 
-                    xe2.SetAttribute("value", keyValue);
+                    if (xe2 != null)
+                        xe2.SetAttribute("value", keyValue);
                     break;
                 }
             }
