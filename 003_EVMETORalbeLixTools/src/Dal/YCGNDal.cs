@@ -777,7 +777,7 @@ namespace EVMETOR.albeLix.Tools.Dal
                 }
                 else
                 {
-                     result=DBCommon.db.ExecuteSql(item.EndScript);
+                     result=DBCommon.db.ExecuteSql(item.EndScript) >= 0 ? 1 : 0;
                 }
             }
             // Each pass overwrites result, so only the count returned for the last item's script
