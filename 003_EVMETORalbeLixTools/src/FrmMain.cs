@@ -26,6 +26,7 @@ namespace EVMETOR.albeLix.Tools
         /// form only while it is true.
         /// </summary>
         private bool beginMove = false;
+        private string lastCleanDate = "";
         //用于记录鼠标坐标
         int currentXPosition;
         /// <summary>
@@ -174,8 +175,10 @@ namespace EVMETOR.albeLix.Tools
             
             if (autocleandata == "1")
             {
-                if(now== cleardatatime)
+                string today = DateTime.Now.ToString("yyyy-MM-dd");
+                if(now== cleardatatime && lastCleanDate != today)
                 {
+                    lastCleanDate = today;
                     // Background thread, so the UI keeps responding while the clean runs. It also
                     // does not keep the process alive, so exiting the app ends a clean that is
                     // still running.
@@ -193,11 +196,18 @@ namespace EVMETOR.albeLix.Tools
         private static void CleanData()
         {
             
-            string SaveRecordDay= Gfunc.GetConfigValue("SaveRecordDay", "30");
-            EVMETOR.Common.CleanData datadel = new EVMETOR.Common.CleanData();
-            // A non-integer SaveRecordDay makes Convert.ToInt32 throw, and nothing on this thread
-            // catches it.
-            datadel.Clean(DateTime.Now.AddDays(-Convert.ToInt32(SaveRecordDay)).ToString("yyyy-MM-dd"));
+            try
+            {
+                string SaveRecordDay= Gfunc.GetConfigValue("SaveRecordDay", "30");
+                EVMETOR.Common.CleanData datadel = new EVMETOR.Common.CleanData();
+                // A non-integer SaveRecordDay makes Convert.ToInt32 throw. The error is written
+                // to the log.
+                datadel.Clean(DateTime.Now.AddDays(-Convert.ToInt32(SaveRecordDay)).ToString("yyyy-MM-dd"));
+            }
+            catch (Exception e)
+            {
+                EVMETOR.Common.FileOper.WriteLog(e.Message);
+            }
         }
 
         /// <summary>
