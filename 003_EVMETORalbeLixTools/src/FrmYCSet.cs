@@ -534,7 +534,7 @@ namespace EVMETOR.albeLix.Tools
                 // check box, not only Params. IsNum is tested first, so Convert.ToInt32 only sees
                 // text that passed it. A value below 7 or a non-number clears Params, after which
                 // btnSave_Click keeps the loaded StartScript.
-                if (!SIString.IsNum(dgvQtSet.Rows[i].Cells["Params"].Value.ToString()) || Convert.ToInt32(dgvQtSet.Rows[i].Cells["Params"].Value) < 7 )
+                if (!SIString.IsNum(Convert.ToString(dgvQtSet.Rows[i].Cells["Params"].Value)) || Convert.ToInt32(dgvQtSet.Rows[i].Cells["Params"].Value) < 7 )
                 {
                     MessageBox.Show("请输入大于7的正整数！");
                     dgvQtSet.Rows[i].Cells["Params"].Value = string.Empty;
