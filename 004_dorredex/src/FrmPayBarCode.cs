@@ -81,6 +81,7 @@ namespace dorredex
             InitializeComponent();
             this.Text = "翼支付条码支付";
             lbTitle.Text = "翼支付条码支付";
+            txtPayMoney.Text = payAmt.ToString("0.00");
             txtAmount.Text = payAmt.ToString("0.00");
         }
         
@@ -795,8 +796,8 @@ namespace dorredex
         {
             // This reverses an order. It returns true on a success reply. A non-success reply sets
             // "交易取消", which the caller treats as finished. A thrown error sets "网络异常！", which
-            // makes the caller ask whether to retry. A null reply leaves _msgbox as the caller set
-            // it.
+            // makes the caller ask whether to retry. A null reply sets a failure message, which
+            // also makes the caller ask whether to retry.
             bool issucessful = false;
             try
             {
@@ -893,6 +894,10 @@ namespace dorredex
                         _msgbox = "交易取消";
                         issucessful = false;
                     }
+                }
+                else
+                {
+                    _msgbox = "交易撤销失败，失败原因:未能连接到服务。";
                 }
             }
             catch (Exception ex)            //用于网络异常会报错
