@@ -234,10 +234,13 @@ namespace EVMETOR.UpgradeTool
                 {
                     // GO is a client-side batch separator that SQL Server does not accept, so the
                     // text is cut into batches and each batch runs separately.
-                    if (strLine.Trim().ToLower().StartsWith("go") && !string.IsNullOrEmpty(str.ToString().Trim()))
+                    if (strLine.Trim().ToLower().Equals("go"))
                     {
-                        cmd.CommandText = str.ToString();
-                        cmd.ExecuteNonQuery();
+                        if (!string.IsNullOrEmpty(str.ToString().Trim()))
+                        {
+                            cmd.CommandText = str.ToString();
+                            cmd.ExecuteNonQuery();
+                        }
                         str.Remove(0, str.Length);
                     }
                     else
@@ -392,9 +395,12 @@ namespace EVMETOR.UpgradeTool
             StreamReader sr = null;
             try
             {
-                // The server object is cached in a static field on the first call. Later calls
-                // reuse that connection and ignore their own servername, uid and pwd.
-                if (sQLServer2008 == null)
+                // The server object is cached in a static field. Later calls reuse it only when
+                // their servername, uid and pwd match the cached connection.
+                if (sQLServer2008 == null
+                    || sQLServer2008.ConnectionContext.ServerInstance != servername
+                    || sQLServer2008.ConnectionContext.Login != uid
+                    || sQLServer2008.ConnectionContext.Password != pwd)
                     sQLServer2008 = new Microsoft.SqlServer.Management.Smo.Server(new Microsoft.SqlServer.Management.Common.ServerConnection(servername, uid, pwd));
                 Microsoft.SqlServer.Management.Smo.DatabaseCollection databaseCollection = sQLServer2008.Databases;
                 Microsoft.SqlServer.Management.Smo.Database database = databaseCollection[dbname];
