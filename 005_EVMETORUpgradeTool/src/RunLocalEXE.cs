@@ -54,6 +54,8 @@ namespace EVMETOR.UpgradeTool
             try
             {
                 Process myPro = Process.Start(prc);
+                myPro.BeginOutputReadLine();
+                myPro.BeginErrorReadLine();
                 myPro.StandardInput.WriteLine(cmdStr);
                 // The trailing exit makes cmd.exe end after running the command; without it,
                 // WaitForExit would never return.
