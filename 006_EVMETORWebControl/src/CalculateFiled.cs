@@ -122,9 +122,9 @@ namespace EVMETOR.WebControl
                              
         protected override DataControlField CreateField()
         {
-            // Clones are built as EditCellField, and CopyProperties casts the new field to that
+            // Clones are built as CalculateFiled, and CopyProperties casts the new field to that
             // type, so both must agree.
-            return new EditCellField();
+            return new CalculateFiled();
         }
 
         public override void ExtractValuesFromCell(IOrderedDictionary dictionary, DataControlFieldCell cell, DataControlRowState rowState, bool includeReadOnly)
@@ -151,13 +151,21 @@ namespace EVMETOR.WebControl
 
         protected override void CopyProperties(DataControlField newField)
         {
-            ((EditCellField)newField).DataField = this.DataField;
-            ((EditCellField)newField).DataFormatString = this.DataFormatString;            
-            ((EditCellField)newField).ReadOnly = this.ReadOnly;            
-            ((EditCellField)newField).TextCSS = this.TextCSS;
-            ((EditCellField)newField).ByteCount = this.ByteCount;            
-            // Only DataField, DataFormatString, ReadOnly, TextCSS and ByteCount are copied here.
-            // AutoPostBack and the IDataField settings are not.
+            ((CalculateFiled)newField).DataField = this.DataField;
+            ((CalculateFiled)newField).DataFormatString = this.DataFormatString;            
+            ((CalculateFiled)newField).ReadOnly = this.ReadOnly;            
+            ((CalculateFiled)newField).TextCSS = this.TextCSS;
+            ((CalculateFiled)newField).ByteCount = this.ByteCount;            
+            ((CalculateFiled)newField).AutoPostBack = this.AutoPostBack;
+            ((CalculateFiled)newField).GlobalFormat = this.GlobalFormat;
+            ((CalculateFiled)newField).GlobalFormatString = this.GlobalFormatString;
+            ((CalculateFiled)newField).PriceGrant = this.PriceGrant;
+            ((CalculateFiled)newField).ColName = this.ColName;
+            ((CalculateFiled)newField).IsSum = this.IsSum;
+            ((CalculateFiled)newField).SumDec = this.SumDec;
+            ((CalculateFiled)newField).ColVisible = this.ColVisible;
+            ((CalculateFiled)newField).PrtVisible = this.PrtVisible;
+            ((CalculateFiled)newField).ColFlag = this.ColFlag;
             base.CopyProperties(newField);
         }   
 
@@ -254,8 +262,10 @@ namespace EVMETOR.WebControl
 
                 switch (this.GlobalFormat)
                 {
-                    // DateTime values are not written to the box.
+                    // DateTime values are formatted with GlobalFormatString.
                     case GlobalFormatType.DateTime:
+                        txtField.Text = DateTime.Parse(value.Trim()).ToString(this.GlobalFormatString);
+                        txtField.ToolTip = txtField.Text;
                         break;
 
                     case GlobalFormatType.Date:
@@ -307,8 +317,8 @@ namespace EVMETOR.WebControl
 
             object objDataItem = DataBinder.GetDataItem(container);
 
-            // A null property value throws here on ToString.
-            return DataBinder.GetPropertyValue(objDataItem, this.DataField).ToString();
+            // A null property value gives an empty string.
+            return Convert.ToString(DataBinder.GetPropertyValue(objDataItem, this.DataField));
         }
 
         protected virtual string LookupValueForView(Control container)
