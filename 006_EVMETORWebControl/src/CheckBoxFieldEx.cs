@@ -364,7 +364,7 @@ namespace EVMETOR.WebControl
             if (ctrField.NamingContainer == null)
                 value = "0";
 
-            strValue = value.ToString();
+            strValue = value == null ? string.Empty : value.ToString();
 
             if (ctrField is CheckBox)
             {
@@ -377,7 +377,7 @@ namespace EVMETOR.WebControl
 
                 // A database null gives an unchecked box. A plain bool is used as it is; any other
                 // type is checked only when its text is exactly "1".
-                if (value.Equals(DBNull.Value))
+                if (value == null || value.Equals(DBNull.Value))
                     chkField.Checked = false;
                 else
                 {
@@ -397,7 +397,7 @@ namespace EVMETOR.WebControl
                 if (!string.IsNullOrEmpty(this.DefaultCheckedField))
                 {
                     value = DataBinder.GetPropertyValue(DataBinder.GetDataItem(ctrField.NamingContainer), this.DefaultCheckedField);
-                    if (value.ToString().Trim() == "1")
+                    if (value != null && value.ToString().Trim() == "1")
                     {
                         chkField.Checked = true;
                     }
@@ -406,9 +406,9 @@ namespace EVMETOR.WebControl
                 // the page, then runs OnClientClick.
                 string js = "$('input[type=checkbox][id!=" + chkField.ClientID + "]').each(function(){ this.checked = false;});";
 
-                // The onclick attribute is added only when OnClientClick is set, so the clearing
-                // script alone is never attached.
-                if (this.OnClientClick != string.Empty)
+                // The onclick attribute is added when OnClientClick is set or in single-selection
+                // mode, where the clearing script may be attached alone.
+                if (this.OnClientClick != string.Empty || !this.AllowMultipleSelection)
                 {
                     if (!this.AllowMultipleSelection)
                     {
