@@ -120,9 +120,8 @@ namespace EVMETOR.WebControl
                 if (txtValue == null)
                     throw new InvalidOperationException("本模块必须存在控件对象!");
 
-                // CheckBox.Text is the label text, not the checked state, so the label rather than
-                // the checked value goes into the dictionary.
-                fieldValue = txtValue.Text;
+                // The checked state goes into the dictionary as TrueString or FalseString.
+                fieldValue = txtValue.Checked ? this.TrueString : this.FalseString;
             }
 
             if (dictionary.Contains(this.DataField))
@@ -158,9 +157,9 @@ namespace EVMETOR.WebControl
                     txtValue.ID = "chk" + this.DataField + rowIndex;
                     // Each click posts the page back.
                     txtValue.AutoPostBack = true;  
-                    // Enabled is set from ReadOnly as is, so ReadOnly true leaves the box
-                    // clickable and false disables it.
-                    txtValue.Enabled = ReadOnly;
+                    // Enabled is the inverse of ReadOnly, so ReadOnly true disables the box
+                    // and false leaves it clickable.
+                    txtValue.Enabled = !ReadOnly;
 					txtValue.CssClass = this.CheckBoxCSS;
                     cell.Controls.Add(txtValue);
                 }
@@ -205,8 +204,8 @@ namespace EVMETOR.WebControl
 
             object objDataItem = DataBinder.GetDataItem(container);
 
-            // A null field value throws here on ToString.
-            return DataBinder.GetPropertyValue(objDataItem, this.DataField).ToString();
+            // A null field value reads as an empty string.
+            return Convert.ToString(DataBinder.GetPropertyValue(objDataItem, this.DataField));
         }
 
         protected virtual string LookupValueForView(Control container)
