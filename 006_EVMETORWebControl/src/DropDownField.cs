@@ -199,7 +199,7 @@ namespace EVMETOR.WebControl
             {
                 DropDownList fromDateBox1 = new DropDownList();
                 fromDateBox1.ToolTip = HeaderText;
-                fromDateBox1.Enabled = ReadOnly;
+                fromDateBox1.Enabled = !ReadOnly;
                 cell.Controls.Add(fromDateBox1);
                 // Binding is hooked up only when both a value column and a lookup table exist.
                 // Otherwise the list stays empty.
@@ -272,7 +272,7 @@ namespace EVMETOR.WebControl
             Object dataItem = DataBinder.GetDataItem(target.NamingContainer);
             // This reads DataValueField, not DataTextField, from the row record, so each record
             // must carry the key column.
-            return DataBinder.GetPropertyValue(dataItem, DataValueField).ToString();
+            return Convert.ToString(DataBinder.GetPropertyValue(dataItem, DataValueField));
         }
 
 
