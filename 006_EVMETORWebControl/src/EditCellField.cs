@@ -208,6 +208,16 @@ namespace EVMETOR.WebControl
         ((EditCellField)newField).TextCSS = TextCSS;
         ((EditCellField)newField).ByteCount = ByteCount;
         ((EditCellField)newField).NegativeNum = NegativeNum;
+        ((EditCellField)newField).AutoPostBack = AutoPostBack;
+        ((EditCellField)newField).GlobalFormat = GlobalFormat;
+        ((EditCellField)newField).GlobalFormatString = GlobalFormatString;
+        ((EditCellField)newField).PriceGrant = PriceGrant;
+        ((EditCellField)newField).ColName = ColName;
+        ((EditCellField)newField).IsSum = IsSum;
+        ((EditCellField)newField).SumDec = SumDec;
+        ((EditCellField)newField).ColVisible = ColVisible;
+        ((EditCellField)newField).PrtVisible = PrtVisible;
+        ((EditCellField)newField).ColFlag = ColFlag;
 
         // The base copy runs last, so header and style settings carry over as well.
         base.CopyProperties(newField);
@@ -383,7 +393,7 @@ namespace EVMETOR.WebControl
         }
         object dataItem = DataBinder.GetDataItem(container);
         // This returns the raw value's ToString. Formatting is done by the caller.
-        return DataBinder.GetPropertyValue(dataItem, DataField).ToString();
+        return Convert.ToString(DataBinder.GetPropertyValue(dataItem, DataField));
     }
 
     /// <summary>
