@@ -247,6 +247,11 @@ namespace EVMETOR.WebControl
             ((EditClickCellField)newField).TextCSS = this.TextCSS;
             ((EditClickCellField)newField).ButtonCSS = this.ButtonCSS;
             ((EditClickCellField)newField).ByteCount = this.ByteCount;
+            ((EditClickCellField)newField).ColName = this.ColName;
+            ((EditClickCellField)newField).GlobalFormat = this.GlobalFormat;
+            ((EditClickCellField)newField).GlobalFormatString = this.GlobalFormatString;
+            ((EditClickCellField)newField).IsSum = this.IsSum;
+            ((EditClickCellField)newField).NegativeNum = this.NegativeNum;
 
             base.CopyProperties(newField);
         }
@@ -301,7 +306,7 @@ namespace EVMETOR.WebControl
                     button.Width = 0;
                     button.Height = 0;
                     button.Text = "...";
-                    button.Visible = false;
+                    button.Visible = true;
                     // Pressing Enter on the button triggers its click, which opens the popup.
                     button.Attributes.Add("onkeydown", "if(event.keyCode==13) { this.click();}");
                     cell.Controls.Add(button);
@@ -428,9 +433,8 @@ namespace EVMETOR.WebControl
                 throw new System.Web.HttpException("No data bound container");
             }
             object obj2 = DataBinder.GetDataItem(container);
-            // A null data value makes ToString throw, so the bound column must never hold null; a
-            // DBNull value turns into an empty string.
-            return DataBinder.GetPropertyValue(obj2, DataField).ToString();
+            // A null or DBNull data value turns into an empty string.
+            return Convert.ToString(DataBinder.GetPropertyValue(obj2, DataField));
         }
 
         protected virtual string LookupValueForView(Control container)
