@@ -212,8 +212,8 @@ namespace EVMETOR.WebControl
         }
 
         /// <summary>
-        /// The IDataField settings, including GlobalFormat and GlobalFormatString, are not copied,
-        /// so a copied field formats as Text.
+        /// The IDataField settings, including GlobalFormat and GlobalFormatString, are copied as
+        /// well.
         /// </summary>
         protected override void CopyProperties(DataControlField newField)
         {
@@ -227,6 +227,15 @@ namespace EVMETOR.WebControl
             ((EditClickReadonlyCellField)newField).TextCSS = this.TextCSS;
             ((EditClickReadonlyCellField)newField).ButtonCSS = this.ButtonCSS;
             ((EditClickReadonlyCellField)newField).ByteCount = this.ByteCount;
+            ((EditClickReadonlyCellField)newField).ColName = this.ColName;
+            ((EditClickReadonlyCellField)newField).IsSum = this.IsSum;
+            ((EditClickReadonlyCellField)newField).SumDec = this.SumDec;
+            ((EditClickReadonlyCellField)newField).ColVisible = this.ColVisible;
+            ((EditClickReadonlyCellField)newField).PrtVisible = this.PrtVisible;
+            ((EditClickReadonlyCellField)newField).ColFlag = this.ColFlag;
+            ((EditClickReadonlyCellField)newField).GlobalFormat = this.GlobalFormat;
+            ((EditClickReadonlyCellField)newField).GlobalFormatString = this.GlobalFormatString;
+            ((EditClickReadonlyCellField)newField).PriceGrant = this.PriceGrant;
 
             base.CopyProperties(newField);
         }
@@ -488,8 +497,7 @@ namespace EVMETOR.WebControl
 
 
         /// <summary>
-        /// The value must not be null: ToString on a null property value throws, while DBNull gives
-        /// an empty string.
+        /// A null or DBNull property value gives an empty string.
         /// </summary>
         protected virtual string LookupValueForEdit(Control container, string fieldName)
         {
@@ -498,7 +506,7 @@ namespace EVMETOR.WebControl
                 throw new System.Web.HttpException("No data bound container");
             }
             object obj2 = DataBinder.GetDataItem(container);
-            return DataBinder.GetPropertyValue(obj2, fieldName).ToString();
+            return Convert.ToString(DataBinder.GetPropertyValue(obj2, fieldName));
         }
 
         protected virtual string LookupValueForView(Control container, string fieldName)
