@@ -176,8 +176,8 @@ namespace EVMETOR.WebControl
             //GlobalFormatType 格式设置
             if (typeId.toLowerCase() == 'quantity' || typeId.toLowerCase() == 'money' || typeId.toLowerCase() == 'price' ||typeId.toLowerCase() == 'rate' )
             {
-                var re = /^[0-9]+.?[0-9]*$/;   //判断字符串是否为正整数     //判断正整数 /^[1-9]+[0-9]*]*$/  
-                var fre = /^-[0-9]+.?[0-9]*$/;  //负整数
+                var re = /^[0-9]+\.?[0-9]*$/;   //判断字符串是否为正整数     //判断正整数 /^[1-9]+[0-9]*]*$/  
+                var fre = /^-[0-9]+\.?[0-9]*$/;  //负整数
                 
                 if (NegativeNum != null)
                 {
@@ -1066,7 +1066,8 @@ namespace EVMETOR.WebControl
                 }
 
                 // The pager row is hidden so it is not exported with the data.
-                this.BottomPagerRow.Visible = false;
+                if (this.BottomPagerRow != null)
+                    this.BottomPagerRow.Visible = false;
                 this.RenderControl(htw);
 
                 HttpContext.Current.Response.Write(sw.ToString());
@@ -1311,7 +1312,7 @@ namespace EVMETOR.WebControl
                             }
                             break;
                         }
-                    case GlobalFormatType.DateTime: txtEdit.Text = DateTime.Parse(txtEdit.Text.Trim()).ToString(dataCol.GlobalFormatString); break;
+                    case GlobalFormatType.DateTime: { DateTime dtValue; txtEdit.Text = DateTime.TryParse(txtEdit.Text.Trim(), out dtValue) ? dtValue.ToString(dataCol.GlobalFormatString) : string.Empty; break; }
                     case GlobalFormatType.Quantity:
                     case GlobalFormatType.Money:
                     case GlobalFormatType.Price:
@@ -1483,7 +1484,7 @@ namespace EVMETOR.WebControl
             for (int i = 0; i < this.Rows[rowIndex].Cells.Count; i++)
             {
                 IDataField idf = this.Columns[i] as IDataField;
-                if (DtSource.Columns.Contains(idf.ColName))
+                if (idf != null && DtSource.Columns.Contains(idf.ColName))
                 {
                     v = curDr[idf.ColName];
                     if (this.Columns[i] is EditCellField)
