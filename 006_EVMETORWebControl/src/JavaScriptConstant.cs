@@ -153,8 +153,8 @@ namespace EVMETOR.WebControl
             //GlobalFormatType 格式设置
             if (typeId.toLowerCase() == 'quantity' || typeId.toLowerCase() == 'money' || typeId.toLowerCase() == 'price' ||typeId.toLowerCase() == 'rate' )
             {
-                var re = /^[0-9]+.?[0-9]*$/;   //判断字符串是否为正整数     //判断正整数 /^[1-9]+[0-9]*]*$/  
-                var fre = /^-[0-9]+.?[0-9]*$/;  //负整数
+                var re = /^[0-9]+\.?[0-9]*$/;   //判断字符串是否为正整数     //判断正整数 /^[1-9]+[0-9]*]*$/  
+                var fre = /^-[0-9]+\.?[0-9]*$/;  //负整数
                 
                 if (NegativeNum != null)
                 {
