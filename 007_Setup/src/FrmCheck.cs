@@ -44,14 +44,13 @@ namespace Setup {
         }
 
         /// <summary>
-        /// Check runs on a worker thread, so BeginUpdate/EndUpdate cover only the Clear. Rows
+        /// Check is queued to run later on the UI thread, so BeginUpdate/EndUpdate cover only the Clear. Rows
         /// arrive later, one by one.
         /// </summary>
         private void frmCheck_Load(object sender, EventArgs e) {
             listCheckList.BeginUpdate();
             listCheckList.Items.Clear();
-            Thread th = new Thread(new ThreadStart(this.Check));
-            th.Start();
+            this.BeginInvoke(new MethodInvoker(this.Check));
             listCheckList.EndUpdate();
         }
 
@@ -339,8 +338,7 @@ namespace Setup {
             // at the end or in the catch.
             listCheckList.BeginUpdate();
             listCheckList.Items.Clear();
-            Thread th = new Thread(new ThreadStart(this.Check));
-            th.Start();
+            this.BeginInvoke(new MethodInvoker(this.Check));
             listCheckList.EndUpdate();
         }
 
