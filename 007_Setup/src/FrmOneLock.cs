@@ -88,8 +88,9 @@ namespace Setup
                         if (string.IsNullOrEmpty(position))
                         {
                             MessageBox.Show(this, "获取安装信息异常,安装无法继续!\r\n安装位置信息异常", SetupConfig.AppName + SetupConfig.Version);
-                            // Returning here skips Show and the remaining keys, leaving later used
-                            // slots still labelled as free.
+                            // The slot of this entry is unknown, so the form closes as the catch
+                            // below does rather than offering slots that may be in use.
+                            Close();
                             return;
                         }
 
