@@ -410,7 +410,7 @@ namespace Setup
 
                     if (!System.String.IsNullOrEmpty(maxVersion))
                     {
-                        // The major number selects the product year. 8 fails, 9 warns, 10 to 14
+                        // The major number selects the product year. 8 fails, 9 warns, 10 to 16
                         // pass, and any other major fails as unknown.
                         switch (maxVersion.Split('.')[0])
                         {
@@ -441,6 +441,14 @@ namespace Setup
                             case "14":
                                 msg = "已通过";
                                 returnVal = "Microsoft SQL Server 2017 " + edition;
+                                break;
+                            case "15":
+                                msg = "已通过";
+                                returnVal = "Microsoft SQL Server 2019 " + edition;
+                                break;
+                            case "16":
+                                msg = "已通过";
+                                returnVal = "Microsoft SQL Server 2022 " + edition;
                                 break;
                             default:
                                 msg = "未通过";
