@@ -153,7 +153,10 @@ namespace PosServer
                     node.Nodes.Add(newNode);
                     // The tree is built depth first, keyed by code. Parent codes must not form a
                     // cycle, or this recursion never ends.
-                    SetNodeMultiLevel(itemNo, newNode);
+                    if (!string.IsNullOrEmpty(itemNo))
+                    {
+                        SetNodeMultiLevel(itemNo, newNode);
+                    }
                 }
             }
         }
