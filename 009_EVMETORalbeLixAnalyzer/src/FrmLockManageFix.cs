@@ -86,6 +86,8 @@ namespace EVMETOR.albeLix.Analyzer
 
         public void FixLock()
         {
+            bool _bStop = false;
+            ServiceController service3 = null;
             try
             {
                 MyThreadMessageProg message = ShowMessageProg;
@@ -118,11 +120,11 @@ namespace EVMETOR.albeLix.Analyzer
                 string _desFile = _binnPath + @"\issGetInfoX90.dll"; // 目标文件路径
                 string _desFile2 = _binnPath + @"\issGetInfo90.dll"; // 目标文件路径
 
-                bool _bStop = false;
+                _bStop = false;
                 //停掉环境2的SQL Server Agent服务
                 message("关闭 SQL Server Agent 服务...", 10);
                 bool isexit = false;
-                ServiceController service3 = null;
+                service3 = null;
                 // The service name is compared case-insensitively. If the service is not found, it
                 // cannot be stopped from here, so the user must stop it by hand or cancel.
                 isexit = ServiceIsExisted("SQLSERVERAGENT");
@@ -280,6 +282,18 @@ namespace EVMETOR.albeLix.Analyzer
             {
                 // The early returns in the try block also pass through here, so the button, the
                 // close control and the Esc key are always restored.
+                if (_bStop && service3 != null)
+                {
+                    try
+                    {
+                        service3.Refresh();
+                        if (service3.Status == ServiceControllerStatus.Stopped)
+                        {
+                            service3.Start();
+                        }
+                    }
+                    catch (Exception exAgent) { FileOper.WriteLog(exAgent.Message); }
+                }
                 btnStartFix.Enabled = true;
                 SetCloseEnable(true);
                 CancelButton = _baseCancelButton;
