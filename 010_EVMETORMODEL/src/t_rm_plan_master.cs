@@ -86,10 +86,10 @@ namespace EVMETOR.MODEL
         /// </summary>           
         public string rule_flag
         {
-            // This property reads and writes _rule_no, the same field as rule_no, so setting
-            // either one changes both, and _rule_flag is never touched.
-            set { _rule_no = value; }
-            get { return _rule_no; }
+            // This property reads and writes _rule_flag, its own field, separate from the
+            // _rule_no field behind rule_no.
+            set { _rule_flag = value; }
+            get { return _rule_flag; }
         }
         /// <summary>
         /// 规则编号
