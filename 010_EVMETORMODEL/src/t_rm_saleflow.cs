@@ -582,9 +582,10 @@ namespace EVMETOR.MODEL
         /// </summary>
         public t_rm_plan_master_extend CurPlanBak
         {
-            get { return _curPlan; }
-            set { _curPlan = value; }
+            get { return _curPlanBak; }
+            set { _curPlanBak = value; }
         }
+        private t_rm_plan_master_extend _curPlanBak;
 
         /// <summary>
         /// Starts empty; a shallow Clone shares this same list.
