@@ -1035,7 +1035,7 @@ namespace EVMETOR.DownLoad
                         {
                             minTS = _minTS;
                             ts = 0;
-                            IsCmData = _ws.IsCmData(RetailGlobal.BranchNo, RetailGlobal.PosId, "t_bd_item_info", -1);
+                            IsCmData = _ws.IsCmData(RetailGlobal.BranchNo, RetailGlobal.PosId, "t_rm_vip_info", -1);
                             RetailGlobal.Bll.CleanVipInfo();
                         }
                         else
@@ -1346,7 +1346,7 @@ namespace EVMETOR.DownLoad
                         threadEvent(true);
 
                         showMsgProg("正在测试服务器连接，准备下一次下载...", 4);
-                        Gfunc.TestConnectionBD();
+                        RetailGlobal.IsConnectonServer = Gfunc.TestConnectionBD();
                         if (RetailGlobal.IsConnectonServer)
                         {
                             showMsgProg("正常连接服务器...", 100);
@@ -1358,7 +1358,7 @@ namespace EVMETOR.DownLoad
                         }
                         Thread.Sleep(200);
                     }
-                    if (RetailGlobal.IsConnectonServer)
+                    if (!RetailGlobal.IsConnectonServer)
                     {
                         break;
                     }
