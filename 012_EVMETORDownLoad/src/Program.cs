@@ -83,7 +83,7 @@ namespace EVMETOR.DownLoad
         /// <param name="e"></param>
         static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            EVMETOR.Common.TraceHelper.WriteLine(string.Format("时间：{0}，系统UI线程异常退出 退出原因：" + e.ToString(), DateTime.Now));
+            EVMETOR.Common.TraceHelper.WriteLine(string.Format("时间：{0}，系统UI线程异常退出 退出原因：{1}", DateTime.Now, e.Exception));
         }
 
 
