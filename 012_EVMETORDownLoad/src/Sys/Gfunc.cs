@@ -165,7 +165,7 @@ namespace EVMETOR.DownLoad.Sys
             try
             {
                 XmlDocument ObjXmlDoc = new XmlDocument();
-                ObjXmlDoc.Load("Application.xml");
+                ObjXmlDoc.Load(Application.StartupPath + "\\Application.xml");
 
                 XmlNamespaceManager nsManager = new XmlNamespaceManager(ObjXmlDoc.NameTable);
                 XmlNode node;
@@ -234,7 +234,6 @@ namespace EVMETOR.DownLoad.Sys
                 {
                     RetailGlobal.AppTitle = "  ";
                 }
-                RetailGlobal.Bll.dbClose();
             }
             else
             {
@@ -270,6 +269,7 @@ namespace EVMETOR.DownLoad.Sys
                     RetailGlobal.TradeName = "商业门店销售系统";
                     break;
             }
+            RetailGlobal.Bll.dbClose();
          
             RetailGlobal.AppTitle = RetailGlobal.TradeName;
 
