@@ -300,7 +300,7 @@ namespace EVMETOR.DownLoad.Sys
                 case "#0179": msgTxt = "是否确定删除所选挂单信息？"; break;
                 case "#0180": msgTxt = "无商品挂过单或数据损坏！"; break;
                 case "#0181": msgTxt = "调出挂单成功！"; break;
-                case "#0182": msgTxt = "挂单小票的营业员是[{0}]，当前营业员是[{2}]，\n请确认是否用当前营业员替换？";
+                case "#0182": msgTxt = "挂单小票的营业员是[{0}]，当前营业员是[{1}]，\n请确认是否用当前营业员替换？";
                     break;
                 case "#0183": msgTxt = "当前已有商品销售，查询交易查询键无效!"; break;
                 case "#0184": msgTxt = "当前已交易查询键状态,按“结算”键返回销售!"; break;
