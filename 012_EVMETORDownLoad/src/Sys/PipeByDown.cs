@@ -124,7 +124,14 @@ namespace EVMETOR.DownLoad.Sys
                 string processFilePath;
                 foreach (Process pro in process)
                 {
-                    processFilePath = pro.MainModule.FileName;
+                    try
+                    {
+                        processFilePath = pro.MainModule.FileName;
+                    }
+                    catch (Exception)
+                    {
+                        continue;
+                    }
                     if (filepath.Equals(processFilePath, StringComparison.InvariantCultureIgnoreCase))
                     {
                         flag = true;
@@ -285,9 +292,13 @@ namespace EVMETOR.DownLoad.Sys
                                         // callback runs on a pool thread, outside lockSendData.
                                         pipe.PiperTimerEvent(10000, () =>
                                         {
-                                            sendResult = SendAction();
+                                            GetSendResult timerResult = SendAction();
+                                            if (timerResult != null)
+                                            {
+                                                sendResult = timerResult;
+                                            }
                                             //父调用终止
-                                            if (sendResult.IsSend)
+                                            if (timerResult != null && timerResult.IsSend)
                                             {
                                                 pipe.PipeStop(sendPipName);
                                                 Gfunc.WriteEvmetorLog("信息已中止 {0}", data);
