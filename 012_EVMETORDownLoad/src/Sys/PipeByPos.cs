@@ -102,7 +102,15 @@ namespace EVMETOR.DownLoad.Sys
                 string processFilePath;
                 foreach (Process pro in process)
                 {
-                    processFilePath = pro.MainModule.FileName;
+                    try
+                    {
+                        processFilePath = pro.MainModule.FileName;
+                    }
+                    catch (Exception)
+                    {
+                        // The process exited or its module cannot be read; skip it.
+                        continue;
+                    }
                     if (filepath.Equals(processFilePath, StringComparison.InvariantCultureIgnoreCase))
                     {
                         flag = true;
@@ -221,7 +229,7 @@ namespace EVMETOR.DownLoad.Sys
                                 if (flag)
                                 {
                                     ActionBySend(true, string.Format("信息 {0} 已发送", data), data);
-                                    SendCommand = string.Empty;
+                                    Interlocked.CompareExchange(ref _sendCommand, string.Empty, data);
                                 }
                                 // Reported after every attempt, successful or not, with data
                                 // "end".
