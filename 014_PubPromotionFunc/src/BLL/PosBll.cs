@@ -156,7 +156,14 @@ namespace PubPromotionFunc.BLL
                     // shared union result loaded above is filtered by plan_no and row_id below.
                     if (planDt.Rows.Count > 499)
                     {
-                        dtt = _dal.GetPlanDetail(_dal.GetPlanDetailSQL(tm.plan_no, RowId));
+                        if (row["rule_no"].ToString() == "FU" || row["rule_no"].ToString() == "FK" || row["rule_no"].ToString() == "FM")
+                        {
+                            dtt = _dal.GetPlanDetail(_dal.GetPlanDetailFuSql(tm.plan_no, RowId));
+                        }
+                        else
+                        {
+                            dtt = _dal.GetPlanDetail(_dal.GetPlanDetailSQL(tm.plan_no, RowId));
+                        }
                     }
                     foreach (DataRow rows in dtt.Rows)
                     {
