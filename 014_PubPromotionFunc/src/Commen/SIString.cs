@@ -128,11 +128,10 @@ namespace PubPromotionFunc.Commen
             }
             // Currency symbols are stripped before parsing, so "￥12" yields 12.
             obj = obj.ToString().Replace("￥", "").Replace("$", "");
-            // Int16.Parse throws FormatException on any text containing a dot, such as "1.5", so
-            // this branch never reaches the TryParse fallback.
+            // Text containing a dot, such as "1.5", is not a whole number and returns defInt.
             if (obj.ToString().Contains("."))
             {
-                obj = Int16.Parse(obj.ToString());
+                return defInt;
             }
             if (Int16.TryParse(obj.ToString(), out intT))
             {
@@ -209,7 +208,8 @@ namespace PubPromotionFunc.Commen
             }
             else
             {
-                return DateTime.Parse(obj.ToString());
+                DateTime dtT;
+                return DateTime.TryParse(obj.ToString(), out dtT) ? dtT : dtDef;
             }
         }
 
@@ -459,6 +459,7 @@ namespace PubPromotionFunc.Commen
             {
                 if (strlen > len)
                 {
+                    itemNamel = unitlen;
                     for (int i = 0; i < unitlen; i++)
                     {
                         // The loop counts the code point rather than Encoding.Default bytes. The
@@ -474,10 +475,11 @@ namespace PubPromotionFunc.Commen
                         }
                         if (prelen > len)
                         {
-                            // When the next character would overflow, the chunk ends before it. An
+                            // When the next character would overflow, the chunk ends before it,
+                            // unless it is the first. An
                             // exact fit includes it. For example "AB中文" with len 3 splits into
                             // "AB", "中", "文".
-                            itemNamel = i;
+                            itemNamel = Math.Max(i, 1);
                             break;
                         }
                         else if (prelen == len)
