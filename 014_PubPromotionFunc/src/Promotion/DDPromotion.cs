@@ -171,9 +171,13 @@ namespace PubPromotionFunc.Promotion
 
             if (master.DicParm.ContainsKey("R1"))
             {
-                // There is no zero check here. A missing R1 gives a rate of 0, and any matched
-                // line with a positive sale price then drops to 0.
+                // A missing or zero R1 means the plan does nothing, and false is returned.
                 rate = SIString.TryDec(master.DicParm["R1"]);
+            }
+
+            if (rate == 0)
+            {
+                return false;
             }
                         
             foreach (t_rm_saleflow itsale in listSaleFlow)
