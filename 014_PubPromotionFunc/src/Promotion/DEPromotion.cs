@@ -95,12 +95,13 @@ namespace PubPromotionFunc.Promotion
             // split.
             if (arrOddSaleFlow.Count > 0)
             {
-                // This predicate leaves out the CheckProYearSeason test. An unsplit line that only
-                // failed the season test is therefore removed as well.
+                // This predicate includes the CheckProYearSeason test, so an unsplit line that
+                // failed the season test is kept.
                 listSaleFlow.RemoveAll(t => { 
                     return t.sale_qnty > 1
                         && (t.sale_price != 0 || t.sell_way != 'C')
-                        && t.Gift_type != "1" && t.suit_flag != "Y" && t.suit_flag != "N"; });
+                        && t.Gift_type != "1" && t.suit_flag != "Y" && t.suit_flag != "N"
+                        && PubAssistanceFunc.CheckProYearSeason(planModel, t); });
                 listSaleFlow.AddRange(arrOddSaleFlow);
             }
             // Fractional lines are taken out here and appended again only after the alternation
@@ -109,7 +110,8 @@ namespace PubPromotionFunc.Promotion
             {
                 listSaleFlow.RemoveAll(t =>
                 {
-                    return t.sale_qnty > 0 && t.sale_qnty < 1 && (t.sale_price != 0 || t.sell_way != 'C') && t.Gift_type != "1";
+                    return t.sale_qnty > 0 && t.sale_qnty < 1 && (t.sale_price != 0 || t.sell_way != 'C') && t.Gift_type != "1"
+                        && t.suit_flag != "Y" && t.suit_flag != "N" && PubAssistanceFunc.CheckProYearSeason(planModel, t);
                 });
             }
             foreach (t_rm_saleflow item in listSaleFlow)
