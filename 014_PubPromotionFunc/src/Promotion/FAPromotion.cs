@@ -56,9 +56,11 @@ namespace PubPromotionFunc.Promotion
 
                 bool rigTot = true;
                 int rigTotIndex = 1;
+                decimal woQty = PubAssistanceFunc.GetWOAmtQty(listSaleFlow, planModel);
 
-                // For the W and O ranges, the highest T threshold wins, and its R value becomes
-                // the reduction. A T value of "9999999" is skipped without stopping the scan.
+                // For the W and O ranges, the highest T threshold that the in-scope quantity
+                // reaches wins, and its R value becomes the reduction. A T value of "9999999" is
+                // skipped without stopping the scan.
                 while (rigTot)
                 {
                     string strKey = "T" + rigTotIndex.ToString();
@@ -79,7 +81,7 @@ namespace PubPromotionFunc.Promotion
 
                     // Only a strictly larger threshold replaces the current one, so for equal
                     // thresholds the first one keeps its R value.
-                    if (SIString.TryDec(planModel.DicParm[strKey]) > tmpTotAmt)
+                    if (SIString.TryDec(planModel.DicParm[strKey]) > tmpTotAmt && SIString.TryDec(planModel.DicParm[strKey]) <= woQty)
                     {
                         tmpTotAmt = SIString.TryDec(planModel.DicParm[strKey]);
                         totAmt = tmpTotAmt;
