@@ -172,15 +172,15 @@ namespace PubPromotionFunc.Promotion
                     singleMultiple = (int)(allModel.Qty / unitTot);
                 else if (planModel.range_flag == "B")
                 {
-                    // Find returns null when the receipt has no group for the configured brand,
-                    // and reading Qty then throws.
+                    // Find returns null when the receipt has no group for the configured brand;
+                    // that quantity counts as zero.
                     GroupModel tmpBrand = listBrand.Find(o => o.GroupNo == strNo);
-                    singleMultiple = (int)(tmpBrand.Qty / unitTot);
+                    singleMultiple = tmpBrand == null ? 0 : (int)(tmpBrand.Qty / unitTot);
                 }
                 else if (planModel.range_flag == "C")
                 {
                     GroupModel tmpClass = listCls.Find(o => o.GroupNo == strNo);
-                    singleMultiple = (int)(tmpClass.Qty / unitTot);
+                    singleMultiple = tmpClass == null ? 0 : (int)(tmpClass.Qty / unitTot);
                 }
                 else if (planModel.range_flag == "I")
                 {
@@ -256,12 +256,12 @@ namespace PubPromotionFunc.Promotion
             else if (planModel.range_flag == "B")
             {
                 GroupModel gmBrand = listBrand.Find(o => o.GroupNo == strNo);
-                curAmt = gmBrand.Qty;
+                curAmt = gmBrand == null ? 0 : gmBrand.Qty;
             }
             else if (planModel.range_flag == "C")
             {
                 GroupModel gmCls = listCls.Find(o => o.GroupNo == strNo);
-                curAmt = gmCls.Qty;
+                curAmt = gmCls == null ? 0 : gmCls.Qty;
             }
             else if (planModel.range_flag == "I")
             {

@@ -199,12 +199,12 @@ namespace PubPromotionFunc.Promotion
                 else if (planModel.range_flag == "B")
                 {
                     GroupModel tmpBrand = listBrand.Find(o => o.GroupNo == strNo);
-                    singleMultiple = (int)(tmpBrand.Qty / unitTot);
+                    singleMultiple = tmpBrand == null ? 0 : (int)(tmpBrand.Qty / unitTot);
                 }
                 else if (planModel.range_flag == "C")
                 {
                     GroupModel tmpClass = listCls.Find(o => o.GroupNo == strNo);
-                    singleMultiple = (int)(tmpClass.Qty / unitTot);
+                    singleMultiple = tmpClass == null ? 0 : (int)(tmpClass.Qty / unitTot);
                 }
                 else if (planModel.range_flag == "I")
                 {

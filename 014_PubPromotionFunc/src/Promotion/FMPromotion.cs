@@ -207,15 +207,15 @@ namespace PubPromotionFunc.Promotion
                 }
                 else if (planModel.range_flag == "B")
                 {
-                    // Find returns null when the brand or class group is absent, and reading Amt
-                    // from null then throws.
+                    // Find returns null when the brand or class group is absent; that amount
+                    // counts as zero.
                     GroupModel gm = listBrand.Find(o => o.GroupNo == strNo);
-                    NeedQty = (int)((gm.Amt) / T2);
+                    NeedQty = gm == null ? 0 : (int)((gm.Amt) / T2);
                 }
                 else if (planModel.range_flag == "C")
                 {
                     GroupModel gm = listCls.Find(o => o.GroupNo == strNo);
-                    NeedQty = (int)((gm.Amt) / T2);
+                    NeedQty = gm == null ? 0 : (int)((gm.Amt) / T2);
                 }
                 else if (planModel.range_flag == "I")
                 {
@@ -238,12 +238,12 @@ namespace PubPromotionFunc.Promotion
             else if (planModel.range_flag == "B")
             {
                 GroupModel gm = listBrand.Find(o => o.GroupNo == strNo);
-                planAmt = gm.Amt;
+                planAmt = gm == null ? 0 : gm.Amt;
             }
             else if (planModel.range_flag == "C")
             {
                 GroupModel gm = listCls.Find(o => o.GroupNo == strNo);
-                planAmt = gm.Amt;
+                planAmt = gm == null ? 0 : gm.Amt;
             }
             else if (planModel.range_flag == "I")
             {

@@ -154,15 +154,14 @@ namespace PubPromotionFunc.Promotion
                 }
                 else if (planModel.range_flag == "B")
                 {
-                    // Find returns null when the group is absent. The Amt read that follows
-                    // assumes the group exists.
+                    // Find returns null when the group is absent; that amount counts as zero.
                     GroupModel fGroupModel = listBrand.Find(o => o.GroupNo == strNo);
-                    FSNum = (int)(fGroupModel.Amt / FSMount);
+                    FSNum = fGroupModel == null ? 0 : (int)(fGroupModel.Amt / FSMount);
                 }
                 else if (planModel.range_flag == "C")
                 {
                     GroupModel fGroupModel = listCls.Find(o => o.GroupNo == strNo);
-                    FSNum = (int)(fGroupModel.Amt / FSMount);
+                    FSNum = fGroupModel == null ? 0 : (int)(fGroupModel.Amt / FSMount);
                 }
                 else if (planModel.range_flag == "I")
                 {
@@ -187,12 +186,12 @@ namespace PubPromotionFunc.Promotion
             else if (planModel.range_flag == "B")
             {
                 GroupModel fGroupModel = listBrand.Find(o => o.GroupNo == strNo);
-                nTotalMount = fGroupModel.Amt;
+                nTotalMount = fGroupModel == null ? 0 : fGroupModel.Amt;
             }
             else if (planModel.range_flag == "C")
             {
                 GroupModel fGroupModel = listCls.Find(o => o.GroupNo == strNo);
-                nTotalMount = fGroupModel.Amt;
+                nTotalMount = fGroupModel == null ? 0 : fGroupModel.Amt;
 
             }
             else if (planModel.range_flag == "I")

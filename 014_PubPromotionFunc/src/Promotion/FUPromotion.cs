@@ -113,11 +113,11 @@ namespace PubPromotionFunc.Promotion
                 }
                 else if (planModel.range_flag == "B")
                 {
-                    n = (int)(listBrand.Find(o => o.GroupNo == strNo).Amt / stepAmt);
+                    n = (int)((listBrand.Find(o => o.GroupNo == strNo) ?? new GroupModel()).Amt / stepAmt);
                 }
                 else if (planModel.range_flag == "C")
                 {
-                    n = (int)(listCls.Find(o => o.GroupNo == strNo).Amt / stepAmt);
+                    n = (int)((listCls.Find(o => o.GroupNo == strNo) ?? new GroupModel()).Amt / stepAmt);
                 }
                 else if (planModel.range_flag == "I")
                 {
@@ -140,11 +140,11 @@ namespace PubPromotionFunc.Promotion
             }
             else if (planModel.range_flag == "B")
             {
-                stepMoney = listBrand.Find(o => o.GroupNo == strNo).Amt;
+                stepMoney = (listBrand.Find(o => o.GroupNo == strNo) ?? new GroupModel()).Amt;
             }
             else if (planModel.range_flag == "C")
             {
-                stepMoney = listCls.Find(o => o.GroupNo == strNo).Amt;
+                stepMoney = (listCls.Find(o => o.GroupNo == strNo) ?? new GroupModel()).Amt;
             }
             else if (planModel.range_flag == "I")
             {
