@@ -62,25 +62,21 @@ namespace PubPromotionFunc.Promotion
                     }
                     t_rm_saleflow model = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, ItemNo, Qty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
 
-                    model.last_item_name = RetailGlobal.Bll.ItemNameFormat(model.item_no, model.item_name);
                     if (model != null)
                     {
+                        model.last_item_name = RetailGlobal.Bll.ItemNameFormat(model.item_no, model.item_name);
                         if (model.stock_type == "P")
                         {
                             // The loop repeats until a batch is taken or the cashier confirms
-                            // giving no batch. A single batch that fails verification simply loops
-                            // again with a new selector.
+                            // giving no batch. A single batch that fails verification opens
+                            // the selector instead.
                             while (true)
                             {
                                 // PosSaleWay.Return is passed here for a gift line, and the
                                 // current sale lines go along as well.
                                 IBarCodeSelect frm = createBarCodeSelect(model, PosSaleWay.Return, listSaleFlow);
-                                if (1 == frm.GetBatchCount())
+                                if (1 == frm.GetBatchCount() && frm.OneBatchVerification())
                                 {
-                                    if (!frm.OneBatchVerification())
-                                    {
-                                        continue;
-                                    }
                                     model.item_barcode = frm.ItemBarCode;
                                     model.produce_date = frm.ProduceDate;
                                     model.valid_date = frm.ValidDate;
@@ -258,10 +254,8 @@ namespace PubPromotionFunc.Promotion
                             sion.sale_money = sion.sale_qnty * sion.sale_price;
                             sion.source_money = sion.sale_qnty * sion.source_price; //进价小计
 
-                            // This sets the limit to the leftover quantity minus the old limit.
-                            // With the qty-10 line above and limit 4, it becomes 6 − 4 = 2, and
-                            // tagging continues with that.
-                            L_result = sion.sale_qnty - L_result;
+                            // The clone uses up the whole remaining limit.
+                            L_result = 0;
                             export.TotPlan.Add(extend);
                             extlist.Add(export);
                         }
@@ -312,21 +306,16 @@ namespace PubPromotionFunc.Promotion
                     }
                     t_rm_saleflow model = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, ItemNo, Qty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
 
-                    model.last_item_name = RetailGlobal.Bll.ItemNameFormat(model.item_no, model.item_name);
-
                     if (model != null)
                     {
+                        model.last_item_name = RetailGlobal.Bll.ItemNameFormat(model.item_no, model.item_name);
                         if (model.stock_type == "P")
                         {
                             while (true)
                             {
                                 IBarCodeSelect frm = createBarCodeSelect(model, PosSaleWay.Return, listSaleFlow);
-                                if (1 == frm.GetBatchCount())
+                                if (1 == frm.GetBatchCount() && frm.OneBatchVerification())
                                 {
-                                    if (!frm.OneBatchVerification())
-                                    {
-                                        continue;
-                                    }
                                     model.item_barcode = frm.ItemBarCode;
                                     model.produce_date = frm.ProduceDate;
                                     model.valid_date = frm.ValidDate;
@@ -468,9 +457,8 @@ namespace PubPromotionFunc.Promotion
                             sion.sale_money = sion.sale_qnty * sion.sale_price;
                             sion.source_money = sion.sale_qnty * sion.source_price; //进价小计
 
-                            // Same leftover arithmetic as in the overload above: leftover quantity
-                            // minus the old limit.
-                            L_result = sion.sale_qnty - L_result;
+                            // As in the overload above, the clone uses up the remaining limit.
+                            L_result = 0;
                             export.TotPlan.Add(extend);
                             extlist.Add(export);
                         }
