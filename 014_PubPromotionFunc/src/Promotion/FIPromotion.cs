@@ -54,7 +54,10 @@ namespace PubPromotionFunc.Promotion
                         // not skip zero quantities.
                         t_rm_saleflow model = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, ItemNo, Qty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
 
-                        totMoney = totMoney + SIString.TryDec(model.sale_price, 0);
+                        if (model != null)
+                        {
+                            totMoney = totMoney + SIString.TryDec(model.sale_price, 0);
+                        }
                     }
                 }
 
@@ -82,21 +85,17 @@ namespace PubPromotionFunc.Promotion
                     }
                     t_rm_saleflow model = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, ItemNo, Qty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
 
-                    model.last_item_name = RetailGlobal.Bll.ItemNameFormat(model.item_no, model.item_name);
-
                     if (model != null)
                     {
+                        model.last_item_name = RetailGlobal.Bll.ItemNameFormat(model.item_no, model.item_name);
+
                         if (model.stock_type == "P")
                         {
                             while (true)
                             {
                                 IBarCodeSelect frm = createBarCodeSelect(model, PosSaleWay.Return, listSaleFlow);
-                                if (1 == frm.GetBatchCount())
+                                if (1 == frm.GetBatchCount() && frm.OneBatchVerification())
                                 {
-                                    if (!frm.OneBatchVerification())
-                                    {
-                                        continue;
-                                    }
                                     model.item_barcode = frm.ItemBarCode;
                                     model.produce_date = frm.ProduceDate;
                                     model.valid_date = frm.ValidDate;

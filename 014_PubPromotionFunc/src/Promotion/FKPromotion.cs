@@ -137,16 +137,12 @@ namespace PubPromotionFunc.Promotion
                         {
                             bool BatchSelected = false;
                             // Loops until a batch is chosen or the cashier confirms giving no
-                            // batch. Failing the single-batch check asks again.
+                            // batch. Failing the single-batch check opens the selector.
                             while (true)
                             {
                                 IBarCodeSelect FBarCodeSelect = createBarCodeSelect.Invoke(s, PosSaleWay.Return, listSaleFlow);
-                                if (FBarCodeSelect.GetBatchCount() == 1)
+                                if (FBarCodeSelect.GetBatchCount() == 1 && FBarCodeSelect.OneBatchVerification())
                                 {
-                                    if (!FBarCodeSelect.OneBatchVerification())
-                                    {
-                                        continue;
-                                    }
                                     s.item_barcode = FBarCodeSelect.ItemBarCode;
                                     s.produce_date = FBarCodeSelect.ProduceDate;
                                     s.valid_date = FBarCodeSelect.ValidDate;

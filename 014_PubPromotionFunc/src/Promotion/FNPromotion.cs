@@ -92,6 +92,12 @@ namespace PubPromotionFunc.Promotion
                         // settles batches. The lines that actually join the sale are fetched again
                         // in the second loop.
                         t_rm_saleflow itemSaleFlow = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, strItemNo, curSaleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
+                        if (itemSaleFlow == null)
+                        {
+                            sendFrm.ArrSelectedRow[j] = null;
+                            i--;
+                            continue;
+                        }
                         //根据VIP和原价类型选择的是原价还是VIP价，最终改变的应该是售价
                         //将原价金额赋值
                         totSoure += SIString.TryDec(itemSaleFlow.sale_price);
@@ -172,11 +178,10 @@ namespace PubPromotionFunc.Promotion
                         continue;
 
                     t_rm_saleflow itemSaleFlow = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, strItemNo, curSaleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
-                    //对于调整了方案后，重新录入的商品名称需要重新格式化！
-                    itemSaleFlow.last_item_name = RetailGlobal.Bll.ItemNameFormat(itemSaleFlow.item_no, itemSaleFlow.item_name);
-
                     if (itemSaleFlow != null)
                     {
+                        //对于调整了方案后，重新录入的商品名称需要重新格式化！
+                        itemSaleFlow.last_item_name = RetailGlobal.Bll.ItemNameFormat(itemSaleFlow.item_no, itemSaleFlow.item_name);
                         //根据VIP和原价类型选择的是原价还是VIP价，最终改变的应该是售价
                         decimal itemPrice = SIString.TryDec(itemSaleFlow.sale_price);
                         //赠送商品销售方式强制为正常销售。
