@@ -34,7 +34,7 @@ namespace PubPromotionFunc.Promotion
             string ItemNo = string.Empty;
             decimal SaleQty = 0;
             decimal M1 = 0, R1 = 0, SumGetMoney = 0, SumItemMoney = 0;
-            int n = 0;
+            int n = 0, GiftNo = 0;
             // The barcode check runs first, so a plan that fails it shows no dialog and changes
             // nothing in the sale.
             if (!RetailGlobal.Bll.CheckSendBarcode(planModel.plan_no, (Decimal)planModel.row_id))
@@ -55,10 +55,11 @@ namespace PubPromotionFunc.Promotion
                     i++;
                 }
             }
-            // ItemQty is never reset between items, so quantities of earlier required items count
-            // toward later ones. One matching item reaching its threshold is enough to qualify.
+            // ItemQty is reset for each item, so only that item's quantity counts toward its
+            // threshold. One matching item reaching its threshold is enough to qualify.
             foreach (string item in DicItem.Keys)
             {
+                ItemQty = 0;
                 foreach (t_rm_saleflow model in listSaleFlow)
                 {
                     if (model.item_no == item)
@@ -130,7 +131,18 @@ namespace PubPromotionFunc.Promotion
                         ItemNo = SIString.TryStr(se.ArrSelectedRow[k].Cells["item_no"].Value);
                         // An empty quantity cell defaults to 1.
                         SaleQty = SIString.TryDec(se.ArrSelectedRow[k].Cells["real_qty"].Value, 1);
+                        if (SaleQty == 0)
+                        {
+                            n--;
+                            continue;
+                        }
                         t_rm_saleflow s = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, ItemNo, SaleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
+                        if (s == null)
+                        {
+                            n--;
+                            se.ArrSelectedRow[k] = null;
+                            continue;
+                        }
                         SumItemMoney += SIString.TryDec(s.sale_price, 0);
                         //按批次赠送
                         if (s.stock_type == "P")
@@ -177,9 +189,11 @@ namespace PubPromotionFunc.Promotion
                             }
                             if (!BatchSelected)
                             {
-                                // Clearing the row drops this gift from the second pass, but n and
-                                // SumItemMoney already include it.
+                                // Clearing the row drops this gift from the second pass, so it is
+                                // also taken out of n and SumItemMoney.
                                 se.ArrSelectedRow[k] = null;
+                                n--;
+                                SumItemMoney -= SIString.TryDec(s.sale_price, 0);
                                 TFlag = true;
                             }
                         }
@@ -208,9 +222,9 @@ namespace PubPromotionFunc.Promotion
                         continue;
                     }
                     t_rm_saleflow s = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, ItemNo, SaleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
-                    s.last_item_name = RetailGlobal.Bll.ItemNameFormat(s.item_no, s.item_name);
                     if (s != null)
                     {
+                        s.last_item_name = RetailGlobal.Bll.ItemNameFormat(s.item_no, s.item_name);
                         decimal Money = SIString.TryDec(s.sale_price, 0);
                         if (M1 == 0) s.sell_way = 'C';
                         s.shift_no = "C";
@@ -233,10 +247,10 @@ namespace PubPromotionFunc.Promotion
                                 R1 = M1 * (Money / SumItemMoney);
 
                         }
-                        // When k + 1 equals n, that gift takes the remainder, so rounding drift
-                        // lands on one line. k counts null rows too, so this holds only when no
-                        // earlier rows were cleared.
-                        if (k + 1 == n)
+                        // The nth gift processed takes the remainder, so rounding drift lands on
+                        // one line.
+                        GiftNo++;
+                        if (GiftNo == n)
                         {
                             R1 = M1 - SumGetMoney;
                         }
