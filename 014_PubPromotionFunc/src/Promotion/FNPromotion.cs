@@ -115,10 +115,8 @@ namespace PubPromotionFunc.Promotion
                                 IBarCodeSelect batchForm = createBarCodeSelect.Invoke(itemSaleFlow, PosSaleWay.Return, listSaleFlow);
                                 // With exactly one batch, that batch is taken directly after
                                 // verification, without showing the form.
-                                if (batchForm.GetBatchCount() == 1)
+                                if (batchForm.GetBatchCount() == 1 && batchForm.OneBatchVerification())
                                 {
-                                    if (!batchForm.OneBatchVerification())
-                                        continue;
                                     itemSaleFlow.item_barcode = batchForm.ItemBarCode;
                                     itemSaleFlow.produce_date = batchForm.ProduceDate;
                                     itemSaleFlow.valid_date = batchForm.ValidDate;
@@ -152,6 +150,8 @@ namespace PubPromotionFunc.Promotion
                             {
                                 sendFrm.ArrSelectedRow[j] = null;
                                 isDelRow = false;
+                                i--;
+                                totSoure -= SIString.TryDec(itemSaleFlow.sale_price);
                             }
                         }
                     }
@@ -166,6 +166,12 @@ namespace PubPromotionFunc.Promotion
             }
             // The second loop also runs when nothing was selected. With an empty array it adds
             // nothing and isSend stays false.
+            int lastRow = -1;
+            for (int k = 0; k < sendFrm.ArrSelectedRow.Length; k++)
+            {
+                if (sendFrm.ArrSelectedRow[k] != null && SIString.TryDec(sendFrm.ArrSelectedRow[k].Cells["real_qty"].Value, new decimal(1)) != new decimal(0))
+                    lastRow = k;
+            }
             for (int j = 0; j < sendFrm.ArrSelectedRow.Length; j++)
             {
                 if (sendFrm.ArrSelectedRow[j] != null)
@@ -211,7 +217,7 @@ namespace PubPromotionFunc.Promotion
                                 nSend = MSMoney * (itemPrice / totSoure);
                         }
                         //最后一行除不尽的倒挤进行
-                        if (j + 1 == i)
+                        if (j == lastRow)
                             nSend = MSMoney - totMoney;
                         if (itemSaleFlow.stock_type == "P")
                         {
