@@ -59,9 +59,11 @@ namespace PubPromotionFunc.Promotion
                 //必须按照金额从大到小进行匹配
                 int m = 1;
                 decimal maxAmt = new decimal(0);
-                // The tier with the largest T threshold wins, and its Rn becomes the reduction.
-                // Tiers of 9999999 are skipped, and a missing Tn ends the scan. For example,
-                // T1=100/R1=10 and T2=200/R2=30 give a threshold of 200 and a reduction of 30.
+                decimal woAmt = PubAssistanceFunc.GetWOAmtQty(listSaleFlow, planModel);
+                // The tier with the largest T threshold that the amount reaches wins, and its Rn
+                // becomes the reduction. Tiers of 9999999 are skipped, and a missing Tn ends the
+                // scan. For example, T1=100/R1=10 and T2=200/R2=30 with an amount of 250 give a
+                // threshold of 200 and a reduction of 30.
                 while (isExec)
                 {
                     string strNum = "T" + m.ToString();
@@ -78,7 +80,7 @@ namespace PubPromotionFunc.Promotion
                         isExec = false;
                         break;
                     }
-                    if (SIString.TryDec(planModel.DicParm[strNum]) > maxAmt)
+                    if (SIString.TryDec(planModel.DicParm[strNum]) > maxAmt && SIString.TryDec(planModel.DicParm[strNum]) <= woAmt)
                     {
                         maxAmt = SIString.TryDec(planModel.DicParm[strNum]);
                         MMount = maxAmt;
