@@ -171,12 +171,14 @@ namespace PubPromotionFunc.Promotion
                 else if (planModel.range_flag == "B")
                 {
                     // Find returns null when the sale has no group for the configured brand or
-                    // category, so reading Amt would throw.
-                    n = (int)(listBrand.Find(o => o.GroupNo == strNo).Amt / stepAmt);
+                    // category; that spend counts as zero.
+                    GroupModel brandModel = listBrand.Find(o => o.GroupNo == strNo);
+                    n = (brandModel == null) ? 0 : (int)(brandModel.Amt / stepAmt);
                 }
                 else if (planModel.range_flag == "C")
                 {
-                    n = (int)(listCls.Find(o => o.GroupNo == strNo).Amt / stepAmt);
+                    GroupModel clsModel = listCls.Find(o => o.GroupNo == strNo);
+                    n = (clsModel == null) ? 0 : (int)(clsModel.Amt / stepAmt);
                 }
                 else if (planModel.range_flag == "I")
                 {
