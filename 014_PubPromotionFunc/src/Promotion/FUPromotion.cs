@@ -259,8 +259,16 @@ namespace PubPromotionFunc.Promotion
                 }
                 else if ((planModel.range_flag == "W") || (planModel.range_flag == "O"))
                 {
-                    // In this function nothing fills listClsNo or listBrandNo, except the brand
-                    // loop that runs for scope B, so W and O lines never match.
+                    // The class and brand lists are filled from the plan's CLS and BRAND keys,
+                    // appended again on every qualifying line; Contains still works.
+                    for (int AddID = 1; planModel.DicParm.ContainsKey("CLS" + AddID.ToString()); AddID++)
+                    {
+                        listClsNo.Add(SIString.TryStr(planModel.DicParm["CLS" + AddID.ToString()]).Trim());
+                    }
+                    for (int AddID = 1; planModel.DicParm.ContainsKey("BRAND" + AddID.ToString()); AddID++)
+                    {
+                        listBrandNo.Add(planModel.DicParm["BRAND" + AddID.ToString()].ToUpper());
+                    }
                     bool isClsNo = false;
                     bool isBrandNo = false;
                     for (int AddID = 1; AddID <= (temp.item_clsno.Length / 2); AddID++)
