@@ -167,14 +167,16 @@ namespace PubPromotionFunc.Promotion
                 }
                 else if (planModel.range_flag == "B")
                 {
-                    // Find returns null when the cart has no group with this code, and reading Qty
-                    // would then throw.
+                    // Find returns null when the cart has no group with this code, and then no
+                    // reward applies.
                     GroupModel MyModel = listBrand.Find(o => o.GroupNo == strNo);
+                    if (MyModel == null) return false;
                     QtyOrAmt = MyModel.Qty;
                 }
                 else if (planModel.range_flag == "C")
                 {
                     GroupModel MyModel = listCls.Find(o => o.GroupNo == strNo);
+                    if (MyModel == null) return false;
                     QtyOrAmt = MyModel.Qty;
                 }
                 // A non-positive divisor would make the division below undefined, so it is
@@ -217,11 +219,13 @@ namespace PubPromotionFunc.Promotion
             else if (planModel.range_flag == "B")
             {
                 GroupModel MyModel = listBrand.Find(o => o.GroupNo == strNo);
+                if (MyModel == null) return false;
                 amtOrqty = MyModel.Qty;
             }
             else if (planModel.range_flag == "C")
             {
                 GroupModel MyModel = listCls.Find(o => o.GroupNo == strNo);
+                if (MyModel == null) return false;
                 amtOrqty = MyModel.Qty;
             }
             else if (planModel.range_flag == "W" || planModel.range_flag == "O" || planModel.range_flag == "I")
