@@ -78,7 +78,7 @@ namespace PubPromotionFunc.Promotion
                     {
                         QtyOrAmt = aDicBegQty;
                     }
-                    else if (QtyOrAmt > aDicBegQty)
+                    else if (aDicBegQty != 0 && QtyOrAmt > aDicBegQty)
                     {
                         QtyOrAmt = aDicBegQty;
                     }
