@@ -346,13 +346,13 @@ namespace PubPromotionFunc.Promotion
                     {
                         if (RetailGlobal.SpecialPlanNoVipPrice)
                         {
-                            if (saleModel.sale_price < saleModel.vip_price)
+                            if (saleModel.sale_price < saleModel.vip_price && saleModel.item_flag != "1")
                             {
                                 list_exclude_salflow.Add(saleModel);
                                 continue;
                             }
                         }
-                        else if (saleModel.sale_price < saleModel.source_price)
+                        else if (saleModel.sale_price < saleModel.source_price && saleModel.item_flag != "1")
                         {
                             list_exclude_salflow.Add(saleModel);
                             continue;
@@ -669,7 +669,7 @@ namespace PubPromotionFunc.Promotion
                         // clones follow the promoted part.
                         if (tmptemp.suit_flag == "Y")
                         {
-                            int nmax = list_exclude_salflow.Max(x => x.flow_id);
+                            int nmax = listSaleFlow.Concat(list_exclude_salflow).Concat(tmpAfterList).Max(x => x.flow_id);
                             nmax++;
                             tmptemp.flow_id = nmax;
                             var findsuitchild = list_exclude_salflow.FindAll(x => x.suit_flag == "N" && x.suit_item_no == newtempsale.item_no && x.parent_flowid == newtempsale.flow_id).OrderBy(x => x.suit_no).ToList();
@@ -789,6 +789,7 @@ namespace PubPromotionFunc.Promotion
                                 if (saleflow.sale_qnty == 1 && saleflow.memo == SIString.TryStr(groupIndex))
                                 {
                                     saleflow.sale_price += FullAmt - groupAmt;
+                                    saleflow.sale_money = saleflow.sale_qnty * saleflow.sale_price;
                                     mark_has_adjust = true;
                                     break;
                                 }
@@ -828,6 +829,7 @@ namespace PubPromotionFunc.Promotion
                                     // Same as above, but the difference is subtracted because the
                                     // rounded group total came out above FullAmt.
                                     saleflow.sale_price -= Math.Abs(FullAmt - groupAmt);
+                                    saleflow.sale_money = saleflow.sale_qnty * saleflow.sale_price;
                                     mark_has_adjust = true;
                                     break;
                                 }
@@ -891,9 +893,8 @@ namespace PubPromotionFunc.Promotion
                 {
                     for (int j = i + 1; j < listSaleFlow.Count; j++)
                     {
-                        // CurPlan is checked for null only on the i side. The j side is compared
-                        // through its CurPlan once item, barcode and price already match.
-                        if ((listSaleFlow[i].CurPlan != null && listSaleFlow[i].CurPlan.PlanModel.rule_no == "MS") && (listSaleFlow[i].item_no) == (listSaleFlow[j].item_no) && (listSaleFlow[i].item_barcode) == (listSaleFlow[j].item_barcode) && (listSaleFlow[i].sale_price == listSaleFlow[j].sale_price) && (listSaleFlow[i].CurPlan.PlanModel.plan_no == listSaleFlow[j].CurPlan.PlanModel.plan_no))
+                        // CurPlan is checked for null on both sides before the plans are compared.
+                        if ((listSaleFlow[i].CurPlan != null && listSaleFlow[i].CurPlan.PlanModel.rule_no == "MS") && (listSaleFlow[i].item_no) == (listSaleFlow[j].item_no) && (listSaleFlow[i].item_barcode) == (listSaleFlow[j].item_barcode) && (listSaleFlow[i].sale_price == listSaleFlow[j].sale_price) && listSaleFlow[j].CurPlan != null && (listSaleFlow[i].CurPlan.PlanModel.plan_no == listSaleFlow[j].CurPlan.PlanModel.plan_no))
                         {
                             listSaleFlow[i].sale_qnty += listSaleFlow[j].sale_qnty;
                             listSaleFlow[i].sale_money += listSaleFlow[j].sale_money;
