@@ -461,7 +461,8 @@ namespace PubPromotionFunc.Promotion
                     // repriced.
                     if (model.sale_price <= valLimit)
                     {
-                        count -= model.sale_qnty;
+                        if (model.CurPlan == null || model.CurPlan.PlanModel.plan_no != master.plan_no)
+                            count -= model.sale_qnty;
                         continue;
                     }
                     t_rm_plan_master_extend extend = new t_rm_plan_master_extend();
@@ -476,6 +477,7 @@ namespace PubPromotionFunc.Promotion
                         // ExecResultOfAddForPE.
                         t_rm_saleflow newSale = model.Clone() as t_rm_saleflow;
                         newSale.sale_qnty = count;
+                        newSale.flow_id = listSaleFlow.Max((x) => { return x.flow_id; }) + 1;
                         PubAssistanceFunc.SetResultToSaleflow(extend.PlanModel, newSale, extend.has_spe_price);
 
                         // Inserting before the current line and incrementing i keeps the loop on
