@@ -346,6 +346,7 @@ namespace PubPromotionFunc.Promotion
                                 && saleflow.sale_price != 0
                                 && saleflow.Gift_type != "1"
                                 && saleflow.suit_flag != "N"
+                                && (PubPromotionFunc.Commen.RetailGlobal.IsPosYCTJ || saleflow.sale_price >= saleflow.source_price)
                                 && PubAssistanceFunc.CheckProYearSeason(master, saleflow)
                                 && PubPromotionFunc.Commen.SIString.TryInt(saleflow.pro_id) <= 0
                                 && saleflow.item_no == t_Bd_Item_PG.item_no)
@@ -391,6 +392,7 @@ namespace PubPromotionFunc.Promotion
                                         newSaleflow.sale_price = t_Bd_Item_PG.sale_price;
                                     }
                                     newSaleflow.sale_money = newSaleflow.sale_qnty * newSaleflow.sale_price;
+                                    newSaleflow.source_money = newSaleflow.source_price * newSaleflow.sale_qnty;
                                     newSaleflow.pref_amt = newSaleflow.sale_qnty * (newSaleflow.source_price - newSaleflow.sale_price);
                                     newSaleflow.CurPlan = new t_rm_plan_master_extend();
                                     newSaleflow.CurPlan.PlanModel = new t_rm_plan_master();
