@@ -161,6 +161,7 @@ namespace PubPromotionFunc.Promotion
             {
                 R1 = SIString.TryDec(master.DicParm["R1"]);
             }
+            if (R1 == 0) { return false; }
 
             //条件商品数量（如果填入条件商品，则必须达到该数量加价优惠才生效）
             decimal T1 = 0;
