@@ -264,10 +264,10 @@ namespace PubPromotionFunc.Promotion
                             temp.sale_money = Math.Round(temp.sale_qnty * temp.sale_price, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                             temp.source_money = Math.Round(temp.source_price * temp.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                             temp.BarcodeQty = temp.sale_qnty;
-                            // The clone is appended at the end, so this i++ skips the next
-                            // existing line, not the clone.
+                            // The clone goes in right after the line, so this i++ skips the
+                            // clone and the loop moves on to the next existing line.
                             i++;
-                            listSaleFlow.Insert(listSaleFlow.Count, temp);
+                            listSaleFlow.Insert(i, temp);
 
                             // temp.CurPlan is read without a null check. The clone copies
                             // item.CurPlan, which may be null at this point.
