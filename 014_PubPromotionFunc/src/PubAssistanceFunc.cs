@@ -1049,12 +1049,13 @@ namespace PubPromotionFunc
                     continue;
                 }
 
-                // Only the first plan whose condition still holds is applied. Only sale_price and
-                // CurPlan are set here; sale_money is not recalculated in this branch.
+                // Only the first plan whose condition still holds is applied. sale_price,
+                // sale_money and CurPlan are set here.
                 if (PubConditionJudge.JudgeCondition(listSaleFlow, allModel, listCls, listBrand, itemModel, curSale, planModelTry.PlanModel.rule_condition, planModelTry.PlanModel.DicParm, planModelTry.PlanModel))
                 {
                     //取整
                     curSale.sale_price = Math.Round(planModelTry.has_spe_price, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
+                    curSale.sale_money = Math.Round(curSale.sale_price * curSale.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                     curSale.CurPlan = planModelTry;
                     return true;
                 }
@@ -1523,9 +1524,8 @@ namespace PubPromotionFunc
             }
 
             // Walks up two characters at a time, e.g. 010203, then 0102, then 01. It stops with -1
-            // at a two-character code. A code of odd length reaches length 1 and throws in
-            // Substring.
-            if (clsNo.Length == 2)
+            // at a code of two characters or fewer.
+            if (clsNo.Length <= 2)
             {
                 return -1;
             }
