@@ -1117,7 +1117,7 @@ namespace PubPromotionFunc
                             // Brands here match only on the whole code, upper-cased on both sides,
                             // with no prefix levels and no OpenBrandOneLevel6bit switch.
                             booBrand = arrayBrandTemp.Contains(sale.item_brand.ToUpper());
-                            if (booBrand)
+                            if (booBrand && !booItem)
                             {
                                 if (item.Result.IsAmt)
                                     if (RetailGlobal.IsPromotionBySource == true)
@@ -1128,7 +1128,7 @@ namespace PubPromotionFunc
                                     resultData = resultData + sale.sale_qnty;
                             }
                             // Classes match at two-character levels, as in the other methods.
-                            for (int i = 1; i <= sale.item_clsno.Length / 2; i++)
+                            for (int i = 1; !booItem && !booBrand && i <= sale.item_clsno.Length / 2; i++)
                             {
                                 if (arrayClsTemp.Contains(sale.item_clsno.Substring(0, 2 * i)))
                                 {
@@ -1139,6 +1139,7 @@ namespace PubPromotionFunc
                                             resultData = resultData + sale.sale_money;
                                     else if (item.Result.IsQty)
                                         resultData = resultData + sale.sale_qnty;
+                                    break;
                                 }
                             }
                         }
@@ -2594,6 +2595,7 @@ namespace PubPromotionFunc
 
             foreach (var item1 in itemList.Keys)
             {
+                count = 0;
                 foreach (t_rm_saleflow sale in listSaleFlow)
                 {
                     if (sale.item_no == item1)
