@@ -655,7 +655,8 @@ namespace PubPromotionFunc
                                     continue;
                                 }
                                 // DE, DF and PE work on single units, so each line with a quantity
-                                // above 1 is split into lines of quantity 1. For example, quantity
+                                // above 1 is split into lines of quantity 1, with any fraction left
+                                // as one last line. For example, quantity
                                 // 3 becomes three lines of 1. Exchange lines at zero price, gift
                                 // lines, lines that fail the year and season check, and lines of
                                 // quantity 1 or less stay as they are.
@@ -681,10 +682,10 @@ namespace PubPromotionFunc
                                         {
                                             continue;
                                         }
-                                        for (int i = 0; i < sale.sale_qnty; i++)
+                                        for (decimal i = sale.sale_qnty; i > 0; i--)
                                         {
                                             t_rm_saleflow objSale = sale.Clone() as t_rm_saleflow;
-                                            objSale.sale_qnty = 1;
+                                            objSale.sale_qnty = i > 1 ? 1 : i;
                                             objSale.sale_money = Math.Round(objSale.sale_qnty * objSale.sale_price, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                                             objSale.source_money = Math.Round(objSale.source_price * objSale.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                                             listTmp.Add(objSale);
@@ -693,11 +694,11 @@ namespace PubPromotionFunc
                                     if (listTmp.Count > 0)
                                     {
                                         // The split originals are removed using the same quantity,
-                                        // exchange and gift tests that were used when splitting,
-                                        // and the unit lines are appended at the end.
+                                        // exchange, gift and year/season tests that were used when
+                                        // splitting, and the unit lines are appended at the end.
                                         listSourceNow.RemoveAll(delegate (t_rm_saleflow t)
                                         {
-                                            return t.sale_qnty > 1 && (t.sale_price != 0 || t.sell_way != 'C') && t.Gift_type != "1";
+                                            return t.sale_qnty > 1 && (t.sale_price != 0 || t.sell_way != 'C') && t.Gift_type != "1" && PubAssistanceFunc.CheckProYearSeason(master, t);
                                         });
                                         listSourceNow.AddRange(listTmp);
                                     }
