@@ -77,7 +77,7 @@ namespace PubPromotionFunc
 
             string str = expression.ToUpper();
             LogicalExpression lgModel = new LogicalExpression();
-            // Both "|" and "&" set IsAnd to false, so the separator character does not change
+            // "|" sets IsAnd to false and "&" sets it to true, so the separator character decides
             // IsAnd here.
             if (str.Contains("|"))
             {
@@ -87,7 +87,7 @@ namespace PubPromotionFunc
             if (str.Contains("&"))
             {
                 str = str.Replace("&", string.Empty);
-                lgModel.IsAnd = false;
+                lgModel.IsAnd = true;
             }
             // Keywords are stripped in this order, so when several appear the last match (DOUBLE
             // over LIMIT over ADD and so on) wins CommandName.
