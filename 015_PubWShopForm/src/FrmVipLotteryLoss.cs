@@ -84,13 +84,15 @@ namespace PubWShopForm
                 DataTable dt;
 
                 this.EventGetAwardLoss(flowNo, startTime, endTime, fla, out dt);
-                // Masking overwrites vip_name in the returned table itself. The grid, and the
-                // cell-click tooltip that reads this same column, therefore only ever see the
-                // masked name.
+                // Masking overwrites vip_name in the returned table itself, so the grid only sees
+                // the masked name. The real name is kept in vip_name_real for the cell-click tooltip.
                 if (IsVipSecretMode && dt!=null && dt.Columns.Contains("vip_name"))
                 {
+                    if (!dt.Columns.Contains("vip_name_real"))
+                        dt.Columns.Add("vip_name_real", typeof(string));
                     foreach (DataRow dr in dt.Rows)
                     {
+                        dr["vip_name_real"] = SIString.TryStr(dr["vip_name"]);
                         dr["vip_name"] = ConvertVipNameByIsSecretMode(SIString.TryStr(dr["vip_name"]));
                     }
                 }
@@ -264,7 +266,7 @@ namespace PubWShopForm
                         switch (colHeaderTxt)
                         {
                             case "会员名称":
-                                showVipName = PubWShopFunc.Common.Gfunc.SIString.TryStr(rowItem.Row["vip_name"]);
+                                showVipName = PubWShopFunc.Common.Gfunc.SIString.TryStr(rowItem.Row.Table.Columns.Contains("vip_name_real") ? rowItem.Row["vip_name_real"] : rowItem.Row["vip_name"]);
                                 break;
                             default:
                                 break;
@@ -297,8 +299,8 @@ namespace PubWShopForm
 
             // Masks every character from index 2 on when the name has three or more characters,
             // and from index 1 on when it has one or two. Example: "Alice" becomes "Al***" and
-            // "Bo" becomes "B*". The original characters are not kept anywhere, so the result
-            // cannot be reversed.
+            // "Bo" becomes "B*". The masked string alone cannot be reversed to the original
+            // characters.
             char[] chs = vip_name.ToList()
                 .Select((el, index) => (vip_name.Length <= 2 ? (index >= 1 ? '*' : el) :
                           (vip_name.Length >= 3 && index >= 2 ? '*' : el))).ToArray();
