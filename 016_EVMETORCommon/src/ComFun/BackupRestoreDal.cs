@@ -43,11 +43,11 @@ namespace EVMETOR.Common.ComFun
     + " set @basePath = REPLACE(@basePath,'" + QuoteLiteral(name) + ".mdf','')"
     + " set @mdf = @basePath+'" + QuoteLiteral(name) + "_Data.MDF'" +
       " set @ldf = @basePath+'" + QuoteLiteral(name) + "_Log.LDF'" +
-      " exec(N'ALTER DATABASE ALBELIX_A66 SET SINGLE_USER WITH ROLLBACK IMMEDIATE');" +
+      " exec(N'ALTER DATABASE " + QuoteLiteral(QuoteName(name)) + " SET SINGLE_USER WITH ROLLBACK IMMEDIATE');" +
                         "DECLARE @kid varchar(max)  \n\t                        SET @kid=''  \n\t                        SELECT @kid=@kid+'KILL '+CAST(spid as Varchar(10))  FROM master..sysprocesses  \n\t                        WHERE dbid=DB_ID('" + QuoteLiteral(name) + "')  ;" +
                         "\n\t                        EXEC(@kid) ;" +
                         "restore database " + QuoteName(name) + " from disk= '" + QuoteLiteral(srcPath) + "'     WITH REPLACE --3.重置数据库为多用户模式" +
-    "\n\texec(N'ALTER DATABASE ALBELIX_A66 SET MULTI_USER WITH ROLLBACK IMMEDIATE');" +
+    "\n\texec(N'ALTER DATABASE " + QuoteLiteral(QuoteName(name)) + " SET MULTI_USER WITH ROLLBACK IMMEDIATE');" +
     "end" +
     " else" +
     " begin set @basePath= (select master.dbo.[sysdatabases].[filename] from master.dbo.sysdatabases where  master.dbo.sysdatabases.name='master')" +
