@@ -158,7 +158,7 @@ namespace EVMETOR.Common.Common
             {
                 // A null value throws NullReferenceException here. Post catches it and returns an
                 // empty string.
-                postDatalist.Add(string.Format("{0}={1}", item.Key, item.Value.ToString()));
+                postDatalist.Add(string.Format("{0}={1}", WebUtility.UrlEncode(item.Key), WebUtility.UrlEncode(item.Value.ToString())));
             }
             return String.Join("&", postDatalist);
         }
