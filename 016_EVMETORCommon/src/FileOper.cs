@@ -112,10 +112,9 @@ namespace EVMETOR.Common
                             Directory.CreateDirectory(logPath);
                         }
                     }
-                    // This path is relative to the current working directory, not to logPath. It
-                    // only reaches the created folder when the working directory equals the base
-                    // directory.
-                    using (StreamWriter SW = new StreamWriter("log\\" + logname + ".txt", true, Encoding.UTF8))
+                    // This path is built from logPath, so it reaches the created folder whatever the
+                    // current working directory is.
+                    using (StreamWriter SW = new StreamWriter(System.IO.Path.Combine(logPath, logname + ".txt"), true, Encoding.UTF8))
                     {
                         SW.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "\t" + message);
                         SW.Close();
@@ -156,7 +155,7 @@ namespace EVMETOR.Common
                             Directory.CreateDirectory(logPath);
                         }
                     }
-                    using (StreamWriter SW = new StreamWriter("log\\" + logname + ".txt", true, Encoding.UTF8))
+                    using (StreamWriter SW = new StreamWriter(System.IO.Path.Combine(logPath, logname + ".txt"), true, Encoding.UTF8))
                     {
                         SW.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "\t" + message);
                         SW.Close();
