@@ -193,7 +193,7 @@ namespace EVMETOR.ALBELIX.Application.Bas
                                              
                                              )
                                              )T");
-                string str = string.Format("select *From ({0}) T where 1=1  ", query);
+                string str = string.Format("select CAST(ROW_NUMBER() OVER (ORDER BY branch_no) AS int) AS id, * From ({0}) T where 1=1  ", query);
                 var ar = new System.Collections.ArrayList();
                 if (!string.IsNullOrEmpty(filter))
                 {
