@@ -560,8 +560,19 @@ namespace EVMETOR.ALBELIX.Application.Bas
                 long cls_id = conditions["cls_id"].ToObject<long>();
                 List<t_caketablet_cls_items_map> list = conditions["clsdata"].ToObject<List<t_caketablet_cls_items_map>>();
 
-                SqlSugarRepository.GetInstance().Deleteable<t_caketablet_cls_items_map>().Where(it => it.cls_id == cls_id).ExecuteCommand();
-                SqlSugarRepository.GetInstance().Insertable(list).ExecuteCommand();
+                var db = SqlSugarRepository.GetInstance();
+                var result = db.UseTran(() =>
+                {
+                    db.Deleteable<t_caketablet_cls_items_map>().Where(it => it.cls_id == cls_id).ExecuteCommand();
+                    db.Insertable(list).ExecuteCommand();
+                });
+                if (!result.IsSuccess)
+                {
+                    Logger.Error("自定义商品绑定：" + result.ErrorMessage, result.ErrorException);
+                    ir.State = false;
+                    ir.Msg = result.ErrorMessage;
+                    return ir;
+                }
                 if (row > 0)
                 {
                     ir.Data = new
