@@ -133,6 +133,7 @@ namespace EVMETOR.ALBELIX.Application.Bas
                 }
                 // ReadUncommitted lets this read see rows that other transactions have not yet
                 // committed; Commit here only ends the read.
+                using (sqlCon)
                 using (var sqlTrans = sqlCon.BeginTransaction(IsolationLevel.ReadUncommitted))
                 {
                     try
@@ -201,6 +202,7 @@ namespace EVMETOR.ALBELIX.Application.Bas
                 {
                     sqlCon.Open();
                 }
+                using (sqlCon)
                 using (var sqlTrans = sqlCon.BeginTransaction(IsolationLevel.ReadUncommitted))
                 {
                     try
