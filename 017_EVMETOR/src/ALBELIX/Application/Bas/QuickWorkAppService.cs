@@ -92,9 +92,9 @@ namespace EVMETOR.ALBELIX.Application.Bas
                 {
                     new SqlParameter("@OperId", CurrentOperId),
                     new SqlParameter("@menu_id", qfnList[i].menu_id),
-                    new SqlParameter("@fn_type", qfnList[i].fn_type),
+                    new SqlParameter("@fn_type", (object)qfnList[i].fn_type ?? DBNull.Value),
                     new SqlParameter("@fn_desc",qfnList[i].Id==0 || string.IsNullOrEmpty( qfnList[i].fn_type)?0: i),
-                    new SqlParameter("@custom_name",qfnList[i].custom_name),
+                    new SqlParameter("@custom_name",(object)qfnList[i].custom_name ?? DBNull.Value),
                 };
                     if (qfnList[i].Id == 0)//append
                     {
