@@ -24,36 +24,35 @@ namespace EVMETOR.ALBELIX.Application.Bas
             {
                 List<System.Linq.Expressions.Expression<Func<t_bd_item_replace_master, bool>>> whereList = new List<System.Linq.Expressions.Expression<Func<t_bd_item_replace_master, bool>>>();
                 int countnum = 0;//返回的总记录
-                var query = this.Repository.Query<t_bd_item_replace_master, string>(whereList, e => e.sheet_no, false, pageindex, pagesize, out countnum);
-
                 if (!string.IsNullOrEmpty(sheet_no))
                 {
-                    query = query.Where(a => a.sheet_no.Contains(sheet_no));
+                    whereList.Add(a => a.sheet_no.Contains(sheet_no));
                 }
                 if (!string.IsNullOrEmpty(beginDate))
                 {
                     // Convert.ToDateTime uses the current culture. Bad input throws, and the catch
                     // below reports it through Msg.
                     DateTime time = Convert.ToDateTime(beginDate);
-                    query = query.Where(a => a.oper_date >= time);
+                    whereList.Add(a => a.oper_date >= time);
                 }
                 if (!string.IsNullOrEmpty(endDate))
                 {
                     DateTime time = Convert.ToDateTime(endDate);
                     // A date with no time compares as midnight, so rows later that same day fall
                     // outside the range.
-                    query = query.Where(a => a.oper_date <= time);
+                    whereList.Add(a => a.oper_date <= time);
                 }
                 if (!string.IsNullOrEmpty(beginDate_sh))
                 {
                     DateTime time = Convert.ToDateTime(beginDate_sh);
-                    query = query.Where(a => a.work_date >= time);
+                    whereList.Add(a => a.work_date >= time);
                 }
                 if (!string.IsNullOrEmpty(endDate_sh))
                 {
                     DateTime time = Convert.ToDateTime(endDate_sh);
-                    query = query.Where(a => a.work_date <= time);
+                    whereList.Add(a => a.work_date <= time);
                 }
+                var query = this.Repository.Query<t_bd_item_replace_master, string>(whereList, e => e.sheet_no, false, pageindex, pagesize, out countnum);
 
                  
                 query = query.OrderByDescending(e => e.sheet_no); 
@@ -135,6 +134,7 @@ namespace EVMETOR.ALBELIX.Application.Bas
             {
                 ir.Msg = item_info.item_no + "商品类型不是原料,审核失败";
                 ir.State = false;
+                return ir;
             }
 
             var list_bom = Repository.t_bd_item_bom_detail.Select(f => f).ToList();
@@ -228,7 +228,8 @@ namespace EVMETOR.ALBELIX.Application.Bas
 
                 #region
                 // Plain ADO.NET on its own connection, separate from the context's connection.
-                var sqlConn = new SqlConnection(this.Repository.Database.Connection.ConnectionString);
+                using (var sqlConn = new SqlConnection(this.Repository.Database.Connection.ConnectionString))
+                {
                 if (sqlConn.State != System.Data.ConnectionState.Open)
                 {
                     sqlConn.Open();
@@ -261,6 +262,7 @@ namespace EVMETOR.ALBELIX.Application.Bas
 
                         throw ex;
                     }
+                }
                 }
                 #endregion
             }
