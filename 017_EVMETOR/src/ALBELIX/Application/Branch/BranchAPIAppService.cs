@@ -41,11 +41,11 @@ namespace EVMETOR.ALBELIX.Application.Branch
                 {
                     // The earlier row for this order is removed and the new one inserted in the
                     // same transaction, so a failed insert rolls back the delete too. The delete
-                    // matches on order_no only, across every branch, and a null order_no is
+                    // matches on order_no within the same branch_no, and a null order_no is
                     // matched as an empty string.
-                    if (SIString.TryInt(DBHelper.GetSingle("select count(1) from t_bsg_master where order_no = @order_no", new SqlParameter[] { new SqlParameter("@order_no", data.order_no ?? "") }, tran)) > 0)
+                    if (SIString.TryInt(DBHelper.GetSingle("select count(1) from t_bsg_master where order_no = @order_no and branch_no = @branch_no", new SqlParameter[] { new SqlParameter("@order_no", data.order_no ?? ""), new SqlParameter("@branch_no", data.branch_no ?? "") }, tran)) > 0)
                     {
-                        DBHelper.ExecuteSql("delete from t_bsg_master where  order_no = @order_no", new SqlParameter[] { new SqlParameter("@order_no", data.order_no ?? "") }, tran);
+                        DBHelper.ExecuteSql("delete from t_bsg_master where  order_no = @order_no and branch_no = @branch_no", new SqlParameter[] { new SqlParameter("@order_no", data.order_no ?? ""), new SqlParameter("@branch_no", data.branch_no ?? "") }, tran);
                     }
 
                     var sql = string.Format(@" insert into t_bsg_master (branch_no,order_no,source,show_no,updated,status,oper,memo,card_id)
@@ -109,10 +109,9 @@ namespace EVMETOR.ALBELIX.Application.Branch
                         id = SIString.TryInt(DBHelper.GetSingle(sql, new SqlParameter[] { new SqlParameter("@id", data.Id), new SqlParameter("@branch_no", data.branch_no ?? "") }, tran));
                     }
 
-                    if (id <= 0)
+                    if (id <= 0 && !string.IsNullOrEmpty(data.order_no))
                     {
-                        // With order_no null this searches for an empty string, which can match a
-                        // row saved with no order number.
+                        // This lookup runs only when an order number is given.
                         sql = @"select top 1 id from t_bsg_master where order_no = @order_no and branch_no = @branch_no";
                         id = SIString.TryInt(DBHelper.GetSingle(sql, new SqlParameter[] { new SqlParameter("@order_no", data.order_no ?? ""), new SqlParameter("@branch_no", data.branch_no ?? "") }, tran));
                     }
@@ -180,7 +179,7 @@ namespace EVMETOR.ALBELIX.Application.Branch
                         id = SIString.TryInt(DBHelper.GetSingle(sql, new SqlParameter[] { new SqlParameter("@id", data.Id), new SqlParameter("@branch_no", data.branch_no ?? "") }, tran));
                     }
 
-                    if (id <= 0)
+                    if (id <= 0 && !string.IsNullOrEmpty(data.order_no))
                     {
                         sql = @"select top 1 id from t_bsg_master where order_no = @order_no and branch_no = @branch_no";
                         id = SIString.TryInt(DBHelper.GetSingle(sql, new SqlParameter[] { new SqlParameter("@order_no", data.order_no ?? ""), new SqlParameter("@branch_no", data.branch_no ?? "") }, tran));
