@@ -745,6 +745,7 @@ namespace EVMETOR.ALBELIX.Application
                                 return 0;
                             }
 
+                            cmd.Parameters.Clear();
                             continue;
                         }
                         int influenceCount = cmd.ExecuteNonQuery();
@@ -1164,10 +1165,11 @@ namespace EVMETOR.ALBELIX.Application
             {
                 foreach (SqlParameter parameter in cmdParms)
                 {
-                    if (parameter.Value != null)
+                    if (parameter.Value == null)
                     {
-                        cmd.Parameters.Add(parameter);
+                        parameter.Value = DBNull.Value;
                     }
+                    cmd.Parameters.Add(parameter);
                 }
             }
         }
