@@ -88,7 +88,8 @@ namespace EVMETOR.ALBELIX.Application.JalviNoRsaAndAES
             }
             catch (Exception ex)
             {
-                result=ex.Message;
+                WriteTextLog("PostHttp", ex.Message);
+                throw;
             }
             finally
             {
