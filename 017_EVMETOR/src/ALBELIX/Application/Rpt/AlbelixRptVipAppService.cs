@@ -151,9 +151,9 @@ namespace EVMETOR.ALBELIX.Application.Rpt
                     data.ForEach(o =>
                     {
                         // A card with no entry this month gets a 0 balance from SQL, so last
-                        // month's balance is carried forward. A real zero closing balance is also
-                        // replaced this way.
-                        if (o.cureent_month_balance== 0)
+                        // month's balance is carried forward. A card with recharge or spending this
+                        // month keeps its own closing balance, even when it is zero.
+                        if (o.cureent_month_balance== 0 && o.cureent_month_recharge == 0 && o.cureent_month_cost == 0)
                         {
                             o.cureent_month_balance = o.last_month_balance;
                         }
