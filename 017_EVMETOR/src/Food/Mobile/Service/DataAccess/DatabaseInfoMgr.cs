@@ -120,8 +120,7 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// </summary>
         private void InitDatabaseInfos()
         {
-            // Serializes rereads from watcher events with Clear; Get and GetAll read the
-            // dictionary without this lock.
+            // Serializes rereads from watcher events with Clear, Get and GetAll.
             lock (LOCK_ITEM)
             {
                 if (!File.Exists(localPath))
@@ -170,18 +169,19 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
 
                     tempText = Utility.Base64Decode(tempText);
 
-                    // The cache is emptied before parsing the list; if conversion then throws,
-                    // lookups find no merchants until the next successful read.
-                    _cacheDict.Clear();
+                    // The list is parsed into a new dictionary that replaces the cache only
+                    // when conversion succeeds; otherwise the previous entries stay.
+                    var newDict = new Dictionary<string, DatabaseInfo>();
                     foreach (var item in Utility.ConvertToObject<List<DatabaseInfo>>(tempText))
                     {
                         // Entries with an empty key are skipped and, for duplicate keys, the first
                         // one in the file wins.
-                        if (!string.IsNullOrEmpty(item.Key) && !_cacheDict.ContainsKey(item.Key))
+                        if (!string.IsNullOrEmpty(item.Key) && !newDict.ContainsKey(item.Key))
                         {
-                            _cacheDict.Add(item.Key, item);
+                            newDict.Add(item.Key, item);
                         }
                     }
+                    _cacheDict = newDict;
                     Logger.Info("读取完成");
                 }
             }
@@ -215,9 +215,12 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// <exception cref="APIMessageException">未能找到数据库连接</exception>
         public DatabaseInfo Get(string key)
         {
-            if (_cacheDict.ContainsKey(key))
+            lock (LOCK_ITEM)
             {
-                return _cacheDict[key];
+                if (_cacheDict.ContainsKey(key))
+                {
+                    return _cacheDict[key];
+                }
             }
 
             string message = string.Format("商户({0}),请求API服务，未能找到其数据库连接！", key);
@@ -229,7 +232,10 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
 
         public List<DatabaseInfo> GetAll()
         {
-            return _cacheDict.Values.ToList();
+            lock (LOCK_ITEM)
+            {
+                return _cacheDict.Values.ToList();
+            }
         }
         /// <summary>
         /// 清空缓存的数据库信息
@@ -249,13 +255,16 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// <param name="value">缓存的内容信息</param>
         public void AddCache(string key, object value)
         {
-            // Add or replace; the cache has no lock, so concurrent writers are not coordinated.
-            if (_cacheItems.ContainsKey(key))
+            // Add or replace under the cache lock.
+            lock (_cacheItems)
             {
-                _cacheItems[key] = value;
-                return;
+                if (_cacheItems.ContainsKey(key))
+                {
+                    _cacheItems[key] = value;
+                    return;
+                }
+                _cacheItems.Add(key, value);
             }
-            _cacheItems.Add(key, value);
         }
 
         /// <summary>
@@ -265,9 +274,12 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// <returns>缓存的对象</returns>
         public object GetCache(string key)
         {
-            if (_cacheItems.ContainsKey(key))
+            lock (_cacheItems)
             {
-                return _cacheItems[key];
+                if (_cacheItems.ContainsKey(key))
+                {
+                    return _cacheItems[key];
+                }
             }
             return null;
         }
@@ -280,11 +292,14 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// <returns></returns>
         public T GetCache<T>(string key) where T : class
         {
-            if (_cacheItems.ContainsKey(key))
+            lock (_cacheItems)
             {
-                var item = _cacheItems[key];
-                // A value of another type gives null, same as a missing key.
-                return item as T;
+                if (_cacheItems.ContainsKey(key))
+                {
+                    var item = _cacheItems[key];
+                    // A value of another type gives null, same as a missing key.
+                    return item as T;
+                }
             }
             return null;
         }
@@ -295,9 +310,12 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// <param name="key"></param>
         public void RemoveCache(string key)
         {
-            if (_cacheItems.ContainsKey(key))
+            lock (_cacheItems)
             {
-                _cacheItems.Remove(key);
+                if (_cacheItems.ContainsKey(key))
+                {
+                    _cacheItems.Remove(key);
+                }
             }
         }
 
@@ -310,27 +328,30 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// <param name="keyEnd">key值结尾字符</param>
         public void RemoveCache(string keyStart, string keyEnd)
         {
-            // Walks backwards so removing an item does not shift the indexes still to visit.
-            for (int i = _cacheItems.Count - 1; i >= 0; i--)
+            lock (_cacheItems)
             {
-                var key = _cacheItems.Keys.ElementAt(i);
-                var isOK = false;
-                // A key is removed only when keyStart is given and matches and, if keyEnd is
-                // given, it also matches; with an empty keyStart nothing is removed.
-                if (!string.IsNullOrEmpty(keyStart) && key.StartsWith(keyStart))
+                // Walks backwards so removing an item does not shift the indexes still to visit.
+                for (int i = _cacheItems.Count - 1; i >= 0; i--)
                 {
-                    isOK = true;
-                }
-                if (!string.IsNullOrEmpty(keyEnd))
-                {
-                    if (!key.EndsWith(keyEnd))
+                    var key = _cacheItems.Keys.ElementAt(i);
+                    var isOK = false;
+                    // A key is removed only when keyStart is given and matches and, if keyEnd is
+                    // given, it also matches; with an empty keyStart nothing is removed.
+                    if (!string.IsNullOrEmpty(keyStart) && key.StartsWith(keyStart))
                     {
-                        isOK = false;
+                        isOK = true;
                     }
-                }
-                if (isOK)
-                {
-                    _cacheItems.Remove(key);
+                    if (!string.IsNullOrEmpty(keyEnd))
+                    {
+                        if (!key.EndsWith(keyEnd))
+                        {
+                            isOK = false;
+                        }
+                    }
+                    if (isOK)
+                    {
+                        _cacheItems.Remove(key);
+                    }
                 }
             }
         }
