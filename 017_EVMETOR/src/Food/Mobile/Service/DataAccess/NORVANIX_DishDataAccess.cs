@@ -218,7 +218,7 @@ a.[ch_sun] Sun,a.[ch_mon] Mon,a.[ch_tues] Tue,a.[ch_wed] Wed,a.[ch_thurs] Thu,a.
                   ,c.[ch_branchno] ShopNo
                   ,d.vch_dishname SubDishName
               FROM cyhq_bt_dish_present a
-              left join cyhq_bt_dish_present_branch c on a.int_flowID=c.int_flowID
+              join cyhq_bt_dish_present_branch c on a.int_flowID=c.int_flowID
               left join cybr_bt_dish d on a.ch_presentno=d.ch_dishno
                where  ch_state='N'  and dt_begin<= GETDATE() and dt_end>=getdate()
                union all
