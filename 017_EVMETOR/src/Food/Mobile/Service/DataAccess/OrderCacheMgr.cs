@@ -39,6 +39,7 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// </summary>
         public ScanCodeOrderMasterModel GetCacheOrder(string key)
         {
+            lock (dictOrder)
             if (dictOrder.ContainsKey(key))
             {
                 return dictOrder[key];
@@ -52,6 +53,7 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// </summary>
         public void SetCacheOrder(string key, ScanCodeOrderMasterModel order)
         {
+            lock (dictOrder)
             if (!dictOrder.ContainsKey(key))
             {
                 dictOrder.Add(key, order);
@@ -67,6 +69,7 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// </summary>
         public void RemoveCacheOrder(string key)
         {
+            lock (dictOrder)
             if (dictOrder.ContainsKey(key))
             {
                 dictOrder.Remove(key);
