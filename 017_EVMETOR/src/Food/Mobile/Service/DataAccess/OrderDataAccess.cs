@@ -127,7 +127,11 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
         /// <returns></returns>
         public bool SetOrderPay(string orderNo)
         {
-            var order = OrderCacheMgr.Manager.GetCacheOrder(orderNo);
+            var order = GetCacheOrder(orderNo);
+            if (order == null)
+            {
+                throw new Exception("没有对应订单！");
+            }
             var db = _dbInfo.Context(_context.Request);
             db.Session.ExecuteNonQuery("update U_BarCodeOrderPay set ch_payflag='1' where ch_tableno=@tableno and ch_branchno=@shopno", CommandType.Text, new FakeParameter("tableno", _context.TableNo), new FakeParameter("shopno", _context.ShopNo));
             string remoteAssistant = "localhost";
@@ -859,6 +863,11 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
                     }
                 }
                 order.pay_way = body.pay_way;
+                if (nordermodel == null)
+                {
+                    Logger.Error("EvmetorPay支付查询完成，订单已支付，但是无法获取对应订单信息:" + order.out_trade_no + "," + order.order_no);
+                    return;
+                }
                 HttpClientHelper.OrderFinish(dbInfo.RemotePort, order.branch_no, order.table_no, nordermodel.billno, order.pay_way + "-" + order.out_trade_no, nordermodel.Details.Sum(a => a.saleprice).ToString(), remoteAssistant);
                 //移除缓存
                 OrderCacheMgr.Manager.RemoveCacheOrder(nordermodel.orderno);
@@ -1024,6 +1033,7 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
                             catch (Exception ex2)
                             {
                                 db.Session.RollbackTransaction();
+                                Logger.Error("支付已完成，下单失败！" + order.out_trade_no + "," + orderNo, ex2);
                             }
                         }
                     }
