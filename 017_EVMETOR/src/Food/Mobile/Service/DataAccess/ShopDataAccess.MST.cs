@@ -5,6 +5,7 @@ using EVMETOR.Food.Mobile.Service.DataAccess.BaseDataAccess;
 using System;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 
 namespace EVMETOR.Food.Mobile.Service.DataAccess
 {
@@ -131,17 +132,38 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
                 {
                     cmodel.EnableEvmetorPay = false;
                 }
-                // The model is cached before the UUID is set, and every caller overwrites UUID on
-                // the shared cached object, so it holds only the latest caller's value.
+                // The model is cached before the UUID is set, and each caller gets its own copy
+                // carrying its UUID, so the cached object is never changed.
                 DatabaseInfoMgr.Manager.AddCache(key, cmodel);
-                cmodel.UUID = ContextAccess._context.UUID;
-                return cmodel;
+                var result = CopyConfig(cmodel);
+                result.UUID = ContextAccess._context.UUID;
+                return result;
             }
             else
             {
-                config.UUID = ContextAccess._context.UUID;
-                return config;
+                var result = CopyConfig(config);
+                result.UUID = ContextAccess._context.UUID;
+                return result;
             }
+        }
+        internal static ConfigModel CopyConfig(ConfigModel source)
+        {
+            var copy = new ConfigModel();
+            foreach (var p in typeof(ConfigModel).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0)
+                {
+                    p.SetValue(copy, p.GetValue(source, null), null);
+                }
+            }
+            foreach (var f in typeof(ConfigModel).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!f.IsInitOnly)
+                {
+                    f.SetValue(copy, f.GetValue(source));
+                }
+            }
+            return copy;
         }
         /// <summary>
         /// 获取门店名

@@ -125,16 +125,17 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
                 {
                     cmodel.EnableEvmetorPay = false;
                 }
-                // The cached object is shared; the UUID set afterwards is per caller and is
-                // overwritten on each cache hit.
+                // The cached object is shared; each caller gets its own copy carrying its UUID.
                 DatabaseInfoMgr.Manager.AddCache(key, cmodel);
-                cmodel.UUID = ContextAccess._context.UUID;
-                return cmodel;
+                var result = MST_ShopDataAccess.CopyConfig(cmodel);
+                result.UUID = ContextAccess._context.UUID;
+                return result;
             }
             else
             {
-                config.UUID = ContextAccess._context.UUID;
-                return config;
+                var result = MST_ShopDataAccess.CopyConfig(config);
+                result.UUID = ContextAccess._context.UUID;
+                return result;
             }
         }
         /// <summary>
