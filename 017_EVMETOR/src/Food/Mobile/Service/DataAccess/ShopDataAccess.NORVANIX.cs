@@ -97,7 +97,7 @@ namespace EVMETOR.Food.Mobile.Service.DataAccess
                 // A non-null value here overrides any code read from the parameter table.
                 var evmetorPayMerchantCode = context.Session.ExecuteScalar("SELECT [evmetor_pay_id] FROM  [t_hq_branch_info] where ch_branchno=@shopno"
                 , System.Data.CommandType.Text, new FakeParameter("shopno", ContextAccess._context.ShopNo));
-                if (evmetorPayMerchantCode != null)
+                if (evmetorPayMerchantCode != null && evmetorPayMerchantCode != DBNull.Value)
                 {
                     cmodel.EvmetorPayMerchantCode = evmetorPayMerchantCode.ToString();
                 }
