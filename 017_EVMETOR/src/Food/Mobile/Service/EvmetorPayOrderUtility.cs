@@ -62,6 +62,7 @@ namespace EVMETOR.Food.Mobile.Service
 
         public static void DoOrderCheck()
         {
+            lock (LOCK_ITEM)
             foreach (var kvp in cacheList)
             {
                 List<EvmetorPayOrder> orders = null;
@@ -132,8 +133,15 @@ namespace EVMETOR.Food.Mobile.Service
                                             soa = s.ToString();
                                         }
                                     }
-                                    HttpClientHelper.OrderFinish(dbinfo.RemotePort, order.branch_no, order.table_no, masterModel.billno, ptp.mobile_pay_way + "-" + order.out_trade_no, masterModel.Details.Sum(a => a.saleprice).ToString(), soa);
-                                    OrderCacheMgr.Manager.RemoveCacheOrder(masterModel.orderno);
+                                    if (masterModel != null)
+                                    {
+                                        HttpClientHelper.OrderFinish(dbinfo.RemotePort, order.branch_no, order.table_no, masterModel.billno, ptp.mobile_pay_way + "-" + order.out_trade_no, masterModel.Details.Sum(a => a.saleprice).ToString(), soa);
+                                        OrderCacheMgr.Manager.RemoveCacheOrder(masterModel.orderno);
+                                    }
+                                    else
+                                    {
+                                        Logger.Error("EvmetorPay支付查询完成，订单已支付，但是无法获取对应订单信息:" + order.out_trade_no + "," + order.order_no);
+                                    }
                                 }
                                 else
                                 {
@@ -271,12 +279,14 @@ namespace EVMETOR.Food.Mobile.Service
                                                 catch (Exception)
                                                 {
                                                     ctx.Session.RollbackTransaction(); //回滚事务
+                                                    throw;
                                                 }
                                             }
                                         }
                                         catch (Exception ex)
                                         {
                                             Logger.Error("支付已完成，下单失败！", ex);
+                                            continue;
                                         }
                                     }
                                     else
