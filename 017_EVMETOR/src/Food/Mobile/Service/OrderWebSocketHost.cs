@@ -14,22 +14,39 @@ namespace EVMETOR.Food.Mobile.Service
         private static LockDictionary<LockDictionary<IWebSocketConnection>> _tbDict = new LockDictionary<LockDictionary<IWebSocketConnection>>();
         private static LockDictionary<LockDictionary<LockDictionary<string>>> _tlistDict = new LockDictionary<LockDictionary<LockDictionary<string>>>();
 
+        private static bool IsConnected(IWebSocketConnection socket)
+        {
+            lock (_allSockets)
+            {
+                return _allSockets.Contains(socket);
+            }
+        }
+
         public static void Open()
         {
             FleckLog.Level = LogLevel.Debug;
             var port = 18090;
-            int.TryParse(ConfigurationManager.AppSettings["addressPort"], out port);
+            if (!int.TryParse(ConfigurationManager.AppSettings["addressPort"], out port))
+            {
+                port = 18090;
+            }
             port = port + 1;
             var server = new WebSocketServer("ws://0.0.0.0:" + port);
             server.Start(socket =>
             {
                 socket.OnOpen = () =>
                 {
-                    _allSockets.Add(socket);
+                    lock (_allSockets)
+                    {
+                        _allSockets.Add(socket);
+                    }
                 };
                 socket.OnClose = () =>
                 {
-                    _allSockets.Remove(socket);
+                    lock (_allSockets)
+                    {
+                        _allSockets.Remove(socket);
+                    }
                 };
                 socket.OnMessage = message =>
                 {
@@ -79,7 +96,7 @@ namespace EVMETOR.Food.Mobile.Service
                                         {
                                             foreach (var kvp in _tbDict[wsMessage.TableSessionId])
                                             {
-                                                if (kvp.Key != wsMessage.UserIdentity && _allSockets.Contains(kvp.Value) && kvp.Value.IsAvailable)
+                                                if (kvp.Key != wsMessage.UserIdentity && IsConnected(kvp.Value) && kvp.Value.IsAvailable)
                                                 {
                                                     kvp.Value.Send("AlreadySubmitOrder");
                                                 }
@@ -115,7 +132,7 @@ namespace EVMETOR.Food.Mobile.Service
 
                                     foreach (var kvp in _tbDict[wsMessage.TableSessionId])
                                     {
-                                        if (kvp.Key != wsMessage.UserIdentity && _allSockets.Contains(kvp.Value) && kvp.Value.IsAvailable)
+                                        if (kvp.Key != wsMessage.UserIdentity && IsConnected(kvp.Value) && kvp.Value.IsAvailable)
                                         {
                                             kvp.Value.Send(Utility.ToJson(_tlistDict[wsMessage.TableSessionId]));
                                         }
