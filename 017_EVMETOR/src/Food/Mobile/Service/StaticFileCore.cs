@@ -134,22 +134,23 @@ namespace EVMETOR.Food.Mobile.Service
                 // and the last assignment wins with identical content.
                 if (mimedict == null)
                 {
-                    mimedict = new Dictionary<string, string>();
+                    var dict = new Dictionary<string, string>();
 
-                    mimedict.Add("css", "text/css");
-                    mimedict.Add("js", "text/javascript");
-                    mimedict.Add("htm", "text/html");
-                    mimedict.Add("html", "text/html");
-                    mimedict.Add("png", "image/png");
-                    mimedict.Add("jpg", "image/jpeg");
-                    mimedict.Add("bmp", "image/bmp");
-                    mimedict.Add("gif", "image/gif");
-                    mimedict.Add("eot", "application/octet-stream");
-                    mimedict.Add("svg", "image/svg+xml");
-                    mimedict.Add("otf", "application/x-font-opentype");
-                    mimedict.Add("ttf", "application/x-font-truetype");
-                    mimedict.Add("woff", "application/x-font-woff");
-                    mimedict.Add("woff2", "application/x-font-woff2");
+                    dict.Add("css", "text/css");
+                    dict.Add("js", "text/javascript");
+                    dict.Add("htm", "text/html");
+                    dict.Add("html", "text/html");
+                    dict.Add("png", "image/png");
+                    dict.Add("jpg", "image/jpeg");
+                    dict.Add("bmp", "image/bmp");
+                    dict.Add("gif", "image/gif");
+                    dict.Add("eot", "application/octet-stream");
+                    dict.Add("svg", "image/svg+xml");
+                    dict.Add("otf", "application/x-font-opentype");
+                    dict.Add("ttf", "application/x-font-truetype");
+                    dict.Add("woff", "application/x-font-woff");
+                    dict.Add("woff2", "application/x-font-woff2");
+                    mimedict = dict;
                 }
                 return mimedict;
             }
