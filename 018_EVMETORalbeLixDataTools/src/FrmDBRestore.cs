@@ -71,7 +71,7 @@ namespace EVMETOR.albeLix.DataTools
             btnRestore.Enabled = false;
             btnRestore.Text = "正在还原...";
             Control.CheckForIllegalCrossThreadCalls = false;
-            Thread t = new Thread(RestorDataBase);
+            Thread t = new Thread(() => this.Invoke(new MethodInvoker(RestorDataBase)));
             t.Start();
             this.SetCloseEnable(false);
             this.CancelButton = null;
