@@ -723,7 +723,7 @@ namespace EVMETOR.albeLix.DataTools
                         if (!rowEmpty)
                         {
                             StringBuilder _builder = new StringBuilder();
-                            for (int i = row.FirstCellNum; i < vMaxLoop; i++)
+                            for (int i = 0; i < vMaxLoop; i++)
                             {
                                 string _vStr = Datafunc.GetCellValue(row.GetCell(i));
 
@@ -1026,7 +1026,7 @@ namespace EVMETOR.albeLix.DataTools
                                         string vf4 = SIString.TryStr(_vStr).Trim();
                                         if ((vf4.Length != 2 && vf4.Length != 4 && vf4.Length != 6 && vf4.Length != 8 && vf4.Length != 10 && vf4.Length != 12) || !SIString.IsNumAbc(vf4) || vf4.Length < 1)
                                         { flag = true; vErrorBz += " 类别编码格式或长度不规范; "; }
-                                        _builder.AppendFormat(@"'{0}',", SqlText(vf4, 6));
+                                        _builder.AppendFormat(@"'{0}',", SqlText(vf4, 12));
                                         break;
                                     //供应商
                                     case "4":
