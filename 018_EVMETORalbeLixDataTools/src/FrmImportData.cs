@@ -73,7 +73,11 @@ namespace EVMETOR.albeLix.DataTools
                 string strForm = "EVMETOR.albeLix.Inspection.BaseDocCheck";
                 Form frmQueryInfo = (Form)System.Reflection.Assembly.Load(dllname).CreateInstance(strForm);
                 frmQueryInfo.MdiParent = this.ParentForm;
-                frmQueryInfo.ShowDialog();
+                // Modal only outside an MDI container; an MDI child cannot be shown modally.
+                if (frmQueryInfo.IsMdiChild)
+                    frmQueryInfo.Show();
+                else
+                    frmQueryInfo.ShowDialog();
                 frmQueryInfo.Dock = DockStyle.Fill;
                 Cursor = Cursors.Default;
             }
@@ -1999,6 +2003,7 @@ namespace EVMETOR.albeLix.DataTools
                     decimal vale = 0;
                     decimal PerSetp = SIString.TryDec(100) / SIString.TryDec(rowCount, 1);//步长
 
+                    StringBuilder sbsheetno = new StringBuilder();
                     for (int rowIndex = vip.FirstRowNum + 1; rowIndex <= rowCount; rowIndex++)
                     {
                         string sheetno = _impBll.GetSheetNo("CF", "0000");
@@ -2030,6 +2035,7 @@ namespace EVMETOR.albeLix.DataTools
 
                                 //判断此行数据并没有出错
                                 sbsql.AppendFormat(sql, sheetno);
+                                sbsheetno.Append(",'" + sheetno + "'");
                                 //附加数据
 
                                 sbsql.Append(" values (");
@@ -2059,7 +2065,9 @@ namespace EVMETOR.albeLix.DataTools
                         if (((rowIndex % Datafunc.InsertRow == 0) || rowIndex == rowCount) && sbsql.Length > 0)
                         {
                             SuccessRowNum = SuccessRowNum + DBCommon.db.ExecuteSql(sbsql.ToString());
-                            DBCommon.db.ExecuteSql("update t_rm_tend_vip_conver_master set approve_flag='1' where sheet_no='" + sheetno + "'");
+                            if (sbsheetno.Length > 0)
+                                DBCommon.db.ExecuteSql("update t_rm_tend_vip_conver_master set approve_flag='1' where sheet_no in (" + sbsheetno.ToString(1, sbsheetno.Length - 1) + ")");
+                            sbsheetno.Length = 0;
                             sbsql.Length = 0;//sql语句归一
                         }
                         vale = vale + PerSetp;
