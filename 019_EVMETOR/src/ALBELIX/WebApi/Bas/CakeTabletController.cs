@@ -315,7 +315,7 @@ namespace EVMETOR.ALBELIX.WebApi.Bas
                     ir.Code = 701;
                     return ir;
                 }
-                ir.Data = new { uidValue = HttpRuntime.Cache.Get(uid), accessToken = accessToken, uid = uid };
+                ir.Data = new { accessToken = accessToken, uid = uid };
                 if (HttpRuntime.Cache.Get(uid) == null || HttpRuntime.Cache.Get(uid).ToString() != accessToken)
                 {
                     ir.State = false;
