@@ -99,7 +99,7 @@ namespace EVMETOR.ALBELIX.WebApi.DCM
                 //参数获取
                 Dictionary<string, JToken> dic = BakCommonController.CreateDic(data);
 
-                string searchStr = dic["searchStr"] == null ? "" : dic["searchStr"].ToObject<string>();
+                string searchStr = !dic.ContainsKey("searchStr") || dic["searchStr"] == null ? "" : dic["searchStr"].ToObject<string>();
 
                 return getGoodsApplyRuleService.GetGoodsRuleCanKu(searchStr);
                 #endregion
