@@ -148,6 +148,11 @@ namespace EVMETOR.ESHOP5.Infrastructure.Repositories
             }
             else
             {
+                DbEntityEntry<TEntity> old = dbEntityEntrys.FirstOrDefault(e => e.Entity.Equals(entity));
+                if (old != null)
+                {
+                    Entry(old.Entity).State = EntityState.Detached;
+                }
                 dbSet.Attach(entity);
                 Entry(entity).State = EntityState.Deleted;
             }
