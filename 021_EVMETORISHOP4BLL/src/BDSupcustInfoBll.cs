@@ -130,7 +130,7 @@ namespace EVMETOR.ISHOP4.BLL
                 t_bd_supcust_info supcust = (t_bd_supcust_info)objModel;
 
 
-                num = dal.Update(objModel);
+                num = dal.Update(objModel, myTrans);
 
                 // Deleting first makes the insert loop a full replace rather than a merge. The
                 // deleted count is added to num, so the result is not just the number of rows
@@ -188,7 +188,7 @@ namespace EVMETOR.ISHOP4.BLL
                 t_bd_supcust_info supcust = (t_bd_supcust_info)objModel;
 
 
-                num = dal.Update(objModel);
+                num = dal.Update(objModel, myTrans);
                 // Clears by supplier number, not by customer number, before reinserting.
                 num += _dalSupcustItem.DelCustomerPriceBySupplierNo(supcust.supcust_no, myTrans);//先删除再增加
 
@@ -592,7 +592,7 @@ namespace EVMETOR.ISHOP4.BLL
             }
             // The day is lowered until the date exists. Example: day 31 in February gives the
             // 28th, or the 29th in a leap year.
-            while (!DateTime.TryParse(yy + "-" + mm + "-" + day.ToString("00"), out td1))
+            while (day > 0 && !DateTime.TryParse(yy + "-" + mm + "-" + day.ToString("00"), out td1))
             {
                 day--;
             }
