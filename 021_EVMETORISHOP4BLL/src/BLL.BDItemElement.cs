@@ -246,6 +246,7 @@ namespace EVMETOR.ISHOP4.BLL
                                        // The per-store pass sends "" as the second argument, while
                                        // the "ALL" pass below sends branchNo.
                                        _dal.UpdateElement(objModel, "", tran);
+                                       r++;
                                    }
                                }
                            }
@@ -271,6 +272,7 @@ namespace EVMETOR.ISHOP4.BLL
                                tmsp.memo = dt.Rows[i]["memo"].ToString().Trim();
                                tmsp.relation_px = "";
                                _dal.UpdateElement(tmsp, branchNo, tran);
+                               r++;
                            }
                        }
                    }
@@ -296,6 +298,7 @@ namespace EVMETOR.ISHOP4.BLL
                                tmsp.memo = dt.Rows[i]["memo"].ToString().Trim();
                                tmsp.relation_px = "";
                                _dal.UpdateElement(tmsp, branchNo, tran);
+                               r++;
                            }
                        }
                    }
