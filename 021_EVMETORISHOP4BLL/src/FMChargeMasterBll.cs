@@ -138,12 +138,12 @@ namespace EVMETOR.ISHOP4.BLL
             // leaves the inserted sheets saved but unapproved.
             itrans.Commit();
             // 费用往来单审核
-            Approve(chageSheetNo, strCONFIRM_MAN);
+            bool chargeApproved = Approve(chageSheetNo, strCONFIRM_MAN);
             // 收款单审核
-            fMRecpayMasterBll.Approve(recpaySheetNo, OperId);
+            bool recpayApproved = fMRecpayMasterBll.Approve(recpaySheetNo, OperId) == 1;
 
-            // The result is always true; failures surface as exceptions, not as false.
-            return true;
+            // The result is true only when both approvals succeed.
+            return chargeApproved && recpayApproved;
         }
         /// <summary>
         /// 加入一条杂费单数据
