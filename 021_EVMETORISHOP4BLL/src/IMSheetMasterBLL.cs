@@ -437,16 +437,17 @@ namespace EVMETOR.ISHOP4.BLL
                     case "AP":
                     case "DO":
                     case "DI":
-                        // The validation returns false with the transaction opened and neither
-                        // committed nor rolled back.
+                        // The validation rolls back the opened transaction and returns false.
                         if (string.IsNullOrEmpty(objSheetMaster.branch_no))
                         {
                             alterMessage = "请选择调出分店或仓库!";
+                            trans.Rollback();
                             return false;
                         }
                         if (string.IsNullOrEmpty(objSheetMaster.d_branch_no))
                         {
                             alterMessage = "请选择调入分店或仓库!";
+                            trans.Rollback();
                             return false;
                         }
                         // When logged in as "0000" and either branch does not contain it, the
