@@ -161,8 +161,8 @@ namespace EVMETOR.ISHOP4.BLL
                 if (i > 0)
                 {
                     // An empty branch list leaves the stored branch rows unchanged. A null list
-                    // also fails this test, and Split would then throw and roll back the save.
-                    if (masterModel.branch_list != string.Empty) //如果营运机构列表不为空
+                    // is treated the same way.
+                    if (!string.IsNullOrEmpty(masterModel.branch_list)) //如果营运机构列表不为空
                     {
                         string[] branchArray = masterModel.branch_list.Split('|');
                         if (branchArray.Length > 0)
