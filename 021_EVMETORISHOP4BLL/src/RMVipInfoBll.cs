@@ -862,7 +862,7 @@ namespace EVMETOR.ISHOP4.BLL
 
             string failFlag = "";
             
-            bool r = _dal.BatchInsertVipItem(list, payType, ref failFlag);
+            bool r = _dal.BatchInsertVipItem(list2010, payType, ref failFlag);
             if (!r && !string.IsNullOrEmpty(failFlag))
             {
                 mess = mess + failFlag + "^";
@@ -1033,7 +1033,7 @@ namespace EVMETOR.ISHOP4.BLL
             decimal svAmt = new decimal(0);
             svAmt = SIString.TryDec(model.save_amt);
 
-            decimal plusSvAmt = resAmt;
+            decimal plusSvAmt = resAmt + svAmt;
 
 
             if (topAmt > 0 && svAmt > topAmt)
