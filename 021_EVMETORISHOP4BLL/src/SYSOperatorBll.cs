@@ -77,7 +77,7 @@ namespace EVMETOR.ISHOP4.BLL
             System.Data.IDbTransaction iTrans = null;
             iTrans = DBHelper.BeginSQLTrans();
             int result = 0;
-            bool resultInertGrants = false;
+            bool resultInertGrants = true;
             bool isSuccess = false;
             try
             {
@@ -85,32 +85,30 @@ namespace EVMETOR.ISHOP4.BLL
                 // grants all use iTrans, so they are committed or rolled back together.
                 result = _dal.InsertOperator(objOperatorModel, iTrans);
 
-                // The bool result of the role insert is never checked, so a failed role insert
-                // does not change the return value.
-                InsertOperaterRole(dtRole, iTrans);
+                // The result of the role insert is part of the success test below.
+                bool resultRole = InsertOperaterRole(dtRole, iTrans);
 
-                // resultInertGrants holds only the result of the last grant insert that actually
-                // runs. For example, if the data grants fail and the MAC grants succeed, the
-                // method still reports success.
+                // resultInertGrants combines the results of every grant insert that runs, so any
+                // failed grant insert is reported.
                 if (lstGrant.Count > 0)
                 {
-                    resultInertGrants = InsertOperatorData(lstGrant, iTrans);
+                    resultInertGrants &= InsertOperatorData(lstGrant, iTrans);
                 }
                 if (lstBranchGrant.Count>0)
                 {
-                    resultInertGrants = InsertOperatorBranchData(lstBranchGrant, iTrans);
+                    resultInertGrants &= InsertOperatorBranchData(lstBranchGrant, iTrans);
                 }
                 if (dtMac.Rows.Count > 0)
                 {
-                    resultInertGrants = InsertOperatorMACGrant(dtMac, iTrans);
+                    resultInertGrants &= InsertOperatorMACGrant(dtMac, iTrans);
                 }
-                // When there are no data grants and no MAC rows, this counts as success even if
-                // branch grants were inserted. Branch grants are not part of this test.
-                if (dtMac.Rows.Count == 0 && lstGrant.Count == 0)
+                // When there are no data grants, no branch grants and no MAC rows, this counts
+                // as success.
+                if (dtMac.Rows.Count == 0 && lstGrant.Count == 0 && lstBranchGrant.Count == 0)
                 {
                     resultInertGrants = true;
                 }
-                if ((result > 0) && (resultInertGrants != false)) //新增成功
+                if ((result > 0) && resultRole && (resultInertGrants != false)) //新增成功
                 {
                     isSuccess = true;
                 }
@@ -389,12 +387,11 @@ namespace EVMETOR.ISHOP4.BLL
                     // before it is saved. The caller's list objects are changed in place.
                     lstGrant.ForEach(r => r.data_grant = "0");
                 }
-                    // resultUpdateData is overwritten by each of these three calls, so only the
-                    // MAC grant result decides isSuccess. A data-grant or branch-grant failure is
-                    // not reported.
+                    // resultUpdateData combines the results of these three calls, so a failure
+                    // in any of them is reported.
                     resultUpdateData = UpdateDataGrant(operId, dataGrantType,lstGrant, iTrans);
-                    resultUpdateData = UpdateBranchDataGrant(operId, lstBranchGrant, iTrans);
-                    resultUpdateData = UpdateOperatorMACGrant(operId, dtMAC, iTrans);
+                    resultUpdateData &= UpdateBranchDataGrant(operId, lstBranchGrant, iTrans);
+                    resultUpdateData &= UpdateOperatorMACGrant(operId, dtMAC, iTrans);
                 if (result > 0 && resultUpdateRole != false && resultUpdateData != false)
                 {
                     isSuccess = true;
