@@ -166,7 +166,11 @@ namespace EVMETOR.ISHOP4.BLL
             iTrans = DBHelper.BeginSQLTrans();
             try
             {
-                InsertRole(role);
+                if (InsertRole(role) <= 0)
+                {
+                    iTrans.Rollback();
+                    return false;
+                }
                 // This overload joins the transaction. The bool overload with the same name owns
                 // one.
                 InsetCopyGrantRight(oldRoleId, newRoleId, iTrans);
