@@ -105,7 +105,7 @@ namespace EVMETOR.ISHOP4.BLL
                         {
                             // DayOfWeek runs from Sunday = 0 to Saturday = 6. On Wednesday (3)
                             // this gives 7 - 3 + 1 = 5 days until Monday.
-                            num1 = ((7 - ((int)DateTime.Now.DayOfWeek)) + 1);
+                            num1 = ((7 - ((int)DateTime.Now.DayOfWeek)) + 1) % 7;
                         }
                     }
                     else
@@ -189,7 +189,7 @@ namespace EVMETOR.ISHOP4.BLL
                 string Nums = CommonBLL.GetSystemValue("vip_bthtip_days", "0");
                 if (!string.IsNullOrEmpty(Nums))
                 {
-                    SIString.TryInt(Nums, 0);
+                    Nums = SIString.TryInt(Nums.Trim()).ToString();
                 }
                 else
                 {
