@@ -178,9 +178,9 @@ namespace EVMETOR.ISHOP4.BLL
                 }
                 else
                 {
-                    // This is a plain ratio, not multiplied by 100, written with format "00.00".
-                    // For example, sold 750 against a target of 1000 gives 0.75, shown as "00.75".
-                    dr["percent"] = (SIString.TryDec(dr["month_sell2"]) / SIString.TryDec(dr["month_aim"])).ToString("00.00");
+                    // This is the ratio multiplied by 100, written with format "00.00".
+                    // For example, sold 750 against a target of 1000 gives 75, shown as "75.00".
+                    dr["percent"] = (SIString.TryDec(dr["month_sell2"]) * 100 / SIString.TryDec(dr["month_aim"])).ToString("00.00");
                 }
             }
             return pageModel;
