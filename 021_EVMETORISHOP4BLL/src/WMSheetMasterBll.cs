@@ -478,7 +478,7 @@ namespace EVMETOR.ISHOP4.BLL
         {
             alterMessage = string.Empty;
             // The transaction is opened before the customer check, so the early return false
-            // leaves it neither committed nor rolled back.
+            // rolls it back first.
             IDbTransaction tran = DBHelper.BeginSQLTrans();
             try
             {
@@ -486,6 +486,7 @@ namespace EVMETOR.ISHOP4.BLL
                 if (string.IsNullOrEmpty(model.supcust_no))
                 {
                     alterMessage = "没有选择客户!";
+                    tran.Rollback();
                     return false;
                 }
                 //批发销售单明细增加商品
