@@ -123,9 +123,9 @@ namespace EVMETOR.WebControlNew
 
         protected override DataControlField CreateField()
         {
-            // Copies are built as EditCellField, and CopyProperties casts to that same type, so
+            // Copies are built as CalculateFiled, and CopyProperties casts to that same type, so
             // the two must stay in step.
-            return new EditCellField();
+            return new CalculateFiled();
         }
         public override void ExtractValuesFromCell(System.Collections.Specialized.IOrderedDictionary dictionary, DataControlFieldCell cell, DataControlRowState rowState, bool includeReadOnly)
         {
@@ -150,11 +150,21 @@ namespace EVMETOR.WebControlNew
         }
         protected override void CopyProperties(DataControlField newField)
         {
-            ((EditCellField)newField).DataField = this.DataField;
-            ((EditCellField)newField).DataFormatString = this.DataFormatString;
-            ((EditCellField)newField).ReadOnly = ReadOnly;
-            ((EditCellField)newField).TextCSS = this.TextCSS;
-            ((EditCellField)newField).ByteCount = this.ByteCount;
+            ((CalculateFiled)newField).DataField = this.DataField;
+            ((CalculateFiled)newField).DataFormatString = this.DataFormatString;
+            ((CalculateFiled)newField).ReadOnly = ReadOnly;
+            ((CalculateFiled)newField).TextCSS = this.TextCSS;
+            ((CalculateFiled)newField).ByteCount = this.ByteCount;
+            ((CalculateFiled)newField).AutoPostBack = AutoPostBack;
+            ((CalculateFiled)newField).GlobalFormat = GlobalFormat;
+            ((CalculateFiled)newField).GlobalFormatString = GlobalFormatString;
+            ((CalculateFiled)newField).PriceGrant = PriceGrant;
+            ((CalculateFiled)newField).ColName = ColName;
+            ((CalculateFiled)newField).IsSum = IsSum;
+            ((CalculateFiled)newField).SumDec = SumDec;
+            ((CalculateFiled)newField).ColVisible = ColVisible;
+            ((CalculateFiled)newField).PrtVisible = PrtVisible;
+            ((CalculateFiled)newField).ColFlag = ColFlag;
 
             base.CopyProperties(newField);
         }
@@ -247,6 +257,7 @@ namespace EVMETOR.WebControlNew
                 {
                     switch (GlobalFormat)
                     {
+                        case GlobalFormatType.DateTime:
                         case GlobalFormatType.Date:
                             // A value that cannot be parsed as a date throws FormatException, and
                             // so do non-numeric values in the branches below.
@@ -290,7 +301,7 @@ namespace EVMETOR.WebControlNew
                 throw new HttpException("No data bound container");
 
             object value = DataBinder.GetDataItem(container);
-            return DataBinder.GetPropertyValue(value, this.DataField).ToString();
+            return Convert.ToString(DataBinder.GetPropertyValue(value, this.DataField));
         }
 
         protected virtual string LookupValueForView(Control container)
