@@ -362,17 +362,17 @@ namespace EVMETOR.WebControlNew
                 if (!string.IsNullOrEmpty(this.DefaultCheckedField))
                 {
                     dataValue = DataBinder.GetPropertyValue(DataBinder.GetDataItem(boundControl.NamingContainer), this.DefaultCheckedField);
-                    // Throws if the named property is missing or null.
-                    if (dataValue.ToString().Trim() == "1")
+                    // Throws if the named property is missing.
+                    if (dataValue != null && dataValue.ToString().Trim() == "1")
                         box.Checked = true;
                 }
 
                 //防止复选框选择
                 String removeAll = "$('input[type=checkbox][id!=" + box.ClientID + "]').each(function(){ this.checked = false;});";
 
-                // The clearing script is attached only when OnClientClick is set. With single
-                // selection it runs first, then the custom script.
-                if (OnClientClick != string.Empty)
+                // The clearing script is attached when OnClientClick is set or in single
+                // selection, where it runs first, then the custom script.
+                if (OnClientClick != string.Empty || !this.AllowMultipleSelection)
                 {
                     if (!this.AllowMultipleSelection)
                         removeAll = removeAll + this.OnClientClick;
