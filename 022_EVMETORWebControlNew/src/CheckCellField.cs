@@ -118,7 +118,7 @@ namespace EVMETOR.WebControlNew
                 {
                     throw new InvalidOperationException("本模块必须存在控件对象!");
                 }
-                value = boundControl.Text;
+                value = boundControl.Checked ? TrueString : FalseString;
             }
             // An existing key is overwritten, not added twice.
             if (dictionary.Contains(DataField))
@@ -156,7 +156,7 @@ namespace EVMETOR.WebControlNew
                     boundControl.ID = "chk" + this.DataField + rowIndex;
                     // Every click posts back to the server.
                     boundControl.AutoPostBack = true;
-                    boundControl.Enabled = ReadOnly;
+                    boundControl.Enabled = !ReadOnly;
                     boundControl.CssClass = CheckBoxCSS; 
 
                     cell.Controls.Add(boundControl); 
@@ -199,7 +199,7 @@ namespace EVMETOR.WebControlNew
                 throw new HttpException("No data bound container");
 
             object value = DataBinder.GetDataItem(container);
-            return DataBinder.GetPropertyValue(value, this.DataField).ToString();
+            return Convert.ToString(DataBinder.GetPropertyValue(value, this.DataField));
         }
 
         protected virtual string LookupValueForView(Control container)
