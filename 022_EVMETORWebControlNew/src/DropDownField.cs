@@ -422,9 +422,9 @@ namespace EVMETOR.WebControlNew
         protected virtual string LookupValueForEdit(Control target)
         {
             object obj = DataBinder.GetDataItem(target.NamingContainer);  //每行的数据对象
-            // A row with a null value for DataValueField makes ToString throw, so the bound column
-            // must always hold a value.
-            return DataBinder.GetPropertyValue(obj, DataValueField).ToString();  //每行的对象根据属性名获得对应的值
+            // A row with a null value for DataValueField yields an empty string, so no item
+            // matches unless the list holds an empty value.
+            return Convert.ToString(DataBinder.GetPropertyValue(obj, DataValueField));  //每行的对象根据属性名获得对应的值
         }
 
     }
