@@ -380,7 +380,16 @@ namespace EVMETOR.WebControlNew
             ((EditCellField)newField).TextCSS = TextCSS;
             ((EditCellField)newField).ByteCount = ByteCount;
             ((EditCellField)newField).NegativeNum = NegativeNum;
-            // AutoPostBack is not copied here, so a cloned field starts with the default false.
+            ((EditCellField)newField).AutoPostBack = AutoPostBack;
+            ((EditCellField)newField).GlobalFormat = GlobalFormat;
+            ((EditCellField)newField).GlobalFormatString = GlobalFormatString;
+            ((EditCellField)newField).PriceGrant = PriceGrant;
+            ((EditCellField)newField).ColName = ColName;
+            ((EditCellField)newField).IsSum = IsSum;
+            ((EditCellField)newField).SumDec = SumDec;
+            ((EditCellField)newField).ColVisible = ColVisible;
+            ((EditCellField)newField).PrtVisible = PrtVisible;
+            ((EditCellField)newField).ColFlag = ColFlag;
             base.CopyProperties(newField);
 
         }
@@ -556,8 +565,8 @@ namespace EVMETOR.WebControlNew
             if (container == null)
                 throw new HttpException("No data bound container");
             object obj = DataBinder.GetDataItem(container);  //每行的数据对象
-            // A null value for DataField in the row makes ToString throw.
-            return DataBinder.GetPropertyValue(obj, DataField).ToString();  //每行的对象(数据对象)根据属性名获得对应的值
+            // A null value for DataField in the row gives an empty string.
+            return Convert.ToString(DataBinder.GetPropertyValue(obj, DataField));  //每行的对象(数据对象)根据属性名获得对应的值
 
         }
 
