@@ -455,9 +455,15 @@ namespace EVMETOR.WebControlNew
 			((EditClickCellField)(newField)).TextCSS = this.TextCSS;
 			((EditClickCellField)(newField)).ButtonCSS = this.ButtonCSS;
             ((EditClickCellField)(newField)).ByteCount = this.ByteCount;
-			// The base copy runs after this class's own properties. The list here covers only some
-			// of the ViewState values, so ColName, GlobalFormat, IsSum, AutoPostBack and the
-			// others keep their defaults on the copied field.
+			((EditClickCellField)(newField)).ColName = this.ColName;
+			((EditClickCellField)(newField)).GlobalFormat = this.GlobalFormat;
+			((EditClickCellField)(newField)).GlobalFormatString = this.GlobalFormatString;
+			((EditClickCellField)(newField)).IsSum = this.IsSum;
+			((EditClickCellField)(newField)).AutoPostBack = this.AutoPostBack;
+			((EditClickCellField)(newField)).NegativeNum = this.NegativeNum;
+			((EditClickCellField)(newField)).IsAutoSelect = this.IsAutoSelect;
+			// The base copy runs after this class's own properties. The list here covers the
+			// ViewState values used when the cell is rendered and validated.
 			base.CopyProperties(newField);
 		}
 
@@ -689,11 +695,9 @@ namespace EVMETOR.WebControlNew
 		{
 			if (container == null)
 				throw new System.Web.HttpException("No data bound container");
-			// GetPropertyValue returns null for a DBNull-free missing value only if the data
-			// source gives one, and ToString on null throws, so DataField must name a field that
-			// yields a value on every row.
+			// A null value from GetPropertyValue is returned as an empty string.
 			object dataItem = DataBinder.GetDataItem(container);
-			return DataBinder.GetPropertyValue(dataItem, DataField).ToString();
+			return Convert.ToString(DataBinder.GetPropertyValue(dataItem, DataField));
 		}        
 
 	    /// <summary>
@@ -708,7 +712,7 @@ namespace EVMETOR.WebControlNew
 			else
 			{
 				object dataItem = DataBinder.GetDataItem(container);
-				return DataBinder.GetPropertyValue(dataItem, DataField).ToString();
+				return Convert.ToString(DataBinder.GetPropertyValue(dataItem, DataField));
 			}
 		}
 		
