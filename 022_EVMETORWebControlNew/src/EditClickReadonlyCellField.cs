@@ -203,6 +203,15 @@ namespace EVMETOR.WebControlNew
 			((EditClickReadonlyCellField)(newField)).TextCSS = this.TextCSS;
 			((EditClickReadonlyCellField)(newField)).ButtonCSS = this.ButtonCSS;
             ((EditClickReadonlyCellField)(newField)).ByteCount = this.ByteCount;
+            ((EditClickReadonlyCellField)(newField)).ColName = this.ColName;
+            ((EditClickReadonlyCellField)(newField)).IsSum = this.IsSum;
+            ((EditClickReadonlyCellField)(newField)).SumDec = this.SumDec;
+            ((EditClickReadonlyCellField)(newField)).ColVisible = this.ColVisible;
+            ((EditClickReadonlyCellField)(newField)).PrtVisible = this.PrtVisible;
+            ((EditClickReadonlyCellField)(newField)).ColFlag = this.ColFlag;
+            ((EditClickReadonlyCellField)(newField)).GlobalFormat = this.GlobalFormat;
+            ((EditClickReadonlyCellField)(newField)).GlobalFormatString = this.GlobalFormatString;
+            ((EditClickReadonlyCellField)(newField)).PriceGrant = this.PriceGrant;
 			base.CopyProperties(newField);
 		}
 
@@ -321,8 +330,7 @@ namespace EVMETOR.WebControlNew
 					&& !string.IsNullOrEmpty(dataResult.Trim()) 
 					&& !dataResult.Trim().Equals("&nbsp;"))
 				{
-					// GlobalFormat and GlobalFormatString are read from ViewState here but are not
-					// copied by CopyProperties.
+					// GlobalFormat and GlobalFormatString are read from ViewState here.
 					switch (this.GlobalFormat)
 	                    {
 	                        case GlobalFormatType.Text:
@@ -432,9 +440,8 @@ namespace EVMETOR.WebControlNew
 			if (container == null)
 				throw new System.Web.HttpException("No data bound container");
 			object dataItem = DataBinder.GetDataItem(container);
-			// ToString on the looked-up value throws when it is null, so fieldName must resolve on
-			// every data item.
-			return DataBinder.GetPropertyValue(dataItem, fieldName).ToString();
+			// A null looked-up value gives an empty string.
+			return Convert.ToString(DataBinder.GetPropertyValue(dataItem, fieldName));
 		}		
 
 		/// <summary>
