@@ -546,8 +546,8 @@ namespace EVMETOR.WebControlNew
             //GlobalFormatType 格式设置
             if (typeId.toLowerCase() == 'quantity' || typeId.toLowerCase() == 'money' || typeId.toLowerCase() == 'price' ||typeId.toLowerCase() == 'rate' )
             {
-                var re = /^[0-9]+.?[0-9]*$/;   //判断字符串是否为正整数     //判断正整数 /^[1-9]+[0-9]*]*$/  
-                var fre = /^-[0-9]+.?[0-9]*$/;  //负整数
+                var re = /^[0-9]+\.?[0-9]*$/;   //判断字符串是否为正整数     //判断正整数 /^[1-9]+[0-9]*]*$/  
+                var fre = /^-[0-9]+\.?[0-9]*$/;  //负整数
                 
                 if (NegativeNum != null)
                 {
@@ -1072,6 +1072,7 @@ namespace EVMETOR.WebControlNew
                             {
                                 tc.Controls.Clear();
                                 tc.Text = ((IButtonControl)c).Text;
+                                break;
                             }
                         }
                     }
@@ -1079,7 +1080,8 @@ namespace EVMETOR.WebControlNew
                 }
 
                 // Keeps the pager row out of the file.
-                BottomPagerRow.Visible = false;
+                if (BottomPagerRow != null)
+                    BottomPagerRow.Visible = false;
                 this.RenderControl(htmlWrite);
                 HttpContext.Current.Response.Write(stringWrite.ToString());
                 // Response.End stops the request with a ThreadAbortException. Nothing after it
@@ -1257,6 +1259,13 @@ namespace EVMETOR.WebControlNew
             {
                 cell = (DataControlFieldCell)txtEdit.Parent;
             }
+            else
+            {
+                Control p = txtEdit.Parent;
+                while (p != null && !(p is DataControlFieldCell))
+                    p = p.Parent;
+                cell = p as DataControlFieldCell;
+            }
             GridViewRow curRow = cell.Parent as GridViewRow;
             int intColIndex = curRow.Cells.GetCellIndex(cell);
             IDataField df = this.Columns[intColIndex] as IDataField;
@@ -1312,7 +1321,11 @@ namespace EVMETOR.WebControlNew
                             txtEdit.Text = txtEdit.Text.Replace("-", "/");//系统缺省的日期显示格式，如果日期为yyyy/MM/dd，本身有"/"，中间加"-"再换掉变为：yyyy/-MM/-dd,所以此处替换
                         break;
                     case GlobalFormatType.DateTime:
-                        txtEdit.Text = DateTime.Parse(txtEdit.Text.Trim()).ToString(df.GlobalFormatString);
+                        DateTime dtmval;
+                        if (DateTime.TryParse(txtEdit.Text.Trim(), out dtmval))
+                            txtEdit.Text = dtmval.ToString(df.GlobalFormatString);
+                        else
+                            txtEdit.Text = string.Empty;
                         break;
                     case GlobalFormatType.Quantity:
                     case GlobalFormatType.Money:
@@ -1599,7 +1612,7 @@ namespace EVMETOR.WebControlNew
             for (int i = 0; i < Rows[rowIndex].Cells.Count; i++)
             {
                 IDataField df = this.Columns[i] as IDataField;
-                if (!DtSource.Columns.Contains(df.ColName))//无此字段，不显示
+                if (df == null || !DtSource.Columns.Contains(df.ColName))//无此字段，不显示
                 {
                     continue;
                 }
