@@ -43,6 +43,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                             }
                             int index = 0;
                             List<SendVipMessing> sendVipTemp = new List<SendVipMessing>();
+                            string giftTemplate = sendContent;
                             foreach (DataRow row in tb.Rows)
                             {
                                 SendVipMessing tempModel111 = new SendVipMessing();
@@ -96,6 +97,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 {
                                     sendContent = sendContent.Replace("#gift_memo", row["memo"].ToString());
                                 }
+                                tempModel111.content = sendContent;
+                                sendContent = giftTemplate;
                                 // Rows are grouped by card_id. The first row for a card starts
                                 // giftCount at 1. Each later row adds one and moves maxflow_id to
                                 // that row's Flow_id. For example, rows with Flow_id 10, 12 and 15
@@ -116,9 +119,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
 
                             foreach (SendVipMessing temp in sendVipTemp)
                             {
-                                temp.content = sendContent;
-                                temp.content = bllDataOfSqlServer.SetParamtes(sendContent, temp.mobile, "", temp.card_id, 0, "");
-                                temp.content = bllDataOfSqlServer.SetParamtes(sendContent, temp.mobile, "", temp.card_id, 0, "");
+                                string giftContent = temp.content;
+                                temp.content = bllDataOfSqlServer.SetParamtes(giftContent, temp.mobile, "", temp.card_id, 0, "");
+                                temp.content = bllDataOfSqlServer.SetParamtes(giftContent, temp.mobile, "", temp.card_id, 0, "");
                                 // The count is filled in after the member parameters, so each
                                 // member's message states only their own number of coupons.
                                 temp.content = temp.content.Replace("#giftcert_num", temp.giftCount.ToString());
@@ -249,6 +252,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 StringBuilder sb = new StringBuilder();
                                 int cou = rows.Count();
                                 int index = 0;
+                                // Highest Flow_id of the rows in the current message. Rows come
+                                // in Flow_id order, so it is the last row appended.
+                                string msgFlow_id = "0";
                                 foreach (DataRow row in rows)
                                 {
                                     index++;
@@ -311,6 +317,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                         modelMessage1.content = sb.ToString();
                                         modelMessage1.minflowid = minFlow_id;
                                         modelMessage1.maxflowid = maxFlow_id;
+                                        modelMessage1.flow_id = msgFlow_id;
                                         modelMessage1.cardId = temp.card_id;
                                         modelMessage1.vipname = temp.vipname;
                                         messingModelList.Add(modelMessage1);
@@ -322,6 +329,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     {
                                         sb.Append(tempSendContent + ";");
                                     }
+                                    msgFlow_id = row["Flow_id"].ToString();
                                     // After the member's last row, the remaining buffer is emitted
                                     // as the final message.
                                     if (index == cou)
@@ -333,6 +341,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                             modelMessage1.content = sb.ToString();
                                             modelMessage1.minflowid = minFlow_id;
                                             modelMessage1.maxflowid = maxFlow_id;
+                                            modelMessage1.flow_id = msgFlow_id;
                                             modelMessage1.cardId = temp.card_id;
                                             modelMessage1.vipname = temp.vipname;
                                             messingModelList.Add(modelMessage1);
@@ -340,7 +349,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     }
                                 }
                             }
-                            messingModelList = messingModelList.OrderBy(p => p.maxflowid).ToList();
+                            messingModelList = messingModelList.OrderBy(p => Convert.ToInt32(p.flow_id)).ToList();
                             //发送
                             foreach (MessingModel model in messingModelList)
                             {
@@ -355,7 +364,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     if (sendMessage.SendMessageByJxt(model.content, model.mobile, out err))
                                     {
                                         bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", model.cardId, model.minflowid, model.maxflowid, "2", model.content);
-                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", maxFlow_id, "线下发送礼券", "0");
+                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", model.flow_id, "线下发送礼券", "0");
                                         bllDataOfSqlServer.InsertLog(model.content + userEnd, model.mobile, "赠送礼券后自动发送", model.vipname, model.cardId);
                                     }
                                     else
@@ -370,7 +379,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     if (bllDataOfSqlServer.IsOpenID(model.cardId))
                                     {
                                         bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "2", model.cardId, model.minflowid, model.maxflowid, "0", model.content);
-                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", maxFlow_id, "线下发送礼券", "0");
+                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", model.flow_id, "线下发送礼券", "0");
                                     }
                                 }
                                 else if (Model.GlobalVar.SendType == "2")
@@ -382,7 +391,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                         if (sendMessage.SendMessageByJxt(model.content, model.mobile, out err))
                                         {
                                             bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", model.cardId, model.minflowid, model.maxflowid, "2", model.content);
-                                            bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", model.maxflowid, "线下发送礼券", "0");
+                                            bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", model.flow_id, "线下发送礼券", "0");
                                             bllDataOfSqlServer.InsertLog(model.content + userEnd, model.mobile, "赠送礼券后自动发送", model.vipname, model.cardId);
                                         }
                                         else

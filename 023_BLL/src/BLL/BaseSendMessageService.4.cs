@@ -289,6 +289,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
 
                             int count2 = lastCourpRows.Count();
                             int j = 0;
+                            // Highest Flow_id of the rows in the current batch. Rows come in
+                            // Flow_id order, so it is the last row appended.
+                            string batchFlow_id = "0";
                             foreach (DataRow row in lastCourpRows)
                             {
                                 j++;
@@ -347,6 +350,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     messingModel.content = sbContent.ToString();
                                     messingModel.minflowid = min_flow_id2;
                                     messingModel.maxflowid = max_flow_id2;
+                                    messingModel.flow_id = batchFlow_id;
                                     messingModel.cardId = vip.card_id;
                                     messingModel.vipname = vip.vipname;
                                     messingList.Add(messingModel);
@@ -358,6 +362,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 {
                                     sbContent.Append(message + ";");
                                 }
+                                batchFlow_id = row["Flow_id"].ToString();
                                 // After the last voucher row of this member, the partly filled
                                 // batch is queued so that no message for this member is left
                                 // behind.
@@ -370,6 +375,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                         messingModel.content = sbContent.ToString();
                                         messingModel.minflowid = min_flow_id2;
                                         messingModel.maxflowid = max_flow_id2;
+                                        messingModel.flow_id = batchFlow_id;
                                         messingModel.cardId = vip.card_id;
                                         messingModel.vipname = vip.vipname;
                                         messingList.Add(messingModel);
@@ -377,6 +383,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 }
                             }
                         }
+                        // Sent in Flow_id order, so the breakpoint only moves forward.
+                        messingList = messingList.OrderBy(p => Convert.ToInt32(p.flow_id)).ToList();
                         foreach (MessingModel messingModel in messingList)
                         {
                             string msgError = string.Empty;
@@ -388,7 +396,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 if (sendMessage.SendMessageByJxt(messingModel.content, messingModel.mobile, out msgError))
                                 {
                                     bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", messingModel.cardId, min_flow_id2, max_flow_id2, "2", messingModel.content);//优化库
-                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", max_flow_id2, "线下发送礼券", "1");
+                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.flow_id, "线下发送礼券", "1");
 
                                     bllDataOfSqlServer.InsertLog(messingModel.content + userEnd, messingModel.mobile, "赠送礼券后自动发送", messingModel.vipname, messingModel.cardId);
                                 }
@@ -402,12 +410,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 if (onlymsg != "1")
                                 {
                                     bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "2", messingModel.cardId, min_flow_id2, max_flow_id2, "0", messingModel.content);
-                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", max_flow_id2, "赠送礼券后自动发送", "1");
+                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.flow_id, "赠送礼券后自动发送", "1");
                                 }
                                 else if (sendMessage.SendMessageByJxt(messingModel.content, messingModel.mobile, out msgError))
                                 {
                                     bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", messingModel.cardId, min_flow_id2, max_flow_id2, "2", messingModel.content);//优化库
-                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", max_flow_id2, "线上发送礼券", "1");
+                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.flow_id, "线上发送礼券", "1");
 
                                     bllDataOfSqlServer.InsertLog(messingModel.content + userEnd, messingModel.mobile, "赠送礼券后自动发送", messingModel.vipname, messingModel.cardId);
                                 }
@@ -423,7 +431,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     if (sendMessage.SendMessageByJxt(messingModel.content, messingModel.mobile, out msgError))
                                     {
                                         bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", messingModel.cardId, min_flow_id2, max_flow_id2, "2", messingModel.content);//优化库
-                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", max_flow_id2, "线上发送礼券", "1");
+                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.flow_id, "线上发送礼券", "1");
                                         bllDataOfSqlServer.InsertLog(messingModel.content + userEnd, messingModel.mobile, "赠送礼券后自动发送", messingModel.vipname, messingModel.cardId);
                                     }
                                     else
@@ -436,7 +444,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     if (bllDataOfSqlServer.IsOpenID(messingModel.cardId))
                                     {
                                         bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "2", messingModel.cardId, max_flow_id2, max_flow_id2, "0", messingModel.content);
-                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", max_flow_id2, "赠送礼券后自动发送", "1");
+                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.flow_id, "赠送礼券后自动发送", "1");
                                         continue;
                                     }
                                     else if (string.IsNullOrEmpty(messingModel.mobile))
@@ -446,7 +454,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     else if (sendMessage.SendMessageByJxt(messingModel.content, messingModel.mobile, out msgError))
                                     {
                                         bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", messingModel.cardId, min_flow_id2, max_flow_id2, "2", messingModel.content);
-                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", max_flow_id2, "线上发送礼券", "1");
+                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.flow_id, "线上发送礼券", "1");
                                         bllDataOfSqlServer.InsertLog(messingModel.content + userEnd, messingModel.mobile, "赠送礼券后自动发送", messingModel.vipname, messingModel.cardId);
                                         continue;
                                     }
@@ -463,7 +471,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                         if (sendMessage.SendMessageByJxt(messingModel.content, messingModel.mobile, out msgError))
                                         {
                                             bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", messingModel.cardId, min_flow_id2, max_flow_id2, "0", messingModel.content);
-                                            bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", max_flow_id2, "线上发送礼券", "1");
+                                            bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.flow_id, "线上发送礼券", "1");
                                             bllDataOfSqlServer.InsertLog(messingModel.content + userEnd, messingModel.mobile, "赠送礼券后自动发送", messingModel.vipname, messingModel.cardId);
                                         }
                                         else
@@ -474,7 +482,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     else
                                     {
                                         bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "2", messingModel.cardId, max_flow_id2, max_flow_id2, "0", messingModel.content);
-                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", max_flow_id2, "赠送礼券后自动发送", "1");
+                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.flow_id, "赠送礼券后自动发送", "1");
                                     }
                                 }
                             }
