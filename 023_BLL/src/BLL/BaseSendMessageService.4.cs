@@ -58,48 +58,50 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 model.vipname = row["vip_name"].ToString();
                                 count++;
                                 model.giftCount = 1;
-                                if (sendContent.Contains("#gift_limit_date"))
+                                string rowContent = sendContent;
+                                if (rowContent.Contains("#gift_limit_date"))
                                 {
                                     string week = row["week"].ToString();
                                     // The week list is stored with a trailing comma, which is
                                     // trimmed off before it goes into the text.
-                                    sendContent = sendContent.Replace("#gift_limit_date", week.TrimEnd(','));
+                                    rowContent = rowContent.Replace("#gift_limit_date", week.TrimEnd(','));
                                 }
-                                if (sendContent.Contains("#gift_limit_money"))
+                                if (rowContent.Contains("#gift_limit_money"))
                                 {
                                     decimal ing = Convert.ToDecimal(row["consume_amt"].ToString());
                                     // A consume_amt of zero is shown as the word for "no limit".
                                     // Any other amount is shown with two decimals, so 150 becomes
                                     // "150.00". A value that cannot be parsed throws, and the
                                     // outer catch handles it.
-                                    sendContent = sendContent.Replace("#gift_limit_money", ing.Equals(0) ? "不限" : ing.ToString("N2"));
+                                    rowContent = rowContent.Replace("#gift_limit_money", ing.Equals(0) ? "不限" : ing.ToString("N2"));
                                 }
-                                if (sendContent.Contains("#giftcert_no"))
+                                if (rowContent.Contains("#giftcert_no"))
                                 {
-                                    sendContent = sendContent.Replace("#giftcert_no", row["giftcert_no"].ToString());
+                                    rowContent = rowContent.Replace("#giftcert_no", row["giftcert_no"].ToString());
                                 }
-                                if (sendContent.Contains("#gift_money"))
+                                if (rowContent.Contains("#gift_money"))
                                 {
-                                    sendContent = sendContent.Replace("#gift_money", row["gift_money"].ToString());
+                                    rowContent = rowContent.Replace("#gift_money", row["gift_money"].ToString());
                                 }
-                                if (sendContent.Contains("#gift_begin_date"))
+                                if (rowContent.Contains("#gift_begin_date"))
                                 {
                                     // A DBNull date becomes an empty string rather than throwing.
                                     // Non-null dates are printed as yyyy-MM-dd.
-                                    sendContent = sendContent.Replace("#gift_begin_date", row["begin_date"].GetType().Equals(typeof(DBNull)) ? "" : Convert.ToDateTime(row["begin_date"]).ToString("yyyy-MM-dd"));
+                                    rowContent = rowContent.Replace("#gift_begin_date", row["begin_date"].GetType().Equals(typeof(DBNull)) ? "" : Convert.ToDateTime(row["begin_date"]).ToString("yyyy-MM-dd"));
                                 }
-                                if (sendContent.Contains("#gift_end_date"))
+                                if (rowContent.Contains("#gift_end_date"))
                                 {
-                                    sendContent = sendContent.Replace("#gift_end_date", row["end_date"].GetType().Equals(typeof(DBNull)) ? "" : Convert.ToDateTime(row["end_date"]).ToString("yyyy-MM-dd"));
+                                    rowContent = rowContent.Replace("#gift_end_date", row["end_date"].GetType().Equals(typeof(DBNull)) ? "" : Convert.ToDateTime(row["end_date"]).ToString("yyyy-MM-dd"));
                                 }
-                                if (sendContent.Contains("#gift_type"))
+                                if (rowContent.Contains("#gift_type"))
                                 {
-                                    sendContent = sendContent.Replace("#gift_type", row["cert_type"].ToString());
+                                    rowContent = rowContent.Replace("#gift_type", row["cert_type"].ToString());
                                 }
-                                if (sendContent.Contains("#gift_memo"))
+                                if (rowContent.Contains("#gift_memo"))
                                 {
-                                    sendContent = sendContent.Replace("#gift_memo", row["memo"].ToString());
+                                    rowContent = rowContent.Replace("#gift_memo", row["memo"].ToString());
                                 }
+                                model.content = rowContent;
                                 //是否会员已存在：存在的话，礼券赠送插入最大编号，次数增加
                                 if (!listSendVip.Exists(x => x.card_id.Equals(model.card_id)))
                                 {
@@ -116,8 +118,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                             // number, on top of the voucher fields already placed in the template.
                             foreach (var item in listSendVip)
                             {
-                                item.content = sendContent;
-                                item.content = bllDataOfSqlServer.SetParamtes(sendContent, item.mobile, "", item.card_id, 0, "");
+                                item.content = bllDataOfSqlServer.SetParamtes(item.content, item.mobile, "", item.card_id, 0, "");
                                 // #giftcert_num is filled in last, after SetParamtes, with the
                                 // per-member voucher count gathered above.
                                 item.content = item.content.Replace("#giftcert_num", item.giftCount.ToString());
@@ -211,7 +212,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                         }
                                         else if (sendMessage.SendMessageByJxt(item.content, item.mobile, out msgError))
                                         {
-                                            bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "2", item.card_id, min_flow_id, max_flow_id, "0", item.content);
+                                            bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", item.card_id, min_flow_id, max_flow_id, "2", item.content);
                                             bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", item.maxflow_id.ToString(), "线上发送礼券", "1");
                                             bllDataOfSqlServer.InsertLog(item.content + userEnd, item.mobile, "赠送礼券后自动发送", item.vipname, item.card_id);
                                             continue;
