@@ -1469,7 +1469,10 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
         {
             try
             {
-                // This pass ignores isOpenFlag and sends whenever it is called.
+                if (!isOpenFlag.Equals(1))
+                {
+                    return;
+                }
                 DataTable dtVips = this.bllDataOfSqlServer.GetVipBonusPoints(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                 foreach (DataRow dr in dtVips.Rows)
                 {

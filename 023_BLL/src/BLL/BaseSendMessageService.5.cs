@@ -21,6 +21,10 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         {
             try
             {
+                if (!isOpenFlag.Equals(1))
+                {
+                    return;
+                }
                 //给会员积分奖励发送短信
                 System.Data.DataTable aTable = bllDataOfSqlServer.GetVipBonusPoints(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), allsalehh);
                 for (int i = 0; i < aTable.Rows.Count; i++)
@@ -77,10 +81,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                       // unrecorded, so it is retried in a later window.
                                       if (sendMessage.SendMessageByJxt(contentVipBonusPoints, mobile, out error))
                                       {
-                                          // Convert.ToDecimal on an empty acc_num throws here,
-                                          // after the text has already gone out. The row then
-                                          // stays unrecorded.
-                                          bllDataOfSqlServer.InsertVipBonusPoints(card_id, Convert.ToDecimal(accnum), branch_no, ope_date, FLOW_ID, "2", contentVipBonusPoints);
+                                          // An empty acc_num is recorded as zero points, so the
+                                          // row is recorded after the text has gone out.
+                                          bllDataOfSqlServer.InsertVipBonusPoints(card_id, string.IsNullOrEmpty(accnum) ? 0m : Convert.ToDecimal(accnum), branch_no, ope_date, FLOW_ID, "2", contentVipBonusPoints);
                                           // The breakpoint is keyed by table name and flow id, and
                                           // is written in every branch that records the row.
                                           bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", FLOW_ID, "会员积分奖励", "1");
@@ -568,13 +571,16 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                             if (!onlySendMessage)
                                             {
                                                 // With no mobile and OnlySendWx false, nothing is
-                                                // sent or marked. The breakpoint below is still
+                                                // sent or marked, and the breakpoint is not
                                                 // written.
                                                 if (!string.IsNullOrEmpty(LMobile))
                                                 {
                                                     if (sendMessage.SendMessageByJxt(contentJiciPackege, LMobile, out error))
                                                     {
                                                         bllDataOfSqlServer.Updatemess_t_vip_message(FLOW_ID, contentJiciPackege, "1", "", "");
+                                                        // The breakpoint advances only after a
+                                                        // successful send.
+                                                        bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_stored_package", FLOW_ID, "计次套餐充值", "0");
                                                         bllDataOfSqlServer.InsertLog((contentJiciPackege + userEnd).ToString(), LMobile, "计次套餐充值自动发送", dtJiciPackgeGra.Rows[i]["vip_name"].ToString(), dtJiciPackgeGra.Rows[i]["card_id"].ToString());
                                                     }
                                                     else
@@ -582,11 +588,6 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                                         ErrorLog.WriteErrorLog("发送【计次套餐充值】短信给运营商时报错：" + error);
                                                     }
                                                 }
-                                                // The breakpoint sits outside the mobile and send
-                                                // checks. It advances even when the send failed or
-                                                // there was no mobile, unlike the other methods,
-                                                // which advance it only on success.
-                                                bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_stored_package", FLOW_ID, "计次套餐充值", "0");
                                             }
                                             else if (onlySendMessage)
                                             {
