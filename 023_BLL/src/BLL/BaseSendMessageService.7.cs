@@ -82,6 +82,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 // flow_id is overwritten on every row, so each queued message
                                 // carries the flow_id of the last voucher row added before it was
                                 // queued. Only that one row gets its status updated.
+                                string prevFlowId = messFowId;
                                 messFowId = value["flow_id"].ToString();
                                 if (messStr.Contains("#giftcert_no"))
                                 {
@@ -117,7 +118,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     MessingModel messing = new MessingModel();
                                     messing.mobile = tempMobiile;
                                     messing.content = sb.ToString();
-                                    messing.flow_id = messFowId;
+                                    messing.flow_id = prevFlowId;
                                     messing.cardId = tempCardId;
                                     messing.vipname = item.vipname;
                                     listDat.Add(messing);
@@ -457,7 +458,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                     //绑定了微信
                                     if (isOpened)
                                     {
-                                        bllDataOfSqlServer.UpdateMess_t_vip_message(flow_id, "1", messStr);
+                                        bllDataOfSqlServer.UpdateMess_t_vip_message(flow_id, "2", messStr);
                                     }
                                     else
                                     {
