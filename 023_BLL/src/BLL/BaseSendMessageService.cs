@@ -732,7 +732,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                 bllDataOfSqlServer.Eshop5UpdateSaveFlow_no(card_id, flow_no, GlobalVar.SendType == "2");
                                 bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_savelist", flow_id, "储值卡付款自动发送", "1");
                                 bllDataOfSqlServer.Updatemess_t_vip_message(sendiflow_id, "开只发送消费短信，本条不发送", "2", "","");
-                                return;
+                                continue;
                             }
                         }
                         if (!String.IsNullOrEmpty(sms))
@@ -757,6 +757,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
                                         ErrorLog.WriteErrorLog("发送【储值卡消费】短信给运营商时报错：" + BackMessageOfSend);
                                         isStart = true;
                                     }
+                                }
+                                else if (GlobalVar.SendType == "1")
+                                {
+                                    bllDataOfSqlServer.Eshop5UpdateSaveFlow_no(card_id, flow_no, GlobalVar.SendType == "2");
+                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_savelist", flow_id, "储值卡付款自动发送", "1");
+                                    bllDataOfSqlServer.Updatemess_t_vip_message(sendiflow_id, sms, "2","","");
                                 }
                                 else if (GlobalVar.SendType == "2")
                                 {
