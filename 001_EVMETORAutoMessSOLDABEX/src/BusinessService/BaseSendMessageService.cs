@@ -41,12 +41,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
         }
 
         /// <summary>
-        /// Fills in only the connection settings from p. The parameterless constructor is the one
-        /// that creates bllDataOfSqlServer and sendMessage.
+        /// Creates bllDataOfSqlServer and sendMessage through the parameterless constructor, then
+        /// fills in the product code and connection settings from p.
         /// </summary>
-        public BaseSendMessageService(ProductDataInfo p)
+        public BaseSendMessageService(ProductDataInfo p) : this()
         {
-            this.AppCode = AppCode;
+            this.AppCode = p.AppCode;
             this.ServerName = p.ExampleName;
             this.DataBase = p.DBName;
             this.DbLogin = p.Account;

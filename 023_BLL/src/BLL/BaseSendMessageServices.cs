@@ -44,9 +44,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
             this.ErrorTimerCanllbak = CallbackEvent;
         }
 
-        public BaseSendMessageService(Model.ProductDataInfo p)
+        public BaseSendMessageService(Model.ProductDataInfo p) : this()
         {
-            this.AppCode = AppCode;
+            this.AppCode = p.AppCode;
             this.ServerName = p.ExampleName;
             this.DataBase = p.DBName;
             this.DbLogin = p.Account;
