@@ -801,7 +801,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
             sb.Append(" where ");
             // The dates are compared as yyyy-mm-dd text from style 20, which sorts in the same
             // order as the dates themselves.
-            sb.Append(" CONVERT(varchar(10),b.oper_date,20) <= CONVERT(varchar(10),getdate(),20)  and (b.pos_qty <> 0 or b.pos_ret_qty <> 0 or b.pos_send_qty <> 0 or b.so_qty<> 0 or b.so_amt<> 0) and b.branch_no <>'0000'  ");
+            sb.Append(" CONVERT(varchar(10),b.oper_date,20) = CONVERT(varchar(10),getdate(),20)  and (b.pos_qty <> 0 or b.pos_ret_qty <> 0 or b.pos_send_qty <> 0 or b.so_qty<> 0 or b.so_amt<> 0) and b.branch_no <>'0000'  ");
             return sb.ToString();
         }
         private string GetBranchSaleData2(string beginDate, string endDate, string branch_no, string branchtype)
