@@ -100,7 +100,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
             var parameters = new SqlParameter[]{
                 new SqlParameter("@card_id", (object)cardId ?? DBNull.Value),
                 new SqlParameter("@flow_no", (object)flowNo ?? DBNull.Value),
-                new SqlParameter("@oper_date", operdate.ToString())
+                new SqlParameter("@oper_date", SqlDbType.DateTime) { Value = operdate }
             };
             object o = DBHelper.GetScalar(strSql.ToString(), parameters);
             if (Convert.ToInt32(o) == 0)
@@ -116,7 +116,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
             var parameters = new SqlParameter[]{
                 new SqlParameter("@card_id", (object)cardId ?? DBNull.Value),
                 new SqlParameter("@flow_no", (object)flowNo ?? DBNull.Value),
-                new SqlParameter("@oper_date", operdate.ToString())
+                new SqlParameter("@oper_date", SqlDbType.DateTime) { Value = operdate }
             };
             object o = DBHelper.GetScalar(strSql.ToString(), parameters);
             if (Convert.ToInt32(o) == 0)
