@@ -901,14 +901,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     try
                     {
                         WebRequest myRequest = WebRequest.Create(strSendSms);
-                        WebResponse myResponse = myRequest.GetResponse();
-                        System.IO.Stream newStream = myResponse.GetResponseStream();
-                        System.IO.StreamReader sr = new System.IO.StreamReader(newStream);
-                        // The gateway reply is split on '/', and only the first piece is checked.
-                        // For example, a reply of "0/123" gives the piece "0".
-                        string[] sendMsg = sr.ReadToEnd().Split('/');
-                        newStream.Close();
-                        sr.Close();
+                        string[] sendMsg;
+                        using (WebResponse myResponse = myRequest.GetResponse())
+                        using (System.IO.Stream newStream = myResponse.GetResponseStream())
+                        using (System.IO.StreamReader sr = new System.IO.StreamReader(newStream))
+                        {
+                            // The gateway reply is split on '/', and only the first piece is checked.
+                            // For example, a reply of "0/123" gives the piece "0".
+                            sendMsg = sr.ReadToEnd().Split('/');
+                        }
                         int sendResult = 0;
                         bool sendResultFlag = false;
                         if (MessageAgentModel.messageSend.Equals("三三得玖"))
