@@ -926,14 +926,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                         try
                         {
                             WebRequest MyWebRequest = WebRequest.Create(RequestString);
-                            WebResponse MyWebResponse = MyWebRequest.GetResponse();
-                            Stream ReceiveStream = MyWebResponse.GetResponseStream();
-                            StreamReader SRStreamReader = new StreamReader(ReceiveStream);
-                            // The reply body is split on '/'. Only the first segment decides
-                            // success.
-                            string[] reStr = SRStreamReader.ReadToEnd().Split('/');
-                            ReceiveStream.Close();
-                            SRStreamReader.Close();
+                            string[] reStr;
+                            using (WebResponse MyWebResponse = MyWebRequest.GetResponse())
+                            using (Stream ReceiveStream = MyWebResponse.GetResponseStream())
+                            using (StreamReader SRStreamReader = new StreamReader(ReceiveStream))
+                            {
+                                // The reply body is split on '/'. Only the first segment decides
+                                // success.
+                                reStr = SRStreamReader.ReadToEnd().Split('/');
+                            }
                             int sendFlag = 0;
                             bool conversionInterrupt = false;
                             if (MessageAgentModel.messageSend.Equals("三三得玖"))
