@@ -1008,16 +1008,17 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                         {
                             // 创建一个WebRequest对象来指向需要发送http请求的url地址 
                             WebRequest httpRequest = WebRequest.Create(rawurl);
+                            string[] statusStr;
                             // 获得服务端响应对象 
-                            WebResponse httpResponse = httpRequest.GetResponse();
+                            using (WebResponse httpResponse = httpRequest.GetResponse())
                             //获得相应的数据流 
-                            Stream receiveStream = httpResponse.GetResponseStream();
+                            using (Stream receiveStream = httpResponse.GetResponseStream())
                             //读取数据流 
-                            StreamReader readerOfStream = new StreamReader(receiveStream);
-                            //显示以字符串方式保存的请求响应 
-                            string[] statusStr = readerOfStream.ReadToEnd().Split('/');
-                            receiveStream.Close();
-                            readerOfStream.Close();
+                            using (StreamReader readerOfStream = new StreamReader(receiveStream))
+                            {
+                                //显示以字符串方式保存的请求响应 
+                                statusStr = readerOfStream.ReadToEnd().Split('/');
+                            }
 
                             int statusInt = 0;
                             bool IsParse = false;
@@ -1311,9 +1312,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             var values = SIGfunc.ResolveSysValue(sysValue);
             if (values == null || values.Length < 1)
                 return;
-            // When the switch is on, the days value must be positive. For example "1/0/..." stops
-            // here.
-            if (values[0] == "1" && SIGfunc.TryInt(values[1]) <= 0)
+            // The switch must be on, and the days value must be positive. For example "1/0/..."
+            // stops here.
+            if (values[0] != "1" || SIGfunc.TryInt(values[1]) <= 0)
                 return;
             // A missing or empty template stops the run before any member is queried.
             if (values.Length < 3 || string.IsNullOrEmpty(values[2]))
