@@ -566,9 +566,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                     DataBll.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), Message);
                                 }
                             }
-                            // For SendType "1" and "2", the row is marked regardless of SMS
-                            // outcome, including after a failed SMS attempt under "2".
-                            if (ProductModel.SendType == "1" || ProductModel.SendType == "2")
+                            // Marks the row for SendType "1", and for "2" only when WeChat-only
+                            // is on and the card has an OpenID, so no SMS was attempted above.
+                            if (ProductModel.SendType == "1" || (ProductModel.SendType == "2" && ProductModel.OnlySendWx && DataBll.IsOpenID(CardID)))
                             {
                                 DataBll.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), Message);
                             }

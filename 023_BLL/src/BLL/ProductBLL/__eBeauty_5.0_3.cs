@@ -594,11 +594,10 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                             }
                                         }
 
-                                        // Runs whether or not the SMS above succeeded. For
-                                        // SendType "1" or "2" the row is always marked, and for
-                                        // "2" after a successful SMS UpdateStatus1 runs on it a
-                                        // second time.
-                                        if (ProductModel.SendType == @"1" || ProductModel.SendType == @"2")
+                                        // Marks the row for SendType "1", and for "2" only when
+                                        // WeChat-only is on and the card has an OpenID, so no SMS
+                                        // was attempted above.
+                                        if (ProductModel.SendType == @"1" || (ProductModel.SendType == @"2" && ProductModel.OnlySendWx && DataBll.IsOpenID(cardID)))
                                         {
                                             DataBll.UpdateStatus1(dt.Rows[p]["card_id"].ToString(), dt.Rows[p]["flow_id"].ToString(), Mess);
                                         }
