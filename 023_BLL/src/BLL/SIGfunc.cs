@@ -3,6 +3,7 @@ using System.Data.OleDb;
 using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.AutoMess_SOLDABEX.DAL;
 using System.Web;
+using System.Globalization;
 
 namespace EVMETOR.AutoMess_SOLDABEX
 {
@@ -196,7 +197,9 @@ namespace EVMETOR.AutoMess_SOLDABEX
             obj = obj.ToString().Replace("￥", "").Replace("$", "");
             if (obj.ToString().Contains("."))
             {
-                obj = float.Parse(obj.ToString());
+                decimal d;
+                if (decimal.TryParse(obj.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, NumberFormatInfo.CurrentInfo, out d))
+                    obj = Math.Truncate(d);
             }
             if (Int32.TryParse(obj.ToString(), out result))
                 return result;
@@ -218,7 +221,9 @@ namespace EVMETOR.AutoMess_SOLDABEX
             obj = obj.ToString().Replace("￥", "").Replace("$", "");
             if (obj.ToString().Contains("."))
             {
-                obj = float.Parse(obj.ToString());
+                decimal d;
+                if (decimal.TryParse(obj.ToString(), NumberStyles.Float | NumberStyles.AllowThousands, NumberFormatInfo.CurrentInfo, out d))
+                    obj = Math.Truncate(d);
             }
             if (long.TryParse(obj.ToString(), out result))
                 return result;
