@@ -163,8 +163,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
 
         #region GetData
         /// <summary>
-        /// A connection left open here is closed only on success; an exception from Fill leaves it
-        /// open.
+        /// The connection opened here is closed whether Fill succeeds or throws.
         /// </summary>
         public static   DataSet GetData(string sqlStr, 
             string tableName)
@@ -173,11 +172,17 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
             SqlConnection conn;
             conn = new SqlConnection(CONN_STRING);
             conn.Open();
-            SqlDataAdapter myCommand = new SqlDataAdapter(sqlStr,conn);
-            ds = new DataSet();
-            myCommand.Fill(ds,tableName);
-            myCommand.Dispose();
-            conn.Close();
+            try
+            {
+                SqlDataAdapter myCommand = new SqlDataAdapter(sqlStr,conn);
+                ds = new DataSet();
+                myCommand.Fill(ds,tableName);
+                myCommand.Dispose();
+            }
+            finally
+            {
+                conn.Close();
+            }
             return ds;
 
         }
@@ -202,8 +207,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
             {
                 throw ex;
             }
-            Cmd.Dispose();
-            conn.Close();
+            finally
+            {
+                Cmd.Dispose();
+                conn.Close();
+            }
             return i;
         }
         #endregion
@@ -233,8 +241,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
             {
                 throw ex;
             }
-            Cmd.Dispose();
-            conn.Close();
+            finally
+            {
+                Cmd.Dispose();
+                conn.Close();
+            }
             return i;
         }
     }
