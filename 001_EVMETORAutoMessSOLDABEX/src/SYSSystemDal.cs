@@ -284,9 +284,8 @@ namespace EVMETOR.AutoMess_SOLDABEX
         public String GetCardIDByMobile(String mobile)
         {
             String sql = "select top 1 card_id from t_rm_vip_info where mobile=@mobile and isnull(openid,'')<>''";
-            // ToString() is called on the GetSingle result, so a mobile with no bound member
-            // reaches ToString() on whatever GetSingle returns for an empty result.
-            return SqlHelper.GetSingle(sql, new SqlParameter[] { new SqlParameter("@mobile", mobile ?? string.Empty) }).ToString();
+            // Convert.ToString() turns an empty result into an empty string.
+            return Convert.ToString(SqlHelper.GetSingle(sql, new SqlParameter[] { new SqlParameter("@mobile", mobile ?? string.Empty) }));
           
         }
 
@@ -301,7 +300,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
             EVMETOR.AutoMess_SOLDABEX.DAL.IDAL dalservice = new EVMETOR.AutoMess_SOLDABEX.DAL.DALService(ServerName, DataBase, DbLogin, DbPassword);
             // Same query as the overload above, run on a DALService built from the given
             // connection settings.
-            return dalservice.GetSingle(sql, new SqlParameter[] { new SqlParameter("@mobile", mobile ?? string.Empty) }).ToString();
+            return Convert.ToString(dalservice.GetSingle(sql, new SqlParameter[] { new SqlParameter("@mobile", mobile ?? string.Empty) }));
 
         }
 

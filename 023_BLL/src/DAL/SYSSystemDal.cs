@@ -283,7 +283,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
                     new SqlParameter("@mobile", SqlDbType.VarChar) };
             parameters[0].Value = mobile ?? string.Empty;
             DataTable dt = SqlHelper.GetData(strSql, parameters);
-            return dt.Rows[0]["card_id"].ToString();
+            return dt.Rows.Count > 0 ? dt.Rows[0]["card_id"].ToString() : string.Empty;
         }
 
         /// <summary>
@@ -298,8 +298,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
                     new SqlParameter("@mobile", SqlDbType.VarChar) };
             parameters[0].Value = mobile ?? string.Empty;
             IDAL idal = new DAL.DALService(ServerName, DataBase, DbLogin, DbPassword);
-            // GetSingle's result is turned into text with ToString().
-            return idal.GetSingle(strSql, parameters).ToString();
+            // GetSingle's result is turned into text with Convert.ToString().
+            return Convert.ToString(idal.GetSingle(strSql, parameters));
         }
     }
 }
