@@ -116,6 +116,32 @@ namespace AlbeLix.Tests
         }
 
         [Fact]
+        public void ExcelImport_CheckWritesTheBadRowToTheProgramsLogFolder_WhateverTheWorkingFolder()
+        {
+            _site.Use("implog");
+            string brands = Xls("brandlog", new[] { "品牌编码", "品牌名称" }, new[] { "B-2!", "品牌二" });
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", "商品品牌校验" + DateTime.Now.ToString("yyyyMMdd") + ".txt");
+            File.Delete(log);
+            FrmImportData frm = new FrmImportData();
+            Ui.Get<TextBox>(frm, "txtPassWord").Text = DateTime.Now.ToString("yyyyMMdd");
+            Ui.Get<CheckBox>(frm, "chbBrand").Checked = true;
+            Ui.Get<TextBox>(frm, "txtBrand").Text = brands;
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try
+            {
+                using (new Ui()) Ui.Click(frm, "btnCheck_Click");
+            }
+            finally { Directory.SetCurrentDirectory(cwd); }
+            Assert.Contains("1条有错误,请查看日志", Ui.Get<LinkLabel>(frm, "lklBrand").Text);
+            // the link opens the log folder beside the program, so the bad row must be written there
+            Assert.True(File.Exists(log), log);
+            Assert.Contains("请检查第2行", File.ReadAllText(log));
+            File.Delete(log);
+            File.Delete(brands);
+        }
+
+        [Fact]
         public void HistoryCleanup_DeletesOnlyRowsBeforeTheDate()
         {
             _site.Use("clean");
