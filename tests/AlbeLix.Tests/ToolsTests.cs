@@ -98,6 +98,15 @@ namespace AlbeLix.Tests
         }
 
         [Fact]
+        public void AutoClean_EmptyRetentionDays_IsLoggedNotThrown()
+        {
+            _site.Use("autoclean");
+            System.IO.File.WriteAllText(Gfunc.InitFile, System.IO.File.ReadAllText(Gfunc.InitFile).Replace("SaveRecordDay=30", "SaveRecordDay="));
+            // runs on the clean thread of the main window, where an exception ends the program
+            typeof(FrmMain).GetMethod("CleanData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+
+        [Fact]
         public void OperationLog_RowsWrittenBySaveLog_AreListedByTypeAndOperation()
         {
             _site.Use("log");
