@@ -29,5 +29,23 @@ namespace Setup.Tests
                 Assert.Contains("环境检测通过", answerer.Messages);
             }
         }
+
+        [Fact]
+        public void EnvironmentCheck_SqlServer2019_Passes()
+        {
+            const string setup = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.MSSQLSERVER\Setup";
+            Microsoft.Win32.Registry.SetValue(setup, "Version", "15.0.2000.5");
+            try
+            {
+                string msg = "";
+                string shown = SICheckHelper.GetSqlServerVersion(ref msg);
+                Assert.Equal("已通过", msg);
+                Assert.Equal("Microsoft SQL Server 2019 Standard Edition", shown);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.SetValue(setup, "Version", "11.0.2100.60");
+            }
+        }
     }
 }
