@@ -261,6 +261,43 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void DailySummary_EachMobilePaymentNoticeCarriesItsOwnTextAndTheTimerRunsOn()
+        {
+            db.Exec("insert into mess_t_decision_maker (role_type, mobile, area_no, branch_no, card_id) values ('总部', '13900000001', '', '', 'V001')");
+            db.Exec("insert into mess_t_decision_maker (role_type, mobile, area_no, branch_no, card_id) values ('总部', '13900000002', '', '', 'V002')");
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, mess, oper_date) values ('0', 'P', '0', 'V001', '一店已开通微信支付', getdate())");
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, mess, oper_date) values ('0', 'P', '0', 'V002', '二店已开通支付宝', getdate())");
+
+            new Shop5SendMessageService().ToDecisionMakerSendMessage();
+
+            Assert.Equal(new[] { "13900000001 一店已开通微信支付【示例蛋糕店】", "13900000002 二店已开通支付宝【示例蛋糕店】" },
+                db.Messages().Select(m => m[2] + " " + m[3]).OrderBy(m => m).ToArray());
+
+            // the daily report switched off: the window's timer still comes back for the next day
+            db.Setting("daysum", "0/23:55/13900000009/1");
+            using (AutoSendMsg window = new AutoSendMsg())
+            using (System.Timers.Timer timer = new System.Timers.Timer(60000))
+            {
+                Call(window, "SendMessageToDecisionMakerForEbeauty", timer, null);
+                Assert.True(timer.Enabled);
+                timer.Stop();
+            }
+        }
+
+        [Fact]
+        public void Settings_ATemplateWithASlashIsShownAndSavedWhole()
+        {
+            db.Setting("vip_useday", "1/3/#cust您好，您购买的商品快用完了，详见 shop.example/item");
+            using (AutoSendMsg window = new AutoSendMsg())
+            {
+                window.SetUiByDataBasePart();
+                Assert.Equal("#cust您好，您购买的商品快用完了，详见 shop.example/item", Field<TextBox>(window, "txtEditVipUseDay").Text);
+                window.SaveParamPart();
+            }
+            Assert.Equal("1/3/#cust您好，您购买的商品快用完了，详见 shop.example/item", db.Scalar("select sys_var_value from mess_t_sys_system where sys_var_id = 'vip_useday'"));
+        }
+
+        [Fact]
         public void Marketing_TheProceduresQueueThePlansAndTheSenderSendsThem()
         {
             db.Exec("insert into mess_t_mark_plan (plan_no, plan_name, plan_type, card_type, mess, begin_date, end_date) values ('P1', '周年庆', 'N', '', '周年庆全场八折', @v, @v1)",
