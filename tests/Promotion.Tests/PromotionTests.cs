@@ -90,6 +90,17 @@ namespace Promotion.Tests
         }
 
         [Fact]
+        public void MoreTeasOnALineGetTheirPairPriceWhenThePlanIsRerun()
+        {
+            List<t_rm_saleflow> basket = Scan("", "A02", 2, "A02", 2);      // PE: 2 teas at 10.00, 2 at 20.00
+            t_rm_saleflow line = basket.Find(l => l.CurPlan == null);
+            line.sale_qnty = 4;                                              // the cashier makes it 6 teas
+            line.sale_money = 80m;
+            PubPromotionMain.ExecResultOfReduce(basket, line, PubPromotionMain.GetPromoteMaster("00", "", "1", "01", "B1", "A02")[0]);
+            Assert.Equal(90m, Total(basket));                                // 3 x 20.00 + 3 x 10.00
+        }
+
+        [Fact]
         public void PlanIsChosenByVipTypeAndDateAndTheNewestWins()
         {
             // no member: only the plan for everyone (the expired one is never read)
