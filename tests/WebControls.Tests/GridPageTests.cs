@@ -103,6 +103,16 @@ namespace WebControls.Tests
             Assert.Equal("7.00", Cells(Footer(html))[1]);
         }
 
+        [Theory]
+        [InlineData("Default.aspx")]
+        [InlineData("New.aspx")]
+        public void Editable_check_and_drop_down_cells_can_be_changed(string page)
+        {
+            string html = _site.Get(page);
+            Assert.DoesNotMatch("<input id=\"grid_ctl02_chkflag0\"[^>]*disabled", html);
+            Assert.DoesNotMatch("<select name=\"grid\\$ctl02\\$ctl00\"[^>]*disabled", html);
+        }
+
         [Fact]
         public void Non_numeric_input_is_stored_as_zero_and_the_total_drops_by_the_old_value()
         {
