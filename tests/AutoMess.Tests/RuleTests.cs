@@ -96,5 +96,38 @@ namespace AutoMess.Tests
 
             Assert.Single(db.Messages());
         }
+
+        [Fact]
+        public void EachMemberIsToldOfTheirOwnCoupon()
+        {
+            Coupon("V002", "李四", "13800000002", "Q2");
+            Coupon("V003", "王五", "13800000003", "Q3");
+            bool failed = false;
+
+            new BaseSendMessageService().GiftCouponSendMessage(1, "#cust您有#giftcert_num张券：#giftcert_no", "", 12, "", ref failed);
+
+            Assert.Equal(new[] { "李四您有1张券：Q2【示例蛋糕店】", "王五您有1张券：Q3【示例蛋糕店】" }, db.Messages().Select(m => m[3]).ToArray());
+        }
+
+        [Fact]
+        public void ACouponNoticeTheGatewayRefusedIsStillDueNextRun()
+        {
+            Coupon("V002", "李四", "13800000002", "Q2");
+            Coupon("V003", "王五", "555", "Q3");
+            bool failed = false;
+
+            new BaseSendMessageService().GiftCouponSendMessage(1, "#cust的券#giftcert_no", "", 12, "", ref failed);
+
+            DataTable due = new DataOfSqlServer().GetGiftBrantDataList(12);
+            Assert.Equal(new[] { "Q3" }, due.Rows.Cast<DataRow>().Select(r => r["giftcert_no"].ToString()).ToArray());
+        }
+
+        private void Coupon(string cardId, string name, string mobile, string certNo)
+        {
+            db.Exec("delete from t_rm_giftcert_baseinfo where cert_code = 'C1'");
+            db.Exec("insert into t_rm_giftcert_baseinfo (cert_code, cert_type, week, consume_amt) values ('C1', '0', '1111111', 0)");
+            db.Exec("insert into t_rm_vip_info (card_id, card_no, card_type, card_status, branch_no, vip_name, mobile) values (@v, @v, '01', '0', '0001', @v1, @v2)", cardId, name, mobile);
+            db.Exec("insert into t_rm_gift_certificate (giftcert_no, cert_code, card_id, gift_money, status, oper_date) values (@v, 'C1', @v1, 10, '1', getdate())", certNo, cardId);
+        }
     }
 }
