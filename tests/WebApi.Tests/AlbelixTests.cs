@@ -208,5 +208,22 @@ namespace WebApi.Tests
             Assert.Equal(8m, (decimal)_site.Post("api/SortGoods/GetYhInfo", new { sheet_no = new[] { "YH0001" } })["Data"].Single()["fh_qty"]);
             Assert.Equal(8m, (decimal)_site.Post("api/SortGoods/GetFhInfo", new { branch_no = "0002" })["Data"].Single()["fh_qty"]);
         }
+
+        [Fact]
+        public void DisplayBoardKeepsTheOrdersOfTwoBranchesWithTheSameNumber()
+        {
+            Assert.True((bool)_site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0001", order_no = "O300", show_no = "A03", status = 1 })["State"]);
+            Assert.True((bool)_site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0002", order_no = "O300", show_no = "B03", status = 1 })["State"]);
+            Assert.Equal(2, Convert.ToInt32(Scalar("select count(1) from t_bsg_master where order_no = 'O300'")));
+        }
+
+        [Fact]
+        public void ReplacementSheetSearchFiltersBeforeCountingAndPaging()
+        {
+            Scalar("insert into t_bd_item_replace_master (sheet_no, oper_date, approve_flag) values ('ZZ0001', '2026-11-01', '0'), ('ZZ0002', '2026-12-01', '0')");
+            JToken found = _site.Post("api/YuanLiaoChange/GetBomReplaceMasterInfo", new { sheet_no = "ZZ", beginDate = "2026-11-15", endDate = "", beginDate_sh = "", endDate_sh = "", pagesize = "1", pageindex = "1" })["Data"];
+            Assert.Equal(1, (int)found["countnum"]);
+            Assert.Equal("ZZ0002", (string)found["data"].Single()["sheet_no"]);
+        }
     }
 }
