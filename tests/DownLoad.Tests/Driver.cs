@@ -123,6 +123,15 @@ namespace DownLoad.Tests
             Assert.Equal(args[1], RetailGlobal.ServerUrl);
         }
 
+        /// <summary>Started by the POS from another working folder: the settings still come from the program folder.</summary>
+        public static void OtherFolder(string[] args)
+        {
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Assert.True(LoadFactory.InitVar(new string[0]));
+            Assert.Equal("0001", RetailGlobal.BranchNo);
+            Assert.Equal("01", RetailGlobal.PosId);
+        }
+
         private static string DataFile(string name, params object[] rows)
         {
             string file = Path.Combine(Application.StartupPath, name + ".db");

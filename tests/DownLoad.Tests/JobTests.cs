@@ -168,5 +168,15 @@ insert into t_sys_cm_data_new (flow_id, table_name, key_name, key_value) values 
                 Assert.Contains("<BranchNo>0001</BranchNo>", xml);
             }
         }
+
+        [Fact]
+        public void StartFromAnotherFolderReadsApplicationXml()
+        {
+            using (HeadOffice ho = new HeadOffice())
+            using (PosFolder pos = new PosFolder(ho.Url))
+            {
+                pos.Run("OtherFolder");
+            }
+        }
     }
 }
