@@ -41,12 +41,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
         }
 
         /// <summary>
-        /// Fills in only the connection settings from p. The parameterless constructor is the one
-        /// that creates bllDataOfSqlServer and sendMessage.
+        /// Creates bllDataOfSqlServer and sendMessage through the parameterless constructor, then
+        /// fills in the product code and connection settings from p.
         /// </summary>
-        public BaseSendMessageService(ProductDataInfo p)
+        public BaseSendMessageService(ProductDataInfo p) : this()
         {
-            this.AppCode = AppCode;
+            this.AppCode = p.AppCode;
             this.ServerName = p.ExampleName;
             this.DataBase = p.DBName;
             this.DbLogin = p.Account;
@@ -1469,7 +1469,10 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
         {
             try
             {
-                // This pass ignores isOpenFlag and sends whenever it is called.
+                if (!isOpenFlag.Equals(1))
+                {
+                    return;
+                }
                 DataTable dtVips = this.bllDataOfSqlServer.GetVipBonusPoints(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), SIGfunc.TryInt(SIGfunc.GetMessSysParm("allsalehh", "12")));
                 foreach (DataRow dr in dtVips.Rows)
                 {
@@ -1486,6 +1489,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                     // that are not sent.
                     ErrorLog.WriteErrorLog("积分奖励短信内容，flow_id：" + flowId + " ：" + huanyuanStr);
                     string fillAccNum = dr["acc_num"] == null ? string.Empty : dr["acc_num"].ToString();
+                    decimal accNumValue = string.IsNullOrEmpty(fillAccNum) ? 0 : Convert.ToDecimal(fillAccNum);
                     // #point_send is replaced before the empty check. A blank acc_num leaves the
                     // placeholder empty. Other values are shown with two decimals, for example 25
                     // becomes "25.00".
@@ -1512,10 +1516,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                 bool sendResult = this.sendMessage.SendMessageByJxt(huanyuanStr, mobile, out strResultMsg);
                                 if (sendResult)
                                 {
-                                    // Convert.ToDecimal of an empty acc_num throws. The exception
-                                    // ends the pass, and the send has already happened at that
-                                    // point.
-                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, Convert.ToDecimal(fillAccNum), branchNo, operdate, flowId, GlobalVar.Send_flag_wx, huanyuanStr);
+                                    // An empty acc_num is recorded as zero points.
+                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, accNumValue, branchNo, operdate, flowId, GlobalVar.Send_flag_wx, huanyuanStr);
                                     this.bllDataOfSqlServer.InsertLog(huanyuanStr.ToString() + userEnd, mobile, "会员积分奖励自动发送", dr["vip_name"].ToString(), cardId);
                                 }
                                 else
@@ -1525,11 +1527,11 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService
                                 }
                             }
                         }
-                        // The WeChat record is written even when the text send failed. It needs
-                        // the same acc_num conversion.
+                        // The WeChat record is written even when the text send failed. It uses
+                        // the same converted points.
                         if (GlobalVar.SendType == "1" || GlobalVar.SendType == "2")
                         {
-                            this.bllDataOfSqlServer.InsertVipBonusPointsWX(cardId, Convert.ToDecimal(fillAccNum), branchNo, operdate, huanyuanStr, flowId);
+                            this.bllDataOfSqlServer.InsertVipBonusPointsWX(cardId, accNumValue, branchNo, operdate, huanyuanStr, flowId);
                         }
 
 

@@ -56,9 +56,11 @@ namespace PubPromotionFunc.Promotion
 
                 bool rigTot = true;
                 int rigTotIndex = 1;
+                decimal woQty = PubAssistanceFunc.GetWOAmtQty(listSaleFlow, planModel);
 
-                // For the W and O ranges, the highest T threshold wins, and its R value becomes
-                // the reduction. A T value of "9999999" is skipped without stopping the scan.
+                // For the W and O ranges, the highest T threshold that the in-scope quantity
+                // reaches wins, and its R value becomes the reduction. A T value of "9999999" is
+                // skipped without stopping the scan.
                 while (rigTot)
                 {
                     string strKey = "T" + rigTotIndex.ToString();
@@ -79,7 +81,7 @@ namespace PubPromotionFunc.Promotion
 
                     // Only a strictly larger threshold replaces the current one, so for equal
                     // thresholds the first one keeps its R value.
-                    if (SIString.TryDec(planModel.DicParm[strKey]) > tmpTotAmt)
+                    if (SIString.TryDec(planModel.DicParm[strKey]) > tmpTotAmt && SIString.TryDec(planModel.DicParm[strKey]) <= woQty)
                     {
                         tmpTotAmt = SIString.TryDec(planModel.DicParm[strKey]);
                         totAmt = tmpTotAmt;
@@ -170,15 +172,15 @@ namespace PubPromotionFunc.Promotion
                     singleMultiple = (int)(allModel.Qty / unitTot);
                 else if (planModel.range_flag == "B")
                 {
-                    // Find returns null when the receipt has no group for the configured brand,
-                    // and reading Qty then throws.
+                    // Find returns null when the receipt has no group for the configured brand;
+                    // that quantity counts as zero.
                     GroupModel tmpBrand = listBrand.Find(o => o.GroupNo == strNo);
-                    singleMultiple = (int)(tmpBrand.Qty / unitTot);
+                    singleMultiple = tmpBrand == null ? 0 : (int)(tmpBrand.Qty / unitTot);
                 }
                 else if (planModel.range_flag == "C")
                 {
                     GroupModel tmpClass = listCls.Find(o => o.GroupNo == strNo);
-                    singleMultiple = (int)(tmpClass.Qty / unitTot);
+                    singleMultiple = tmpClass == null ? 0 : (int)(tmpClass.Qty / unitTot);
                 }
                 else if (planModel.range_flag == "I")
                 {
@@ -254,12 +256,12 @@ namespace PubPromotionFunc.Promotion
             else if (planModel.range_flag == "B")
             {
                 GroupModel gmBrand = listBrand.Find(o => o.GroupNo == strNo);
-                curAmt = gmBrand.Qty;
+                curAmt = gmBrand == null ? 0 : gmBrand.Qty;
             }
             else if (planModel.range_flag == "C")
             {
                 GroupModel gmCls = listCls.Find(o => o.GroupNo == strNo);
-                curAmt = gmCls.Qty;
+                curAmt = gmCls == null ? 0 : gmCls.Qty;
             }
             else if (planModel.range_flag == "I")
             {

@@ -92,6 +92,12 @@ namespace PubPromotionFunc.Promotion
                         // settles batches. The lines that actually join the sale are fetched again
                         // in the second loop.
                         t_rm_saleflow itemSaleFlow = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, strItemNo, curSaleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
+                        if (itemSaleFlow == null)
+                        {
+                            sendFrm.ArrSelectedRow[j] = null;
+                            i--;
+                            continue;
+                        }
                         //根据VIP和原价类型选择的是原价还是VIP价，最终改变的应该是售价
                         //将原价金额赋值
                         totSoure += SIString.TryDec(itemSaleFlow.sale_price);
@@ -109,10 +115,8 @@ namespace PubPromotionFunc.Promotion
                                 IBarCodeSelect batchForm = createBarCodeSelect.Invoke(itemSaleFlow, PosSaleWay.Return, listSaleFlow);
                                 // With exactly one batch, that batch is taken directly after
                                 // verification, without showing the form.
-                                if (batchForm.GetBatchCount() == 1)
+                                if (batchForm.GetBatchCount() == 1 && batchForm.OneBatchVerification())
                                 {
-                                    if (!batchForm.OneBatchVerification())
-                                        continue;
                                     itemSaleFlow.item_barcode = batchForm.ItemBarCode;
                                     itemSaleFlow.produce_date = batchForm.ProduceDate;
                                     itemSaleFlow.valid_date = batchForm.ValidDate;
@@ -146,6 +150,8 @@ namespace PubPromotionFunc.Promotion
                             {
                                 sendFrm.ArrSelectedRow[j] = null;
                                 isDelRow = false;
+                                i--;
+                                totSoure -= SIString.TryDec(itemSaleFlow.sale_price);
                             }
                         }
                     }
@@ -160,6 +166,12 @@ namespace PubPromotionFunc.Promotion
             }
             // The second loop also runs when nothing was selected. With an empty array it adds
             // nothing and isSend stays false.
+            int lastRow = -1;
+            for (int k = 0; k < sendFrm.ArrSelectedRow.Length; k++)
+            {
+                if (sendFrm.ArrSelectedRow[k] != null && SIString.TryDec(sendFrm.ArrSelectedRow[k].Cells["real_qty"].Value, new decimal(1)) != new decimal(0))
+                    lastRow = k;
+            }
             for (int j = 0; j < sendFrm.ArrSelectedRow.Length; j++)
             {
                 if (sendFrm.ArrSelectedRow[j] != null)
@@ -172,11 +184,10 @@ namespace PubPromotionFunc.Promotion
                         continue;
 
                     t_rm_saleflow itemSaleFlow = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, strItemNo, curSaleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
-                    //对于调整了方案后，重新录入的商品名称需要重新格式化！
-                    itemSaleFlow.last_item_name = RetailGlobal.Bll.ItemNameFormat(itemSaleFlow.item_no, itemSaleFlow.item_name);
-
                     if (itemSaleFlow != null)
                     {
+                        //对于调整了方案后，重新录入的商品名称需要重新格式化！
+                        itemSaleFlow.last_item_name = RetailGlobal.Bll.ItemNameFormat(itemSaleFlow.item_no, itemSaleFlow.item_name);
                         //根据VIP和原价类型选择的是原价还是VIP价，最终改变的应该是售价
                         decimal itemPrice = SIString.TryDec(itemSaleFlow.sale_price);
                         //赠送商品销售方式强制为正常销售。
@@ -206,7 +217,7 @@ namespace PubPromotionFunc.Promotion
                                 nSend = MSMoney * (itemPrice / totSoure);
                         }
                         //最后一行除不尽的倒挤进行
-                        if (j + 1 == i)
+                        if (j == lastRow)
                             nSend = MSMoney - totMoney;
                         if (itemSaleFlow.stock_type == "P")
                         {

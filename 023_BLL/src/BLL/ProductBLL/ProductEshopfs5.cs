@@ -566,9 +566,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                     DataBll.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), Message);
                                 }
                             }
-                            // For SendType "1" and "2", the row is marked regardless of SMS
-                            // outcome, including after a failed SMS attempt under "2".
-                            if (ProductModel.SendType == "1" || ProductModel.SendType == "2")
+                            // Marks the row for SendType "1", and for "2" only when WeChat-only
+                            // is on and the card has an OpenID, so no SMS was attempted above.
+                            if (ProductModel.SendType == "1" || (ProductModel.SendType == "2" && ProductModel.OnlySendWx && DataBll.IsOpenID(CardID)))
                             {
                                 DataBll.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), Message);
                             }
@@ -869,7 +869,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     return;
                 }
                 string vip_iteminstructions = MessageAutoModel.vip_iteminstructions;
-                string[] vipiteminstructions = vip_iteminstructions.Split(new char[] { '/' });
+                string[] vipiteminstructions = vip_iteminstructions.Split(new char[] { '/' }, 2);
                 if (vipiteminstructions[0].ToString().Equals("1"))
                 {
                     string content = vipiteminstructions[1].ToString();
@@ -926,14 +926,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                         try
                         {
                             WebRequest MyWebRequest = WebRequest.Create(RequestString);
-                            WebResponse MyWebResponse = MyWebRequest.GetResponse();
-                            Stream ReceiveStream = MyWebResponse.GetResponseStream();
-                            StreamReader SRStreamReader = new StreamReader(ReceiveStream);
-                            // The reply body is split on '/'. Only the first segment decides
-                            // success.
-                            string[] reStr = SRStreamReader.ReadToEnd().Split('/');
-                            ReceiveStream.Close();
-                            SRStreamReader.Close();
+                            string[] reStr;
+                            using (WebResponse MyWebResponse = MyWebRequest.GetResponse())
+                            using (Stream ReceiveStream = MyWebResponse.GetResponseStream())
+                            using (StreamReader SRStreamReader = new StreamReader(ReceiveStream))
+                            {
+                                // The reply body is split on '/'. Only the first segment decides
+                                // success.
+                                reStr = SRStreamReader.ReadToEnd().Split('/');
+                            }
                             int sendFlag = 0;
                             bool conversionInterrupt = false;
                             if (MessageAgentModel.messageSend.Equals("三三得玖"))
@@ -1011,13 +1012,14 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 string messageContent = string.Empty;
                 if (dtMobilePayMess != null && dtMobilePayMess.Rows.Count > 0)
                 {
-                    // Every row is sent the mess text of the first row, not its own.
+                    // Starts with the first row's text; each row below sets its own text before sending.
                     messageContent = dtMobilePayMess.Rows[0]["mess"].ToString();
                 }
                 // dtMobilePayMess is dereferenced here even though the guard above allows null, so
                 // a null table throws out of this method.
                 foreach (DataRow iRow in dtMobilePayMess.Rows)
                 {
+                    messageContent = iRow["mess"].ToString();
                     try
                     {
                         string tel = iRow["mobile"].ToString();
@@ -1257,7 +1259,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 //是否开启
                 string PlusVipBayday = MessageAutoModel.plusvip_save;
                 // plusvip_save is "flag/template".
-                string[] Plus_Baday = PlusVipBayday.Split(new char[] { '/' });
+                string[] Plus_Baday = PlusVipBayday.Split(new char[] { '/' }, 2);
                 if (Plus_Baday[0].ToString().Equals("1"))
                 {
                     string Datas = Plus_Baday[1].ToString();
@@ -1286,7 +1288,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 string PlusVipBaydayX = MessageAutoModel.plusvip_overdate;
                 // plusvip_overdate is "flag/days/template". The days value must parse as an int,
                 // and it is used with the care window.
-                string[] Plus_Baday_X = PlusVipBaydayX.Split(new char[] { '/' });
+                string[] Plus_Baday_X = PlusVipBaydayX.Split(new char[] { '/' }, 3);
                 if (Plus_Baday_X[0].ToString().Equals("1"))
                 {
                     int Tian = Convert.ToInt32(Plus_Baday_X[1]);

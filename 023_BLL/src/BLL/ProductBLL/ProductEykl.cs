@@ -775,7 +775,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (!isSendTime())
                     return;
                 string vip_Refis = MessageAutoModel.plusvip_save;
-                string[] Refis = vip_Refis.Split('/');
+                string[] Refis = vip_Refis.Split(new char[] { '/' }, 2);
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
@@ -802,7 +802,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 string vip_Refis = MessageAutoModel.plusvip_overdate;
                 // plusvip_overdate is read as "flag/days/template", where days is how long before
                 // expiry to warn.
-                string[] Refis = vip_Refis.Split('/');
+                string[] Refis = vip_Refis.Split(new char[] { '/' }, 3);
                 if (Refis[0].ToString().Equals("1"))
                 {
                     int a = Convert.ToInt32(Refis[1]);
@@ -828,7 +828,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
 
                 string vip_Refis = MessageAutoModel.pkg_save;
                 // pkg_save is read as "flag/template".
-                string[] Refis = vip_Refis.Split('/');
+                string[] Refis = vip_Refis.Split(new char[] { '/' }, 2);
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
@@ -903,7 +903,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 DataTable dtShiYounaSong = new DataTable();
 
                 string vip_faPlan = MessageAutoModel.vip_iteminstructions;
-                string[] Refis = vip_faPlan.Split('/');
+                string[] Refis = vip_faPlan.Split(new char[] { '/' }, 2);
                 if (Refis[0].ToString().Equals("1"))
                 {
                     string save = Refis[1].ToString();
@@ -1008,16 +1008,17 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                         {
                             // 创建一个WebRequest对象来指向需要发送http请求的url地址 
                             WebRequest httpRequest = WebRequest.Create(rawurl);
+                            string[] statusStr;
                             // 获得服务端响应对象 
-                            WebResponse httpResponse = httpRequest.GetResponse();
+                            using (WebResponse httpResponse = httpRequest.GetResponse())
                             //获得相应的数据流 
-                            Stream receiveStream = httpResponse.GetResponseStream();
+                            using (Stream receiveStream = httpResponse.GetResponseStream())
                             //读取数据流 
-                            StreamReader readerOfStream = new StreamReader(receiveStream);
-                            //显示以字符串方式保存的请求响应 
-                            string[] statusStr = readerOfStream.ReadToEnd().Split('/');
-                            receiveStream.Close();
-                            readerOfStream.Close();
+                            using (StreamReader readerOfStream = new StreamReader(receiveStream))
+                            {
+                                //显示以字符串方式保存的请求响应 
+                                statusStr = readerOfStream.ReadToEnd().Split('/');
+                            }
 
                             int statusInt = 0;
                             bool IsParse = false;
@@ -1311,9 +1312,9 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             var values = SIGfunc.ResolveSysValue(sysValue);
             if (values == null || values.Length < 1)
                 return;
-            // When the switch is on, the days value must be positive. For example "1/0/..." stops
-            // here.
-            if (values[0] == "1" && SIGfunc.TryInt(values[1]) <= 0)
+            // The switch must be on, and the days value must be positive. For example "1/0/..."
+            // stops here.
+            if (values[0] != "1" || SIGfunc.TryInt(values[1]) <= 0)
                 return;
             // A missing or empty template stops the run before any member is queried.
             if (values.Length < 3 || string.IsNullOrEmpty(values[2]))
