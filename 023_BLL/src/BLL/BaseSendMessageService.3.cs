@@ -119,9 +119,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
 
                             foreach (SendVipMessing temp in sendVipTemp)
                             {
-                                string giftContent = temp.content;
-                                temp.content = bllDataOfSqlServer.SetParamtes(giftContent, temp.mobile, "", temp.card_id, 0, "");
-                                temp.content = bllDataOfSqlServer.SetParamtes(giftContent, temp.mobile, "", temp.card_id, 0, "");
+                                temp.content = bllDataOfSqlServer.SetParamtes(temp.content, temp.mobile, "", temp.card_id, 0, "");
                                 // The count is filled in after the member parameters, so each
                                 // member's message states only their own number of coupons.
                                 temp.content = temp.content.Replace("#giftcert_num", temp.giftCount.ToString());

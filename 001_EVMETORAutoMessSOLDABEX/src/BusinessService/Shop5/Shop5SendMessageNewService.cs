@@ -271,15 +271,10 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5
             {
                 // This covers today's notices, from midnight through 23:59:59 local time.
                 DataTable dbMessInfo = bllDataOfSqlServer.GetMobilePayMess(DateTime.Now.ToString("yyyy-MM-dd 00:00:00"), DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
-                string messContent = string.Empty;
-                if (dbMessInfo != null && dbMessInfo.Rows.Count > 0)
-                {
-                    // Starts with the first row's text; each row below sets its own text before sending.
-                    messContent = dbMessInfo.Rows[0]["mess"].ToString();
-                }
                 foreach (DataRow dr in dbMessInfo.Rows)
                 {
-                    messContent = dr["mess"].ToString();
+                    // Each row is sent the text of its own row.
+                    string messContent = dr["mess"].ToString();
                     try
                     {
                         // Each row is sent and logged separately. One failure is logged under that

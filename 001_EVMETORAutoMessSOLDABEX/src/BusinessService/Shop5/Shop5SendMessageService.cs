@@ -303,20 +303,14 @@ namespace EVMETOR.AutoMess_SOLDABEX.BusinessService.Shop5
             }
             //移动支付决策者提醒
             DataTable dt = bllDataOfSqlServer.GetMobilePayMess(DateTime.Now.ToString("yyyy-MM-dd 00:00:00"), DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
-            string mess = string.Empty;
-            if (dt != null && dt.Rows.Count > 0)
-            {
-                // Starts with the first row's text; each row below sets its own text before sending.
-                mess = dt.Rows[0]["mess"].ToString();
-            }
-
             if (dt == null)
             {
                 return;
             }
             foreach (DataRow dr in dt.Rows)
             {
-                mess = dr["mess"].ToString();
+                // Each recipient is sent the text of its own row.
+                string mess = dr["mess"].ToString();
                 // Each recipient has its own try block, so one failure is logged and the rest are
                 // still sent.
                 try

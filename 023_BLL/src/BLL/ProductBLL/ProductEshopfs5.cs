@@ -1009,17 +1009,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             {
                 DataTable dtMobilePayMess = DataBll.GetMobilePayMess(DateTime.Now.ToString("yyyy-MM-dd 00:00:00"), DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
 
-                string messageContent = string.Empty;
-                if (dtMobilePayMess != null && dtMobilePayMess.Rows.Count > 0)
-                {
-                    // Starts with the first row's text; each row below sets its own text before sending.
-                    messageContent = dtMobilePayMess.Rows[0]["mess"].ToString();
-                }
-                // dtMobilePayMess is dereferenced here even though the guard above allows null, so
-                // a null table throws out of this method.
+                // dtMobilePayMess is dereferenced without a null check, so a null table throws out
+                // of this method.
                 foreach (DataRow iRow in dtMobilePayMess.Rows)
                 {
-                    messageContent = iRow["mess"].ToString();
+                    // Each row is sent the text of its own row.
+                    string messageContent = iRow["mess"].ToString();
                     try
                     {
                         string tel = iRow["mobile"].ToString();
