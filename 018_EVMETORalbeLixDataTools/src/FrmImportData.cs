@@ -2003,7 +2003,7 @@ namespace EVMETOR.albeLix.DataTools
                     decimal vale = 0;
                     decimal PerSetp = SIString.TryDec(100) / SIString.TryDec(rowCount, 1);//步长
 
-                    StringBuilder sbsheetno = new StringBuilder();
+                    System.Collections.Generic.List<string> sheetNos = new System.Collections.Generic.List<string>();
                     for (int rowIndex = vip.FirstRowNum + 1; rowIndex <= rowCount; rowIndex++)
                     {
                         string sheetno = _impBll.GetSheetNo("CF", "0000");
@@ -2035,7 +2035,7 @@ namespace EVMETOR.albeLix.DataTools
 
                                 //判断此行数据并没有出错
                                 sbsql.AppendFormat(sql, sheetno);
-                                sbsheetno.Append(",'" + sheetno + "'");
+                                sheetNos.Add(sheetno);
                                 //附加数据
 
                                 sbsql.Append(" values (");
@@ -2065,9 +2065,9 @@ namespace EVMETOR.albeLix.DataTools
                         if (((rowIndex % Datafunc.InsertRow == 0) || rowIndex == rowCount) && sbsql.Length > 0)
                         {
                             SuccessRowNum = SuccessRowNum + DBCommon.db.ExecuteSql(sbsql.ToString());
-                            if (sbsheetno.Length > 0)
-                                DBCommon.db.ExecuteSql("update t_rm_tend_vip_conver_master set approve_flag='1' where sheet_no in (" + sbsheetno.ToString(1, sbsheetno.Length - 1) + ")");
-                            sbsheetno.Length = 0;
+                            foreach (string importedSheetNo in sheetNos)
+                                DBCommon.db.ExecuteSql("update t_rm_tend_vip_conver_master set approve_flag='1' where sheet_no=@sheet_no", new System.Data.SqlClient.SqlParameter("@sheet_no", importedSheetNo));
+                            sheetNos.Clear();
                             sbsql.Length = 0;//sql语句归一
                         }
                         vale = vale + PerSetp;
