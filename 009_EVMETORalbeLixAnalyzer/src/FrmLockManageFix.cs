@@ -120,11 +120,9 @@ namespace EVMETOR.albeLix.Analyzer
                 string _desFile = _binnPath + @"\issGetInfoX90.dll"; // 目标文件路径
                 string _desFile2 = _binnPath + @"\issGetInfo90.dll"; // 目标文件路径
 
-                _bStop = false;
                 //停掉环境2的SQL Server Agent服务
                 message("关闭 SQL Server Agent 服务...", 10);
                 bool isexit = false;
-                service3 = null;
                 // The service name is compared case-insensitively. If the service is not found, it
                 // cannot be stopped from here, so the user must stop it by hand or cancel.
                 isexit = ServiceIsExisted("SQLSERVERAGENT");
