@@ -112,11 +112,12 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
             System.Text.StringBuilder sbkeys = new System.Text.StringBuilder();
             for (int i = 0; i < modelDb.Count; i++)
             {
-                // For key columns the parameter's Value itself is appended as the WHERE text, not
-                // a "name=@name" pair.
+                // Key columns are appended to the WHERE text as "name=@name" pairs joined by AND.
                 if (modelDb[i].SqlPartTypeE == SqlPartColumnType.InKeys || modelDb[i].SqlPartTypeE == SqlPartColumnType.NO)
                 {
-                    sbkeys.Append(modelDb[i].SqlParams.Value);
+                    if (sbkeys.Length > 0)
+                        sbkeys.Append(" AND ");
+                    sbkeys.Append(modelDb[i].SqlPartName + "=@" + modelDb[i].SqlPartName);
                 }
                 else if (modelDb[i].SqlPartTypeE == SqlPartColumnType.NotKeys)
                 {
