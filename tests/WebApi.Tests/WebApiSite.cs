@@ -70,9 +70,9 @@ namespace WebApi.Tests
             Directory.CreateDirectory(Path.Combine(upper, "issmst6"));
             Directory.CreateDirectory(work);
             string mount = "mount -t overlay overlay -o lowerdir=/usr/share,upperdir=" + upper + ",workdir=" + work + " /usr/share";
-            Process assistant = Start("unshare", "-rm sh -c " + Q(mount + " && exec mono \\\"$@\\\"") + " sh "
-                + Q(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StoreAssistant.exe")) + " " + assistantPort
-                + " M01 " + Q(Food) + " NORVANIX01 " + Q(Norvanix));
+            Process assistant = Start("unshare", "-rm sh -c " + Quote(mount + " && exec mono \\\"$@\\\"") + " sh "
+                + Quote(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StoreAssistant.exe")) + " " + assistantPort
+                + " M01 " + Quote(Food) + " NORVANIX01 " + Quote(Norvanix));
 
             SiteDir = Path.Combine(_dir, "site");
             Directory.CreateDirectory(Path.Combine(SiteDir, "bin"));
@@ -90,12 +90,12 @@ namespace WebApi.Tests
             PaidFile = Path.Combine(_dir, "paid.txt");
             File.WriteAllText(PaidFile, "");
             Environment.SetEnvironmentVariable("EVMETORPAY_PAID", PaidFile);
-            Start("nsenter", "-t " + assistant.Id + " -U -m --preserve-credentials mono " + Q(Path.Combine(SiteDir, "bin", "WebHost.exe")) + " " + webPort + " " + Q(SiteDir));
+            Start("nsenter", "-t " + assistant.Id + " -U -m --preserve-credentials mono " + Quote(Path.Combine(SiteDir, "bin", "WebHost.exe")) + " " + webPort + " " + Quote(SiteDir));
             BaseUrl = "http://127.0.0.1:" + webPort + "/";
         }
 
 
-        private static string Q(string arg) { return "\"" + arg + "\""; }
+        private static string Quote(string arg) { return "\"" + arg + "\""; }
 
         private Process Start(string file, string args)
         {
