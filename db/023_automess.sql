@@ -1,4 +1,4 @@
--- Member messaging (parts 001 and 023, issue 6): the tables its jobs read and write in a shop
+-- Member messaging (parts 001 and 023): the tables its jobs read and write in a shop
 -- database, the marketing and WeChat queue procedures it calls, and the gateway settings.
 -- Queue rows: the shop system writes a row into mess_t_vip_message for each event to notify
 -- (oper_type '0' sale, 'D' low balance, '7' birthday, 'M' marketing, 'P' mobile payment, 'Y'
