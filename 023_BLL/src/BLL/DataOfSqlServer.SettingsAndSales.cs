@@ -211,7 +211,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL
         private static object DateParam(string value)
         {
             DateTime d;
-            return DateTime.TryParse(value, out d) ? (object)d : (object)(value ?? string.Empty);
+            return DateTime.TryParse(value, out d) ? (object)d : (value ?? string.Empty);
         }
 
         private static string BranchFilter(string column, List<string> branches, List<SqlParameter> parms)
