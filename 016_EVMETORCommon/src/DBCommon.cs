@@ -51,7 +51,7 @@ namespace EVMETOR.Common
         {
             db.ExecuteSql("IF EXISTS(SELECT 1 FROM t_sys_system WHERE sys_var_id=@id) UPDATE t_sys_system SET sys_var_value=@value WHERE sys_var_id=@id"
                 + " ELSE INSERT INTO t_sys_system(sys_var_id,sys_var_value) VALUES(@id,@value)",
-                new SqlParameter("@id", systemId), new SqlParameter("@value", (object)value ?? string.Empty));
+                new SqlParameter("@id", systemId), new SqlParameter("@value", value ?? string.Empty));
         }
 
         private static string GetSystemValue(SqlDbHelper helper, string systemId, string defaultValue)

@@ -42,11 +42,11 @@ namespace EVMETOR.Common
                 helper.ExecuteSql("INSERT INTO t_tool_operator_log(logtype,description,transno,oper_type,oper_id,app_name,oper_date)"
                     + " VALUES(@logtype,@description,@transno,@oper_type,@oper_id,@app_name,GETDATE())",
                     new SqlParameter("@logtype", ((int)logType).ToString()),
-                    new SqlParameter("@description", (object)description ?? string.Empty),
-                    new SqlParameter("@transno", (object)transno ?? string.Empty),
-                    new SqlParameter("@oper_type", (object)operType ?? string.Empty),
-                    new SqlParameter("@oper_id", (object)operId ?? string.Empty),
-                    new SqlParameter("@app_name", (object)appName ?? string.Empty));
+                    new SqlParameter("@description", description ?? string.Empty),
+                    new SqlParameter("@transno", transno ?? string.Empty),
+                    new SqlParameter("@oper_type", operType ?? string.Empty),
+                    new SqlParameter("@oper_id", operId ?? string.Empty),
+                    new SqlParameter("@app_name", appName ?? string.Empty));
             }
             catch (Exception ex)
             {
