@@ -92,7 +92,7 @@ namespace Setup.Tests
                 }
                 Assert.Null(SetupConfig.DBName);
 
-                using (DialogAnswerer dbg = new DialogAnswerer(DialogResult.Yes, dialog =>
+                using (new DialogAnswerer(DialogResult.Yes, dialog =>
                 {
                     Sandbox.Field<TextBox>(dialog, "txtCustomer").Text = "测试客户";
                     Sandbox.Call(dialog, "btnOK_Click", null, EventArgs.Empty);
