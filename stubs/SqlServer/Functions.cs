@@ -29,72 +29,72 @@ namespace SqlServerStub
         }
 
         private static bool Null(object o) { return o == null || o is DBNull; }
-        private static string S(object o) { return Null(o) ? null : o is double ? ((double)o).ToString(CultureInfo.InvariantCulture) : Convert.ToString(o, CultureInfo.InvariantCulture); }
-        private static long L(object o) { return Convert.ToInt64(Conv.To("bigint", o)); }
-        private static object N(Func<object> f, params object[] args) { return args.Any(Null) ? (object)DBNull.Value : f(); }
+        private static string AsString(object o) { return Null(o) ? null : o is double ? ((double)o).ToString(CultureInfo.InvariantCulture) : Convert.ToString(o, CultureInfo.InvariantCulture); }
+        private static long AsLong(object o) { return Convert.ToInt64(Conv.To("bigint", o)); }
+        private static object NullIfAnyNull(Func<object> f, params object[] args) { return args.Any(Null) ? (object)DBNull.Value : f(); }
 
         public static void Register(SQLiteConnection c, Session s)
         {
             Bind(c, "tsql_convert", 2, a => Conv.ToSqlite(Conv.To((string)a[0], a[1])));
-            Bind(c, "tsql_convert", 3, a => Conv.ToSqlite(Conv.To((string)a[0], a[1], Null(a[2]) ? 0 : (int)L(a[2]))));
+            Bind(c, "tsql_convert", 3, a => Conv.ToSqlite(Conv.To((string)a[0], a[1], Null(a[2]) ? 0 : (int)AsLong(a[2]))));
             Bind(c, "tsql_divisor", 1, a => a[0] is long && (long)a[0] == 0 || a[0] is double && (double)a[0] == 0 ? throw new SqlError(8134, "Divide by zero error encountered.") : a[0]);
             Bind(c, "tsql_getutcdate", 0, a => Conv.Format(DateTime.UtcNow));
             Bind(c, "tsql_datetext", 1, a => a[0] is string ? Rewriter.DateText((string)a[0]) : a[0]);
-            Bind(c, "tsql_dateadd", 3, a => N(() => Conv.Format(DateAdd((string)a[0], L(a[1]), Conv.Date(a[2]))), a[1], a[2]));
-            Bind(c, "tsql_datediff", 3, a => N(() => DateDiff((string)a[0], Conv.Date(a[1]), Conv.Date(a[2])), a[1], a[2]));
-            Bind(c, "tsql_datepart", 2, a => N(() => DatePart((string)a[0], Conv.Date(a[1])), a[1]));
-            Bind(c, "tsql_datename", 2, a => N(() => DateName((string)a[0], Conv.Date(a[1])), a[1]));
-            Bind(c, "tsql_len", 1, a => N(() => (long)S(a[0]).TrimEnd(' ').Length, a[0]));
-            Bind(c, "tsql_datalength", 1, a => N(() => a[0] is byte[] ? (long)((byte[])a[0]).Length : (long)S(a[0]).Length, a[0]));
-            Bind(c, "tsql_charindex", 2, a => N(() => (long)S(a[1]).IndexOf(S(a[0]), StringComparison.OrdinalIgnoreCase) + 1, a[0], a[1]));
-            Bind(c, "tsql_charindex", 3, a => N(() =>
+            Bind(c, "tsql_dateadd", 3, a => NullIfAnyNull(() => Conv.Format(DateAdd((string)a[0], AsLong(a[1]), Conv.Date(a[2]))), a[1], a[2]));
+            Bind(c, "tsql_datediff", 3, a => NullIfAnyNull(() => DateDiff((string)a[0], Conv.Date(a[1]), Conv.Date(a[2])), a[1], a[2]));
+            Bind(c, "tsql_datepart", 2, a => NullIfAnyNull(() => DatePart((string)a[0], Conv.Date(a[1])), a[1]));
+            Bind(c, "tsql_datename", 2, a => NullIfAnyNull(() => DateName((string)a[0], Conv.Date(a[1])), a[1]));
+            Bind(c, "tsql_len", 1, a => NullIfAnyNull(() => (long)AsString(a[0]).TrimEnd(' ').Length, a[0]));
+            Bind(c, "tsql_datalength", 1, a => NullIfAnyNull(() => a[0] is byte[] ? (long)((byte[])a[0]).Length : (long)AsString(a[0]).Length, a[0]));
+            Bind(c, "tsql_charindex", 2, a => NullIfAnyNull(() => (long)AsString(a[1]).IndexOf(AsString(a[0]), StringComparison.OrdinalIgnoreCase) + 1, a[0], a[1]));
+            Bind(c, "tsql_charindex", 3, a => NullIfAnyNull(() =>
             {
-                string h = S(a[1]);
-                int st = Math.Max(0, (int)L(a[2]) - 1);
-                return st > h.Length ? 0L : (long)h.IndexOf(S(a[0]), st, StringComparison.OrdinalIgnoreCase) + 1;
+                string h = AsString(a[1]);
+                int st = Math.Max(0, (int)AsLong(a[2]) - 1);
+                return st > h.Length ? 0L : (long)h.IndexOf(AsString(a[0]), st, StringComparison.OrdinalIgnoreCase) + 1;
             }, a[0], a[1], a[2]));
-            Bind(c, "tsql_left", 2, a => N(() => { string x = S(a[0]); int n = (int)Math.Max(0, L(a[1])); return x.Substring(0, Math.Min(n, x.Length)); }, a[0], a[1]));
-            Bind(c, "tsql_right", 2, a => N(() => { string x = S(a[0]); int n = (int)Math.Max(0, L(a[1])); return x.Substring(x.Length - Math.Min(n, x.Length)); }, a[0], a[1]));
-            Bind(c, "tsql_stuff", 4, a => N(() =>
+            Bind(c, "tsql_left", 2, a => NullIfAnyNull(() => { string x = AsString(a[0]); int n = (int)Math.Max(0, AsLong(a[1])); return x.Substring(0, Math.Min(n, x.Length)); }, a[0], a[1]));
+            Bind(c, "tsql_right", 2, a => NullIfAnyNull(() => { string x = AsString(a[0]); int n = (int)Math.Max(0, AsLong(a[1])); return x.Substring(x.Length - Math.Min(n, x.Length)); }, a[0], a[1]));
+            Bind(c, "tsql_stuff", 4, a => NullIfAnyNull(() =>
             {
-                string x = S(a[0]);
-                int st = (int)L(a[1]) - 1, n = (int)L(a[2]);
+                string x = AsString(a[0]);
+                int st = (int)AsLong(a[1]) - 1, n = (int)AsLong(a[2]);
                 if (st < 0 || st > x.Length) return (object)DBNull.Value;
-                return x.Substring(0, st) + (S(a[3]) ?? "") + x.Substring(Math.Min(x.Length, st + n));
+                return x.Substring(0, st) + (AsString(a[3]) ?? "") + x.Substring(Math.Min(x.Length, st + n));
             }, a[0], a[1], a[2]));
-            Bind(c, "tsql_replicate", 2, a => N(() => string.Concat(Enumerable.Repeat(S(a[0]), (int)Math.Max(0, L(a[1])))), a[0], a[1]));
-            Bind(c, "tsql_space", 1, a => N(() => new string(' ', (int)Math.Max(0, L(a[0]))), a[0]));
-            Bind(c, "tsql_ceiling", 1, a => N(() => a[0] is long ? a[0] : Math.Ceiling(Convert.ToDouble(a[0], CultureInfo.InvariantCulture)), a[0]));
-            Bind(c, "tsql_floor", 1, a => N(() => a[0] is long ? a[0] : Math.Floor(Convert.ToDouble(a[0], CultureInfo.InvariantCulture)), a[0]));
-            Bind(c, "tsql_round", 2, a => N(() => Round(a[0], (int)L(a[1]), false), a[0], a[1]));
-            Bind(c, "tsql_round", 3, a => N(() => Round(a[0], (int)L(a[1]), !Null(a[2]) && L(a[2]) != 0), a[0], a[1]));
-            Bind(c, "tsql_power", 2, a => N(() => Math.Pow(Convert.ToDouble(a[0], CultureInfo.InvariantCulture), Convert.ToDouble(a[1], CultureInfo.InvariantCulture)), a[0], a[1]));
-            Bind(c, "tsql_sqrt", 1, a => N(() => Math.Sqrt(Convert.ToDouble(a[0], CultureInfo.InvariantCulture)), a[0]));
-            Bind(c, "tsql_isnumeric", 1, a => { double d; return !Null(a[0]) && (a[0] is long || a[0] is double || double.TryParse(S(a[0]), NumberStyles.Any, CultureInfo.InvariantCulture, out d)) ? 1L : 0L; });
+            Bind(c, "tsql_replicate", 2, a => NullIfAnyNull(() => string.Concat(Enumerable.Repeat(AsString(a[0]), (int)Math.Max(0, AsLong(a[1])))), a[0], a[1]));
+            Bind(c, "tsql_space", 1, a => NullIfAnyNull(() => new string(' ', (int)Math.Max(0, AsLong(a[0]))), a[0]));
+            Bind(c, "tsql_ceiling", 1, a => NullIfAnyNull(() => a[0] is long ? a[0] : Math.Ceiling(Convert.ToDouble(a[0], CultureInfo.InvariantCulture)), a[0]));
+            Bind(c, "tsql_floor", 1, a => NullIfAnyNull(() => a[0] is long ? a[0] : Math.Floor(Convert.ToDouble(a[0], CultureInfo.InvariantCulture)), a[0]));
+            Bind(c, "tsql_round", 2, a => NullIfAnyNull(() => Round(a[0], (int)AsLong(a[1]), false), a[0], a[1]));
+            Bind(c, "tsql_round", 3, a => NullIfAnyNull(() => Round(a[0], (int)AsLong(a[1]), !Null(a[2]) && AsLong(a[2]) != 0), a[0], a[1]));
+            Bind(c, "tsql_power", 2, a => NullIfAnyNull(() => Math.Pow(Convert.ToDouble(a[0], CultureInfo.InvariantCulture), Convert.ToDouble(a[1], CultureInfo.InvariantCulture)), a[0], a[1]));
+            Bind(c, "tsql_sqrt", 1, a => NullIfAnyNull(() => Math.Sqrt(Convert.ToDouble(a[0], CultureInfo.InvariantCulture)), a[0]));
+            Bind(c, "tsql_isnumeric", 1, a => { double d; return !Null(a[0]) && (a[0] is long || a[0] is double || double.TryParse(AsString(a[0]), NumberStyles.Any, CultureInfo.InvariantCulture, out d)) ? 1L : 0L; });
             Bind(c, "tsql_isdate", 1, a => { DateTime d; return !Null(a[0]) && a[0] is string && Conv.TryDate((string)a[0], out d) ? 1L : 0L; });
             Bind(c, "tsql_newid", 0, a => Guid.NewGuid().ToString().ToUpperInvariant());
-            Bind(c, "tsql_str", -1, a => N(() =>
+            Bind(c, "tsql_str", -1, a => NullIfAnyNull(() =>
             {
-                int len = a.Length > 1 ? (int)L(a[1]) : 10, dec = a.Length > 2 ? (int)L(a[2]) : 0;
+                int len = a.Length > 1 ? (int)AsLong(a[1]) : 10, dec = a.Length > 2 ? (int)AsLong(a[2]) : 0;
                 string r = Math.Round(Convert.ToDouble(a[0], CultureInfo.InvariantCulture), dec, MidpointRounding.AwayFromZero).ToString("F" + dec, CultureInfo.InvariantCulture);
                 return r.Length > len ? new string('*', len) : r.PadLeft(len);
             }, a[0]));
-            Bind(c, "tsql_patindex", 2, a => N(() =>
+            Bind(c, "tsql_patindex", 2, a => NullIfAnyNull(() =>
             {
-                string p = System.Text.RegularExpressions.Regex.Escape(S(a[0])).Replace("%", ".*").Replace("_", ".").Replace("\\[", "[").Replace("\\]", "]");
-                var m = System.Text.RegularExpressions.Regex.Match(S(a[1]), "^" + p.TrimStart('.', '*').Insert(0, p.StartsWith(".*") ? ".*?(" : "(") + ")", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+                string p = System.Text.RegularExpressions.Regex.Escape(AsString(a[0])).Replace("%", ".*").Replace("_", ".").Replace("\\[", "[").Replace("\\]", "]");
+                var m = System.Text.RegularExpressions.Regex.Match(AsString(a[1]), "^" + p.TrimStart('.', '*').Insert(0, p.StartsWith(".*") ? ".*?(" : "(") + ")", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
                 return m.Success ? (long)m.Groups[1].Index + 1 : 0L;
             }, a[0], a[1]));
             Bind(c, "tsql_db_name", 0, a => s.Db);
             Bind(c, "tsql_db_name", 1, a => s.Db);
             Bind(c, "db_id", 0, a => (long)s.DbId(s.Db));
-            Bind(c, "db_id", 1, a => N(() => { int id = s.DbId(S(a[0])); return id == 0 ? (object)DBNull.Value : (long)id; }, a[0]));
-            Bind(c, "tsql_concat", -1, a => string.Concat(a.Select(x => S(x) ?? "")));
-            Bind(c, "tsql_reverse", 1, a => N(() => new string(S(a[0]).Reverse().ToArray()), a[0]));
-            Bind(c, "tsql_quotename", -1, a => N(() => "[" + S(a[0]).Replace("]", "]]") + "]", a[0]));
+            Bind(c, "db_id", 1, a => NullIfAnyNull(() => { int id = s.DbId(AsString(a[0])); return id == 0 ? (object)DBNull.Value : (long)id; }, a[0]));
+            Bind(c, "tsql_concat", -1, a => string.Concat(a.Select(x => AsString(x) ?? "")));
+            Bind(c, "tsql_reverse", 1, a => NullIfAnyNull(() => new string(AsString(a[0]).Reverse().ToArray()), a[0]));
+            Bind(c, "tsql_quotename", -1, a => NullIfAnyNull(() => "[" + AsString(a[0]).Replace("]", "]]") + "]", a[0]));
             Bind(c, "tsql_rand", -1, a => new Random().NextDouble());
-            Bind(c, "tsql_objname", 1, a => N(() => Session.StripName(S(a[0])), a[0]));
-            Bind(c, "tsql_object_name", -1, a => N(() =>
+            Bind(c, "tsql_objname", 1, a => NullIfAnyNull(() => Session.StripName(AsString(a[0])), a[0]));
+            Bind(c, "tsql_object_name", -1, a => NullIfAnyNull(() =>
             {
                 using (SQLiteCommand q = new SQLiteCommand("SELECT name FROM sys_objects WHERE object_id = @i", c))
                 {
