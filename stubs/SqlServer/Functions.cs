@@ -31,7 +31,7 @@ namespace SqlServerStub
         private static bool Null(object o) { return o == null || o is DBNull; }
         private static string AsString(object o) { return Null(o) ? null : o is double ? ((double)o).ToString(CultureInfo.InvariantCulture) : Convert.ToString(o, CultureInfo.InvariantCulture); }
         private static long AsLong(object o) { return Convert.ToInt64(Conv.To("bigint", o)); }
-        private static object NullIfAnyNull(Func<object> f, params object[] args) { return args.Any(Null) ? (object)DBNull.Value : f(); }
+        private static object NullIfAnyNull(Func<object> f, params object[] args) { return args.Any(Null) ? DBNull.Value : f(); }
 
         public static void Register(SQLiteConnection c, Session s)
         {
@@ -59,7 +59,7 @@ namespace SqlServerStub
             {
                 string x = AsString(a[0]);
                 int st = (int)AsLong(a[1]) - 1, n = (int)AsLong(a[2]);
-                if (st < 0 || st > x.Length) return (object)DBNull.Value;
+                if (st < 0 || st > x.Length) return DBNull.Value;
                 return x.Substring(0, st) + (AsString(a[3]) ?? "") + x.Substring(Math.Min(x.Length, st + n));
             }, a[0], a[1], a[2]));
             Bind(c, "tsql_replicate", 2, a => NullIfAnyNull(() => string.Concat(Enumerable.Repeat(AsString(a[0]), (int)Math.Max(0, AsLong(a[1])))), a[0], a[1]));
