@@ -242,7 +242,7 @@ namespace SqlServerStub
                             Rewriter rw = new Rewriter(this, sc);
                             List<Tok> body = rw.Names(t.GetRange(asAt + 1, t.Count - asAt - 1));
                             List<Tok> name = rw.Names(t.GetRange(k + 1, asAt - k - 1));
-                            string vn = Rewriter.Q(name[0].Text);
+                            string vn = Rewriter.Quote(name[0].Text);
                             if (w == "ALTER" || k == 3) Exec("DROP VIEW IF EXISTS " + vn);
                             Exec("CREATE VIEW " + vn + " AS " + rw.Rewrite(body));
                             SchemaChanged();
@@ -322,7 +322,7 @@ namespace SqlServerStub
                 for (int i = 0; i < r.FieldCount; i++)
                 {
                     string type = types[i] ?? "";
-                    cols.Add(Rewriter.Q(r.GetName(i)) + " " + type + (Rewriter.Category(type) == "str" ? " COLLATE NOCASE" : ""));
+                    cols.Add(Rewriter.Quote(r.GetName(i)) + " " + type + (Rewriter.Category(type) == "str" ? " COLLATE NOCASE" : ""));
                 }
             }
             string table = rw.IntoName;
@@ -504,8 +504,8 @@ namespace SqlServerStub
                     List<Tok> create = new List<Tok> { new Tok(K.Word, "CREATE", 0), new Tok(K.Word, "TABLE", 0), new Tok(K.Quoted, "#" + name, 0) };
                     create.AddRange(d.GetRange(i + 1, d.Count - i - 1));
                     Rewriter rw = new Rewriter(this, sc);
-                    string sql = rw.Rewrite(rw.Names(create)).Replace(Rewriter.Q("#" + name), Rewriter.Q(name.ToLowerInvariant()));
-                    Exec("DROP TABLE IF EXISTS temp." + Rewriter.Q(name.ToLowerInvariant()));
+                    string sql = rw.Rewrite(rw.Names(create)).Replace(Rewriter.Quote("#" + name), Rewriter.Quote(name.ToLowerInvariant()));
+                    Exec("DROP TABLE IF EXISTS temp." + Rewriter.Quote(name.ToLowerInvariant()));
                     Exec(sql);
                     SchemaChanged();
                     continue;
@@ -520,7 +520,7 @@ namespace SqlServerStub
         private void DropTableVars(Scope sc)
         {
             foreach (string tv in sc.Tables.ToList())
-                try { Exec("DROP TABLE IF EXISTS temp." + Rewriter.Q(tv.ToLowerInvariant())); } catch (SQLiteException) { }
+                try { Exec("DROP TABLE IF EXISTS temp." + Rewriter.Quote(tv.ToLowerInvariant())); } catch (SQLiteException) { }
         }
 
         private void SetStatement(List<Tok> t, Scope sc)
@@ -803,8 +803,8 @@ namespace SqlServerStub
                         string kind = args.Count > 2 ? Convert.ToString(args[2].Value) : "";
                         List<Tok> ft = new Rewriter(this, new Scope()).Names(Parser.Lex(from));
                         if (kind.Equals("COLUMN", StringComparison.OrdinalIgnoreCase))
-                            Exec("ALTER TABLE " + Rewriter.Q(ft[0].Qual) + " RENAME COLUMN " + Rewriter.Q(ft[0].Text) + " TO " + Rewriter.Q(to));
-                        else Exec("ALTER TABLE " + Rewriter.Q(ft[0].Text) + " RENAME TO " + Rewriter.Q(to));
+                            Exec("ALTER TABLE " + Rewriter.Quote(ft[0].Qual) + " RENAME COLUMN " + Rewriter.Quote(ft[0].Text) + " TO " + Rewriter.Quote(to));
+                        else Exec("ALTER TABLE " + Rewriter.Quote(ft[0].Text) + " RENAME TO " + Rewriter.Quote(to));
                         SchemaChanged();
                         return 0;
                     }
@@ -943,14 +943,14 @@ namespace SqlServerStub
                 c.Parameters.AddWithValue("@t", table);
                 using (SQLiteDataReader r = c.ExecuteReader()) while (r.Read()) indexes.Add(r.GetString(0));
             }
-            string old = Rewriter.Q(table + "__rebuild");
+            string old = Rewriter.Quote(table + "__rebuild");
             Exec("PRAGMA legacy_alter_table = ON");
             Exec("SAVEPOINT add_default");
             try
             {
-                Exec("ALTER TABLE " + Rewriter.Q(table) + " RENAME TO " + old);
+                Exec("ALTER TABLE " + Rewriter.Quote(table) + " RENAME TO " + old);
                 Exec(sql.Substring(0, open + 1) + string.Join(", ", defs) + ")");
-                Exec("INSERT INTO " + Rewriter.Q(table) + " SELECT * FROM " + old);
+                Exec("INSERT INTO " + Rewriter.Quote(table) + " SELECT * FROM " + old);
                 Exec("DROP TABLE " + old);
                 foreach (string ix in indexes) Exec(ix);
                 Exec("RELEASE add_default");

@@ -721,7 +721,7 @@ namespace SqlServerStub
             if (from < 0) return "DELETE FROM " + Name(target) + " " + Emit(i + 1, T.Count);
             string table;
             if (!Aliases.TryGetValue(target.Text, out table)) table = target.Text;
-            return "DELETE FROM " + Q(table) + " WHERE rowid IN (SELECT " + Q(target.Text) + ".rowid " + Emit(from, T.Count) + ")";
+            return "DELETE FROM " + Quote(table) + " WHERE rowid IN (SELECT " + Quote(target.Text) + ".rowid " + Emit(from, T.Count) + ")";
         }
 
         private string Update()
@@ -756,9 +756,9 @@ namespace SqlServerStub
                 Tok col = T[it[0]];
                 string rhs;
                 if (it[1] - it[0] >= 2 && T[it[0] + 1].Kind == K.Op && T[it[0] + 1].Text.Length == 2 && T[it[0] + 1].Text[1] == '=')
-                    rhs = Q(col.Text) + " " + T[it[0] + 1].Text[0] + " (" + Emit(it[0] + 2, it[1]) + ")";
+                    rhs = Quote(col.Text) + " " + T[it[0] + 1].Text[0] + " (" + Emit(it[0] + 2, it[1]) + ")";
                 else rhs = Emit(it[0] + 2, it[1]);
-                sets.Append(Q(col.Text)).Append(" = ").Append(rhs);
+                sets.Append(Quote(col.Text)).Append(" = ").Append(rhs);
             }
             string table, alias = null;
             if (Aliases.TryGetValue(target.Text, out table)) alias = target.Text; else table = target.Text;
@@ -767,7 +767,7 @@ namespace SqlServerStub
             List<string> conds = new List<string>();
             List<Tok> list = T.GetRange(from + 1, where - from - 1);
             string fromText = FromWithout(list, table, alias, conds, out alias);
-            StringBuilder sb = new StringBuilder("UPDATE " + Q(table) + (alias != null ? " AS " + Q(alias) : "") + " SET " + sets);
+            StringBuilder sb = new StringBuilder("UPDATE " + Quote(table) + (alias != null ? " AS " + Quote(alias) : "") + " SET " + sets);
             if (fromText.Trim().Length > 0) sb.Append(" FROM ").Append(fromText);
             string w = where < T.Count ? "(" + Emit(where + 1, T.Count) + ")" : null;
             if (w != null) conds.Add(w);
@@ -904,7 +904,7 @@ namespace SqlServerStub
                     outDefs.Add(body);
                     continue;
                 }
-                StringBuilder col = new StringBuilder(Q(f.Text));
+                StringBuilder col = new StringBuilder(Quote(f.Text));
                 int t = a + 1;
                 if (t < b && T[t].Is("AS")) { col.Append(" GENERATED ALWAYS AS (").Append(Emit(t + 1, b)).Append(')'); outDefs.Add(col.ToString()); continue; }
                 string type = T[t].Text;
@@ -960,11 +960,11 @@ namespace SqlServerStub
         private string RowVersion(Tok table)
         {
             if (_rowVersion == null || table.Text.StartsWith("#")) return "";
-            string db = table.Qual != null ? Q(table.Qual) + "." : "", t = Q(table.Text);
-            string body = " BEGIN UPDATE __dbts SET v = v + 1; UPDATE " + t + " SET " + Q(_rowVersion) + " = (SELECT v FROM __dbts) WHERE rowid = NEW.rowid; END";
+            string db = table.Qual != null ? Quote(table.Qual) + "." : "", t = Quote(table.Text);
+            string body = " BEGIN UPDATE __dbts SET v = v + 1; UPDATE " + t + " SET " + Quote(_rowVersion) + " = (SELECT v FROM __dbts) WHERE rowid = NEW.rowid; END";
             return "; CREATE TABLE IF NOT EXISTS " + db + "__dbts (v INTEGER NOT NULL); INSERT INTO " + db + "__dbts SELECT 0 WHERE NOT EXISTS (SELECT 1 FROM " + db + "__dbts)"
-                + "; CREATE TRIGGER " + db + Q("__ts_i_" + table.Text) + " AFTER INSERT ON " + t + body
-                + "; CREATE TRIGGER " + db + Q("__ts_u_" + table.Text) + " AFTER UPDATE ON " + t + body;
+                + "; CREATE TRIGGER " + db + Quote("__ts_i_" + table.Text) + " AFTER INSERT ON " + t + body
+                + "; CREATE TRIGGER " + db + Quote("__ts_u_" + table.Text) + " AFTER UPDATE ON " + t + body;
         }
 
         /// <summary>A constraint or index column list without the SQL Server storage words.</summary>
@@ -1006,7 +1006,7 @@ namespace SqlServerStub
                 {
                     // a key added later becomes a unique index
                     while (k < T.Count && !T[k].Is("(")) k++;
-                    return "CREATE UNIQUE INDEX " + Q(cname ?? "UQ_" + table.Text + "_" + k) + " ON " + Name(table) + " " + Clean(k, T.Count);
+                    return "CREATE UNIQUE INDEX " + Quote(cname ?? "UQ_" + table.Text + "_" + k) + " ON " + Name(table) + " " + Clean(k, T.Count);
                 }
                 if (k < T.Count && (T[k].Is("FOREIGN") || T[k].Is("CHECK") || T[k].Is("DEFAULT") || cname != null))
                     return "";   // foreign keys and checks are not enforced by the stand-in; DEFAULT ... FOR is done by the engine
@@ -1026,7 +1026,7 @@ namespace SqlServerStub
             if (T[i].Is("DROP") && i + 1 < T.Count && T[i + 1].Is("COLUMN"))
             {
                 List<string> r = new List<string>();
-                for (int k = i + 2; k < T.Count; k++) if (!T[k].Is(",")) r.Add("ALTER TABLE " + Name(table) + " DROP COLUMN " + Q(T[k].Text));
+                for (int k = i + 2; k < T.Count; k++) if (!T[k].Is(",")) r.Add("ALTER TABLE " + Name(table) + " DROP COLUMN " + Quote(T[k].Text));
                 return string.Join("; ", r);
             }
             if (T[i].Is("ALTER") || T[i].Is("DROP") || T[i].Is("NOCHECK") || T[i].Is("CHECK") || T[i].Is("WITH") || T[i].Is("ENABLE") || T[i].Is("DISABLE"))
@@ -1053,13 +1053,13 @@ namespace SqlServerStub
 
         // ---------------------------------------------------------------- expressions
 
-        public static string Q(string name) { return "\"" + name.Replace("\"", "\"\"") + "\""; }
+        public static string Quote(string name) { return "\"" + name.Replace("\"", "\"\"") + "\""; }
 
         private string Name(Tok t)
         {
-            if (t.Kind == K.Var) return Sc.IsTable(t.Text) ? Q(t.Text.ToLowerInvariant()) : t.Text.ToLowerInvariant();
-            string n = t.Kind == K.Word && t.Qual == null && !t.Text.Contains("#") && !t.Text.Contains("$") ? t.Text : Q(t.Text);
-            return t.Qual != null ? Q(t.Qual) + "." + n : n;
+            if (t.Kind == K.Var) return Sc.IsTable(t.Text) ? Quote(t.Text.ToLowerInvariant()) : t.Text.ToLowerInvariant();
+            string n = t.Kind == K.Word && t.Qual == null && !t.Text.Contains("#") && !t.Text.Contains("$") ? t.Text : Quote(t.Text);
+            return t.Qual != null ? Quote(t.Qual) + "." + n : n;
         }
 
         private static readonly Dictionary<string, string> Renames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
@@ -1129,7 +1129,7 @@ namespace SqlServerStub
                     }
                     else if (t.Text == "!<") o = ">=";
                     else if (t.Text == "!>") o = "<=";
-                    else if (t.Text == "*" && t.Qual != null) o = Q(t.Qual) + ".*";
+                    else if (t.Text == "*" && t.Qual != null) o = Quote(t.Qual) + ".*";
                     else o = t.Text;
                 }
                 else if (t.Kind == K.Quoted || t.Qual != null) o = Name(t);
@@ -1200,7 +1200,7 @@ namespace SqlServerStub
                 case "@@LANGID": return "0";
             }
             if (v.StartsWith("@@")) throw new SqlError(137, "Must declare the scalar variable \"" + t.Text + "\".");
-            if (Sc.IsTable(t.Text)) return Q(t.Text.ToLowerInvariant());
+            if (Sc.IsTable(t.Text)) return Quote(t.Text.ToLowerInvariant());
             if (Sc.Get(t.Text) == null) throw new SqlError(137, "Must declare the scalar variable \"" + t.Text + "\".");
             return t.Text.ToLowerInvariant();
         }

@@ -151,7 +151,7 @@ namespace SqlServerStub
                 using (SQLiteCommand c = new SQLiteCommand("SELECT name FROM temp.sqlite_master WHERE type = 'table' AND name NOT IN ('sys_databases', 'sysprocesses', 'syslogins') AND name NOT LIKE 'sqlite%'", Conn))
                 using (SQLiteDataReader r = c.ExecuteReader())
                     while (r.Read()) temps.Add(r.GetString(0));
-                foreach (string t in temps) Exec("DROP TABLE temp." + Rewriter.Q(t));
+                foreach (string t in temps) Exec("DROP TABLE temp." + Rewriter.Quote(t));
                 if (temps.Count > 0) SchemaChanged();
                 return;
             }
@@ -289,7 +289,7 @@ namespace SqlServerStub
         {
             if (!string.IsNullOrEmpty(name) && _savepoints.Contains(name, StringComparer.OrdinalIgnoreCase))
             {
-                Exec("ROLLBACK TO " + Rewriter.Q(name));
+                Exec("ROLLBACK TO " + Rewriter.Quote(name));
                 return;
             }
             if (TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
@@ -302,7 +302,7 @@ namespace SqlServerStub
         public void Save(string name)
         {
             if (TranCount == 0) throw new SqlError(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
-            Exec("SAVEPOINT " + Rewriter.Q(name));
+            Exec("SAVEPOINT " + Rewriter.Quote(name));
             _savepoints.Add(name);
         }
 
@@ -314,7 +314,7 @@ namespace SqlServerStub
             if (TranCount == 0 || Conn.AutoCommit || Convert.ToInt64(Scalar("SELECT total_changes()")) != _changesAtBegin) return false;
             Exec("ROLLBACK");
             Exec("BEGIN IMMEDIATE");
-            foreach (string name in _savepoints) Exec("SAVEPOINT " + Rewriter.Q(name));
+            foreach (string name in _savepoints) Exec("SAVEPOINT " + Rewriter.Quote(name));
             return true;
         }
 
@@ -466,7 +466,7 @@ namespace SqlServerStub
             if (_schema.TryGetValue(table, out cols)) return cols;
             cols = new List<KeyValuePair<string, string>>();
             int dot = table.IndexOf('.');
-            string sql = dot > 0 ? "SELECT name, type FROM " + Rewriter.Q(table.Substring(0, dot)) + ".pragma_table_info(@t)" : "SELECT name, type FROM pragma_table_info(@t)";
+            string sql = dot > 0 ? "SELECT name, type FROM " + Rewriter.Quote(table.Substring(0, dot)) + ".pragma_table_info(@t)" : "SELECT name, type FROM pragma_table_info(@t)";
             try
             {
                 using (SQLiteCommand c = new SQLiteCommand(sql, Conn))
@@ -481,11 +481,11 @@ namespace SqlServerStub
             else if (cols.Any(c => c.Value == "INTEGER"))
             {
                 // an IDENTITY column: "INTEGER /*type*/" in the table's definition
-                string masters = dot > 0 ? Rewriter.Q(table.Substring(0, dot)) + ".sqlite_master" : "(SELECT type, name, sql FROM sqlite_master UNION ALL SELECT type, name, sql FROM sqlite_temp_master)";
+                string masters = dot > 0 ? Rewriter.Quote(table.Substring(0, dot)) + ".sqlite_master" : "(SELECT type, name, sql FROM sqlite_master UNION ALL SELECT type, name, sql FROM sqlite_temp_master)";
                 string def = Convert.ToString(Scalar("SELECT group_concat(sql) FROM " + masters + " WHERE type = 'table' AND name = '" + (dot > 0 ? table.Substring(dot + 1) : table).Replace("'", "''") + "' COLLATE NOCASE"));
                 for (int i = 0; i < cols.Count; i++)
                 {
-                    Match m = Regex.Match(def, Regex.Escape(Rewriter.Q(cols[i].Key)) + @" INTEGER /\*([^*]+)\*/", RegexOptions.IgnoreCase);
+                    Match m = Regex.Match(def, Regex.Escape(Rewriter.Quote(cols[i].Key)) + @" INTEGER /\*([^*]+)\*/", RegexOptions.IgnoreCase);
                     if (cols[i].Value == "INTEGER" && m.Success) cols[i] = new KeyValuePair<string, string>(cols[i].Key, m.Groups[1].Value);
                 }
             }
@@ -501,7 +501,7 @@ namespace SqlServerStub
             foreach (string a in _attached) if (a.Equals(db, StringComparison.OrdinalIgnoreCase)) return a;
             string file = _srv.DbFile(db);
             if (file == null) throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
-            using (SQLiteCommand c = new SQLiteCommand("ATTACH DATABASE @f AS " + Rewriter.Q(db), Conn))
+            using (SQLiteCommand c = new SQLiteCommand("ATTACH DATABASE @f AS " + Rewriter.Quote(db), Conn))
             {
                 c.Parameters.AddWithValue("@f", file);
                 c.ExecuteNonQuery();
