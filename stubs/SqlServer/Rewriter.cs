@@ -1209,31 +1209,31 @@ namespace SqlServerStub
         {
             string f = T[at].Text.ToUpperInvariant();
             List<int[]> args = Args(at + 1);
-            Func<int, string> A = k => Emit(args[k][0], args[k][1]);
+            Func<int, string> arg = k => Emit(args[k][0], args[k][1]);
             string part = args.Count > 0 ? "'" + Text(args[0][0], args[0][1]).ToLowerInvariant() + "'" : null;
             switch (f)
             {
                 case "GETDATE": case "SYSDATETIME": return GetDate;
                 case "CONVERT": case "TRY_CONVERT":
-                    return "tsql_convert('" + Text(args[0][0], args[0][1]) + "', " + A(1) + (args.Count > 2 ? ", " + A(2) : "") + ")";
+                    return "tsql_convert('" + Text(args[0][0], args[0][1]) + "', " + arg(1) + (args.Count > 2 ? ", " + arg(2) : "") + ")";
                 case "CAST": case "TRY_CAST":
                     {
                         int asAt = LastAs(at + 2, close);
                         return "tsql_convert('" + Text(asAt + 1, close) + "', " + Emit(at + 2, asAt) + ")";
                     }
-                case "DATEADD": return "tsql_dateadd(" + part + ", " + A(1) + ", " + A(2) + ")";
-                case "DATEDIFF": return "tsql_datediff(" + part + ", " + A(1) + ", " + A(2) + ")";
-                case "DATEPART": return "tsql_datepart(" + part + ", " + A(1) + ")";
-                case "DATENAME": return "tsql_datename(" + part + ", " + A(1) + ")";
-                case "YEAR": case "MONTH": case "DAY": return "tsql_datepart('" + f.ToLowerInvariant() + "', " + A(0) + ")";
+                case "DATEADD": return "tsql_dateadd(" + part + ", " + arg(1) + ", " + arg(2) + ")";
+                case "DATEDIFF": return "tsql_datediff(" + part + ", " + arg(1) + ", " + arg(2) + ")";
+                case "DATEPART": return "tsql_datepart(" + part + ", " + arg(1) + ")";
+                case "DATENAME": return "tsql_datename(" + part + ", " + arg(1) + ")";
+                case "YEAR": case "MONTH": case "DAY": return "tsql_datepart('" + f.ToLowerInvariant() + "', " + arg(0) + ")";
                 case "OBJECT_ID":
-                    return "(SELECT object_id FROM sys_objects WHERE name = tsql_objname(" + A(0) + ")" + (args.Count > 1 ? " AND type = trim(" + A(1) + ")" : "") + ")";
+                    return "(SELECT object_id FROM sys_objects WHERE name = tsql_objname(" + arg(0) + ")" + (args.Count > 1 ? " AND type = trim(" + arg(1) + ")" : "") + ")";
                 case "OBJECTPROPERTY":
-                    return "(SELECT CASE lower(" + A(1) + ") WHEN 'isusertable' THEN type = 'U' WHEN 'istable' THEN type = 'U' WHEN 'isprocedure' THEN type = 'P' WHEN 'isview' THEN type = 'V' END FROM sys_objects WHERE object_id = " + A(0) + ")";
+                    return "(SELECT CASE lower(" + arg(1) + ") WHEN 'isusertable' THEN type = 'U' WHEN 'istable' THEN type = 'U' WHEN 'isprocedure' THEN type = 'P' WHEN 'isview' THEN type = 'V' END FROM sys_objects WHERE object_id = " + arg(0) + ")";
                 case "IDENTITY":
                     {
                         // SELECT IDENTITY(int, seed, step) AS n, ... INTO t ... ORDER BY x: numbered in that order
-                        string seed = args.Count > 1 ? A(1) : "1", step = args.Count > 2 ? A(2) : "1", order = "";
+                        string seed = args.Count > 1 ? arg(1) : "1", step = args.Count > 2 ? arg(2) : "1", order = "";
                         int dd = 0;
                         for (int k = 0; k + 1 < T.Count; k++)
                         {
@@ -1242,13 +1242,13 @@ namespace SqlServerStub
                         }
                         return "(" + seed + " + " + step + " * (row_number() OVER (" + order + ") - 1))";
                     }
-                case "IDENT_CURRENT": return "(SELECT seq FROM sqlite_sequence WHERE name = tsql_objname(" + A(0) + ") COLLATE NOCASE)";
-                case "COL_LENGTH": return "(SELECT 1 FROM pragma_table_info(tsql_objname(" + A(0) + ")) WHERE name = " + A(1) + " COLLATE NOCASE)";
+                case "IDENT_CURRENT": return "(SELECT seq FROM sqlite_sequence WHERE name = tsql_objname(" + arg(0) + ") COLLATE NOCASE)";
+                case "COL_LENGTH": return "(SELECT 1 FROM pragma_table_info(tsql_objname(" + arg(0) + ")) WHERE name = " + arg(1) + " COLLATE NOCASE)";
                 case "ERROR_MESSAGE": return "'" + (Sc.ErrorMessage ?? "").Replace("'", "''") + "'";
                 case "ERROR_NUMBER": return Sc.Error.ToString();
                 case "SUSER_SNAME": case "USER_NAME": case "SUSER_NAME": case "CURRENT_USER": return "'" + S.User.Replace("'", "''") + "'";
                 case "HOST_NAME": return "'" + Environment.MachineName + "'";
-                case "SERVERPROPERTY": return "(CASE lower(" + A(0) + ") WHEN 'productversion' THEN '" + ProductVersion + "' END)";
+                case "SERVERPROPERTY": return "(CASE lower(" + arg(0) + ") WHEN 'productversion' THEN '" + ProductVersion + "' END)";
                 case "EXISTS": return "EXISTS " + Emit(at + 1, close + 1);
             }
             string name;
@@ -1257,7 +1257,7 @@ namespace SqlServerStub
             for (int k = 0; k < args.Count; k++)
             {
                 if (k > 0) sb.Append(", ");
-                sb.Append(A(k));
+                sb.Append(arg(k));
             }
             return sb.Append(')').ToString();
         }
