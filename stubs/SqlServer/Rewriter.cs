@@ -988,8 +988,7 @@ namespace SqlServerStub
 
         private string CreateIndex()
         {
-            int end = T.Count;
-            return Clean(0, end);
+            return Clean(0, T.Count);
         }
 
         private string AlterTable()
