@@ -872,7 +872,7 @@ namespace SqlServerStub
                 bool output = v.Count > 1 && (v[v.Count - 1].Is("OUTPUT") || v[v.Count - 1].Is("OUT"));
                 if (output) v = v.GetRange(0, v.Count - 1);
                 // a bare name is a string: EXEC p N'x', sysadmin
-                object val = v.Count == 1 && v[0].Is("DEFAULT") ? new DefaultArg() : v.Count == 1 && v[0].IsName && !v[0].Is("NULL") ? v[0].Text : (object)Eval(v, sc);
+                object val = v.Count == 1 && v[0].Is("DEFAULT") ? new DefaultArg() : v.Count == 1 && v[0].IsName && !v[0].Is("NULL") ? v[0].Text : Eval(v, sc);
                 if (output && v.Count == 1 && v[0].Kind == K.Var) outTargets.Add(new KeyValuePair<string, Var>(pname ?? "#" + args.Count, sc.Get(v[0].Text)));
                 args.Add(new KeyValuePair<string, object>(pname, val));
             }

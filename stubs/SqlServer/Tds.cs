@@ -339,7 +339,7 @@ namespace SqlServerStub
             if (t.Tds == 0x22 || t.Tds == 0x23 || t.Tds == 0x63)
             {
                 long n = Int();
-                return n == 0xFFFFFFFF ? (object)DBNull.Value : Decode(t, Take((int)n));
+                return n == 0xFFFFFFFF ? DBNull.Value : Decode(t, Take((int)n));
             }
             if (t.IsPlp)
             {
@@ -352,7 +352,7 @@ namespace SqlServerStub
             if (t.IsString || t.IsBinary)
             {
                 int n = UShort();
-                return n == 0xFFFF ? (object)DBNull.Value : Decode(t, Take(n));
+                return n == 0xFFFF ? DBNull.Value : Decode(t, Take(n));
             }
             int len = Byte();
             if (len == 0) return DBNull.Value;
