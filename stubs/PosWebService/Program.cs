@@ -86,23 +86,23 @@ namespace PosWebService
 
         private static object Download(Extracts data, string name, Dictionary<string, string> p)
         {
-            Func<string, string> s = k => p.ContainsKey(k) ? p[k] : string.Empty;
+            Func<string, string> arg = k => p.ContainsKey(k) ? p[k] : string.Empty;
             switch (name)
             {
-                case "GetMaxTS": return data.GetMaxTS(s("tableName"));
-                case "GetDataTransIniTs": return data.GetDataTransIniTs(s("oldTS"), s("tableName"));
-                case "IsCmData": return data.IsCmData(s("branchNo"), s("posId"), s("tableName"));
+                case "GetMaxTS": return data.GetMaxTS(arg("tableName"));
+                case "GetDataTransIniTs": return data.GetDataTransIniTs(arg("oldTS"), arg("tableName"));
+                case "IsCmData": return data.IsCmData(arg("branchNo"), arg("posId"), arg("tableName"));
             }
             if (p.ContainsKey("oldTS"))
             {
-                return data.Chunk(name, s("branchNo"), s("posId"), s("oldTS"), s("targetTS"), s("deleteZipFileName"));
+                return data.Chunk(name, arg("branchNo"), arg("posId"), arg("oldTS"), arg("targetTS"), arg("deleteZipFileName"));
             }
-            bool all = XmlConvert.ToBoolean(s("isGetAll"));
+            bool all = XmlConvert.ToBoolean(arg("isGetAll"));
             if (p.ContainsKey("minBkDateTime"))
             {
-                return data.ByDate(name, s("branchNo"), s("posId"), all, XmlConvert.ToDateTime(s("minBkDateTime"), XmlDateTimeSerializationMode.Local));
+                return data.ByDate(name, arg("branchNo"), arg("posId"), all, XmlConvert.ToDateTime(arg("minBkDateTime"), XmlDateTimeSerializationMode.Local));
             }
-            return data.ByTs(name, s("branchNo"), s("posId"), all, XmlConvert.ToInt64(s("minFlowId")));
+            return data.ByTs(name, arg("branchNo"), arg("posId"), all, XmlConvert.ToInt64(arg("minFlowId")));
         }
 
         private static byte[] Envelope(string name, string ns, object result, string fault)
