@@ -79,7 +79,7 @@ namespace SmsGateway
                 if (code == null)
                     code = string.IsNullOrEmpty(q["rrid"]) ? (++sent).ToString() : q["rrid"];
                 Keep("久宁短信", code, q["mobile"], q["content"]);
-                reply = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<string xmlns=\"http://tempuri.org/\">" + SecurityElement(code) + "</string>";
+                reply = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<string xmlns=\"http://tempuri.org/\">" + XmlEscape(code) + "</string>";
                 Write(ctx, reply, "text/xml", Encoding.UTF8);
             }
             else
@@ -124,7 +124,7 @@ namespace SmsGateway
             }
         }
 
-        static string SecurityElement(string s)
+        static string XmlEscape(string s)
         {
             return System.Security.SecurityElement.Escape(s);
         }
