@@ -721,7 +721,7 @@ namespace SqlServerStub
             if (from < 0) return "DELETE FROM " + Name(target) + " " + Emit(i + 1, T.Count);
             string table;
             if (!Aliases.TryGetValue(target.Text, out table)) table = target.Text;
-            return "DELETE FROM " + Q(table) + " WHERE rowid IN (SELECT " + Q(target.Text) + ".rowid " + Emit(from, T.Count) + ")";
+            return "DELETE FROM " + Quote(table) + " WHERE rowid IN (SELECT " + Quote(target.Text) + ".rowid " + Emit(from, T.Count) + ")";
         }
 
         private string Update()
@@ -756,9 +756,9 @@ namespace SqlServerStub
                 Tok col = T[it[0]];
                 string rhs;
                 if (it[1] - it[0] >= 2 && T[it[0] + 1].Kind == K.Op && T[it[0] + 1].Text.Length == 2 && T[it[0] + 1].Text[1] == '=')
-                    rhs = Q(col.Text) + " " + T[it[0] + 1].Text[0] + " (" + Emit(it[0] + 2, it[1]) + ")";
+                    rhs = Quote(col.Text) + " " + T[it[0] + 1].Text[0] + " (" + Emit(it[0] + 2, it[1]) + ")";
                 else rhs = Emit(it[0] + 2, it[1]);
-                sets.Append(Q(col.Text)).Append(" = ").Append(rhs);
+                sets.Append(Quote(col.Text)).Append(" = ").Append(rhs);
             }
             string table, alias = null;
             if (Aliases.TryGetValue(target.Text, out table)) alias = target.Text; else table = target.Text;
@@ -767,7 +767,7 @@ namespace SqlServerStub
             List<string> conds = new List<string>();
             List<Tok> list = T.GetRange(from + 1, where - from - 1);
             string fromText = FromWithout(list, table, alias, conds, out alias);
-            StringBuilder sb = new StringBuilder("UPDATE " + Q(table) + (alias != null ? " AS " + Q(alias) : "") + " SET " + sets);
+            StringBuilder sb = new StringBuilder("UPDATE " + Quote(table) + (alias != null ? " AS " + Quote(alias) : "") + " SET " + sets);
             if (fromText.Trim().Length > 0) sb.Append(" FROM ").Append(fromText);
             string w = where < T.Count ? "(" + Emit(where + 1, T.Count) + ")" : null;
             if (w != null) conds.Add(w);
@@ -904,7 +904,7 @@ namespace SqlServerStub
                     outDefs.Add(body);
                     continue;
                 }
-                StringBuilder col = new StringBuilder(Q(f.Text));
+                StringBuilder col = new StringBuilder(Quote(f.Text));
                 int t = a + 1;
                 if (t < b && T[t].Is("AS")) { col.Append(" GENERATED ALWAYS AS (").Append(Emit(t + 1, b)).Append(')'); outDefs.Add(col.ToString()); continue; }
                 string type = T[t].Text;
@@ -960,11 +960,11 @@ namespace SqlServerStub
         private string RowVersion(Tok table)
         {
             if (_rowVersion == null || table.Text.StartsWith("#")) return "";
-            string db = table.Qual != null ? Q(table.Qual) + "." : "", t = Q(table.Text);
-            string body = " BEGIN UPDATE __dbts SET v = v + 1; UPDATE " + t + " SET " + Q(_rowVersion) + " = (SELECT v FROM __dbts) WHERE rowid = NEW.rowid; END";
+            string db = table.Qual != null ? Quote(table.Qual) + "." : "", t = Quote(table.Text);
+            string body = " BEGIN UPDATE __dbts SET v = v + 1; UPDATE " + t + " SET " + Quote(_rowVersion) + " = (SELECT v FROM __dbts) WHERE rowid = NEW.rowid; END";
             return "; CREATE TABLE IF NOT EXISTS " + db + "__dbts (v INTEGER NOT NULL); INSERT INTO " + db + "__dbts SELECT 0 WHERE NOT EXISTS (SELECT 1 FROM " + db + "__dbts)"
-                + "; CREATE TRIGGER " + db + Q("__ts_i_" + table.Text) + " AFTER INSERT ON " + t + body
-                + "; CREATE TRIGGER " + db + Q("__ts_u_" + table.Text) + " AFTER UPDATE ON " + t + body;
+                + "; CREATE TRIGGER " + db + Quote("__ts_i_" + table.Text) + " AFTER INSERT ON " + t + body
+                + "; CREATE TRIGGER " + db + Quote("__ts_u_" + table.Text) + " AFTER UPDATE ON " + t + body;
         }
 
         /// <summary>A constraint or index column list without the SQL Server storage words.</summary>
@@ -988,8 +988,7 @@ namespace SqlServerStub
 
         private string CreateIndex()
         {
-            int end = T.Count;
-            return Clean(0, end);
+            return Clean(0, T.Count);
         }
 
         private string AlterTable()
@@ -1006,7 +1005,7 @@ namespace SqlServerStub
                 {
                     // a key added later becomes a unique index
                     while (k < T.Count && !T[k].Is("(")) k++;
-                    return "CREATE UNIQUE INDEX " + Q(cname ?? "UQ_" + table.Text + "_" + k) + " ON " + Name(table) + " " + Clean(k, T.Count);
+                    return "CREATE UNIQUE INDEX " + Quote(cname ?? "UQ_" + table.Text + "_" + k) + " ON " + Name(table) + " " + Clean(k, T.Count);
                 }
                 if (k < T.Count && (T[k].Is("FOREIGN") || T[k].Is("CHECK") || T[k].Is("DEFAULT") || cname != null))
                     return "";   // foreign keys and checks are not enforced by the stand-in; DEFAULT ... FOR is done by the engine
@@ -1026,7 +1025,7 @@ namespace SqlServerStub
             if (T[i].Is("DROP") && i + 1 < T.Count && T[i + 1].Is("COLUMN"))
             {
                 List<string> r = new List<string>();
-                for (int k = i + 2; k < T.Count; k++) if (!T[k].Is(",")) r.Add("ALTER TABLE " + Name(table) + " DROP COLUMN " + Q(T[k].Text));
+                for (int k = i + 2; k < T.Count; k++) if (!T[k].Is(",")) r.Add("ALTER TABLE " + Name(table) + " DROP COLUMN " + Quote(T[k].Text));
                 return string.Join("; ", r);
             }
             if (T[i].Is("ALTER") || T[i].Is("DROP") || T[i].Is("NOCHECK") || T[i].Is("CHECK") || T[i].Is("WITH") || T[i].Is("ENABLE") || T[i].Is("DISABLE"))
@@ -1053,13 +1052,13 @@ namespace SqlServerStub
 
         // ---------------------------------------------------------------- expressions
 
-        public static string Q(string name) { return "\"" + name.Replace("\"", "\"\"") + "\""; }
+        public static string Quote(string name) { return "\"" + name.Replace("\"", "\"\"") + "\""; }
 
         private string Name(Tok t)
         {
-            if (t.Kind == K.Var) return Sc.IsTable(t.Text) ? Q(t.Text.ToLowerInvariant()) : t.Text.ToLowerInvariant();
-            string n = t.Kind == K.Word && t.Qual == null && !t.Text.Contains("#") && !t.Text.Contains("$") ? t.Text : Q(t.Text);
-            return t.Qual != null ? Q(t.Qual) + "." + n : n;
+            if (t.Kind == K.Var) return Sc.IsTable(t.Text) ? Quote(t.Text.ToLowerInvariant()) : t.Text.ToLowerInvariant();
+            string n = t.Kind == K.Word && t.Qual == null && !t.Text.Contains("#") && !t.Text.Contains("$") ? t.Text : Quote(t.Text);
+            return t.Qual != null ? Quote(t.Qual) + "." + n : n;
         }
 
         private static readonly Dictionary<string, string> Renames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
@@ -1129,7 +1128,7 @@ namespace SqlServerStub
                     }
                     else if (t.Text == "!<") o = ">=";
                     else if (t.Text == "!>") o = "<=";
-                    else if (t.Text == "*" && t.Qual != null) o = Q(t.Qual) + ".*";
+                    else if (t.Text == "*" && t.Qual != null) o = Quote(t.Qual) + ".*";
                     else o = t.Text;
                 }
                 else if (t.Kind == K.Quoted || t.Qual != null) o = Name(t);
@@ -1200,7 +1199,7 @@ namespace SqlServerStub
                 case "@@LANGID": return "0";
             }
             if (v.StartsWith("@@")) throw new SqlError(137, "Must declare the scalar variable \"" + t.Text + "\".");
-            if (Sc.IsTable(t.Text)) return Q(t.Text.ToLowerInvariant());
+            if (Sc.IsTable(t.Text)) return Quote(t.Text.ToLowerInvariant());
             if (Sc.Get(t.Text) == null) throw new SqlError(137, "Must declare the scalar variable \"" + t.Text + "\".");
             return t.Text.ToLowerInvariant();
         }
@@ -1209,31 +1208,31 @@ namespace SqlServerStub
         {
             string f = T[at].Text.ToUpperInvariant();
             List<int[]> args = Args(at + 1);
-            Func<int, string> A = k => Emit(args[k][0], args[k][1]);
+            Func<int, string> arg = k => Emit(args[k][0], args[k][1]);
             string part = args.Count > 0 ? "'" + Text(args[0][0], args[0][1]).ToLowerInvariant() + "'" : null;
             switch (f)
             {
                 case "GETDATE": case "SYSDATETIME": return GetDate;
                 case "CONVERT": case "TRY_CONVERT":
-                    return "tsql_convert('" + Text(args[0][0], args[0][1]) + "', " + A(1) + (args.Count > 2 ? ", " + A(2) : "") + ")";
+                    return "tsql_convert('" + Text(args[0][0], args[0][1]) + "', " + arg(1) + (args.Count > 2 ? ", " + arg(2) : "") + ")";
                 case "CAST": case "TRY_CAST":
                     {
                         int asAt = LastAs(at + 2, close);
                         return "tsql_convert('" + Text(asAt + 1, close) + "', " + Emit(at + 2, asAt) + ")";
                     }
-                case "DATEADD": return "tsql_dateadd(" + part + ", " + A(1) + ", " + A(2) + ")";
-                case "DATEDIFF": return "tsql_datediff(" + part + ", " + A(1) + ", " + A(2) + ")";
-                case "DATEPART": return "tsql_datepart(" + part + ", " + A(1) + ")";
-                case "DATENAME": return "tsql_datename(" + part + ", " + A(1) + ")";
-                case "YEAR": case "MONTH": case "DAY": return "tsql_datepart('" + f.ToLowerInvariant() + "', " + A(0) + ")";
+                case "DATEADD": return "tsql_dateadd(" + part + ", " + arg(1) + ", " + arg(2) + ")";
+                case "DATEDIFF": return "tsql_datediff(" + part + ", " + arg(1) + ", " + arg(2) + ")";
+                case "DATEPART": return "tsql_datepart(" + part + ", " + arg(1) + ")";
+                case "DATENAME": return "tsql_datename(" + part + ", " + arg(1) + ")";
+                case "YEAR": case "MONTH": case "DAY": return "tsql_datepart('" + f.ToLowerInvariant() + "', " + arg(0) + ")";
                 case "OBJECT_ID":
-                    return "(SELECT object_id FROM sys_objects WHERE name = tsql_objname(" + A(0) + ")" + (args.Count > 1 ? " AND type = trim(" + A(1) + ")" : "") + ")";
+                    return "(SELECT object_id FROM sys_objects WHERE name = tsql_objname(" + arg(0) + ")" + (args.Count > 1 ? " AND type = trim(" + arg(1) + ")" : "") + ")";
                 case "OBJECTPROPERTY":
-                    return "(SELECT CASE lower(" + A(1) + ") WHEN 'isusertable' THEN type = 'U' WHEN 'istable' THEN type = 'U' WHEN 'isprocedure' THEN type = 'P' WHEN 'isview' THEN type = 'V' END FROM sys_objects WHERE object_id = " + A(0) + ")";
+                    return "(SELECT CASE lower(" + arg(1) + ") WHEN 'isusertable' THEN type = 'U' WHEN 'istable' THEN type = 'U' WHEN 'isprocedure' THEN type = 'P' WHEN 'isview' THEN type = 'V' END FROM sys_objects WHERE object_id = " + arg(0) + ")";
                 case "IDENTITY":
                     {
                         // SELECT IDENTITY(int, seed, step) AS n, ... INTO t ... ORDER BY x: numbered in that order
-                        string seed = args.Count > 1 ? A(1) : "1", step = args.Count > 2 ? A(2) : "1", order = "";
+                        string seed = args.Count > 1 ? arg(1) : "1", step = args.Count > 2 ? arg(2) : "1", order = "";
                         int dd = 0;
                         for (int k = 0; k + 1 < T.Count; k++)
                         {
@@ -1242,13 +1241,13 @@ namespace SqlServerStub
                         }
                         return "(" + seed + " + " + step + " * (row_number() OVER (" + order + ") - 1))";
                     }
-                case "IDENT_CURRENT": return "(SELECT seq FROM sqlite_sequence WHERE name = tsql_objname(" + A(0) + ") COLLATE NOCASE)";
-                case "COL_LENGTH": return "(SELECT 1 FROM pragma_table_info(tsql_objname(" + A(0) + ")) WHERE name = " + A(1) + " COLLATE NOCASE)";
+                case "IDENT_CURRENT": return "(SELECT seq FROM sqlite_sequence WHERE name = tsql_objname(" + arg(0) + ") COLLATE NOCASE)";
+                case "COL_LENGTH": return "(SELECT 1 FROM pragma_table_info(tsql_objname(" + arg(0) + ")) WHERE name = " + arg(1) + " COLLATE NOCASE)";
                 case "ERROR_MESSAGE": return "'" + (Sc.ErrorMessage ?? "").Replace("'", "''") + "'";
                 case "ERROR_NUMBER": return Sc.Error.ToString();
                 case "SUSER_SNAME": case "USER_NAME": case "SUSER_NAME": case "CURRENT_USER": return "'" + S.User.Replace("'", "''") + "'";
                 case "HOST_NAME": return "'" + Environment.MachineName + "'";
-                case "SERVERPROPERTY": return "(CASE lower(" + A(0) + ") WHEN 'productversion' THEN '" + ProductVersion + "' END)";
+                case "SERVERPROPERTY": return "(CASE lower(" + arg(0) + ") WHEN 'productversion' THEN '" + ProductVersion + "' END)";
                 case "EXISTS": return "EXISTS " + Emit(at + 1, close + 1);
             }
             string name;
@@ -1257,7 +1256,7 @@ namespace SqlServerStub
             for (int k = 0; k < args.Count; k++)
             {
                 if (k > 0) sb.Append(", ");
-                sb.Append(A(k));
+                sb.Append(arg(k));
             }
             return sb.Append(')').ToString();
         }
