@@ -250,8 +250,8 @@ namespace EVMETOR.ISHOP4.BLL
             try
             {
                 // Detail rows are inserted before the flag is set.
-                iCount = _dal.InsertDetail(itemNo);
-                iCount += _dal.ApproveFlag(itemNo);
+                iCount = _dal.InsertDetail(itemNo, pTrans);
+                iCount += _dal.ApproveFlag(itemNo, pTrans);
                 if (iCount > 0)
                 {
                     _alterMessage = "审核成功！";
