@@ -302,7 +302,7 @@ namespace EVMETOR.WebControl
                     return true;
                 }
             }
-
+            return true;
         }
 
 

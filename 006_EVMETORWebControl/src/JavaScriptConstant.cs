@@ -279,7 +279,7 @@ namespace EVMETOR.WebControl
                     return true;
                 }
             }
-
+            return true;
         }
 
 

@@ -659,7 +659,7 @@ namespace EVMETOR.WebControlNew
                     return true;
                 }
             }
-
+            return true;
         }
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -111,6 +112,42 @@ namespace WebControls.Tests
             string html = _site.Get(page);
             Assert.DoesNotMatch("<input id=\"grid_ctl02_chkflag0\"[^>]*disabled", html);
             Assert.DoesNotMatch("<select name=\"grid\\$ctl02\\$ctl00\"[^>]*disabled", html);
+        }
+
+        /// <summary>Runs the page's grid script and a text box's onchange in node, as a browser does
+        /// when the user sets the box to <paramref name="value"/>; returns the box's value afterwards.</summary>
+        private static string ChangeInBrowser(string html, string box, string value)
+        {
+            string input = Regex.Match(html, "<input[^>]*name=\"" + Regex.Escape(box) + "\"[^>]*>").Value;
+            Func<string, string> attr = n => HttpUtility.HtmlDecode(Regex.Match(input, " " + n + "=\"([^\"]*)\"").Groups[1].Value);
+            string script = Regex.Matches(html, "<script type=\"text/javascript\">(.*?)</script>", RegexOptions.Singleline)
+                .Cast<Match>().First(m => m.Value.Contains("function checkDate1")).Groups[1].Value;
+            Func<string, string> js = s => HttpUtility.JavaScriptStringEncode(s, true);
+            string program = "var vm = require('vm');"
+                + "var box = { id: " + js(attr("id")) + ", title: " + js(attr("title")) + ", value: " + js(value) + ", focus: function () {} };"
+                + "var page = vm.createContext({ document: { getElementById: function (id) { return id == box.id ? box : null; } },"
+                + " trim: function (s) { return s.trim(); }, $: { trim: function (s) { return String(s).trim(); } },"
+                + " setTimeout: function () {}, alert: function () {}, confirm: function () { return true; } });"
+                + "vm.runInContext(" + js(script) + ", page);"
+                + "vm.runInContext('(function () {' + " + js(attr("onchange")) + " + '})', page).call(box);"
+                + "process.stdout.write(box.value);";
+            Process node = Process.Start(new ProcessStartInfo("node", "-") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            node.StandardInput.Write(program);
+            node.StandardInput.Close();
+            string result = node.StandardOutput.ReadToEnd();
+            node.WaitForExit();
+            Assert.Equal(0, node.ExitCode);
+            return result;
+        }
+
+        [Theory]
+        [InlineData("Default.aspx")]
+        [InlineData("New.aspx")]
+        public void A_date_cell_can_be_cleared(string page)
+        {
+            string html = _site.PostEdit(page, _site.Get(page), "grid$ctl02$txtsale_date0", "2026-12-02");
+            Assert.Equal("2026-12-03", ChangeInBrowser(html, "grid$ctl02$txtsale_date0", "2026-12-03"));
+            Assert.Equal("", ChangeInBrowser(html, "grid$ctl02$txtsale_date0", ""));
         }
 
         [Fact]
