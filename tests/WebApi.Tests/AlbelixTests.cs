@@ -210,6 +210,13 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void SortSheetRecordsTheOperatorWhoSavedIt()
+        {
+            _site.Post("api/SortGoods/SaveFhSheet", "[{\"yh_sheet_no\":\"YH0009\",\"branch_no\":\"0003\",\"item_no\":\"2001\",\"yh_qty\":5,\"fh_qty\":5}]");
+            Assert.Equal("1001", (string)Scalar("select append_oper from t_bak_fenhuo where yh_sheet_no = 'YH0009'"));
+        }
+
+        [Fact]
         public void DisplayBoardKeepsTheOrdersOfTwoBranchesWithTheSameNumber()
         {
             Assert.True((bool)_site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0001", order_no = "O300", show_no = "A03", status = 1 })["State"]);

@@ -141,7 +141,7 @@ namespace EVMETOR.ALBELIX.WebApi.DCM
             IResult ir = new IResult();
             try
             {
-                string append_oper = CurrentBranchNo;
+                string append_oper = CurrentOperId;
 
                 return SortGoodsAppService.SaveFhSheet(data, append_oper);
             }
