@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Specialized;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
+using EVMETOR.ALBELIX.Application;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -214,6 +218,19 @@ namespace WebApi.Tests
         {
             _site.Post("api/SortGoods/SaveFhSheet", "[{\"yh_sheet_no\":\"YH0009\",\"branch_no\":\"0003\",\"item_no\":\"2001\",\"yh_qty\":5,\"fh_qty\":5}]");
             Assert.Equal("1001", (string)Scalar("select append_oper from t_bak_fenhuo where yh_sheet_no = 'YH0009'"));
+        }
+
+        [Fact]
+        public void IdentityOfAnInsertReachesTheStatementAfterIt()
+        {
+            DBHelper.ConnectString = _site.Eshop;
+            var sqls = new OrderedDictionary();
+            sqls.Add("insert into t_caketablet_cls (name, xh) values (N'婚庆', 2); set @id = SCOPE_IDENTITY()",
+                new[] { new SqlParameter("@id", SqlDbType.Int) { Direction = ParameterDirection.Output } });
+            sqls.Add("insert into t_caketablet_cls_items_map (cls_id, item_no) values (@cls_id, '2001')",
+                new[] { new SqlParameter("@cls_id", SqlDbType.Int) { Direction = ParameterDirection.InputOutput } });
+            DBHelper.ExecuteSqlTranWithIndentity(sqls);
+            Assert.Equal(Scalar("select Id from t_caketablet_cls where name = N'婚庆'"), Scalar("select cls_id from t_caketablet_cls_items_map where item_no = '2001'"));
         }
 
         [Fact]

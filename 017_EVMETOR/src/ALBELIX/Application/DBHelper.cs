@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 
 namespace EVMETOR.ALBELIX.Application
 {
@@ -650,8 +651,8 @@ namespace EVMETOR.ALBELIX.Application
         /// 执行多条SQL语句，实现数据库事务。
         /// sql语句返回主键值
         /// </summary>
-        /// <param name="SQLStringList">SQL语句的哈希表（key为sql语句，value是该语句的SqlParameter[]）</param>
-        public static void ExecuteSqlTranWithIndentity(Hashtable SQLStringList)
+        /// <param name="SQLStringList">按执行顺序的SQL语句表（key为sql语句，value是该语句的SqlParameter[]）</param>
+        public static void ExecuteSqlTranWithIndentity(OrderedDictionary SQLStringList)
         {
             using (SqlConnection conn = new SqlConnection(_connectString))
             {
