@@ -133,5 +133,28 @@ namespace Promotion.Tests
             Assert.Equal(2m, basket.Where(l => l.sale_price == 8m).Sum(l => l.sale_qnty));
             Assert.Equal(2m, basket.Where(l => l.sale_price == 10m).Sum(l => l.sale_qnty));
         }
+
+        static t_rm_saleflow Line(string item, decimal price, decimal qty)
+        {
+            return new t_rm_saleflow { item_no = item, source_price = price, sale_price = price, sale_qnty = qty, sale_money = price * qty, source_money = price * qty };
+        }
+
+        static t_rm_plan_master Plan(string rule, string range, params string[] parms)
+        {
+            t_rm_plan_master plan = new t_rm_plan_master { rule_no = rule, range_flag = range, DicParm = new Dictionary<string, string>() };
+            for (int i = 0; i < parms.Length; i += 2)
+                plan.DicParm[parms[i]] = parms[i + 1];
+            return plan;
+        }
+
+        [Fact]
+        public void TieredDiscountIsTakenBackWhenTheLineNoLongerReachesTheTier()
+        {
+            List<t_rm_plan_master> plans = new List<t_rm_plan_master> { Plan("DQ", "A", "T1", "2", "R1", "0.9") };
+            List<t_rm_saleflow> basket = PubPromotionMain.ExecResultOfAddForJTDQ(new List<t_rm_saleflow> { Line("A05", 10m, 2) }, null, plans);
+            Assert.Equal(19m, Total(basket));                                // the second bread reaches the tier: 9.00
+            basket.RemoveAll(l => l.sale_price == 10m);                      // the cashier takes one bread off
+            Assert.Equal(10m, Total(PubPromotionMain.ExecResultOfAddForJTDQ(basket, null, plans)));
+        }
     }
 }

@@ -1027,9 +1027,8 @@ namespace PubPromotionFunc.Promotion
                 }
                 else
                 {
-                    // When no tier applies, an unassigned line gets an empty plan and goes back to
-                    // source_price. A line that already has a DQ or blank plan keeps its current
-                    // sale_price, rounded, and its plan is cleared.
+                    // When no tier applies, an unassigned line, or one that has a DQ or blank plan,
+                    // gets an empty plan and goes back to source_price.
                     if (null == saleRow.CurPlan)
                     {
                         saleRow.CurPlan = new t_rm_plan_master_extend();
@@ -1040,7 +1039,7 @@ namespace PubPromotionFunc.Promotion
                     else if (saleRow.CurPlan.PlanModel.rule_no == "DQ" || saleRow.CurPlan.PlanModel.rule_no == "")
                     {
                         saleRow.CurPlan = new t_rm_plan_master_extend();
-                        saleRow.sale_price = Math.Round(saleRow.sale_price, Convert.ToInt32(RetailGlobal.PosSalePrcPointF.Substring(1, 1)));
+                        saleRow.sale_price = Math.Round(saleRow.source_price, Convert.ToInt32(RetailGlobal.PosSalePrcPointF.Substring(1, 1)));
                         saleRow.sale_money = Math.Round(saleRow.sale_price * saleRow.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                         saleRow.giftcert_no = "";
                     }
