@@ -156,5 +156,13 @@ namespace Promotion.Tests
             basket.RemoveAll(l => l.sale_price == 10m);                      // the cashier takes one bread off
             Assert.Equal(10m, Total(PubPromotionMain.ExecResultOfAddForJTDQ(basket, null, plans)));
         }
+
+        [Fact]
+        public void EachLineCountsOnceTowardTheAllGoodsTiers()
+        {
+            List<t_rm_plan_master> plans = new List<t_rm_plan_master> { Plan("DQ", "A", "T1", "2", "R1", "0.9"), Plan("DQ", "A", "T1", "3", "R1", "0.8") };
+            List<t_rm_saleflow> basket = PubPromotionMain.ExecResultOfAddForJTDQ(new List<t_rm_saleflow> { Line("A05", 10m, 2) }, null, plans);
+            Assert.Equal(19m, Total(basket));                                // two breads reach the 2-piece tier only: 10.00 + 9.00
+        }
     }
 }

@@ -475,8 +475,8 @@ namespace PubPromotionFunc.Promotion
             )
         {
             // dQnty is declared outside the line loop, so the all-goods quantity keeps growing
-            // across lines. It also grows once per all-goods rule that passes the checks for a
-            // line.
+            // across lines. Each line adds its quantity once, at the first all-goods rule that
+            // passes the checks for it.
             decimal dQnty = 0;
             Dictionary<string, decimal> DicDcls = new Dictionary<string, decimal>();
             Dictionary<string, decimal> DicDbrand = new Dictionary<string, decimal>();
@@ -620,6 +620,7 @@ namespace PubPromotionFunc.Promotion
 
                 #region 判断条件
 
+                bool tmpAllCheck = false;
                 foreach (t_rm_plan_master master in listAllModel)
                 {
                     if (!PubAssistanceFunc.CheckProYearSeason(master, saleRow))
@@ -636,7 +637,11 @@ namespace PubPromotionFunc.Promotion
                     decimal tempR1 = SIString.TryDec(master.DicParm["R1"].ToString());
                     decimal tempT1 = SIString.TryDec(master.DicParm["T1"].ToString());
 
-                    dQnty += saleRow.sale_qnty;
+                    if (!tmpAllCheck)
+                    {
+                        dQnty += saleRow.sale_qnty;
+                        tmpAllCheck = true;
+                    }
 
                     // Among the tiers reached, the rule with the highest T1 wins. On an equal T1,
                     // the lower R1 wins, unless the member-price tie rule below applies.
