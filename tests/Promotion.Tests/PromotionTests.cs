@@ -164,5 +164,22 @@ namespace Promotion.Tests
             List<t_rm_saleflow> basket = PubPromotionMain.ExecResultOfAddForJTDQ(new List<t_rm_saleflow> { Line("A05", 10m, 2) }, null, plans);
             Assert.Equal(19m, Total(basket));                                // two breads reach the 2-piece tier only: 10.00 + 9.00
         }
+
+        static List<t_rm_saleflow> Card(params t_rm_saleflow[] lines)
+        {
+            foreach (t_rm_saleflow line in lines) line.card_id = "V001";
+            return new List<t_rm_saleflow>(lines);
+        }
+
+        [Fact]
+        public void PointsPlanAppliesToTheRowsThePointsCover()
+        {
+            // 8.00 for 30 points a cola; 50 points pay the first cola only
+            t_rm_vip_info vip = new t_rm_vip_info { acc_num = 50 };
+            List<t_rm_saleflow> basket = Card(Line("A01", 10m, 1), Line("A01", 10m, 1));
+            Assert.True(PubPromotionMain.ExecResultOfAddForPV(basket, basket[0], Plan("PV", "I", "R1", "8", "T1", "30"), vip));
+            Assert.Equal(18m, Total(basket));
+            Assert.Equal(30m, vip.accCurKj);
+        }
     }
 }

@@ -58,16 +58,17 @@ namespace PubPromotionFunc.Promotion
             remain_num = vipInfo.remain_num;//会员的剩余积分 
             vipInfo.accCurKj = 0;
             // Any row without a card, or a points balance that is zero or below T1, rejects the
-            // whole plan. This is checked per row against the running remaining points.
+            // whole plan. The balance checked is the member's balance before this sale, not what
+            // the rows before have left of it.
             for (int i = 0; i < listSaleFlow.Count; i++)
             {
                 t_rm_saleflow rowItem = listSaleFlow[i];
                 if (string.IsNullOrEmpty(rowItem.card_id))
                     return false;
-                if (Commen.SIString.TryDec(remain_num) <= 0)
+                if (Commen.SIString.TryDec(vipInfo.remain_num) <= 0)
                     return false;
                 //积分不足时不能参加
-                if (giftValidDate > Commen.SIString.TryDec(remain_num))
+                if (giftValidDate > Commen.SIString.TryDec(vipInfo.remain_num))
                     return false;
 
                 if (rowItem.sale_price == 0) continue;
@@ -102,7 +103,7 @@ namespace PubPromotionFunc.Promotion
                 #region=============扣减会员积分=====================
                 // Points are deducted before the check, so an unaffordable row still lowers
                 // remain_num. Example: 100 points, T1=30, qty 4 leaves -20; the row is skipped and
-                // later rows then fail the <= 0 check.
+                // later rows then fail the < 0 check below.
                 remain_num -= giftValidDate * rowItem.sale_qnty ;
                 if (remain_num < 0) continue;
                 mustDate -= rowItem.sale_qnty;//添加剩余数量减
