@@ -181,5 +181,16 @@ namespace Promotion.Tests
             Assert.Equal(18m, Total(basket));
             Assert.Equal(30m, vip.accCurKj);
         }
+
+        [Fact]
+        public void PointsOfARowTheBalanceCannotPayStayWithTheMember()
+        {
+            // 100 points: 4 colas (120 points) stay at 10.00, the cola after them still gets 8.00
+            t_rm_vip_info vip = new t_rm_vip_info { acc_num = 100 };
+            List<t_rm_saleflow> basket = Card(Line("A01", 10m, 4), Line("A01", 10m, 1));
+            Assert.True(PubPromotionMain.ExecResultOfAddForPV(basket, basket[0], Plan("PV", "I", "R1", "8", "T1", "30"), vip));
+            Assert.Equal(48m, Total(basket));
+            Assert.Equal(30m, vip.accCurKj);
+        }
     }
 }

@@ -101,11 +101,11 @@ namespace PubPromotionFunc.Promotion
                 #endregion
 
                 #region=============扣减会员积分=====================
-                // Points are deducted before the check, so an unaffordable row still lowers
-                // remain_num. Example: 100 points, T1=30, qty 4 leaves -20; the row is skipped and
-                // later rows then fail the < 0 check below.
+                // A row the remaining points cannot pay is skipped and deducts nothing. Example:
+                // 100 points, T1=30: a row of qty 4 (120) is skipped, and a later row of qty 1
+                // leaves 70.
+                if (remain_num < giftValidDate * rowItem.sale_qnty) continue;
                 remain_num -= giftValidDate * rowItem.sale_qnty ;
-                if (remain_num < 0) continue;
                 mustDate -= rowItem.sale_qnty;//添加剩余数量减
                 #endregion
 
