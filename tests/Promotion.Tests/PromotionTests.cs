@@ -4,6 +4,7 @@ using EVMETOR.MODEL;
 using PromotionExample;
 using PubPromotionFunc;
 using PubPromotionFunc.Commen;
+using PubPromotionFunc.Promotion;
 using Xunit;
 
 namespace Promotion.Tests
@@ -191,6 +192,17 @@ namespace Promotion.Tests
             Assert.True(PubPromotionMain.ExecResultOfAddForPV(basket, basket[0], Plan("PV", "I", "R1", "8", "T1", "30"), vip));
             Assert.Equal(48m, Total(basket));
             Assert.Equal(30m, vip.accCurKj);
+        }
+
+        [Fact]
+        public void SteppedMoneyOffWithAMustBuyAppliesOverSeveralClasses()
+        {
+            // scope O (class 15): 10.00 off each 50.00 once a cheese is bought; 100.00 gives 20.00 off
+            t_rm_plan_master plan = Plan("FS", "O", "CLS1", "15", "T1", "50", "R1", "10", "MITEM1", "G02", "NIT1", "1");
+            plan.rule_condition = "OBCLS[AMT]>=T1";
+            List<t_rm_saleflow> basket = Scan("", "G01", 2, "G02", 2);
+            Assert.True(FUPromotion.ExecResultOfAddForFU(basket, null, null, null, null, plan));
+            Assert.Equal(80m, Total(basket));
         }
     }
 }

@@ -85,19 +85,18 @@ namespace PubPromotionFunc.Promotion
             {
                 strNo = SIString.TryStr(planModel.DicParm["ITEM1"]).Trim();
             }
-            if ((planModel.range_flag != "A") && (strNo == string.Empty))
+            if ((planModel.range_flag != "A") && (planModel.range_flag != "W") && (planModel.range_flag != "O") && (strNo == string.Empty))
             {
                 return false;
             }
-            // FS multiplies the fixed amount by the number of whole T1 steps; scopes O and W have
-            // a step of zero and always throw here.
+            // FS multiplies the fixed amount by the number of whole T1 steps, in every scope.
             if (planModel.rule_no == "FS")
             {
                 stepAmt = 0M;
                 int n = 0;
                 if ((planModel.range_flag == "O") || (planModel.range_flag == "W"))
                 {
-                    stepAmt = 0M;
+                    stepAmt = SIString.TryDec(planModel.DicParm.ContainsKey("T1") ? planModel.DicParm["T1"] : null);
                 }
                 else if (planModel.DicParm.ContainsKey("T1"))
                 {
