@@ -4,6 +4,7 @@ using EVMETOR.MODEL;
 using PromotionExample;
 using PubPromotionFunc;
 using PubPromotionFunc.Commen;
+using PubPromotionFunc.Promotion;
 using Xunit;
 
 namespace Promotion.Tests
@@ -132,6 +133,76 @@ namespace Promotion.Tests
             List<t_rm_saleflow> basket = Scan("", "A01", 2, "A01", 2);
             Assert.Equal(2m, basket.Where(l => l.sale_price == 8m).Sum(l => l.sale_qnty));
             Assert.Equal(2m, basket.Where(l => l.sale_price == 10m).Sum(l => l.sale_qnty));
+        }
+
+        static t_rm_saleflow Line(string item, decimal price, decimal qty)
+        {
+            return new t_rm_saleflow { item_no = item, source_price = price, sale_price = price, sale_qnty = qty, sale_money = price * qty, source_money = price * qty };
+        }
+
+        static t_rm_plan_master Plan(string rule, string range, params string[] parms)
+        {
+            t_rm_plan_master plan = new t_rm_plan_master { rule_no = rule, range_flag = range, DicParm = new Dictionary<string, string>() };
+            for (int i = 0; i < parms.Length; i += 2)
+                plan.DicParm[parms[i]] = parms[i + 1];
+            return plan;
+        }
+
+        [Fact]
+        public void TieredDiscountIsTakenBackWhenTheLineNoLongerReachesTheTier()
+        {
+            List<t_rm_plan_master> plans = new List<t_rm_plan_master> { Plan("DQ", "A", "T1", "2", "R1", "0.9") };
+            List<t_rm_saleflow> basket = PubPromotionMain.ExecResultOfAddForJTDQ(new List<t_rm_saleflow> { Line("A05", 10m, 2) }, null, plans);
+            Assert.Equal(19m, Total(basket));                                // the second bread reaches the tier: 9.00
+            basket.RemoveAll(l => l.sale_price == 10m);                      // the cashier takes one bread off
+            Assert.Equal(10m, Total(PubPromotionMain.ExecResultOfAddForJTDQ(basket, null, plans)));
+        }
+
+        [Fact]
+        public void EachLineCountsOnceTowardTheAllGoodsTiers()
+        {
+            List<t_rm_plan_master> plans = new List<t_rm_plan_master> { Plan("DQ", "A", "T1", "2", "R1", "0.9"), Plan("DQ", "A", "T1", "3", "R1", "0.8") };
+            List<t_rm_saleflow> basket = PubPromotionMain.ExecResultOfAddForJTDQ(new List<t_rm_saleflow> { Line("A05", 10m, 2) }, null, plans);
+            Assert.Equal(19m, Total(basket));                                // two breads reach the 2-piece tier only: 10.00 + 9.00
+        }
+
+        static List<t_rm_saleflow> Card(params t_rm_saleflow[] lines)
+        {
+            foreach (t_rm_saleflow line in lines) line.card_id = "V001";
+            return new List<t_rm_saleflow>(lines);
+        }
+
+        [Fact]
+        public void PointsPlanAppliesToTheRowsThePointsCover()
+        {
+            // 8.00 for 30 points a cola; 50 points pay the first cola only
+            t_rm_vip_info vip = new t_rm_vip_info { acc_num = 50 };
+            List<t_rm_saleflow> basket = Card(Line("A01", 10m, 1), Line("A01", 10m, 1));
+            Assert.True(PubPromotionMain.ExecResultOfAddForPV(basket, basket[0], Plan("PV", "I", "R1", "8", "T1", "30"), vip));
+            Assert.Equal(18m, Total(basket));
+            Assert.Equal(30m, vip.accCurKj);
+        }
+
+        [Fact]
+        public void PointsOfARowTheBalanceCannotPayStayWithTheMember()
+        {
+            // 100 points: 4 colas (120 points) stay at 10.00, the cola after them still gets 8.00
+            t_rm_vip_info vip = new t_rm_vip_info { acc_num = 100 };
+            List<t_rm_saleflow> basket = Card(Line("A01", 10m, 4), Line("A01", 10m, 1));
+            Assert.True(PubPromotionMain.ExecResultOfAddForPV(basket, basket[0], Plan("PV", "I", "R1", "8", "T1", "30"), vip));
+            Assert.Equal(48m, Total(basket));
+            Assert.Equal(30m, vip.accCurKj);
+        }
+
+        [Fact]
+        public void SteppedMoneyOffWithAMustBuyAppliesOverSeveralClasses()
+        {
+            // scope O (class 15): 10.00 off each 50.00 once a cheese is bought; 100.00 gives 20.00 off
+            t_rm_plan_master plan = Plan("FS", "O", "CLS1", "15", "T1", "50", "R1", "10", "MITEM1", "G02", "NIT1", "1");
+            plan.rule_condition = "OBCLS[AMT]>=T1";
+            List<t_rm_saleflow> basket = Scan("", "G01", 2, "G02", 2);
+            Assert.True(FUPromotion.ExecResultOfAddForFU(basket, null, null, null, null, plan));
+            Assert.Equal(80m, Total(basket));
         }
     }
 }

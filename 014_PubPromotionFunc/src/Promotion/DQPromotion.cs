@@ -475,8 +475,8 @@ namespace PubPromotionFunc.Promotion
             )
         {
             // dQnty is declared outside the line loop, so the all-goods quantity keeps growing
-            // across lines. It also grows once per all-goods rule that passes the checks for a
-            // line.
+            // across lines. Each line adds its quantity once, at the first all-goods rule that
+            // passes the checks for it.
             decimal dQnty = 0;
             Dictionary<string, decimal> DicDcls = new Dictionary<string, decimal>();
             Dictionary<string, decimal> DicDbrand = new Dictionary<string, decimal>();
@@ -620,6 +620,7 @@ namespace PubPromotionFunc.Promotion
 
                 #region 判断条件
 
+                bool tmpAllCheck = false;
                 foreach (t_rm_plan_master master in listAllModel)
                 {
                     if (!PubAssistanceFunc.CheckProYearSeason(master, saleRow))
@@ -636,7 +637,11 @@ namespace PubPromotionFunc.Promotion
                     decimal tempR1 = SIString.TryDec(master.DicParm["R1"].ToString());
                     decimal tempT1 = SIString.TryDec(master.DicParm["T1"].ToString());
 
-                    dQnty += saleRow.sale_qnty;
+                    if (!tmpAllCheck)
+                    {
+                        dQnty += saleRow.sale_qnty;
+                        tmpAllCheck = true;
+                    }
 
                     // Among the tiers reached, the rule with the highest T1 wins. On an equal T1,
                     // the lower R1 wins, unless the member-price tie rule below applies.
@@ -1027,9 +1032,8 @@ namespace PubPromotionFunc.Promotion
                 }
                 else
                 {
-                    // When no tier applies, an unassigned line gets an empty plan and goes back to
-                    // source_price. A line that already has a DQ or blank plan keeps its current
-                    // sale_price, rounded, and its plan is cleared.
+                    // When no tier applies, an unassigned line, or one that has a DQ or blank plan,
+                    // gets an empty plan and goes back to source_price.
                     if (null == saleRow.CurPlan)
                     {
                         saleRow.CurPlan = new t_rm_plan_master_extend();
@@ -1040,7 +1044,7 @@ namespace PubPromotionFunc.Promotion
                     else if (saleRow.CurPlan.PlanModel.rule_no == "DQ" || saleRow.CurPlan.PlanModel.rule_no == "")
                     {
                         saleRow.CurPlan = new t_rm_plan_master_extend();
-                        saleRow.sale_price = Math.Round(saleRow.sale_price, Convert.ToInt32(RetailGlobal.PosSalePrcPointF.Substring(1, 1)));
+                        saleRow.sale_price = Math.Round(saleRow.source_price, Convert.ToInt32(RetailGlobal.PosSalePrcPointF.Substring(1, 1)));
                         saleRow.sale_money = Math.Round(saleRow.sale_price * saleRow.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                         saleRow.giftcert_no = "";
                     }
