@@ -693,11 +693,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_item_brand;";
 
 
-                    if (chkBrandDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtBrand.Text.Trim());
+                    if (chkBrandDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     brandSheet = wsheet;
 
@@ -812,11 +812,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_item_cls;";
 
 
-                    if (chkClassDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtClass.Text.Trim());
+                    if (chkClassDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     ClassSheet = wsheet;
 
@@ -948,11 +948,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_item_info";
 
 
-                    if (chkItemDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtItem.Text.Trim());
+                    if (chkItemDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     ItemSheet = wsheet;
 
@@ -1201,11 +1201,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_color_group;";
 
 
-                    if (chkColorGroupDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtColorGroup.Text.Trim());
+                    if (chkColorGroupDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     _colorGroupSheet = wsheet;
 
@@ -1319,11 +1319,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_base_code where type_no='CZ';";
 
 
-                    if (chkSizeGroupDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtSizeGroup.Text.Trim());
+                    if (chkSizeGroupDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     _sizeGroupSheet = wsheet;
 
@@ -1437,11 +1437,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_base_code where type_no='CO';";
 
 
-                    if (chkColorDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtColor.Text.Trim());
+                    if (chkColorDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     _colorSheet = wsheet;
 
@@ -1555,11 +1555,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_base_code where type_no='SI';";
 
 
-                    if (chkSizeDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtSize.Text.Trim());
+                    if (chkSizeDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     _sizeSheet = wsheet;
 
@@ -1679,11 +1679,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_item_barcode;";
 
 
-                    if (chkItemBarcodeDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtItemBarcode.Text.Trim());
+                    if (chkItemBarcodeDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     _itemBarcodeSheet = wsheet;
 
@@ -1810,11 +1810,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_supcust_info where supcust_flag='S';";
 
 
-                    if (chkSupcustDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtSupcust.Text.Trim());
+                    if (chkSupcustDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     SupcustSheet = wsheet;
 
@@ -1960,11 +1960,11 @@ namespace EVMETOR.albeLix.DataTools
                     deleteAllTableSql = "delete from t_bd_supcust_info where supcust_flag='C';";
 
 
-                    if (chkCustomerDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtCustomer.Text.Trim());
+                    if (chkCustomerDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     CustomerSheet = wsheet;
 
@@ -2116,11 +2116,11 @@ namespace EVMETOR.albeLix.DataTools
                     //删除sql
                     deleteAllTableSql = "delete from t_rm_vip_info";
                     
-                    if (chkVipDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtVip.Text.Trim());
+                    if (chkVipDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     VipSheet = wsheet;
 
@@ -2375,11 +2375,11 @@ namespace EVMETOR.albeLix.DataTools
                     //删除sql
                     deleteAllTableSql = "delete from t_bd_branch_info;";
 
-                    if (chkBranchDel.Checked) //插入前删除原有表数据
-                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     #endregion
 
                     vHssWk = InitializeWorkbook(txtBranch.Text.Trim());
+                    if (chkBranchDel.Checked) //插入前删除原有表数据
+                        DBCommon.db.ExecuteSql(deleteAllTableSql);
                     wsheet = vHssWk.GetSheetAt(0);
                     branchSheet = wsheet;
 

@@ -612,11 +612,11 @@ namespace EVMETOR.albeLix.DataTools
 
                     //删除已有数据
                     string deldt = @"delete from t_bd_branch_info;";
+                    //读出数据
+                    var templeworkbook = InitializeWorkbook(txtBranch.Text.Trim());
                     //判断是否删除已有数据
                     if (chkBranchDel.Checked)
                         DBCommon.db.ExecuteSql(deldt);
-                    //读出数据
-                    var templeworkbook = InitializeWorkbook(txtBranch.Text.Trim());
                     //读取第一个sheet    为定义的档案导入excel中第一个sheet
                     var branch = templeworkbook.GetSheetAt(0);
                     branchSheet = branch;
@@ -773,11 +773,11 @@ namespace EVMETOR.albeLix.DataTools
 
                     //删除已有数据
                     string deldt = @"delete from t_bd_item_brand;";
+                    //读出数据
+                    var templeworkbook = InitializeWorkbook(txtBrand.Text.Trim());
                     //判断是否删除已有数据
                     if (chkBrandDel.Checked)
                         DBCommon.db.ExecuteSql(deldt);
-                    //读出数据
-                    var templeworkbook = InitializeWorkbook(txtBrand.Text.Trim());
                     //读取第一个sheet    为定义的档案导入excel中第一个sheet
                     var brand = templeworkbook.GetSheetAt(0);
                     brandSheet = brand;
@@ -887,11 +887,11 @@ namespace EVMETOR.albeLix.DataTools
 
                     //删除已有数据
                     string deldt = @"delete from t_bd_item_cls;";
+                    //读出数据
+                    var templeworkbook = InitializeWorkbook(txtClass.Text.Trim());
                     //判断是否删除已有数据
                     if (chkClassDel.Checked)
                         DBCommon.db.ExecuteSql(deldt);
-                    //读出数据
-                    var templeworkbook = InitializeWorkbook(txtClass.Text.Trim());
                     //读取第一个sheet    为定义的档案导入excel中第一个sheet
                     var xSheet = templeworkbook.GetSheetAt(0);
                     ClassSheet = xSheet;
@@ -1005,11 +1005,11 @@ namespace EVMETOR.albeLix.DataTools
 
                     //删除已有数据
                     string deldt = @"delete from t_bd_supcust_info where supcust_flag='S';";
+                    //读出数据
+                    var templeworkbook = InitializeWorkbook(txtSupcust.Text.Trim());
                     //判断是否删除已有数据
                     if (chkSupcustDel.Checked)
                         DBCommon.db.ExecuteSql(deldt);
-                    //读出数据
-                    var templeworkbook = InitializeWorkbook(txtSupcust.Text.Trim());
                     //读取第一个sheet    为定义的档案导入excel中第一个sheet
                     var supcust = templeworkbook.GetSheetAt(0);
                     SupcustSheet = supcust;
@@ -1184,11 +1184,11 @@ namespace EVMETOR.albeLix.DataTools
 
                     //删除已有数据
                     string deldt = @"delete from t_bd_item_info";
+                    //读出数据
+                    var templeworkbook = InitializeWorkbook(txtItem.Text.Trim());
                     //判断是否删除已有数据
                     if (chkItemDel.Checked)
                         DBCommon.db.ExecuteSql(deldt);
-                    //读出数据
-                    var templeworkbook = InitializeWorkbook(txtItem.Text.Trim());
                     //读取第一个sheet    为定义的档案导入excel中第一个sheet
                     var aSheet = templeworkbook.GetSheetAt(0);
                     ItemSheet = aSheet;
@@ -1543,11 +1543,11 @@ namespace EVMETOR.albeLix.DataTools
 
                     //删除已有数据
                     string deldt = @"delete from t_bd_supcust_info where supcust_flag='C';";
+                    //读出数据
+                    var templeworkbook = InitializeWorkbook(txtCustomer.Text.Trim());
                     //判断是否删除已有数据
                     if (chkCustomerDel.Checked)
                         DBCommon.db.ExecuteSql(deldt);
-                    //读出数据
-                    var templeworkbook = InitializeWorkbook(txtCustomer.Text.Trim());
                     //读取第一个sheet    为定义的档案导入excel中第一个sheet
                     var customer = templeworkbook.GetSheetAt(0);
                     CustomerSheet = customer;
@@ -1718,11 +1718,11 @@ namespace EVMETOR.albeLix.DataTools
 
                     //删除已有数据
                     string deldt = @"delete from t_rm_vip_info";
+                    //读出数据
+                    var templeworkbook = InitializeWorkbook(txtVip.Text.Trim());
                     //判断是否删除已有数据
                     if (chkVipDel.Checked)
                         DBCommon.db.ExecuteSql(deldt);
-                    //读出数据
-                    var templeworkbook = InitializeWorkbook(txtVip.Text.Trim());
                     //读取第一个sheet    为定义的档案导入excel中第一个sheet
                     var vip = templeworkbook.GetSheetAt(0);
                     VipSheet = vip;
@@ -1980,14 +1980,14 @@ namespace EVMETOR.albeLix.DataTools
                     //删除已有数据
                     string deldt = @"truncate table t_rm_tend_vip_conver_master";
                     string deldt2 = @"truncate table t_rm_tend_vip_conver_detail";
+                    //读出数据
+                    var templeworkbook = InitializeWorkbook(txtStored.Text.Trim());
                     //判断是否删除已有数据
                     if (chbStoredDel.Checked)
                     {
                         DBCommon.db.ExecuteSql(deldt);
                         DBCommon.db.ExecuteSql(deldt2);
                     }
-                    //读出数据
-                    var templeworkbook = InitializeWorkbook(txtStored.Text.Trim());
                     //读取第一个sheet    为定义的档案导入excel中第一个sheet
                     var vip = templeworkbook.GetSheetAt(0);
                     StoredSheet = vip;

@@ -142,6 +142,27 @@ namespace AlbeLix.Tests
         }
 
         [Fact]
+        public void FsImport_DeleteTicked_AFileThatIsNoWorkbook_LeavesTheTableAsItWas()
+        {
+            _site.Use("fsdel");
+            _site.Exec("insert into t_bd_item_brand(item_brand,item_brandname) values('B1','品牌一')");
+            string notBook = Path.Combine(Path.GetTempPath(), _site.Db + "brand.xls");
+            File.WriteAllText(notBook, "品牌编码,品牌名称\r\nB2,品牌二\r\n");
+            FrmFSImportData frm = new FrmFSImportData();
+            Ui.Get<TextBox>(frm, "txtPassWord").Text = DateTime.Now.ToString("yyyyMMdd");
+            Ui.Get<CheckBox>(frm, "chbBrand").Checked = true;
+            Ui.Get<CheckBox>(frm, "chkBrandDel").Checked = true;
+            Ui.Get<TextBox>(frm, "txtBrand").Text = notBook;
+            using (Ui ui = new Ui())
+            {
+                Ui.Click(frm, "btnImport_Click");
+                Assert.Contains("导入终止", ui.AllMessages);
+            }
+            Assert.Equal("品牌一", _site.Scalar("select item_brandname from t_bd_item_brand where item_brand='B1'"));
+            File.Delete(notBook);
+        }
+
+        [Fact]
         public void HistoryCleanup_DeletesOnlyRowsBeforeTheDate()
         {
             _site.Use("clean");
