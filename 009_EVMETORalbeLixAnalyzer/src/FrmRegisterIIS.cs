@@ -82,9 +82,9 @@ namespace EVMETOR.albeLix.Analyzer
                 ShowMessageProg("注册中......", 20);
                 if (MyProcess.Start())
                 {
+                    output = MyProcess.StandardOutput.ReadToEnd();
                     MyProcess.WaitForExit();
                     ShowMessageProg("注册中......", 30);
-                    output = MyProcess.StandardOutput.ReadToEnd();
                     // Success is judged only by this exact text in the tool's output. Any other
                     // output, including the same message in another language, is reported as
                     // failure.

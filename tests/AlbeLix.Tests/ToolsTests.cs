@@ -176,6 +176,32 @@ namespace AlbeLix.Tests
         }
 
         [Fact]
+        public void RegisterIIS_ToolWritesMoreThanAPipeHolds_FinishesAndReportsSuccess()
+        {
+            // cmd.exe stands in for the Windows shell running aspnet_regiis: a long listing, then the success line
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "albelix-regiis-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            string cmd = System.IO.Path.Combine(dir, "cmd.exe");
+            System.IO.File.WriteAllText(cmd, "#!/bin/sh\nseq 1 50000\necho 'ASP.NET (2.0.50727)安装完毕'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + cmd).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                Form frm = (Form)Assembly.Load("EVMETOR.albeLix.Analyzer").CreateInstance("EVMETOR.albeLix.Analyzer.FrmRegisterIIS");
+                System.Threading.Thread worker = new System.Threading.Thread(() => Ui.Call(frm, "RegisterIIS")) { IsBackground = true };
+                worker.Start();
+                Assert.True(worker.Join(30000), "the registration never finished");
+                Assert.Contains("注册成功", Ui.Get<Label>(frm, "lblRegisterIIS").Text);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void MainWindow_LateBoundTools_ResolveByAssemblyAndClassName()
         {
             string[,] tools =
