@@ -1,6 +1,5 @@
 using System;
 using NPOI.SS.UserModel;
-using NPOI.HSSF.UserModel;
 namespace EVMETOR.albeLix.DataTools
 {
     public class Datafunc
@@ -32,7 +31,7 @@ namespace EVMETOR.albeLix.DataTools
                     {
                         // EvaluateInCell replaces the formula with its result, so the workbook's
                         // cell is changed and the formula is lost.
-                        HSSFFormulaEvaluator e = new HSSFFormulaEvaluator(cell.Sheet.Workbook);
+                        IFormulaEvaluator e = cell.Sheet.Workbook.GetCreationHelper().CreateFormulaEvaluator();
                         e.EvaluateInCell(cell);
                         str = cell.ToString().Trim();
                     }

@@ -8,7 +8,6 @@ using NPOI.HSSF.Util;
 using NPOI.SS.Util;
 using NPOI.SS.UserModel;
 using System.IO;
-using NPOI.HSSF.UserModel;
 using EVMETOR.Common.Common;
 using System.Data;
 using System.Diagnostics;
@@ -539,12 +538,12 @@ namespace EVMETOR.albeLix.DataTools
         /// 工作薄输出方法
         /// </summary>
         /// <param name="path">出入流</param>
-        private HSSFWorkbook InitializeWorkbook(string path)
+        private IWorkbook InitializeWorkbook(string path)
         {
             using (var file = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                var hssfwworkbook = new HSSFWorkbook(file);
-                return hssfwworkbook;
+                var workbook = WorkbookFactory.Create(file);
+                return workbook;
             }
         }
 

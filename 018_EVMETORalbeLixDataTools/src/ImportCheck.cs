@@ -1,6 +1,5 @@
 using System.IO;
 using System.Windows.Forms;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 
 namespace EVMETOR.albeLix.DataTools
@@ -31,7 +30,7 @@ namespace EVMETOR.albeLix.DataTools
             ISheet sheet;
             using (FileStream file = new FileStream(txt.Text.Trim(), FileMode.Open, FileAccess.Read))
             {
-                sheet = new HSSFWorkbook(file).GetSheetAt(0);
+                sheet = WorkbookFactory.Create(file).GetSheetAt(0);
             }
             string[] rule = rules.Split('|');
             string logName = name + "校验" + System.DateTime.Now.ToString("yyyyMMdd");

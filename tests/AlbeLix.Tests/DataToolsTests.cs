@@ -10,6 +10,7 @@ using EVMETOR.AutoMess_SOLDABEX.Model;
 using EVMETOR.Common;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 
 namespace AlbeLix.Tests
@@ -56,18 +57,28 @@ namespace AlbeLix.Tests
         }
 
         /// <summary>An Excel file of one sheet with the given rows (the first is the header).</summary>
-        private string Xls(string name, params string[][] rows)
+        private string Xls(string name, params string[][] rows) { return Book(new HSSFWorkbook(), name + ".xls", rows); }
+
+        /// <summary>The same in the newer format (.xlsx).</summary>
+        private string Xlsx(string name, params string[][] rows) { return Book(new XSSFWorkbook(), name + ".xlsx", rows); }
+
+        /// <summary>A cell starting with "=" is a formula, saved with its result as Excel saves it.</summary>
+        private string Book(IWorkbook book, string name, string[][] rows)
         {
-            string xls = Path.Combine(Path.GetTempPath(), _site.Db + name + ".xls");
-            HSSFWorkbook book = new HSSFWorkbook();
+            string file = Path.Combine(Path.GetTempPath(), _site.Db + name);
             ISheet sheet = book.CreateSheet(name);
             for (int r = 0; r < rows.Length; r++)
             {
                 IRow row = sheet.CreateRow(r);
-                for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+                for (int c = 0; c < rows[r].Length; c++)
+                {
+                    if (rows[r][c].StartsWith("=")) row.CreateCell(c).SetCellFormula(rows[r][c].Substring(1));
+                    else row.CreateCell(c).SetCellValue(rows[r][c]);
+                }
             }
-            using (FileStream fs = File.Create(xls)) book.Write(fs);
-            return xls;
+            book.GetCreationHelper().CreateFormulaEvaluator().EvaluateAll();
+            using (FileStream fs = File.Create(file)) book.Write(fs);
+            return file;
         }
 
         [Fact]
@@ -113,6 +124,23 @@ namespace AlbeLix.Tests
             File.Delete(brands);
             File.Delete(branches);
             File.Delete(vips);
+        }
+
+        [Fact]
+        public void ExcelImport_NewerFormatWorkbook_IsCheckedAndImported()
+        {
+            _site.Use("impx");
+            string brands = Xlsx("brandx", new[] { "品牌编码", "品牌名称" }, new[] { "B1", "=\"品牌\"&\"一\"" });
+            FrmImportData frm = new FrmImportData();
+            Ui.Get<TextBox>(frm, "txtPassWord").Text = DateTime.Now.ToString("yyyyMMdd");
+            Ui.Get<CheckBox>(frm, "chbBrand").Checked = true;
+            Ui.Get<TextBox>(frm, "txtBrand").Text = brands;
+            using (new Ui()) Ui.Click(frm, "btnCheck_Click");
+            Assert.Equal("商品品牌校验无误,共1条！", Ui.Get<LinkLabel>(frm, "lklBrand").Text);
+            using (new Ui(text => text.Contains("档案异常检查") ? DialogResult.Cancel : (DialogResult?)null))
+                Ui.Click(frm, "btnImport_Click");
+            Assert.Equal("品牌一", _site.Scalar("select item_brandname from t_bd_item_brand where item_brand='B1'"));
+            File.Delete(brands);
         }
 
         [Fact]
