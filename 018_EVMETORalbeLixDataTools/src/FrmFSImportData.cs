@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using EVMETOR.albeLix.UIControl;
-using NPOI.HSSF.UserModel;
 using NPOI.POIFS.FileSystem;
 using System.IO;
 using NPOI.HSSF.Util;
@@ -92,14 +91,14 @@ namespace EVMETOR.albeLix.DataTools
             return SIString.GetString(value, length).Replace("'", "''");
         }
 
-        private HSSFWorkbook InitializeWorkbook(string path)
+        private IWorkbook InitializeWorkbook(string path)
         {
-            HSSFWorkbook hssfworkbook;
+            IWorkbook workbook;
             using (FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                hssfworkbook = new HSSFWorkbook(file);
+                workbook = WorkbookFactory.Create(file);
             }
-            return hssfworkbook;
+            return workbook;
         }
 
         #region 返回对应行对象是否为空
@@ -666,7 +665,7 @@ namespace EVMETOR.albeLix.DataTools
                 //设置进度
                 FrmFSImportData.MyThreadMessageProg threadSetprg = new FrmFSImportData.MyThreadMessageProg(this.ShowMessageProg);
                 string errorSql, errorLogSql, deleteAllTableSql;
-                HSSFWorkbook vHssWk;
+                IWorkbook vHssWk;
                 ISheet wsheet;
                 System.Collections.IEnumerator vIe;
                 StringBuilder sbSql;

@@ -170,6 +170,20 @@ namespace AlbeLix.Tests
         }
 
         [Fact]
+        public void FsImport_NewerFormatWorkbook_IsImported()
+        {
+            _site.Use("fsx");
+            string brands = Xlsx("fsbrand", new[] { "品牌编码", "品牌名称" }, new[] { "B1", "品牌一" });
+            FrmFSImportData frm = new FrmFSImportData();
+            Ui.Get<TextBox>(frm, "txtPassWord").Text = DateTime.Now.ToString("yyyyMMdd");
+            Ui.Get<CheckBox>(frm, "chbBrand").Checked = true;
+            Ui.Get<TextBox>(frm, "txtBrand").Text = brands;
+            using (new Ui()) Ui.Click(frm, "btnImport_Click");
+            Assert.Equal("品牌一", _site.Scalar("select item_brandname from t_bd_item_brand where item_brand='B1'"));
+            File.Delete(brands);
+        }
+
+        [Fact]
         public void FsImport_DeleteTicked_AFileThatIsNoWorkbook_LeavesTheTableAsItWas()
         {
             _site.Use("fsdel");
