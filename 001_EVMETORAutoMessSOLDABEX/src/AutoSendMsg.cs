@@ -728,6 +728,10 @@ namespace EVMETOR.AutoMess_SOLDABEX
                 {
                     GlobalVar.DataBase = SIXmlEditor.GetXmlNode(Application.StartupPath + "\\" + GlobalVar.DataConfigFile, GlobalVar.key, "DBName", strAppCode);
                 }
+                // The database account may be set in the config file (DbLogin, DbPassword); the
+                // product's built-in account above stays the default.
+                GlobalVar.DbLogin = SIXmlEditor.GetXmlNode(Application.StartupPath + "\\" + GlobalVar.DataConfigFile, GlobalVar.key, "DbLogin", GlobalVar.DbLogin);
+                GlobalVar.DbPassword = SIXmlEditor.GetXmlNode(Application.StartupPath + "\\" + GlobalVar.DataConfigFile, GlobalVar.key, "DbPassword", GlobalVar.DbPassword);
 
                 // Each product maps to a fixed position in cbbAppName, so the order of its items
                 // must not change. Products not listed here leave the current selection as it is.

@@ -105,6 +105,34 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void Setup_TheDatabaseAccountSetInTheConfigFileIsUsed()
+        {
+            string login = GlobalVar.DbLogin, password = GlobalVar.DbPassword;
+            GlobalVar.DataConfigFile = "automess-test-" + Guid.NewGuid().ToString("N") + ".cfg";
+            GlobalVar.key = "AutoMess";
+            string config = Path.Combine(Application.StartupPath, GlobalVar.DataConfigFile);
+            File.WriteAllText(config, "<Config><AutoMess><add key=\"Product\" value=\"soldabex11\" /><add key=\"ExampleName\" value=\"" + db.ServerName +
+                "\" /><add key=\"DBName\" value=\"automess\" /><add key=\"DbLogin\" value=\"mess_login\" /><add key=\"DbPassword\" value=\"mess_pw\" /></AutoMess></Config>");
+            try
+            {
+                using (AutoSendMsg window = new AutoSendMsg())
+                {
+                    Call(window, "InitSelectList");
+                    Assert.True((bool)Call(window, "InitSettings"));
+                }
+                Assert.Equal(new[] { "mess_login", "mess_pw" }, new[] { GlobalVar.DbLogin, GlobalVar.DbPassword });
+            }
+            finally
+            {
+                GlobalVar.DbLogin = login;
+                GlobalVar.DbPassword = password;
+                GlobalVar.ServerName = db.ServerName;
+                GlobalVar.DataBase = "automess";
+                File.Delete(config);
+            }
+        }
+
+        [Fact]
         public void Rules_AreShownWithTheDefaultTextsAndSaved()
         {
             using (SendSetting screen = new SendSetting())
