@@ -263,10 +263,10 @@ namespace EVMETOR.AutoMess_SOLDABEX
         /// <returns></returns>
         public Boolean IsBindMobile(String mobile)
         {
-            // The second branch of the union ignores @mobile. If any operator with decision_flag
-            // '1' has an openid, the method returns true for every mobile number.
+            // The second branch of the union counts only for an empty mobile: the decision-maker
+            // operators with an openid then receive the WeChat notices.
             String sql = "select 1 from t_rm_vip_info where mobile=@mobile and isnull(openid,'')<>'' union " +
-                                            " select 1 from t_sys_operator where decision_flag='1' and ISNULL(openid,'')<>''";
+                                            " select 1 from t_sys_operator where decision_flag='1' and ISNULL(openid,'')<>'' and @mobile=''";
             // A null mobile is sent as an empty string, so it matches only rows whose mobile is
             // empty.
             DataTable dt = SqlHelper.GetData(sql, new SqlParameter[] { new SqlParameter("@mobile", mobile ?? string.Empty) });

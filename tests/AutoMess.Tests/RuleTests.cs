@@ -122,6 +122,21 @@ namespace AutoMess.Tests
             Assert.Equal(new[] { "Q3" }, due.Rows.Cast<DataRow>().Select(r => r["giftcert_no"].ToString()).ToArray());
         }
 
+        [Fact]
+        public void AMobileCountsAsBoundOnlyByItsOwnMember()
+        {
+            db.Exec("insert into t_sys_operator (oper_id, oper_name, decision_flag, openid) values ('T31', '店长', '1', 'o-boss')");
+            try
+            {
+                Assert.True(EVMETOR.AutoMess_SOLDABEX.SIGfunc.IsBindMobile("13800000001"));
+                Assert.False(EVMETOR.AutoMess_SOLDABEX.SIGfunc.IsBindMobile("13800000009"));
+            }
+            finally
+            {
+                db.Exec("delete from t_sys_operator where oper_id = 'T31'");
+            }
+        }
+
         private void Coupon(string cardId, string name, string mobile, string certNo)
         {
             db.Exec("delete from t_rm_giftcert_baseinfo where cert_code = 'C1'");

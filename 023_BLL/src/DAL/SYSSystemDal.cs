@@ -256,10 +256,10 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
         /// <returns></returns>
         public bool IsBindMobile(string mobile)
         {
-            // The union also returns a row whenever any operator with decision_flag '1' has an
-            // openid, so the result can be true even when this mobile is not bound.
+            // The union's operator branch counts only for an empty mobile: the decision-maker
+            // operators with an openid then receive the WeChat notices.
             string strSql = "select 1 from t_rm_vip_info where mobile=@mobile and isnull(openid,'')<>'' union " +
-                " select 1 from t_sys_operator where decision_flag='1' and ISNULL(openid,'')<>''";
+                " select 1 from t_sys_operator where decision_flag='1' and ISNULL(openid,'')<>'' and @mobile=''";
             SqlParameter[] parameters = {
                     new SqlParameter("@mobile", SqlDbType.VarChar) };
             // A null mobile is sent as an empty string, because a null parameter value is not sent
