@@ -137,6 +137,24 @@ namespace AutoMess.Tests
             }
         }
 
+        [Fact]
+        public void ACleanUpOfAnotherServerDoesNotTouchTheDefaultDatabase()
+        {
+            db.Exec("insert into t_ms_mess_flow (mobile, mess, send_date) values ('13800000001', '旧短信', dateadd(dd, -20, getdate()))");
+            try
+            {
+                EVMETOR.AutoMess_SOLDABEX.Model.ProductDataInfo other = JobTests.Product(db);
+                other.ExampleName = "127.0.0.1,1";
+
+                Assert.False(new DataOfSqlMultipleServer("soldabex11", other).DeleteFlowMsgAllList());
+                Assert.Equal(1, Convert.ToInt32(db.Scalar("select count(*) from t_ms_mess_flow")));
+            }
+            finally
+            {
+                db.Exec("delete from t_ms_mess_flow");
+            }
+        }
+
         private void Coupon(string cardId, string name, string mobile, string certNo)
         {
             db.Exec("delete from t_rm_giftcert_baseinfo where cert_code = 'C1'");

@@ -89,7 +89,20 @@ namespace EVMETOR.AutoMess_SOLDABEX.DAL
 
         public bool SubmitChanges(string ServerName, string DataBase, string DbLogin, string DbPassword)
         {
-            return SubmitChanges(0);
+            int flowid = -1;
+            if (objParms == null || objParms.Count == 0)
+                return false;
+
+            try
+            {
+                flowid = new DALService(ServerName, DataBase, DbLogin, DbPassword).ExecuteSqlTran(objParms, 0);
+            }
+            catch
+            {
+                flowid = -1;
+            }
+
+            return flowid >= 0;
         }
 
         public bool SubmitChanges(int type)
