@@ -155,6 +155,28 @@ namespace AutoMess.Tests
             }
         }
 
+        [Fact]
+        public void TheIshopfsStoredCardPaymentNoticeIsSentInsideTheSendWindow()
+        {
+            db.Exec("insert into t_rm_vip_savelist (card_id, branch_no, consum_amt, oper_des, oper_type, ope_date, com_flag, flow_no) values ('V001', '0001', 20, '储值卡', '5', getdate(), '0', 'C31')");
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, oper_date) values ('0', '5', '0', 'V001', 'C31', getdate())");
+            db.Exec("insert into t_rm_saleflow (flow_no, card_id, oper_date) values ('C31', 'V001', getdate())");
+            db.Setting("savecard_pay", "1/#cust储值卡付款");
+            // the plug-in posts to service.winic.org:8009 (吉信通), which reaches the stand-in as a proxy
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
+            try
+            {
+                new ProductIshopfs(JobTests.Product(db)).vip_CardConsumptionSend(null, null);
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+            }
+
+            Assert.Equal("张三储值卡付款【示例蛋糕店】", db.Messages().Single()[3]);
+        }
+
         private void Coupon(string cardId, string name, string mobile, string certNo)
         {
             db.Exec("delete from t_rm_giftcert_baseinfo where cert_code = 'C1'");

@@ -543,9 +543,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             string[] order = ordernum.Split('/');
             if (order[0].ToString().Equals("1"))
             {
-                // allsalehh is passed through to the query unchanged. The two time arguments are
-                // the same value here.
-                dt = DataBll.GetCardPay(MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.allsalehh);
+                // allsalehh is passed through to the query unchanged.
+                dt = DataBll.GetCardPay(MessageAutoModel.saveStartSendTiem.ToString(), MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.allsalehh);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string mobile = dt.Rows[i]["mobile"].ToString();
