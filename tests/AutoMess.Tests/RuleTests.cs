@@ -122,6 +122,61 @@ namespace AutoMess.Tests
             Assert.Equal(new[] { "Q3" }, due.Rows.Cast<DataRow>().Select(r => r["giftcert_no"].ToString()).ToArray());
         }
 
+        [Fact]
+        public void AMobileCountsAsBoundOnlyByItsOwnMember()
+        {
+            db.Exec("insert into t_sys_operator (oper_id, oper_name, decision_flag, openid) values ('T31', '店长', '1', 'o-boss')");
+            try
+            {
+                Assert.True(EVMETOR.AutoMess_SOLDABEX.SIGfunc.IsBindMobile("13800000001"));
+                Assert.False(EVMETOR.AutoMess_SOLDABEX.SIGfunc.IsBindMobile("13800000009"));
+            }
+            finally
+            {
+                db.Exec("delete from t_sys_operator where oper_id = 'T31'");
+            }
+        }
+
+        [Fact]
+        public void ACleanUpOfAnotherServerDoesNotTouchTheDefaultDatabase()
+        {
+            db.Exec("insert into t_ms_mess_flow (mobile, mess, send_date) values ('13800000001', '旧短信', dateadd(dd, -20, getdate()))");
+            try
+            {
+                EVMETOR.AutoMess_SOLDABEX.Model.ProductDataInfo other = JobTests.Product(db);
+                other.ExampleName = "127.0.0.1,1";
+
+                Assert.False(new DataOfSqlMultipleServer("soldabex11", other).DeleteFlowMsgAllList());
+                Assert.Equal(1, Convert.ToInt32(db.Scalar("select count(*) from t_ms_mess_flow")));
+            }
+            finally
+            {
+                db.Exec("delete from t_ms_mess_flow");
+            }
+        }
+
+        [Fact]
+        public void TheIshopfsStoredCardPaymentNoticeIsSentInsideTheSendWindow()
+        {
+            db.Exec("insert into t_rm_vip_savelist (card_id, branch_no, consum_amt, oper_des, oper_type, ope_date, com_flag, flow_no) values ('V001', '0001', 20, '储值卡', '5', getdate(), '0', 'C31')");
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, oper_date) values ('0', '5', '0', 'V001', 'C31', getdate())");
+            db.Exec("insert into t_rm_saleflow (flow_no, card_id, oper_date) values ('C31', 'V001', getdate())");
+            db.Setting("savecard_pay", "1/#cust储值卡付款");
+            // the plug-in posts to service.winic.org:8009 (吉信通), which reaches the stand-in as a proxy
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
+            try
+            {
+                new ProductIshopfs(JobTests.Product(db)).vip_CardConsumptionSend(null, null);
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+            }
+
+            Assert.Equal("张三储值卡付款【示例蛋糕店】", db.Messages().Single()[3]);
+        }
+
         private void Coupon(string cardId, string name, string mobile, string certNo)
         {
             db.Exec("delete from t_rm_giftcert_baseinfo where cert_code = 'C1'");
