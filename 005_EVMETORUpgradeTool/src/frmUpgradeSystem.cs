@@ -467,6 +467,7 @@ namespace EVMETOR.UpgradeTool
                 siteConfig.finishedUpgrade = true;
                 siteConfig.upgradeSuccess = false;
                 Global.Write("站点升级失败，错误信息:" + ex.Message);
+                e.Result = Global.sitesConfig.Where(t => t.upgradeEnable && !t.finishedUpgrade).FirstOrDefault();
             }
         }
 
@@ -2138,7 +2139,7 @@ namespace EVMETOR.UpgradeTool
                 {
                     tran.Rollback();
                     MessageBox.Show(ex.Message);
-                    return;
+                    throw;
                 }
 
             }
@@ -2188,6 +2189,7 @@ namespace EVMETOR.UpgradeTool
                 {
                     tran.Rollback();
                     MessageBox.Show(ex.Message);
+                    throw;
                 }
 
             }

@@ -157,10 +157,42 @@ namespace Setup.Tests
                 using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
                 {
                     Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
-                    Sandbox.Call(form, "UpgradeDB", site);
+                    Assert.ThrowsAny<Exception>(() => Sandbox.Call(form, "UpgradeDB", site));
                     Assert.Contains(answerer.Messages, m => m.Contains("02_bad.sql"));
                 }
                 Assert.Empty(Rows("ALBELIX_ERR", "SELECT name FROM sysobjects WHERE name = 't_setup_log'"));
+            }
+            finally
+            {
+                new UpgradeToolTests().Dispose();
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Upgrade_FailingScript_MarksTheSiteFailed_AndGoesOnToTheNextSite(bool inPackage)
+        {
+            string db = inPackage ? "ALBELIX_BAD" : "ALBELIX_BADP";
+            UpgradeToolTests.MakeSite(db + "2", "Persist Security Info=True;Data Source=127.0.0.1," + _sql.Port + ";database=" + db + "2;User ID=sa;Password=" + SqlServerStub.SaPassword);
+            var package = new Dictionary<string, string> { { "UPGRADE_DB/01_create.sql", CreateLog } };
+            var patches = new Dictionary<string, string>();
+            (inPackage ? package : patches).Add(inPackage ? "UPGRADE_DB/02_bad.sql" : @"PatchSQL\01_bad.sql", "INSERT INTO t_no_such_table(x) VALUES (1)");
+            SiteConfigInfo site = UpgradeSite(db, package, patches);
+            try
+            {
+                using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
+                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+                {
+                    Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
+                    DoWorkEventArgs e = new DoWorkEventArgs(site);
+                    Sandbox.Call(form, "UpgradeSingleSite", null, e);
+                    Assert.Contains(answerer.Messages, m => m.Contains("_bad.sql"));
+                    Assert.True(site.finishedUpgrade);
+                    Assert.False(site.upgradeSuccess);
+                    SiteConfigInfo next = Assert.IsType<SiteConfigInfo>(e.Result);
+                    Assert.False(next.finishedUpgrade);
+                }
             }
             finally
             {
