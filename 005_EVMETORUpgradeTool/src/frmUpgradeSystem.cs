@@ -68,7 +68,7 @@ namespace EVMETOR.UpgradeTool
         /// <summary>
         /// 升级操作准备工作
         /// </summary>
-        private void BeforeUpgradeSystem()
+        private bool BeforeUpgradeSystem()
         {
             lblTips.Text = "升级正在进行中，请稍候...";
             ReportStatus("处理状态: 正在准备...");
@@ -118,7 +118,7 @@ namespace EVMETOR.UpgradeTool
                     if (MessageBox.Show("系统无法自动停止短信服务程序运行，请先手工退出后点“重试”!", "提醒", MessageBoxButtons.RetryCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
                     {
                         ReportLogger("用户取消升级", true);
-                        return;
+                        return false;
                     }
 
                 }
@@ -127,6 +127,7 @@ namespace EVMETOR.UpgradeTool
                 ReportLogger("尝试继续进行升级...", true);
 
             }
+            return true;
         }
 
         /// <summary>
@@ -334,7 +335,8 @@ namespace EVMETOR.UpgradeTool
                 worker.DoWork += new DoWorkEventHandler(UnZipUpgradePackage_UpgradeLicense);
                 worker.RunWorkerCompleted += delegate (object sender, RunWorkerCompletedEventArgs ex)
                 {
-                    if (ex.Cancelled)
+                    //升级数据库前的准备，用户取消时同样结束
+                    if (ex.Cancelled || !BeforeUpgradeSystem())
                     {
                         progressBar1.Refresh();
                         lblCompleted.Text = "升级失败";
@@ -345,8 +347,6 @@ namespace EVMETOR.UpgradeTool
                         MessageBox.Show("本次升级操作已取消！", "提示");
                         return;
                     }
-                    //升级数据库前的准备
-                    BeforeUpgradeSystem();
                     Bworker = new BackgroundWorker();
                     Bworker.DoWork += new DoWorkEventHandler(UpgradeSingleSite);
                     //异步事件结束
