@@ -94,11 +94,7 @@ namespace PubPromotionFunc.Promotion
             {
                 stepAmt = 0M;
                 int n = 0;
-                if ((planModel.range_flag == "O") || (planModel.range_flag == "W"))
-                {
-                    stepAmt = SIString.TryDec(planModel.DicParm.ContainsKey("T1") ? planModel.DicParm["T1"] : null);
-                }
-                else if (planModel.DicParm.ContainsKey("T1"))
+                if (planModel.DicParm.ContainsKey("T1"))
                 {
                     stepAmt = SIString.TryDec(planModel.DicParm["T1"]);
                 }
