@@ -234,6 +234,24 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void IdentityOfAnInsertReachesTheStatementAfterItInTheCallersTransaction()
+        {
+            DBHelper.ConnectString = _site.Eshop;
+            var sqls = new OrderedDictionary();
+            sqls.Add("insert into t_caketablet_cls (name, xh) values (N'周岁', 4); set @id = SCOPE_IDENTITY()",
+                new[] { new SqlParameter("@id", SqlDbType.Int) { Direction = ParameterDirection.Output } });
+            sqls.Add("insert into t_caketablet_cls_items_map (cls_id, item_no) values (@cls_id, '2002')",
+                new[] { new SqlParameter("@cls_id", SqlDbType.Int) { Direction = ParameterDirection.InputOutput } });
+            SqlTransaction trans = DBHelper.BeginSQLTrans();
+            using (SqlConnection conn = trans.Connection)
+            {
+                DBHelper.ExecuteSqlTran(sqls, trans);
+                trans.Commit();
+            }
+            Assert.Equal(Scalar("select Id from t_caketablet_cls where name = N'周岁'"), Scalar("select cls_id from t_caketablet_cls_items_map where item_no = '2002'"));
+        }
+
+        [Fact]
         public void DisplayBoardKeepsTheOrdersOfTwoBranchesWithTheSameNumber()
         {
             Assert.True((bool)_site.Post("api/BranchAPI/SaveOutItemData", new { branch_no = "0001", order_no = "O300", show_no = "A03", status = 1 })["State"]);

@@ -811,10 +811,10 @@ namespace EVMETOR.ALBELIX.Application
         /// <summary>
         /// 调用了自定义的生成sqlcommand的方法
         /// </summary>
-        /// <param name="SQLStringList"></param>
+        /// <param name="SQLStringList">按执行顺序的SQL语句表（key为sql语句，value是该语句的SqlParameter[]）</param>
         /// <param name="iTrans"></param>
         /// <returns></returns>
-        public static int ExecuteSqlTran(Hashtable SQLStringList, IDbTransaction iTrans)
+        public static int ExecuteSqlTran(OrderedDictionary SQLStringList, IDbTransaction iTrans)
         {
             try
             {
@@ -824,7 +824,7 @@ namespace EVMETOR.ALBELIX.Application
                 SqlCommand cmd = new SqlCommand();
                 cmd.Transaction = iTrans as SqlTransaction;
                 cmd.Connection = iTrans.Connection as SqlConnection;
-                //遍历整个哈希表，将sql语句写入sqlcommand中
+                //按顺序遍历语句表，将sql语句写入sqlcommand中
                 foreach (DictionaryEntry myDE in SQLStringList)
                 {
                     key = myDE.Key.ToString();
