@@ -204,5 +204,16 @@ namespace Promotion.Tests
             Assert.True(FUPromotion.ExecResultOfAddForFU(basket, null, null, null, null, plan));
             Assert.Equal(80m, Total(basket));
         }
+
+        [Fact]
+        public void TieredDiscountWithoutARateLeavesTheLinesAsTheyAre()
+        {
+            // a DQ plan whose R1 is missing does nothing when the quantity is reduced: the breads stay at 10.00
+            List<t_rm_saleflow> basket = new List<t_rm_saleflow> { Line("A05", 10m, 2) };
+            basket[0].allowDiscount = "1";
+            bool applied = DQPromotion.ExecResultOfReduceForDQ(basket, basket[0], Plan("DQ", "I", "T1", "1"));
+            Assert.Equal(20m, Total(basket));
+            Assert.False(applied);
+        }
     }
 }

@@ -220,9 +220,16 @@ namespace PubPromotionFunc.Promotion
 
             #region 根据条件进行总数量统计
 
+            // When R1 is missing, or does not parse to a non-zero value, the rule is not applied
+            // and the method returns false before touching any line, as in the method above.
             if (master.DicParm.ContainsKey("R1"))
             {
                 retailPriceRate = SIString.TryDec(master.DicParm["R1"]);
+            }
+
+            if (retailPriceRate == 0.00M)
+            {
+                return false;
             }
 
             // T1 defaults to 0 when absent, so every sale qualifies. For example, T1 = 3 with
