@@ -1829,18 +1829,19 @@ namespace PubPromotionFunc
                     bool isfound = false;
                     Dictionary<string, int> itemList = new Dictionary<string, int>();
                     int nit = 1;
-                    // Each key containing "MITEM" that CheckExcludeItem keeps is paired with NIT1,
-                    // NIT2 and so on, in the order dicPram yields its keys. An excluded MITEM does
-                    // not advance nit, so the next kept one takes its NIT slot. A missing NITn
-                    // throws KeyNotFoundException, a value that is not an integer throws
-                    // FormatException, and two MITEM keys holding the same item number throw
+                    // Each key containing "MITEM" is paired with NIT1, NIT2 and so on, in the order
+                    // dicPram yields its keys; only those CheckExcludeItem keeps are added. An
+                    // excluded MITEM still advances nit, so each kept one keeps its own NIT slot. A
+                    // missing NITn throws KeyNotFoundException, a value that is not an integer
+                    // throws FormatException, and two MITEM keys holding the same item number throw
                     // ArgumentException on Add. Contains also accepts longer keys that merely
                     // include "MITEM".
                     foreach (var item1 in dicPram.Keys)
                     {
-                        if (item1.Contains("MITEM") && PubAssistanceFunc.CheckExcludeItem(master, dicPram[item1]))
+                        if (item1.Contains("MITEM"))
                         {
-                            itemList.Add(dicPram[item1], int.Parse(dicPram["NIT" + nit]));
+                            if (PubAssistanceFunc.CheckExcludeItem(master, dicPram[item1]))
+                                itemList.Add(dicPram[item1], int.Parse(dicPram["NIT" + nit]));
                             nit++;
                         }
                     }
@@ -1980,12 +1981,13 @@ namespace PubPromotionFunc
             Dictionary<string, int> itemList = new Dictionary<string, int>();
             int nit = 1;
             // Pairing with NITn follows the same rules as in FK: key order from dicPram, excluded
-            // items skip no slot, and a missing or malformed NIT throws.
+            // items still take their slot, and a missing or malformed NIT throws.
             foreach (var item1 in dicPram.Keys)
             {
-                if (item1.Contains("MITEM") && PubAssistanceFunc.CheckExcludeItem(master, dicPram[item1]))
+                if (item1.Contains("MITEM"))
                 {
-                    itemList.Add(dicPram[item1], int.Parse(dicPram["NIT" + nit]));
+                    if (PubAssistanceFunc.CheckExcludeItem(master, dicPram[item1]))
+                        itemList.Add(dicPram[item1], int.Parse(dicPram["NIT" + nit]));
                     nit++;
                 }
             }

@@ -215,5 +215,16 @@ namespace Promotion.Tests
             Assert.Equal(20m, Total(basket));
             Assert.False(applied);
         }
+
+        [Fact]
+        public void MustBuyItemsKeepTheirOwnCountWhenAnEarlierOneIsExcepted()
+        {
+            // FK class 20 from 50.00: the coffee (excepted) needs 3, the filter needs 1; one filter is enough
+            t_rm_plan_master plan = Plan("FK", "C", "CLS1", "20", "T2", "50", "MITEM1", "K01", "NIT1", "3", "MITEM2", "K02", "NIT2", "1");
+            plan.ExcludeItem = new List<t_rm_plan_exceptgoods> { new t_rm_plan_exceptgoods { Item_no = "K01" } };
+            List<t_rm_saleflow> basket = Scan("", "K01", 1, "K02", 1);
+            Assert.True(PubConditionJudge.JudgeConditionFK(basket, PubGetModel.GetALLModel(basket, true, true), PubGetModel.GetClsModel(basket, true, true),
+                PubGetModel.GetBrandModel(basket, true, true), null, null, "CLS1[AMT]>=T2", plan, plan.DicParm));
+        }
     }
 }
