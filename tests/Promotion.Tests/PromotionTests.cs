@@ -226,5 +226,24 @@ namespace Promotion.Tests
             Assert.True(PubConditionJudge.JudgeConditionFK(basket, PubGetModel.GetALLModel(basket, true, true), PubGetModel.GetClsModel(basket, true, true),
                 PubGetModel.GetBrandModel(basket, true, true), null, null, "CLS1[AMT]>=T2", plan, plan.DicParm));
         }
+
+        [Fact]
+        public void ChosenGiftsLimitTheTaggedLinesAsTheGiftDialogDoes()
+        {
+            // 2 shampoos per 2 combs (rounded up) or per mug: 3 combs and a mug tag 4 shampoos, as the dialog overload does
+            t_rm_plan_master plan = Plan("FG", "C", "CLS1", "17", "T1", "2", "R1", "2", "BARCODE1", "J09", "R2", "1", "BARCODE2", "K09");
+            plan.plan_no = "P-FG";
+            plan.row_id = 1;
+            System.Windows.Forms.DataGridView grid = new System.Windows.Forms.DataGridView { AllowUserToAddRows = false };
+            grid.Columns.Add("item_no", "item_no");
+            grid.Columns.Add("real_qty", "real_qty");
+            grid.Rows.Add("J09", 3);
+            grid.Rows.Add("K09", 1);
+            System.Windows.Forms.DataGridViewRow[] rows = new System.Windows.Forms.DataGridViewRow[2];
+            grid.Rows.CopyTo(rows, 0);
+            List<t_rm_saleflow> basket = Scan("", "J01", 6);
+            Assert.True(FGPromotion.ExecResultOfTOTForFG(basket, new List<t_rm_saleflow>(), plan, rows, null));
+            Assert.Equal(4m, basket.Where(l => l.item_no == "J01" && l.CurPlan != null).Sum(l => l.sale_qnty));
+        }
     }
 }

@@ -366,9 +366,9 @@ namespace PubPromotionFunc.Promotion
                             throw new Exception(string.Format("促销方案：{0}，存在异常数据，请到软件后台重新设置。", planModel.plan_no));
                         }
 
-                        // There is no ceiling here and each gift overwrites the limit. Qty 3, R 2
-                        // and T1 5 give 7.5, and only the last gift's value is kept.
-                        L_result = (Qty / ly) * SIString.TryDec(planModel.DicParm["T1"]);
+                        // As in the overload above, the limit is ceil(Qty / Rn) × T1, so Qty 3, R 2
+                        // and T1 5 give 10, and with several gifts the largest limit is kept.
+                        L_result = Math.Max(L_result, Math.Ceiling(Qty / ly) * SIString.TryDec(planModel.DicParm["T1"]));
                         bFlag = true;
                     }
                 }
