@@ -1041,7 +1041,7 @@ namespace EVMETOR.WebControl
                 // appended.
                 HttpContext.Current.Response.AddHeader("content-disposition", "attachment; filename=" + e.CommandArgument.ToString() + ".xls");
                 HttpContext.Current.Response.ContentType = "application/excel";
-                HttpContext.Current.Response.ContentEncoding = System.Text.Encoding.GetEncoding("utf-7");
+                HttpContext.Current.Response.ContentEncoding = System.Text.Encoding.GetEncoding("GB2312");
                 HttpContext.Current.Response.Charset = "GB2312";
                 System.IO.StringWriter sw = new System.IO.StringWriter();
                 System.Web.UI.HtmlTextWriter htw = new System.Web.UI.HtmlTextWriter(sw);

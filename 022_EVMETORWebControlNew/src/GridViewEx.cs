@@ -1056,7 +1056,7 @@ namespace EVMETOR.WebControlNew
                 HttpContext.Current.Response.AddHeader("content-disposition",
                     "attachment; filename=" + e.CommandArgument.ToString() + ".xls");
                 HttpContext.Current.Response.ContentType = "application/excel";
-                HttpContext.Current.Response.ContentEncoding = System.Text.Encoding.GetEncoding("utf-7");
+                HttpContext.Current.Response.ContentEncoding = System.Text.Encoding.GetEncoding("GB2312");
                 HttpContext.Current.Response.Charset = "GB2312";
 
                 System.IO.StringWriter stringWrite = new System.IO.StringWriter();

@@ -18,12 +18,15 @@ namespace WebControls.Tests
         private readonly Process _host;
         public readonly string BaseUrl;
 
-        public GridSite()
+        public GridSite() : this("examples/GridPage") { }
+
+        /// <summary>Serves the site in <paramref name="folder"/> (relative to the checkout or absolute).</summary>
+        internal GridSite(string folder)
         {
             string root = TestShared.SqlServerStub.Root;
             int port = TestShared.SqlServerStub.FreePort();
             BaseUrl = "http://127.0.0.1:" + port + "/";
-            _host = Process.Start(new ProcessStartInfo("mono", "bin/WebHost.exe " + port + " examples/GridPage")
+            _host = Process.Start(new ProcessStartInfo("mono", "bin/WebHost.exe " + port + " \"" + folder + "\"")
             {
                 WorkingDirectory = root,
                 UseShellExecute = false,
@@ -148,6 +151,74 @@ namespace WebControls.Tests
             string html = _site.PostEdit(page, _site.Get(page), "grid$ctl02$txtsale_date0", "2026-12-02");
             Assert.Equal("2026-12-03", ChangeInBrowser(html, "grid$ctl02$txtsale_date0", "2026-12-03"));
             Assert.Equal("", ChangeInBrowser(html, "grid$ctl02$txtsale_date0", ""));
+        }
+
+        /// <summary>A page with a GridViewEx whose header button exports it to Excel, as a host page has one
+        /// (the page lets the grid render outside the form, which the export needs).</summary>
+        private const string ExportPage = @"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""System.Data"" %>
+<%@ Register Assembly=""{0}"" Namespace=""{0}"" TagPrefix=""ev"" %>
+<script runat=""server"">
+  public override void VerifyRenderingInServerForm(Control control) {{ }}
+  protected void Page_Init(object sender, EventArgs e)
+  {{
+      grid.Bind += delegate
+      {{
+          DataTable dt = new DataTable(""sale"");
+          dt.Columns.Add(""item_name"", typeof(string));
+          dt.Rows.Add(""\u82f9\u679c\u6c41"");
+          grid.DtSource = dt;
+      }};
+  }}
+  protected void Page_Load(object sender, EventArgs e)
+  {{
+      if (!IsPostBack) grid.DataTableBing();
+  }}
+</script>
+<html><body><form id=""form1"" runat=""server"">
+  <ev:GridViewEx ID=""grid"" runat=""server"" AutoGenerateColumns=""false"">
+    <Columns>
+      <ev:BoundFieldEx DataField=""item_name"" ColName=""item_name"" HeaderText=""Item"" />
+      <asp:TemplateField>
+        <HeaderTemplate><asp:Button ID=""btnExport"" runat=""server"" Text=""Export"" CommandName=""ExportToExcel"" CommandArgument=""sale"" /></HeaderTemplate>
+      </asp:TemplateField>
+    </Columns>
+  </ev:GridViewEx>
+</form></body></html>";
+
+        [Theory]
+        [InlineData("EVMETOR.WebControl")]
+        [InlineData("EVMETOR.WebControlNew")]
+        public void Exported_Chinese_text_reads_back_in_the_declared_charset(string assembly)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gridexport-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                string example = Path.Combine(TestShared.SqlServerStub.Root, "examples", "GridPage");
+                Directory.CreateDirectory(Path.Combine(dir, "bin"));
+                foreach (string f in Directory.GetFiles(Path.Combine(example, "bin")))
+                    File.Copy(f, Path.Combine(dir, "bin", Path.GetFileName(f)));
+                File.Copy(Path.Combine(example, "Web.config"), Path.Combine(dir, "Web.config"));
+                File.WriteAllText(Path.Combine(dir, "Export.aspx"), string.Format(ExportPage, assembly));
+                using (GridSite site = new GridSite(dir))
+                {
+                    string html = site.Get("Export.aspx");
+                    var form = new System.Collections.Specialized.NameValueCollection();
+                    foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]+\" value=\"([^\"]*)\""))
+                        form[m.Groups[1].Value] = m.Groups[2].Value;
+                    form[Regex.Match(html, "<input type=\"submit\" name=\"([^\"]+)\" value=\"Export\"").Groups[1].Value] = "Export";
+                    using (WebClient wc = new WebClient())
+                    {
+                        byte[] body = wc.UploadValues(site.BaseUrl + "Export.aspx", form);
+                        string charset = Regex.Match(wc.ResponseHeaders["Content-Type"], "charset=([^;]+)").Groups[1].Value;
+                        Assert.Contains("\u82f9\u679c\u6c41", Encoding.GetEncoding(charset).GetString(body));
+                    }
+                }
+            }
+            finally
+            {
+                try { Directory.Delete(dir, true); } catch { }
+            }
         }
 
         [Fact]
