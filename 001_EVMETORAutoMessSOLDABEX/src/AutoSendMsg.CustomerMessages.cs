@@ -207,9 +207,9 @@ namespace EVMETOR.AutoMess_SOLDABEX
 
                                     try
                                     {
-                                        // The bookkeeping rows are written only after the request
-                                        // body has been written. No response is read, so a
-                                        // gateway-side rejection still counts as sent.
+                                        // The bookkeeping rows are written only after the gateway
+                                        // has answered. Its reply is closed unread, so a
+                                        // rejection in the reply text still counts as sent.
                                         HttpWebRequest conn1 = (HttpWebRequest)WebRequest.Create(sendMessageAdd1);
                                         conn1.Timeout = 5000;
                                         conn1.Method = "POST";
@@ -218,6 +218,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                         Stream writer1 = conn1.GetRequestStream();
                                         writer1.Write(data, 0, data.Length);
                                         writer1.Close();
+                                        conn1.GetResponse().Close();
                                         // The "D" record is what GetVipStoredAmt checks, so it
                                         // keeps this card from being notified again at this
                                         // threshold.
@@ -318,6 +319,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 Stream writer2 = conn2.GetRequestStream();
                                 writer2.Write(data, 0, data.Length);
                                 writer2.Close();
+                                conn2.GetResponse().Close();
                                 if (eShopFlag)
                                 {
                                     bllDataOfSqlServer.Eshop5UpdateStatus2(objpoConsumerInfo.Rows[i]["card_id"].ToString(),
@@ -423,6 +425,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                         Stream writer11 = conn11.GetRequestStream();
                                         writer11.Write(data, 0, data.Length);
                                         writer11.Close();
+                                        conn11.GetResponse().Close();
                                         // The yearly record ("7") is what makes the check above
                                         // return false for the rest of the year.
                                         bllDataOfSqlServer.InsertNewVipBirthday(cardID, DateTime.Now.Year.ToString(), "7");
@@ -516,6 +519,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                     Stream writer4 = conn4.GetRequestStream();
                                     writer4.Write(data, 0, data.Length);
                                     writer4.Close();
+                                    conn4.GetResponse().Close();
                                     // "J" records the points-threshold notice for this card at
                                     // this threshold.
                                     bllDataOfSqlServer.InsertNewVipScore(cardID, "J", Convert.ToInt32(vipAccNumFullType[1]));
@@ -606,6 +610,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 Stream writer5 = conn5.GetRequestStream();
                                 writer5.Write(data, 0, data.Length);
                                 writer5.Close();
+                                conn5.GetResponse().Close();
                                 // Codes "5" (payment) and "4" (top-up) record which kind of card
                                 // notice was sent.
                                 bllDataOfSqlServer.InsertCardIdScore(cardID, "5");
@@ -697,6 +702,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 Stream writer6 = conn6.GetRequestStream();
                                 writer6.Write(data, 0, data.Length);
                                 writer6.Close();
+                                conn6.GetResponse().Close();
                                 bllDataOfSqlServer.InsertCardIdScore(cardID, "4");
                                 bllDataOfSqlServer.UpdateStatus2(saveInfo.Rows[i]["card_id"].ToString(),
                                     saveInfo.Rows[i]["flow_id"].ToString());
@@ -785,6 +791,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 Stream writer7 = conn7.GetRequestStream();
                                 writer7.Write(data, 0, data.Length);
                                 writer7.Close();
+                                conn7.GetResponse().Close();
                                 bllDataOfSqlServer.UpdateStatus1(vipNewCardInfo.Rows[i]["card_id"].ToString(),
                                     vipNewCardInfo.Rows[i]["flow_id"].ToString(), txtMessInfo7);
                                 bllDataOfSqlServer.InsertLog((txtMessInfo7 + messageSign).ToString(),
@@ -876,6 +883,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 Stream writer8 = conn8.GetRequestStream();
                                 writer8.Write(data, 0, data.Length);
                                 writer8.Close();
+                                conn8.GetResponse().Close();
                                 bllDataOfSqlServer.UpdateStatus1(vipGiv3Info.Rows[i]["card_id"].ToString(),
                                     vipGiv3Info.Rows[i]["flow_id"].ToString(), txtMessInfo8);
                                 bllDataOfSqlServer.InsertLog((txtMessInfo8 + messageSign).ToString(),

@@ -247,6 +247,54 @@ namespace AutoMess.Tests
             Assert.Equal("1", db.Scalar("select send_flag from mess_t_vip_message where flow_no = 'S002'"));
         }
 
+        /// <summary>
+        /// One run of the window's timer for the given product and supplier, the gateway settings
+        /// put back afterwards (the ishopfs sections post to the gateway's own name, which reaches
+        /// the stand-in as a proxy).
+        /// </summary>
+        private void WindowRound(string appCode, string supplier)
+        {
+            string app = GlobalVar.AppCode;
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            db.Setting("saleSMS_sendTitem", DateTime.Today.ToString("yyyy-MM-dd 00:00") + "/" + DateTime.Today.ToString("yyyy-MM-dd 23:59"));
+            db.GatewayUrl(supplier, "/sys_port/gateway/?");
+            db.Exec("update t_sys_system set sys_var_value = 'D01' where sys_var_id = 'link_net_id'");
+            GlobalVar.AppCode = appCode;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
+            try
+            {
+                using (AutoSendMsg window = new AutoSendMsg())
+                {
+                    Call(window, "SendMessageToCustomer", null, null);
+                    Field<System.Timers.Timer>(window, "_myTimer").Enabled = false;
+                }
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+                GlobalVar.AppCode = app;
+                db.GatewayUrl("吉信通", "/sys_port/gateway/?");
+                db.Exec("update t_sys_system set sys_var_value = '' where sys_var_id = 'link_net_id'");
+            }
+        }
+
+        [Fact]
+        public void Notices_TheWindowsIshopfsRoundSendsEverySaleToTheGateway()
+        {
+            db.Exec("insert into t_rm_vip_info (card_id, card_no, card_type, card_status, branch_no, vip_name, mobile) values ('V002', 'V002', '01', '0', '0001', '李四', '13800000002')");
+            foreach (object[] s in new[] { new object[] { "S1", "V001", 150m }, new object[] { "S2", "V002", 230.5m }, new object[] { "S3", "V001", 320m } })
+            {
+                db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, savelist_amt, oper_date) values ('0', '0', '0', @v, @v1, @v2, getdate())", s[1], s[0], s[2]);
+                db.Exec("insert into t_rm_payflow (flow_no, card_id, pay_amount) values (@v, @v1, @v2)", s[0], s[1], s[2]);
+            }
+            db.Setting("consumer_auto", "1/100/#cust消费#pay_amt元");
+
+            WindowRound("ishopfs", "吉信通");
+
+            Assert.Equal(new[] { "张三消费150.00元【示例蛋糕店】", "李四消费230.50元【示例蛋糕店】", "张三消费320.00元【示例蛋糕店】" },
+                db.Messages().Select(m => m[3]).ToArray());
+        }
+
         [Fact]
         public void Notices_TheServiceStartedByMonoServiceSendsTheQueuedNotices()
         {
