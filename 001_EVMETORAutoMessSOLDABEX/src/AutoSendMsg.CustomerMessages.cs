@@ -196,12 +196,19 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                         //http://service.winic.org:8009/sys_port/gateway/?id=用户名&pwd=接口密码&to=手机号&content=短信内容&time=  定时发送时间
                                         sendMessageAdd1 = "http://service.winic.org:8009/sys_port/gateway/?id=" + HttpUtility.UrlEncode(messageID, Encoding.GetEncoding("gb2312")) + "&pwd=" + HttpUtility.UrlEncode(messagePassword1, Encoding.GetEncoding("gb2312")) + "&to=" + HttpUtility.UrlEncode(mobile, Encoding.GetEncoding("gb2312")) + "&content=" + HttpUtility.UrlEncode(txtMessInfo1 + messageSign, Encoding.GetEncoding("gb2312")) + "&time=";
                                     }
+                                    else if (supplier.Equals("三三得玖"))
+                                    {
+                                        sendMessageAdd1 = linkNetRef + "username=" + linkNetDeviceId + ":" + messageID + "&password=" + messagePassword + "&from=001&to=" + mobile + "&content=" + HttpUtility.UrlEncode(txtMessInfo1 + messageSign, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                                    }
+                                    else if (supplier.Equals("快易通"))        //快易通
+                                    {
+                                        sendMessageAdd1 = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?";
+                                    }
                                     else
                                     {
-                                        // Only the one supplier gets a URL in this section. For
-                                        // every other supplier the empty URL makes
-                                        // WebRequest.Create throw, the empty catch swallows it,
-                                        // and no record is written.
+                                        // Any other supplier gets no URL: WebRequest.Create
+                                        // throws, the empty catch swallows it, and no record is
+                                        // written.
                                         sendMessageAdd1 = "";
                                     }
 

@@ -296,6 +296,18 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void Notices_TheWindowsIshopfsLowBalanceNoticeGoesOutForTheDeviceCodeSupplier()
+        {
+            db.Exec("insert into t_rm_vip_type (type_id, type_name) values ('01', '普通会员')");
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, branch_no, card_id, oper_date) values ('0', 'D', '0', '0001', 'V001', getdate())");
+            db.Setting("card_little", "1/50/#cust您好，您的储值余额不足");
+
+            WindowRound("ishopfs", "三三得玖");
+
+            Assert.Equal(new[] { "13800000001", "张三您好，您的储值余额不足【示例蛋糕店】" }, db.Messages().Single().Skip(2).ToArray());
+        }
+
+        [Fact]
         public void Notices_TheServiceStartedByMonoServiceSendsTheQueuedNotices()
         {
             db.Setting("auto_time", "1");
