@@ -925,6 +925,14 @@ namespace EVMETOR.AutoMess_SOLDABEX
                         //http://service.winic.org:8009/sys_port/gateway/?id=用户名&pwd=接口密码&to=手机号&content=短信内容&time=  定时发送时间
                         sendMsgStr = linkNetRef + "id=" + HttpUtility.UrlEncode(messageID, Encoding.GetEncoding("gb2312")) + "&pwd=" + HttpUtility.UrlEncode(messagePassword, Encoding.GetEncoding("gb2312")) + "&to=" + HttpUtility.UrlEncode(sendMsgMobile, Encoding.GetEncoding("gb2312")) + "&content=" + HttpUtility.UrlEncode(sendMsgContent, Encoding.GetEncoding("gb2312")) + "&time=";
                     }
+                    else if (supplier.Equals("三三得玖"))
+                    {
+                        sendMsgStr = linkNetRef + "username=" + linkNetDeviceId + ":" + messageID + "&password=" + messagePassword + "&from=001&to=" + sendMsgMobile + "&content=" + HttpUtility.UrlEncode(sendMsgContent, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                    }
+                    else if (supplier.Equals("快易通"))        //快易通
+                    {
+                        sendMsgStr = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?" + "sn=" + messageID + "&pwd=" + EncryptAndDecrypt.GetMd5(messageID + messagePassword) + "&mobile=" + sendMsgMobile + "&content=" + HttpUtility.UrlEncode(sendMsgContent, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
+                    }
                     else
                     {
                         sendMsgStr = "";
@@ -3174,6 +3182,14 @@ namespace EVMETOR.AutoMess_SOLDABEX
                             {
                                 //http://service.winic.org:8009/sys_port/gateway/?id=用户名&pwd=接口密码&to=手机号&content=短信内容&time=  定时发送时间
                                 sendMsgStr = linkNetRef + "id=" + HttpUtility.UrlEncode(messageID, Encoding.GetEncoding("gb2312")) + "&pwd=" + HttpUtility.UrlEncode(messagePassword, Encoding.GetEncoding("gb2312")) + "&to=" + HttpUtility.UrlEncode(sendMsgMobile, Encoding.GetEncoding("gb2312")) + "&content=" + HttpUtility.UrlEncode(sendMsgContent, Encoding.GetEncoding("gb2312")) + "&time=&filter=" + DateTime.Now.ToString();
+                            }
+                            else if (supplier.Equals("三三得玖"))
+                            {
+                                sendMsgStr = linkNetRef + "username=" + linkNetDeviceId + ":" + messageID + "&password=" + messagePassword + "&from=001&to=" + sendMsgMobile + "&content=" + HttpUtility.UrlEncode(sendMsgContent, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                            }
+                            else if (supplier.Equals("快易通"))        //快易通
+                            {
+                                sendMsgStr = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?" + "sn=" + messageID + "&pwd=" + EncryptAndDecrypt.GetMd5(messageID + messagePassword) + "&mobile=" + sendMsgMobile + "&content=" + HttpUtility.UrlEncode(sendMsgContent, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
                             }
                             else
                             {

@@ -308,6 +308,16 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void Notices_TheWindowsQueueIsSentForTheDeviceCodeSupplier()
+        {
+            db.Exec("insert into t_ms_mess_flow (mobile, mess) values ('13800000001', '蛋糕已到店')");
+
+            WindowRound("soldabex11", "三三得玖");
+
+            Assert.Equal(new[] { "13800000001", "蛋糕已到店" }, db.Messages().Single().Skip(2).ToArray());
+        }
+
+        [Fact]
         public void Notices_TheServiceStartedByMonoServiceSendsTheQueuedNotices()
         {
             db.Setting("auto_time", "1");
