@@ -177,6 +177,28 @@ namespace AutoMess.Tests
             Assert.Equal("张三储值卡付款【示例蛋糕店】", db.Messages().Single()[3]);
         }
 
+        [Fact]
+        public void TheIshopfsStoredCardNoticeOfTheTopUpHandlerIsSentInsideTheSendWindow()
+        {
+            db.Exec("insert into t_rm_vip_savelist (card_id, branch_no, consum_amt, oper_des, oper_type, ope_date, com_flag, flow_no) values ('V001', '0001', 30, '储值卡', '4', getdate(), '0', 'C33')");
+            db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, oper_date) values ('0', '4', '0', 'V001', 'C33', getdate())");
+            db.Exec("insert into t_rm_payflow (flow_no, card_id, pay_amount) values ('C33', 'V001', 30)");
+            db.Setting("card_save", "1/#cust储值卡消费");
+            // the plug-in posts to service.winic.org:8009 (吉信通), which reaches the stand-in as a proxy
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
+            try
+            {
+                new ProductIshopfs(JobTests.Product(db)).vip_RechargeSend(null, null);
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+            }
+
+            Assert.Equal("张三储值卡消费【示例蛋糕店】", db.Messages().Single()[3]);
+        }
+
         private void Coupon(string cardId, string name, string mobile, string certNo)
         {
             db.Exec("delete from t_rm_giftcert_baseinfo where cert_code = 'C1'");

@@ -649,7 +649,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             string[] order = ordernum.Split('/');
             if (order[0].ToString().Equals("1"))
             {
-                dt = DataBll.GetCardSave(MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.allsalehh);
+                dt = DataBll.GetCardSave(MessageAutoModel.saveStartSendTiem.ToString(), MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.allsalehh);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string mobile = dt.Rows[i]["mobile"].ToString();
