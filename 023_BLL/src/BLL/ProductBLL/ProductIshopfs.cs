@@ -119,9 +119,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                 HttpWebRequest req;
                                 string linkref = "";
 
-                                // Only one gateway gets a URL in this handler. It carries the
-                                // credentials and content in the query string, so the POST body
-                                // duplicates them.
+                                // The URLs of the first two gateways carry the credentials and
+                                // content in the query string, so the POST body duplicates them.
                                 if (MessageAgentModel.messageSend.Equals("吉信通"))
                                 {
                                     linkref = "http://service.winic.org:8009/sys_port/gateway/?" +
@@ -131,11 +130,19 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                            "&content=" + HttpUtility.UrlEncode(new_mess + MessageAgentModel.userEnd, Encoding.GetEncoding("gb2312")) +
                                         "&time=";
                                 }
+                                else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                                {
+                                    linkref = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(new_mess + MessageAgentModel.userEnd, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                                }
+                                else if (MessageAgentModel.messageSend.Equals("快易通"))
+                                {
+                                    linkref = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?";
+                                }
                                 else
                                 {
-                                    // With an empty address, WebRequest.Create throws. The catch
-                                    // below then sets IsStart, and no record is written for the
-                                    // card.
+                                    // For any other gateway the address is empty and
+                                    // WebRequest.Create throws. The catch below then sets IsStart,
+                                    // and no record is written for the card.
                                     linkref = "";
                                 }
 
