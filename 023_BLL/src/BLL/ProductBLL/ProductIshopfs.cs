@@ -978,6 +978,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 {
                     linkref = MessageAgentModel.linkRef + "id=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + "&pwd=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + System.Web.HttpUtility.UrlEncode(mobile, Encoding.GetEncoding("gb2312")) + "&content=" + System.Web.HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&time=";
                 }
+                else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                {
+                    linkref = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                }
+                else if (MessageAgentModel.messageSend.Equals("快易通"))
+                {
+                    // A GET carries in its query what the send handlers post as the body.
+                    linkref = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
+                }
                 else
                 {
                     linkref = "";
