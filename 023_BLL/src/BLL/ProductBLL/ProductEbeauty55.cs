@@ -884,15 +884,23 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                     decimal flowId = (decimal)dr["flow_id"];
                     if (MessageAgentModel.messageSend.Equals("吉信通"))
                     {
-                        // Only one gateway name builds a request URL. Each field is URL-encoded
-                        // with the gb2312 code page, so the gateway receives the Chinese text in
-                        // that encoding. The time parameter is left blank, and the filter value is
-                        // the current local time.
+                        // Each field is URL-encoded with the gb2312 code page, so the gateway
+                        // receives the Chinese text in that encoding. The time parameter is left
+                        // blank, and the filter value is the current local time.
                         strSendSms = MessageAgentModel.linkRef + "id=" + HttpUtility.UrlEncode(MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + "&pwd=" + HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + HttpUtility.UrlEncode(phoneNumbStr, Encoding.GetEncoding("gb2312")) + "&content=" + HttpUtility.UrlEncode(Content, Encoding.GetEncoding("gb2312")) + "&time=&filter=" + DateTime.Now;
+                    }
+                    else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                    {
+                        strSendSms = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + phoneNumbStr + "&content=" + HttpUtility.UrlEncode(Content, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                    }
+                    else if (MessageAgentModel.messageSend.Equals("快易通"))
+                    {
+                        // The fields go in the query: a GET has no body to post them in.
+                        strSendSms = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + phoneNumbStr + "&content=" + HttpUtility.UrlEncode(Content, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
                     }
                     else
                     {
-                        // For every other gateway name the URL stays empty, so WebRequest.Create
+                        // For any other gateway name the URL stays empty, so WebRequest.Create
                         // throws below. The inner catch logs that error and moves on to the next
                         // row, so the row is never marked as sent.
                         strSendSms = "";

@@ -895,10 +895,10 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                         // a decimal. Any other numeric type throws InvalidCastException, which the
                         // outer catch logs, and the rest of the batch is abandoned.
                         pFlow_ID = (decimal)dr["flow_id"];
-                        // Only one provider value in messageSend gets a request URL here; for
-                        // every other provider strUrl stays empty, WebRequest.Create throws, and
-                        // the inner catch logs the error and moves on to the next row, so those
-                        // rows keep their unsent flag.
+                        // Only the three providers named below get a request URL here; for any
+                        // other provider strUrl stays empty, WebRequest.Create throws, and the
+                        // inner catch logs the error and moves on to the next row, so those rows
+                        // keep their unsent flag.
                         if (MessageAgentModel.messageSend.Equals("吉信通"))
                         {
                             // Every query value is URL-encoded as gb2312 rather than UTF-8, so the
@@ -909,6 +909,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                 + "&pwd=" + HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) +
                                 "&to=" + HttpUtility.UrlEncode(pMblnet, Encoding.GetEncoding("gb2312")) + "&content=" + HttpUtility.UrlEncode(strMessage, Encoding.GetEncoding("gb2312")) + "&time=&filter=" +
                                 DateTime.Now.ToString();
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                        {
+                            strUrl = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + pMblnet + "&content=" + HttpUtility.UrlEncode(strMessage, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("快易通"))
+                        {
+                            // The fields go in the query: a GET has no body to post them in.
+                            strUrl = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + pMblnet + "&content=" + HttpUtility.UrlEncode(strMessage, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
                         }
                         else
                         {

@@ -916,9 +916,18 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             // time in the local culture's format.
                             RequestString = MessageAgentModel.linkRef + "id=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + "&pwd=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + System.Web.HttpUtility.UrlEncode(TelephoneNumber, Encoding.GetEncoding("gb2312")) + "&content=" + System.Web.HttpUtility.UrlEncode(UnWriteMessageContent, Encoding.GetEncoding("gb2312")) + "&time=&filter=" + System.DateTime.Now.ToString();
                         }
+                        else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                        {
+                            RequestString = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + TelephoneNumber + "&content=" + System.Web.HttpUtility.UrlEncode(UnWriteMessageContent, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("快易通"))
+                        {
+                            // The fields go in the query: a GET has no body to post them in.
+                            RequestString = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + TelephoneNumber + "&content=" + System.Web.HttpUtility.UrlEncode(UnWriteMessageContent, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
+                        }
                         else
                         {
-                            // For any gateway name other than the first one checked, the URL stays
+                            // For any gateway name other than those checked above, the URL stays
                             // empty. WebRequest.Create then throws for the row, the inner catch
                             // logs it, and the row keeps its pending state.
                             RequestString = "";

@@ -1000,6 +1000,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             // this provider. The filter parameter carries the current local time.
                             rawurl = this.MessageAgentModel.linkRef + "id=" + HttpUtility.UrlEncode((string)this.MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + "&pwd=" + HttpUtility.UrlEncode((string)this.MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + HttpUtility.UrlEncode((string)mobile, Encoding.GetEncoding("gb2312")) + "&content=" + HttpUtility.UrlEncode((string)outStr, Encoding.GetEncoding("gb2312")) + "&time=&filter=" + DateTime.Now.ToString();
                         }
+                        else if (this.MessageAgentModel.messageSend.Equals("三三得玖"))
+                        {
+                            rawurl = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + this.MessageAgentModel.linkID + ":" + this.MessageAgentModel.userId + "&password=" + this.MessageAgentModel.userPwd + "&from=001&to=" + mobile + "&content=" + HttpUtility.UrlEncode((string)outStr, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                        }
+                        else if (this.MessageAgentModel.messageSend.Equals("快易通"))
+                        {
+                            // The fields go in the query: a GET has no body to post them in.
+                            rawurl = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?sn=" + this.MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(this.MessageAgentModel.userId + this.MessageAgentModel.userPwd) + "&mobile=" + mobile + "&content=" + HttpUtility.UrlEncode((string)outStr, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
+                        }
                         else
                         {
                             rawurl = "";
