@@ -998,6 +998,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                             // parameter carries the current local time as text.
                             url = MessageAgentModel.linkRef + @"id=" + HttpUtility.UrlEncode(MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + @"&pwd=" + HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + HttpUtility.UrlEncode(strTelNo, Encoding.GetEncoding("gb2312")) + @"&content=" + HttpUtility.UrlEncode(mes, Encoding.GetEncoding("gb2312")) + @"&time=&filter=" + System.DateTime.Now.ToString();
                         }
+                        else if (null != MessageAgentModel && MessageAgentModel.messageSend.Equals("三三得玖"))
+                        {
+                            url = @"http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + @"&password=" + MessageAgentModel.userPwd + @"&from=001&to=" + strTelNo + @"&content=" + HttpUtility.UrlEncode(mes, Encoding.GetEncoding("gb2312")) + @"&presendTime=";
+                        }
+                        else if (null != MessageAgentModel && MessageAgentModel.messageSend.Equals("快易通"))
+                        {
+                            // The fields go in the query: a GET has no body to post them in.
+                            url = @"http://sdk2.zucp.net:8060/z_mdsmssend.aspx?sn=" + MessageAgentModel.userId + @"&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + @"&mobile=" + strTelNo + @"&content=" + HttpUtility.UrlEncode(mes, Encoding.GetEncoding("gb2312")) + @"&ext=&rrid=&stime=";
+                        }
                         else
                         {
                             // For any other provider the URL is empty. WebRequest.Create then
