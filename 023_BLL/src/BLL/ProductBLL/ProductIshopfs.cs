@@ -119,9 +119,8 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                 HttpWebRequest req;
                                 string linkref = "";
 
-                                // Only one gateway gets a URL in this handler. It carries the
-                                // credentials and content in the query string, so the POST body
-                                // duplicates them.
+                                // The URLs of the first two gateways carry the credentials and
+                                // content in the query string, so the POST body duplicates them.
                                 if (MessageAgentModel.messageSend.Equals("吉信通"))
                                 {
                                     linkref = "http://service.winic.org:8009/sys_port/gateway/?" +
@@ -131,11 +130,19 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                                            "&content=" + HttpUtility.UrlEncode(new_mess + MessageAgentModel.userEnd, Encoding.GetEncoding("gb2312")) +
                                         "&time=";
                                 }
+                                else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                                {
+                                    linkref = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(new_mess + MessageAgentModel.userEnd, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                                }
+                                else if (MessageAgentModel.messageSend.Equals("快易通"))
+                                {
+                                    linkref = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?";
+                                }
                                 else
                                 {
-                                    // With an empty address, WebRequest.Create throws. The catch
-                                    // below then sets IsStart, and no record is written for the
-                                    // card.
+                                    // For any other gateway the address is empty and
+                                    // WebRequest.Create throws. The catch below then sets IsStart,
+                                    // and no record is written for the card.
                                     linkref = "";
                                 }
 
@@ -649,7 +656,7 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
             string[] order = ordernum.Split('/');
             if (order[0].ToString().Equals("1"))
             {
-                dt = DataBll.GetCardSave(MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.allsalehh);
+                dt = DataBll.GetCardSave(MessageAutoModel.saveStartSendTiem.ToString(), MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.allsalehh);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string mobile = dt.Rows[i]["mobile"].ToString();
@@ -970,6 +977,15 @@ namespace EVMETOR.AutoMess_SOLDABEX.BLL.ProductBLL
                 if (MessageAgentModel.messageSend.Equals("吉信通"))
                 {
                     linkref = MessageAgentModel.linkRef + "id=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + "&pwd=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + System.Web.HttpUtility.UrlEncode(mobile, Encoding.GetEncoding("gb2312")) + "&content=" + System.Web.HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&time=";
+                }
+                else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                {
+                    linkref = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                }
+                else if (MessageAgentModel.messageSend.Equals("快易通"))
+                {
+                    // A GET carries in its query what the send handlers post as the body.
+                    linkref = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
                 }
                 else
                 {
