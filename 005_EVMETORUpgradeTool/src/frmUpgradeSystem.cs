@@ -3038,7 +3038,7 @@ namespace EVMETOR.UpgradeTool
             {
                 foreach (DirectoryInfo directory in dirs)
                 {
-                    GetAllUpgradeSQL(sortedDictionary, directory, level++);
+                    GetAllUpgradeSQL(sortedDictionary, directory, level + 1);
                 }
             }
 

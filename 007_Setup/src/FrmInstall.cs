@@ -598,7 +598,7 @@ namespace Setup {
             if (dirs.Count() > 0) {
                 for (int i = 0; i < dirs.Length; i++) {
                     DirectoryInfo dir = dirs[i];
-                    GetAllUpgradeSQL(sortedDictionary, dir, level++);
+                    GetAllUpgradeSQL(sortedDictionary, dir, level + 1);
                 }
             }
             return sortedDictionary;

@@ -168,6 +168,31 @@ namespace Setup.Tests
             }
         }
 
+        [Fact]
+        public void Upgrade_PackageScripts_RunInEveryOneOfTwelveSubfolders()
+        {
+            var package = new Dictionary<string, string> { { "UPGRADE_DB/01_create.sql", CreateLog } };
+            for (int i = 1; i <= 12; i++)
+                package.Add(string.Format("UPGRADE_DB/sub{0:00}/01.sql", i), string.Format("INSERT INTO t_setup_log(step) VALUES ('sub{0:00}')", i));
+            SiteConfigInfo site = UpgradeSite("ALBELIX_SUBS", package, new Dictionary<string, string>());
+            try
+            {
+                using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
+                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+                {
+                    Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
+                    Sandbox.Call(form, "UpgradeDB", site);
+                    Assert.Empty(answerer.Messages);
+                }
+                Assert.Equal(Enumerable.Range(1, 12).Select(i => string.Format("sub{0:00}", i)),
+                    Rows("ALBELIX_SUBS", "SELECT step FROM t_setup_log WHERE step LIKE 'sub%' ORDER BY seq"));
+            }
+            finally
+            {
+                new UpgradeToolTests().Dispose();
+            }
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
