@@ -974,8 +974,8 @@ namespace EVMETOR.UpgradeTool
                     if ((!string.IsNullOrEmpty(source_versionInfo.FileVersion) && !string.IsNullOrEmpty(target_versionInfo.FileVersion))
                         || (!string.IsNullOrEmpty(source_versionInfo.ProductVersion) && !string.IsNullOrEmpty(target_versionInfo.ProductVersion)))
                     {
-                        if (string.Compare(source_versionInfo.FileVersion, target_versionInfo.FileVersion) > 0
-                            || string.Compare(source_versionInfo.ProductVersion, target_versionInfo.ProductVersion) > 0)
+                        if (CompareVersion(source_versionInfo.FileVersion, target_versionInfo.FileVersion)
+                            || CompareVersion(source_versionInfo.ProductVersion, target_versionInfo.ProductVersion))
                         {
                             result = true;
                         }
@@ -1237,8 +1237,8 @@ namespace EVMETOR.UpgradeTool
                 if ((!string.IsNullOrEmpty(source_versionInfo.FileVersion) && !string.IsNullOrEmpty(target_versionInfo.FileVersion))
                    || (!string.IsNullOrEmpty(source_versionInfo.ProductVersion) && !string.IsNullOrEmpty(target_versionInfo.ProductVersion)))
                 {
-                    if (string.Compare(source_versionInfo.FileVersion, target_versionInfo.FileVersion) > 0
-                        || string.Compare(source_versionInfo.ProductVersion, target_versionInfo.ProductVersion) > 0)
+                    if (CompareVersion(source_versionInfo.FileVersion, target_versionInfo.FileVersion)
+                        || CompareVersion(source_versionInfo.ProductVersion, target_versionInfo.ProductVersion))
                     {
                         result = true;
                     }
@@ -1277,8 +1277,8 @@ namespace EVMETOR.UpgradeTool
                 if ((!string.IsNullOrEmpty(source_versionInfo.FileVersion) && !string.IsNullOrEmpty(target_versionInfo.FileVersion))
                    || (!string.IsNullOrEmpty(source_versionInfo.ProductVersion) && !string.IsNullOrEmpty(target_versionInfo.ProductVersion)))
                 {
-                    if (string.Compare(source_versionInfo.FileVersion, target_versionInfo.FileVersion) > 0
-                        || string.Compare(source_versionInfo.ProductVersion, target_versionInfo.ProductVersion) > 0)
+                    if (CompareVersion(source_versionInfo.FileVersion, target_versionInfo.FileVersion)
+                        || CompareVersion(source_versionInfo.ProductVersion, target_versionInfo.ProductVersion))
                     {
                         result = true;
                     }
@@ -1829,7 +1829,7 @@ namespace EVMETOR.UpgradeTool
                         isNedUpd = true;
                     }
                     //只要是最新版本就升级
-                    if (string.Compare(newer.FileVersion, old.FileVersion) > 0 || string.Compare(newer.ProductVersion, old.ProductVersion) > 0)
+                    if (CompareVersion(newer.FileVersion, old.FileVersion) || CompareVersion(newer.ProductVersion, old.ProductVersion))
                     {
                         isNedUpd = true;
                     }
@@ -1901,7 +1901,7 @@ namespace EVMETOR.UpgradeTool
                         isNedUpd1 = true;
                     }
                     //只要是最新版本就升级
-                    if (string.Compare(newer.FileVersion, old.FileVersion) > 0 || string.Compare(newer.ProductVersion, old.ProductVersion) > 0)
+                    if (CompareVersion(newer.FileVersion, old.FileVersion) || CompareVersion(newer.ProductVersion, old.ProductVersion))
                     {
                         isNedUpd1 = true;
                     }

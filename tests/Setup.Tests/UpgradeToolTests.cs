@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -88,6 +91,44 @@ namespace Setup.Tests
             Assert.Equal("EVMETOR.ESHOP4.Backend.AppCode.RightModule", ((XmlElement)doc.SelectSingleNode("//httpModules/add")).GetAttribute("type"));
             Assert.Equal("10.0.0.9", ((XmlElement)doc.SelectSingleNode("//appSettings/add[@key='ClientServiceIP']")).GetAttribute("value"));
             Assert.NotNull(doc.SelectSingleNode("//staticContent/mimeMap[@fileExtension='.woff']"));
+        }
+
+        /// <summary>
+        /// An empty program whose version resource carries the given file and product version.
+        /// </summary>
+        private static void MakeProgram(string dir, string file, string version)
+        {
+            Directory.CreateDirectory(dir);
+            AssemblyName name = new AssemblyName(Path.GetFileNameWithoutExtension(file));
+            AssemblyBuilder ab = AppDomain.CurrentDomain.DefineDynamicAssembly(name, AssemblyBuilderAccess.Save, dir);
+            ab.SetCustomAttribute(new CustomAttributeBuilder(typeof(AssemblyFileVersionAttribute).GetConstructor(new[] { typeof(string) }), new object[] { version }));
+            ab.SetCustomAttribute(new CustomAttributeBuilder(typeof(AssemblyInformationalVersionAttribute).GetConstructor(new[] { typeof(string) }), new object[] { version }));
+            ab.DefineVersionInfoResource();
+            ab.DefineDynamicModule(name.Name, file);
+            ab.Save(file);
+        }
+
+        [Fact]
+        public void UpdateSendMessageTool_ReplacesTheMessageTool_WhenAVersionPartOfTheNewOneHasTwoDigits()
+        {
+            string site = MakeSite("ALBELIX_MSG", "Persist Security Info=True;Data Source=127.0.0.1,1;database=ALBELIX_MSG;User ID=sa;Password=pw");
+            string installed = Path.Combine(StrContants.AUTOMESSAGE_MULTIV_ROOTPATH, "AutoMessServer_SOLDABEX.exe");
+            MakeProgram(Path.GetDirectoryName(installed), "AutoMessServer_SOLDABEX.exe", "1.0.9.0");
+            MakeProgram(Path.Combine(site, "AutoSendMessage"), "AutoMessServer_SOLDABEX.exe", "1.0.10.0");
+            try
+            {
+                using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
+                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+                {
+                    Sandbox.Call(form, "UpdateSendMessgaeTool", Global.sitesConfig.Single(s => s.databaseName == "ALBELIX_MSG"));
+                    Assert.Contains(answerer.Messages, m => m.Contains("本次升级程序版本较高"));
+                }
+                Assert.Equal("1.0.10.0", FileVersionInfo.GetVersionInfo(installed).FileVersion);
+            }
+            finally
+            {
+                File.Delete(installed);
+            }
         }
     }
 }
