@@ -2981,6 +2981,7 @@ namespace EVMETOR.UpgradeTool
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                throw;
             }
         }
         private long GetDirectoryFilesCount(string path)

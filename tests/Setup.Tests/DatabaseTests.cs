@@ -193,6 +193,36 @@ namespace Setup.Tests
             }
         }
 
+        [Fact]
+        public void Upgrade_LockedSiteFile_MarksTheSiteFailed_AndGoesOnToTheNextSite()
+        {
+            UpgradeToolTests.MakeSite("ALBELIX_LCK2", "Persist Security Info=True;Data Source=127.0.0.1," + _sql.Port + ";database=ALBELIX_LCK2;User ID=sa;Password=" + SqlServerStub.SaPassword);
+            SiteConfigInfo site = UpgradeSite("ALBELIX_LCK",
+                new Dictionary<string, string> { { "login.aspx", "v2" }, { "UPGRADE_DB/01_create.sql", CreateLog } },
+                new Dictionary<string, string>());
+            try
+            {
+                using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
+                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+                // the site's page held open by another program (IIS worker, editor): it can't be replaced
+                using (new FileStream(Path.Combine(site.strInstallPath, "login.aspx"), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
+                    DoWorkEventArgs e = new DoWorkEventArgs(site);
+                    Sandbox.Call(form, "UpgradeSingleSite", null, e);
+                    Assert.NotEmpty(answerer.Messages);
+                    Assert.True(site.finishedUpgrade);
+                    Assert.False(site.upgradeSuccess);
+                    SiteConfigInfo next = Assert.IsType<SiteConfigInfo>(e.Result);
+                    Assert.False(next.finishedUpgrade);
+                }
+            }
+            finally
+            {
+                new UpgradeToolTests().Dispose();
+            }
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
