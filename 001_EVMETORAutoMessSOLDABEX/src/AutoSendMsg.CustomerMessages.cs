@@ -945,6 +945,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                         Stream stream = response.GetResponseStream();
                         StreamReader sr = new StreamReader(stream);
                         string aa = sr.ReadToEnd();
+                        sr.Close();
                         // Only the text before the first '/' is checked.
                         string[] reArry = aa.Split('/');
                         int resultCode = 0;
@@ -3203,6 +3204,7 @@ namespace EVMETOR.AutoMess_SOLDABEX
                                 Stream stream = response.GetResponseStream();
                                 StreamReader sr = new StreamReader(stream);
                                 string aa = sr.ReadToEnd();
+                                sr.Close();
                                 string[] reArry = aa.Split('/');
                                 int resultCode = 0;
                                 bool isFailed = false;

@@ -318,6 +318,17 @@ namespace AutoMess.Tests
         }
 
         [Fact]
+        public void Notices_TheWindowsQueueSendsEveryQueuedMessageInOneRound()
+        {
+            foreach (string mess in new[] { "蛋糕已到店", "面包已到店", "月饼已到店" })
+                db.Exec("insert into t_ms_mess_flow (mobile, mess) values ('13800000001', @v)", mess);
+
+            WindowRound("soldabex11", "吉信通");
+
+            Assert.Equal(new[] { "蛋糕已到店", "面包已到店", "月饼已到店" }, db.Messages().Select(m => m[3]).ToArray());
+        }
+
+        [Fact]
         public void Notices_TheServiceStartedByMonoServiceSendsTheQueuedNotices()
         {
             db.Setting("auto_time", "1");
