@@ -57,6 +57,24 @@ namespace AutoMess.Tests
             Exec("update t_sys_system set sys_var_value = @v where sys_var_id = 'link_net_pass'", Password);
         }
 
+        /// <summary>
+        /// Runs a send whose requests name the gateway's own host (the ishopfs plug-in's
+        /// service.winic.org:8009): they reach the stand-in as a proxy, and the proxy is put back.
+        /// </summary>
+        public void ThroughTheGateway(Action send)
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", GatewayPort);
+            try
+            {
+                send();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
+        }
+
         public int Exec(string text, params object[] values)
         {
             using (SqlConnection conn = Open())

@@ -214,17 +214,7 @@ namespace AutoMess.Tests
                 db.Exec("insert into t_rm_payflow (flow_no, card_id, pay_amount) values (@v, @v1, @v2)", s[0], s[1], s[2]);
             }
             db.Setting("consumer_auto", "1/100/#cust消费#pay_amt元");
-            // the plug-in posts to service.winic.org:8009 (吉信通), which reaches the stand-in as a proxy
-            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
-            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
-            try
-            {
-                new ProductIshopfs(Product(db)).vip_CheckConsumptionSend(null, null);
-            }
-            finally
-            {
-                System.Net.WebRequest.DefaultWebProxy = proxy;
-            }
+            db.ThroughTheGateway(() => new ProductIshopfs(Product(db)).vip_CheckConsumptionSend(null, null));
 
             Assert.Equal(new[] { "张三消费150.00元【示例蛋糕店】", "李四消费230.50元【示例蛋糕店】", "张三消费320.00元【示例蛋糕店】" },
                 db.Messages().Select(m => m[3]).ToArray());
@@ -255,23 +245,21 @@ namespace AutoMess.Tests
         private void WindowRound(string appCode, string supplier)
         {
             string app = GlobalVar.AppCode;
-            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
             db.Setting("saleSMS_sendTitem", DateTime.Today.ToString("yyyy-MM-dd 00:00") + "/" + DateTime.Today.ToString("yyyy-MM-dd 23:59"));
             db.GatewayUrl(supplier, "/sys_port/gateway/?");
             db.Exec("update t_sys_system set sys_var_value = 'D01' where sys_var_id = 'link_net_id'");
             GlobalVar.AppCode = appCode;
-            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
             try
             {
                 using (AutoSendMsg window = new AutoSendMsg())
-                {
-                    Call(window, "SendMessageToCustomer", null, null);
-                    Field<System.Timers.Timer>(window, "_myTimer").Enabled = false;
-                }
+                    db.ThroughTheGateway(() =>
+                    {
+                        Call(window, "SendMessageToCustomer", null, null);
+                        Field<System.Timers.Timer>(window, "_myTimer").Enabled = false;
+                    });
             }
             finally
             {
-                System.Net.WebRequest.DefaultWebProxy = proxy;
                 GlobalVar.AppCode = app;
                 db.GatewayUrl("吉信通", "/sys_port/gateway/?");
                 db.Exec("update t_sys_system set sys_var_value = '' where sys_var_id = 'link_net_id'");

@@ -162,17 +162,7 @@ namespace AutoMess.Tests
             db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, oper_date) values ('0', '5', '0', 'V001', 'C31', getdate())");
             db.Exec("insert into t_rm_saleflow (flow_no, card_id, oper_date) values ('C31', 'V001', getdate())");
             db.Setting("savecard_pay", "1/#cust储值卡付款");
-            // the plug-in posts to service.winic.org:8009 (吉信通), which reaches the stand-in as a proxy
-            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
-            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
-            try
-            {
-                new ProductIshopfs(JobTests.Product(db)).vip_CardConsumptionSend(null, null);
-            }
-            finally
-            {
-                System.Net.WebRequest.DefaultWebProxy = proxy;
-            }
+            db.ThroughTheGateway(() => new ProductIshopfs(JobTests.Product(db)).vip_CardConsumptionSend(null, null));
 
             Assert.Equal("张三储值卡付款【示例蛋糕店】", db.Messages().Single()[3]);
         }
@@ -184,17 +174,7 @@ namespace AutoMess.Tests
             db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, oper_date) values ('0', '4', '0', 'V001', 'C33', getdate())");
             db.Exec("insert into t_rm_payflow (flow_no, card_id, pay_amount) values ('C33', 'V001', 30)");
             db.Setting("card_save", "1/#cust储值卡消费");
-            // the plug-in posts to service.winic.org:8009 (吉信通), which reaches the stand-in as a proxy
-            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
-            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", db.GatewayPort);
-            try
-            {
-                new ProductIshopfs(JobTests.Product(db)).vip_RechargeSend(null, null);
-            }
-            finally
-            {
-                System.Net.WebRequest.DefaultWebProxy = proxy;
-            }
+            db.ThroughTheGateway(() => new ProductIshopfs(JobTests.Product(db)).vip_RechargeSend(null, null));
 
             Assert.Equal("张三储值卡消费【示例蛋糕店】", db.Messages().Single()[3]);
         }

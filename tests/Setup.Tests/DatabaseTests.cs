@@ -193,6 +193,26 @@ namespace Setup.Tests
             }
         }
 
+        /// <summary>
+        /// Upgrades one site as the run does, checks that it ends marked failed with the next site
+        /// named, and returns the messages shown on the way.
+        /// </summary>
+        private static List<string> UpgradeFailingSite(SiteConfigInfo site)
+        {
+            using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
+                DoWorkEventArgs e = new DoWorkEventArgs(site);
+                Sandbox.Call(form, "UpgradeSingleSite", null, e);
+                Assert.True(site.finishedUpgrade);
+                Assert.False(site.upgradeSuccess);
+                SiteConfigInfo next = Assert.IsType<SiteConfigInfo>(e.Result);
+                Assert.False(next.finishedUpgrade);
+                return answerer.Messages;
+            }
+        }
+
         [Fact]
         public void Upgrade_LockedSiteFile_MarksTheSiteFailed_AndGoesOnToTheNextSite()
         {
@@ -202,20 +222,9 @@ namespace Setup.Tests
                 new Dictionary<string, string>());
             try
             {
-                using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
-                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
                 // the site's page held open by another program (IIS worker, editor): it can't be replaced
                 using (new FileStream(Path.Combine(site.strInstallPath, "login.aspx"), FileMode.Open, FileAccess.Read, FileShare.None))
-                {
-                    Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
-                    DoWorkEventArgs e = new DoWorkEventArgs(site);
-                    Sandbox.Call(form, "UpgradeSingleSite", null, e);
-                    Assert.NotEmpty(answerer.Messages);
-                    Assert.True(site.finishedUpgrade);
-                    Assert.False(site.upgradeSuccess);
-                    SiteConfigInfo next = Assert.IsType<SiteConfigInfo>(e.Result);
-                    Assert.False(next.finishedUpgrade);
-                }
+                    Assert.NotEmpty(UpgradeFailingSite(site));
             }
             finally
             {
@@ -236,18 +245,7 @@ namespace Setup.Tests
             SiteConfigInfo site = UpgradeSite(db, package, patches);
             try
             {
-                using (frmUpgradeSystem form = new frmUpgradeSystem(new List<string> { "烘焙e家" }))
-                using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
-                {
-                    Sandbox.Call(form, "UnZipUpgradePackage_UpgradeLicense", null, new DoWorkEventArgs(null));
-                    DoWorkEventArgs e = new DoWorkEventArgs(site);
-                    Sandbox.Call(form, "UpgradeSingleSite", null, e);
-                    Assert.Contains(answerer.Messages, m => m.Contains("_bad.sql"));
-                    Assert.True(site.finishedUpgrade);
-                    Assert.False(site.upgradeSuccess);
-                    SiteConfigInfo next = Assert.IsType<SiteConfigInfo>(e.Result);
-                    Assert.False(next.finishedUpgrade);
-                }
+                Assert.Contains(UpgradeFailingSite(site), m => m.Contains("_bad.sql"));
             }
             finally
             {
