@@ -204,8 +204,10 @@ namespace AutoMess.Tests
             Assert.Equal("张三您好，您的储值余额为30.50元【示例蛋糕店】", db.Messages().Single()[3]);
         }
 
-        [Fact]
-        public void Notices_TheIshopfsPlugInSendsEverySaleOfARoundToTheGatewayItNames()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Notices_TheIshopfsRoundSendsEverySaleToTheGatewayItNames(bool fromTheWindow)
         {
             db.Exec("insert into t_rm_vip_info (card_id, card_no, card_type, card_status, branch_no, vip_name, mobile) values ('V002', 'V002', '01', '0', '0001', '李四', '13800000002')");
             foreach (object[] s in new[] { new object[] { "S1", "V001", 150m }, new object[] { "S2", "V002", 230.5m }, new object[] { "S3", "V001", 320m } })
@@ -214,7 +216,10 @@ namespace AutoMess.Tests
                 db.Exec("insert into t_rm_payflow (flow_no, card_id, pay_amount) values (@v, @v1, @v2)", s[0], s[1], s[2]);
             }
             db.Setting("consumer_auto", "1/100/#cust消费#pay_amt元");
-            db.ThroughTheGateway(() => new ProductIshopfs(Product(db)).vip_CheckConsumptionSend(null, null));
+            if (fromTheWindow)
+                WindowRound("ishopfs", "吉信通");
+            else
+                db.ThroughTheGateway(() => new ProductIshopfs(Product(db)).vip_CheckConsumptionSend(null, null));
 
             Assert.Equal(new[] { "张三消费150.00元【示例蛋糕店】", "李四消费230.50元【示例蛋糕店】", "张三消费320.00元【示例蛋糕店】" },
                 db.Messages().Select(m => m[3]).ToArray());
@@ -264,23 +269,6 @@ namespace AutoMess.Tests
                 db.GatewayUrl("吉信通", "/sys_port/gateway/?");
                 db.Exec("update t_sys_system set sys_var_value = '' where sys_var_id = 'link_net_id'");
             }
-        }
-
-        [Fact]
-        public void Notices_TheWindowsIshopfsRoundSendsEverySaleToTheGateway()
-        {
-            db.Exec("insert into t_rm_vip_info (card_id, card_no, card_type, card_status, branch_no, vip_name, mobile) values ('V002', 'V002', '01', '0', '0001', '李四', '13800000002')");
-            foreach (object[] s in new[] { new object[] { "S1", "V001", 150m }, new object[] { "S2", "V002", 230.5m }, new object[] { "S3", "V001", 320m } })
-            {
-                db.Exec("insert into mess_t_vip_message (mess_type, oper_type, send_flag, card_id, flow_no, savelist_amt, oper_date) values ('0', '0', '0', @v, @v1, @v2, getdate())", s[1], s[0], s[2]);
-                db.Exec("insert into t_rm_payflow (flow_no, card_id, pay_amount) values (@v, @v1, @v2)", s[0], s[1], s[2]);
-            }
-            db.Setting("consumer_auto", "1/100/#cust消费#pay_amt元");
-
-            WindowRound("ishopfs", "吉信通");
-
-            Assert.Equal(new[] { "张三消费150.00元【示例蛋糕店】", "李四消费230.50元【示例蛋糕店】", "张三消费320.00元【示例蛋糕店】" },
-                db.Messages().Select(m => m[3]).ToArray());
         }
 
         [Fact]
